@@ -1,0 +1,18 @@
+namespace Cyvevia.Base.Converters.Impl.Metadata
+{
+    /// <summary>
+    /// ProvideValue suggests this converter is used inline as a markup extension.
+    /// </summary>
+    public static class DateTimeToDateConverterMetadata
+    {
+        #region Constants and Fields
+
+        public const string Convert = "Convert";
+
+        public const string ConvertBack = "ConvertBack";
+
+        public const string ProvideValue = "ProvideValue";
+
+        #endregion Constants and Fields
+    }
+}

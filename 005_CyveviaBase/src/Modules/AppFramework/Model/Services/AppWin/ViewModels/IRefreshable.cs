@@ -1,0 +1,19 @@
+using Microsoft.Practices.ObjectBuilder2;
+using System.Windows;
+using System 
+;
+using System.Xaml;
+using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Model.Entities;
+using Cyvevia.Base.Services.Logging;
+
+namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels
+{
+    /// <summary>
+    /// Lets callers ask an implementer to refresh itself on demand.
+    /// </summary>
+    public interface IRefreshable
+    {
+        void Refresh();
+    }
+    
+}

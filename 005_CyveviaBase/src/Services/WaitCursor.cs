@@ -1,0 +1,35 @@
+using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
+using Cyvevia.Base.Services.Logging;
+using Microsoft.Practices.Unity;
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+
+
+namespace Cyvevia.Base.Services
+{
+    public static class WaitCursor
+    {
+        public static IProgressTrackerService Instance { get; set; }
+
+        [DebuggerStepThrough]
+        public static void Use(Action action, string header = null)
+        {
+            // With no tracker assigned the action is never run.
+            if (Instance == null) return;
+            Instance.AutoTrackAction(action, header);
+        }
+
+        [DebuggerStepThrough]
+        public static Task UseAsync(Func<Task> taskFunc, string header = null)
+        {
+            // With no tracker, taskFunc is never invoked and an already completed task is
+            // returned.
+            if (Instance == null) return Task.FromResult(0);
+            // taskFunc runs here, so its task has started before tracking begins.
+            return Instance.AutoTrackActionAsync(taskFunc(), header);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Cyvevia.Bureau.Base.Commands.Impl.Metadata
+{
+    /// <summary>
+    /// Values equal the constant names through nameof.
+    /// </summary>
+    public static class ToggleCurrentAppWindowCommandMetadata
+    {
+        public const string Execute = nameof(Execute);
+        public const string CanExecute = nameof(CanExecute);
+    }
+}

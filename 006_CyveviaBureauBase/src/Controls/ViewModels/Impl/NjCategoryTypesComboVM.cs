@@ -1,0 +1,23 @@
+using System.Collections;
+using System.Linq;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Entities.Impl;
+
+namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
+{
+    /// <summary>
+    /// Loads category types as id and name entries sorted by name.
+    /// </summary>
+    public class NjCategoryTypesComboVM : NjComboVM
+    {
+        protected override IEnumerable GetItems()
+        {
+            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            {
+                // ToList runs the query before the context is disposed.
+                return context.
+                    CategoryTypes.Select(x => new n<int, string>(x.Id, x.Name)).OrderBy(x=>x.Name).ToList();
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Cyvevia.Bureau.Base.FileMetadata.Modules.RolesModule.Views.Metadata
+{
+  using System.Windows.Media.Imaging;
+
+  /// <summary>
+  /// Provides metadata about the "Modules/RolesModule/Views/RoleClashView.xaml" resource.
+  /// </summary>
+  public static class RoleClashViewXaml
+  {
+    /// <summary>
+    /// Retrieves the URI used to reference the "Modules/RolesModule/Views/RoleClashView.xaml" resource relative to the application source root.
+    /// </summary>
+    public static System.Uri RelativePackUri
+    {
+      // This resolves against the application pack base. It stays valid only while
+      // RoleClashView.xaml is compiled into the named assembly and folder.
+      get { return new System.Uri("/Cyvevia.Bureau.Base;component/Modules/RolesModule/Views/RoleClashView.xaml", System.UriKind.Relative); }
+    }
+
+    /// <summary>
+    /// Retrieves the "pack" URI used to reference the "Modules/RolesModule/Views/RoleClashView.xaml" resource.
+    /// </summary>
+    public static System.Uri PackUri
+    {
+      get { return new System.Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Modules/RolesModule/Views/RoleClashView.xaml"); }
+    }
+
+    /// <summary>
+    /// Retrieves the <see cref="BitmapImage" /> instance for the "Modules/RolesModule/Views/RoleClashView.xaml" resource.
+    /// </summary>
+    public static BitmapImage Source
+    {
+      // A new image object is built per access. The path repeats PackUri, so both must change
+      // together.
+      get { return new BitmapImage(new System.Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Modules/RolesModule/Views/RoleClashView.xaml")); }
+    }
+  }
+}

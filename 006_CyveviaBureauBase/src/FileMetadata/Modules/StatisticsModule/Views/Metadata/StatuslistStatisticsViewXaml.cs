@@ -1,0 +1,29 @@
+using System;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+namespace Cyvevia.Bureau.Base.FileMetadata.Modules.StatisticsModule.Views.Metadata
+{
+    /// <summary>
+    /// Pack locations of the status-list statistics view. The path strings must match the XAML
+    /// file's place in the Cyvevia.Bureau.Base assembly. A rename or move fails only when the view
+    /// is loaded.
+    /// </summary>
+    public static class StatuslistStatisticsViewXaml
+    {
+        public static Uri RelativePackUri
+        {
+            get { return new System.Uri("/Cyvevia.Bureau.Base;component/Modules/StatisticsModule/Views/StatuslistStatisticsView.xaml", UriKind.Relative); }
+        }
+
+        public static Uri PackUri
+        {
+            get { return new System.Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Modules/StatisticsModule/Views/StatuslistStatisticsView.xaml"); }
+        }
+
+        public static BitmapImage Source
+        {
+            get { return new BitmapImage(new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Modules/StatisticsModule/Views/StatuslistStatisticsView.xaml")); }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Media.Imaging;
+
+namespace Cyvevia.Bureau.Base.FileMetadata.Properties.Metadata
+{
+    /// <summary>
+    /// Address of the MetadataGeneration.tt template within the assembly. Both forms name the same
+    /// file.
+    /// </summary>
+    public static class MetadataGenerationTt
+    {
+        public static Uri RelativePackUri { get { return new Uri("/Cyvevia.Bureau.Base;component/Properties/MetadataGeneration.tt", System.UriKind.Relative); } }
+        public static Uri PackUri { get { return new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Properties/MetadataGeneration.tt"); } }
+        public static BitmapImage Source { get { return new BitmapImage(new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Properties/MetadataGeneration.tt")); } }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Media.Imaging;
+
+namespace Cyvevia.Bureau.Base.FileMetadata.Resources.Images.Metadata
+{
+    public static class Yellow_Folder_LockedPng
+    {
+		public static Uri RelativePackUri
+		{
+            get { return new Uri("/Cyvevia.Bureau.Base;component/Resources/Images/Yellow_Folder_Locked.png", UriKind.Relative); }
+		}
+
+        public static Uri PackUri
+		{
+            get { return new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Resources/Images/Yellow_Folder_Locked.png"); }
+		}
+
+        public static BitmapImage Source
+		{
+            get { return new BitmapImage(new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Resources/Images/Yellow_Folder_Locked.png")); }
+		}
+    }
+}

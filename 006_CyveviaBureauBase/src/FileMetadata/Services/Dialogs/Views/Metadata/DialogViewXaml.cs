@@ -1,0 +1,23 @@
+using System;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+namespace Cyvevia.Bureau.Base.FileMetadata.Services.Dialogs.Views.Metadata
+{
+    /// <summary>
+    /// Pack addresses for DialogView.xaml. The path must follow the view file's folder and name
+    /// exactly.
+    /// </summary>
+    public static class DialogViewXaml
+    {
+        /// <summary>
+        /// The leading slash resolves from the application pack root.
+        /// </summary>
+        public static Uri RelativePackUri { get { return new Uri("/Cyvevia.Bureau.Base;component/Services/Dialogs/Views/DialogView.xaml", UriKind.Relative); } }
+        public static Uri PackUri         { get { return new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Services/Dialogs/Views/DialogView.xaml"); } }
+        /// <summary>
+        /// Each read constructs a new BitmapImage over this address.
+        /// </summary>
+        public static BitmapImage Source  { get { return new BitmapImage( new Uri("pack://application:,,,/Cyvevia.Bureau.Base;component/Services/Dialogs/Views/DialogView.xaml")); } }
+    }
+}

@@ -1,0 +1,35 @@
+namespace Cyvevia.Bureau.Base.Metadata
+{
+    #region ConstantsForBureauInnerTabNamesMetadata
+
+    // ReSharper disable once InconsistentNaming
+    public static class ConstantsForBureauInnerTabNamesMetadata
+    {
+        /// <summary>
+        /// Tab name keys, most ending in TabName but some not, such as Agreement and Clients. Each
+        /// value equals its field name, so changing the text changes the key. Keep values unique so
+        /// no two tabs share a key.
+        /// </summary>
+        public const string BasicInfoTabName = "BasicInfoTabName";
+        public const string BusinessInfoTabName = "BusinessInfoTabName";
+        public const string OfficialTabName = "OfficialTabName";
+        public const string OperationTabName = "OperationTabName";
+        public const string MaterialTabName = "MaterialTabName";
+        public const string ActivitiesTabName = "ActivitiesTabName";
+        public const string ClientCommunicationTabName = "ClientCommunicationTabName";
+        public const string DocumentsTabName = "DocumentsTabName";
+        public const string CommunicationTabName = "CommunicationTabName";
+        public const string AdminiProgramPathsTabName = "AdminiProgramPathsTabName";
+        public const string SubjectRolesTabName = "SubjectRolesTabName";
+        public const string SubjectRolesManagementTabName = "SubjectRolesManagementTabName";
+        public const string Agreement = "Agreement";
+        public const string DigitalSignature = "DigitalSignature";
+        public const string ClientPartnerTabName = "ClientPartnerTabName";
+        public const string Partners = "Partners";
+        public const string Employees = "Employees";
+        public const string Clients = "Clients";
+
+    }
+       
+    #endregion //ConstantsForBureauInnerTabNamesMetadata
+}

@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Metadata
+{
+    /// <summary>
+    /// Name constant for the interface method Do.
+    /// </summary>
+    public static class IRunAssociatedFileTaskMetadata
+    {
+        public const string Do = nameof(Do);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks.Metadata
+{
+    /// <summary>
+    /// Name constant for the interface method Do.
+    /// </summary>
+    public static class IStoreChangedNameTaskMetadata
+    {
+        public const string Do = nameof(Do);
+    }
+}

@@ -1,0 +1,25 @@
+using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
+using Cyvevia.Bureau.Data.DataFacade;
+using Cyvevia.Bureau.Data.Entity;
+using Cyvevia.System.Extensions;
+using Cyvevia.System.Logging;
+
+namespace Cyvevia.Bureau.Base.Modules.PersonModule.Services.Impl.Metadata
+{
+	/// <summary>
+	/// Member names of the MNE number service. CheckDuplicateMNENumber has no interface
+	/// counterpart.
+	/// </summary>
+	public static class MNENumberServiceMetadata
+	{
+		public const string configurator = "configurator";
+		public const string MNEConstantString = "MNEConstantString";
+
+		public const string GetMNENumberFromPerson = "GetMNENumberFromPerson";
+		public const string UpdatePersonMNENumber = "UpdatePersonMNENumber";
+		public const string ValidateMNENumber = "ValidateMNENumber";
+		public const string CheckDuplicateMNENumber = "CheckDuplicateMNENumber";
+
+		public static System.Windows.PropertyPath MNEConstantStringPath { get { return new System.Windows.PropertyPath(MNEConstantString); } }
+	}
+}

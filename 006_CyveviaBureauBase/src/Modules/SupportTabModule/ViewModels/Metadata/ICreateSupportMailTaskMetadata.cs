@@ -1,0 +1,13 @@
+using Cyvevia.Bureau.Base.Infra;
+using Cyvevia.Bureau.Data.Entities.Impl;
+
+namespace Cyvevia.Bureau.Base.Modules.SupportTabModule.ViewModels.Metadata
+{
+    /// <summary>
+    /// Member name of the support mail task contract.
+    /// </summary>
+    public static class ICreateSupportMailTaskMetadata
+    {
+        public const string Do = "Do";
+    }
+}

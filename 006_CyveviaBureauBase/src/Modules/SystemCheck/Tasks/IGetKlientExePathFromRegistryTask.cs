@@ -1,0 +1,15 @@
+using System.Diagnostics.Contracts;
+
+using Microsoft.Win32;
+using Cyvevia.Bureau.Base.Services.Context;
+
+namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks
+{
+    /// <summary>
+    /// Returns the client executable path read from the registry.
+    /// </summary>
+    public interface IGetKlientExePathFromRegistryTask
+    {
+        string Do();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Base.Tasks
+{
+    public interface IGetStoredSystemFilterTask
+    {
+        /// <summary>
+        /// Takes an admin id and returns an int.
+        /// </summary>
+        int Do(int adminId);
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Data.Enums;
+
+namespace Cyvevia.Bureau.Base.Tasks.Impl
+{
+	public class GetPrivatePersonEnumTask : IGetPrivatePersonEnumTask
+	{
+		/// <summary>
+		/// Picks the private-person type for the current culture and throws for any culture not
+		/// handled.
+		/// </summary>
+		public PersonTypeEnum Do()
+		{
+			PersonTypeEnum privatePerson;
+			if (ThreadCurrentCulturesHelper.IsSweden)
+			{
+				privatePerson = PersonTypeEnum.PrivatePerson;
+			}
+			else if (ThreadCurrentCulturesHelper.IsNorway)
+			{
+				privatePerson = PersonTypeEnum.PrivatePerson_Norway;
+			}
+            else if (ThreadCurrentCulturesHelper.IsDenmark)
+            {
+                privatePerson = PersonTypeEnum.PrivatePerson_Denmark;
+            }
+            else
+            {
+                throw new NotImplementedException("GetPrivatePersonEnumTask for CultureName: "+ThreadCurrentCulturesHelper.CultureName);
+            }
+
+            return privatePerson;
+		}
+	}
+}

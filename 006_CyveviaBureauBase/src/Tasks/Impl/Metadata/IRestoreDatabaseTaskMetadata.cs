@@ -1,0 +1,7 @@
+namespace Cyvevia.Bureau.Base.Tasks.Impl.Metadata
+{
+    public static class IRestoreDatabaseTaskMetadata
+    {
+        public const string Do = "Do";
+    }
+}

@@ -1,0 +1,41 @@
+#pragma warning disable 1591
+
+using System.Data.Entity;
+using System.Windows;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Xml.Serialization;
+using System.Security.Cryptography;
+using Cyvevia.Bureau.Data.Entities.Impl.Metadata;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using log4net;
+
+namespace Cyvevia.Bureau.Data.Entities.Impl.Metadata
+{
+	/// <summary>
+	/// Names for the CommunicationType lookup entity: only Id, Name and the concurrency member.
+	/// </summary>
+	public static class CommunicationTypeMetadata
+	{
+		public const string _id = "_id";
+		public const string Id = "Id";
+		public static PropertyPath IdPath
+		{
+			get { return new PropertyPath(CommunicationTypeMetadata.Id); }
+		}
+
+		public const string _name = "_name";
+		public const string Name = "Name";
+		public static PropertyPath NamePath
+		{
+			get { return new PropertyPath(CommunicationTypeMetadata.Name); }
+		}
+
+		public const string _concurrencyTracking = "_concurrencyTracking";
+		public const string ConcurrencyTracking = "ConcurrencyTracking";
+		public static PropertyPath ConcurrencyTrackingPath
+		{
+			get { return new PropertyPath(CommunicationTypeMetadata.ConcurrencyTracking); }
+		}
+	}
+}

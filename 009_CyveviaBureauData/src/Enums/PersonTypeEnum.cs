@@ -1,0 +1,68 @@
+namespace Cyvevia.Bureau.Data.Enums
+{
+    /// <summary>
+    /// Implicit numbering from 1. SE has 1 to 8, NO has 9 to 24 and DK has 25 to 48.
+    /// </summary>
+    public enum PersonTypeEnum : int
+    {
+        SE_PrivatePerson = 1,
+        SE_JointStockCompany,
+        SE_TradingCompany,
+        SE_SoleProprietorship,
+        SE_Foundation,
+        SE_LimitedPartnership,
+        SE_VoluntaryAssociation,
+        SE_EconomicAssociation,
+
+        NO_PrivatePerson,
+        NO_JointStockCompany,
+        NO_TradingCompany,
+        NO_SoleProprietorship,
+        NO_FoundationOrEndowmentOrFund,
+        NO_LimitedPartnership,
+        NO_VoluntaryAssociation,
+        NO_EconomicAssociation,
+        NO_GeneralPartnershipWithSharedResponsibility,
+        NO_PublicLimitedCompany,
+        NO_NorwegianRegisteredForeignCompany,
+        NO_ResidentialCondominium,
+        NO_HousingCooperative,
+        NO_HousingAssociation,
+        NO_PublicEnterprise,
+        NO_OtherLegalPerson,
+
+        DK_Privatperson,
+        DK_Aktieselskab,
+        DK_Andelsboligforening,
+        DK_Andelsmejeri,
+        DK_Andelsselskab,
+        DK_AndelsselskabMedBegraensetAnsvar,
+        DK_AndenForening,
+        DK_Anpartsselskab,
+        DK_Brugsforening,
+        DK_Energiselskab,
+        DK_Enkeltmandsvirksomhed,
+        DK_ErhvervsdrivendeFond,
+        DK_Filial,
+        DK_FondSelvejendeInstitution,
+        DK_ForeningMedBegraensetAnsvar,
+        DK_FrivilligForening,
+        DK_Interessentskab,
+        DK_Investeringsforening,
+        DK_Ivaerksaetterselskab,
+        DK_Kommanditselskab,
+        DK_Medarbejderinvesteringsselskab,
+        DK_OffentligEjetVirksomhed,
+        DK_Partnerselskab,
+        DK_SelskabMedBegraensetAnsvar,
+
+        /// <summary>
+        /// These SE types come after the DK block, so they are 49 to 52. New members go at the end
+        /// so that stored values stay valid.
+        /// </summary>
+        SE_EnkeltBolag,
+        SE_RegistreratTrossamfund,
+        SE_Bostadsrättsförening,
+        SE_KommunOrkommunalförbund,
+    }
+}

@@ -1,0 +1,32 @@
+namespace Cyvevia.Bureau.Data.FileMetadata.Properties.Metadata {
+    using System.Windows.Media.Imaging;
+    
+    /// <summary>
+    /// Pack URI helpers for the nb-NO resource file. The culture part of the path must match the
+    /// embedded file name.
+    /// </summary>
+    public static class ResourceBureauDataNbNOResx {
+        /// <summary>
+        /// The relative form depends on the current pack base.
+        /// </summary>
+        public static System.Uri RelativePackUri {
+            get {
+                return new System.Uri(@"/Cyvevia.Bureau.Data;component/Properties/ResourceBureauData.nb-NO.resx", System.UriKind.Relative);
+            }
+        }
+        public static System.Uri PackUri {
+            get {
+                return new System.Uri(@"pack://application:,,,/Cyvevia.Bureau.Data;component/Properties/ResourceBureauData.nb-NO.resx");
+            }
+        }
+        /// <summary>
+        /// Each read returns a new BitmapImage over a resource file, and decoding happens at load
+        /// time.
+        /// </summary>
+        public static System.Windows.Media.Imaging.BitmapImage Source {
+            get {
+                return new System.Windows.Media.Imaging.BitmapImage(new System.Uri("pack://application:,,,/Cyvevia.Bureau.Data;component/Properties/ResourceBureauData.nb-NO.resx"));
+            }
+        }
+    }
+}

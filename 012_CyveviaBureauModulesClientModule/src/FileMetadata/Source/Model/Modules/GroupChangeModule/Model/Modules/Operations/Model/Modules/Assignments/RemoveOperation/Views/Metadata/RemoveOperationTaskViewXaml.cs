@@ -1,0 +1,49 @@
+using Microsoft.Practices.ObjectBuilder2;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+namespace Cyvevia.Bureau.Modules.ClientModule.FileMetadata.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Views.Metadata
+{
+    /// <summary>
+    /// Helper for retreiving the xaml file '../Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/RemoveOperation/Views/RemoveOperationTaskView.xaml'.
+    /// It's purpose is to avoid the use of plain strings.
+    /// </summary>
+    public static class RemoveOperationTaskViewXaml
+    {
+        /// <summary>
+        /// Relative address of the remove-operation view. The part before ";component" must equal
+        /// the assembly's short name.
+        /// </summary>
+        public static System.Uri RelativePackUri
+        {
+            get
+            {
+                return new System.Uri("/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/RemoveOperation/Views/RemoveOperationTaskView.xaml", System.UriKind.Relative);
+            }
+        }
+
+        /// <summary>
+        /// Absolute pack form of the same address. The commas after "application:" are escaped
+        /// slashes in the pack scheme.
+        /// </summary>
+        public static System.Uri PackUri
+        {
+            get
+            {
+                return new System.Uri("pack://application:,,,/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/RemoveOperation/Views/RemoveOperationTaskView.xaml");
+            }
+        }
+
+        /// <summary>
+        /// Returns a new BitmapImage per read, built from the absolute pack address.
+        /// </summary>
+        public static BitmapImage Source
+        {
+            get
+            {
+                return new BitmapImage(new System.Uri("pack://application:,,,/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/RemoveOperation/Views/RemoveOperationTaskView.xaml"));
+            }
+        }
+    }
+}

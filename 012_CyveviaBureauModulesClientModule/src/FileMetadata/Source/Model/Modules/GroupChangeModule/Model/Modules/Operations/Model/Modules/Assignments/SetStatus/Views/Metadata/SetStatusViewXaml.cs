@@ -1,0 +1,49 @@
+using Microsoft.Practices.ObjectBuilder2;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+namespace Cyvevia.Bureau.Modules.ClientModule.FileMetadata.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStatus.Views.Metadata
+{
+    /// <summary>
+    /// Helper for retreiving the xaml file '../Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/SetStatus/Views/SetStatusView.xaml'.
+    /// It's purpose is to avoid the use of plain strings.
+    /// </summary>
+    public static class SetStatusViewXaml
+    {
+        /// <summary>
+        /// Relative address of the status view. The part before ";component" must equal the
+        /// assembly's short name.
+        /// </summary>
+        public static System.Uri RelativePackUri
+        {
+            get
+            {
+                return new System.Uri("/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/SetStatus/Views/SetStatusView.xaml", System.UriKind.Relative);
+            }
+        }
+
+        /// <summary>
+        /// Absolute pack form of the status view address. The commas after "application:" are the
+        /// pack scheme's escaped slashes.
+        /// </summary>
+        public static System.Uri PackUri
+        {
+            get
+            {
+                return new System.Uri("pack://application:,,,/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/SetStatus/Views/SetStatusView.xaml");
+            }
+        }
+
+        /// <summary>
+        /// Returns a new BitmapImage on each read, from the absolute pack address.
+        /// </summary>
+        public static BitmapImage Source
+        {
+            get
+            {
+                return new BitmapImage(new System.Uri("pack://application:,,,/Cyvevia.Bureau.Modules.ClientModule;component/Source/Model/Modules/GroupChangeModule/Model/Modules/Operations/Model/Modules/Assignments/SetStatus/Views/SetStatusView.xaml"));
+            }
+        }
+    }
+}

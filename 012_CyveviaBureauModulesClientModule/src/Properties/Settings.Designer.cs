@@ -1,0 +1,11 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Properties
+{
+
+
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        public static Settings Default { get; } = ((Settings)(Synchronized(new Settings())));
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.Views.Editors {
+   /// <summary>Interaction logic for NjReferenceComboEditorView.xaml</summary>
+   public partial class NjReferenceComboEditorView : UserControl {
+      /// <summary>
+      /// InitializeComponent loads the XAML. Named elements stay null until it runs.
+      /// </summary>
+      public NjReferenceComboEditorView() {
+         InitializeComponent();
+      }
+   }
+}

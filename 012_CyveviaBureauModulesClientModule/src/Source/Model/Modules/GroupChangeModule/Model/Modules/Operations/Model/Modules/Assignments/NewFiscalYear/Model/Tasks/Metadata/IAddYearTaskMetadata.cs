@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.NewFiscalYear.Model.Tasks.Metadata 
+{
+    /// <summary>
+    /// Holds the interface's member name as a constant.
+    /// </summary>
+    public static class IAddYearTaskMetadata 
+	{
+		public const string Do = "Do";
+	}
+}

@@ -1,0 +1,8 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Model.Tasks.Metadata {
+    /// <summary>
+    /// Holds the interface's member name as a constant.
+    /// </summary>
+    public static class IRemoveOperationTaskMetadata {
+		public const string Do = "Do";
+	}
+}

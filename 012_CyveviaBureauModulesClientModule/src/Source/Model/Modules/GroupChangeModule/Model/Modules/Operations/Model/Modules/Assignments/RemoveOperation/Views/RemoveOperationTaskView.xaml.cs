@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Views
+{
+    public partial class RemoveOperationTaskView : UserControl
+    {
+        /// <summary>
+        /// The code-behind only loads the XAML markup and holds no logic of its own.
+        /// </summary>
+        public RemoveOperationTaskView()
+        {
+            InitializeComponent();
+        }
+    }
+}

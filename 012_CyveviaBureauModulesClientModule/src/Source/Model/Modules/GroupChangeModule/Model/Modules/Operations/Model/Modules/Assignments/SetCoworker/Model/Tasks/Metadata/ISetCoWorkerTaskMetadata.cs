@@ -1,0 +1,8 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetCoworker.Model.Tasks.Metadata {
+    /// <summary>
+    /// Holds the interface's member name as a constant.
+    /// </summary>
+    public static class ISetCoWorkerTaskMetadata {
+		public const string Do = "Do";
+	}
+}

@@ -1,0 +1,19 @@
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Common.CurrentOperationStatusSelector.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.ViewModels;
+using System;
+using System.Collections.Generic;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetEndDate.ViewModels {
+    /// <summary>
+    /// View model behind setting an end date; the date is null until one is picked.
+    /// </summary>
+    public interface ISetEndDateTaskVM: IOperationManagerTaskVM {
+        IBoundProperty<List<OperationBaseTypeWrapper>> OperationTypesB { get; set; }
+        IBoundProperty<OperationBaseTypeWrapper> SelectedOperationTypeB { get; set; }
+        IBoundProperty<DateTime?> SelectedEndDateB { get; set; }
+        IBoundProperty<ICurrentMomentStatusSelectionVM> CurrentMomentStatusSelectionVMB { get; set; }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Metadata
+{
+    /// <summary>
+    /// Name constant for the Do method.
+    /// </summary>
+    public static class IDeletePersonTemplateTaskMetadata
+    {
+        public const string Do = nameof(Do);
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels
+{
+    /// <summary>
+    /// Asks for the date on which the client's active state changes.
+    /// </summary>
+    public interface IClientActiveStateOptionsVM : IOkCommand
+    {
+        DateTime ActiveStateChangeDate { get; set; }
+    }
+}

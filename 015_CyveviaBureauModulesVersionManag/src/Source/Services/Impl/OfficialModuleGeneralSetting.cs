@@ -1,0 +1,6 @@
+namespace Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl
+{
+    public class OfficialModuleGeneralSetting
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using Cyvevia.Utils.Licence.LicenceManager.Properties;
+using Cyvevia.Utils.Licence.LicenceManagerUtils.Validation;
+using Cyvevia.Utils.Licence.MithrandirCertificateReader.Certificates;
+
+namespace Cyvevia.Utils.Licence.LicenceManager.Pages
+{
+  /// <summary>
+  /// Interaction logic for EditAutoLoginPage.xaml
+  /// </summary>
+  public partial class EditAutoLoginPage
+  {
+    public EditAutoLoginPage()
+    {
+      // Loads the XAML; autoLoginEmail and both password boxes are null until this returns.
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+using Cyvevia.Utils.Licence.LicenceManager.Properties;
+using Cyvevia.Utils.Licence.LicenceManagerUtils.Validation;
+using Cyvevia.Utils.Licence.MithrandirCertificateReader.Certificates;
+
+namespace Cyvevia.Utils.Licence.LicenceManager.Pages
+{
+  /// <summary>
+  /// Interaction logic for OfflineInputLicencefilePage.xaml
+  /// </summary>
+  public partial class OfflineInputLicencefilePage
+  {
+    public OfflineInputLicencefilePage()
+    {
+      // Loads the XAML; licenceFilePathTextBox and errorTextBlock are null until this call
+      // returns.
+      InitializeComponent();
+    }
+  }
+}
