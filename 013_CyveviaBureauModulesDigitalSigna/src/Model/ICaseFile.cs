@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cyvevia.Bureau.Base.Services.MetaDataInfo;
 
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model

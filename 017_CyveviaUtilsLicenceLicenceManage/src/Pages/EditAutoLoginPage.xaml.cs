@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Cyvevia.Utils.Licence.LicenceManager.Properties;
-using Cyvevia.Utils.Licence.LicenceManagerUtils.Validation;
-using Cyvevia.Utils.Licence.MithrandirCertificateReader.Certificates;
 
 namespace Cyvevia.Utils.Licence.LicenceManager.Pages
 {

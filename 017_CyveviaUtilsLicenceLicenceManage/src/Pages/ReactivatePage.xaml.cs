@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Cyvevia.Utils.Licence.LicenceManager.Properties;
-using Cyvevia.Utils.Licence.LicenceManagerUtils.Validation;
 
 namespace Cyvevia.Utils.Licence.LicenceManager.Pages
 {

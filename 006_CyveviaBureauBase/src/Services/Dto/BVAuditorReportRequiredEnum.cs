@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Properties;
-using Microsoft.Practices.Unity.Utility;
 
 namespace Cyvevia.Bureau.Base.Services.Dto
 {

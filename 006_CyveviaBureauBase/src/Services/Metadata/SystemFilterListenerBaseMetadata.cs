@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using Cyvevia.Bureau.Data.DomainObjects;
-using Cyvevia.Bureau.Data.Cache.Impl;
 using System.ServiceModel.Channels;
 using System.ComponentModel.DataAnnotations;
 using Cyvevia.Bureau.Base.Services.GridLists;

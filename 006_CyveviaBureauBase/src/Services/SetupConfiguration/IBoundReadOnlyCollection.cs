@@ -1,4 +1,3 @@
-using Cyvevia.Base.Utils.Collections;
 using System.Collections.ObjectModel;
 
 namespace Cyvevia.Bureau.Base.Services.SetupConfiguration

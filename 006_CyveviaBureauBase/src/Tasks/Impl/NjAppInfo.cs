@@ -1,5 +1,3 @@
-using Cyvevia.Bureau.Data.Configuration.Exceptions;
-using Cyvevia.Bureau.Modules.ProgramPathsModule.External.Tasks;
 
 namespace Cyvevia.Bureau.Base.Tasks.Impl
 {

@@ -1,6 +1,5 @@
 using System.Diagnostics.Contracts;
 using Microsoft.Practices.Unity;
-using Cyvevia.Bureau.Base.Infra;
 using Microsoft.Win32;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks

@@ -1,7 +1,6 @@
 using System.Diagnostics.Contracts;
 
 using Microsoft.Win32;
-using Cyvevia.Bureau.Base.Services.Context;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks
 {

@@ -2,7 +2,6 @@ using System;
 
 using Cyvevia.Bureau.Base.Services.ProcessDialog.ViewModels;
 using Cyvevia.Bureau.Base.Properties;
-using Microsoft.Practices.Unity.Utility;
 
 namespace Cyvevia.Bureau.Base.Services.ProcessDialog.Tasks
 {

@@ -1,10 +1,7 @@
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Validation;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
 using System.Linq;
-using Cyvevia.Base.Constants;
 using Cyvevia.Base.Metadata;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl.Metadata

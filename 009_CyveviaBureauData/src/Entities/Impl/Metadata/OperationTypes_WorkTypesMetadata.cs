@@ -1,4 +1,3 @@
-using Cyvevia.System.Meta.Base;
 using System.Windows;
 
 

@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Entities.Impl.Validation;
 using System.Windows;
 
 

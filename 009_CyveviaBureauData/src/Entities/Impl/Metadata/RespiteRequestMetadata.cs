@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Windows;
-using Cyvevia.Base.Entity;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl.Metadata
 {

@@ -1,9 +1,4 @@
-using Cyvevia.Bureau.Data.Documents;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Helpers.Validation;
-using Cyvevia.Bureau.Data.Managers;
-using Cyvevia.Bureau.Data.Services.DbContext;
-using Cyvevia.Bureau.Data.Services.DbFacades.BusinessEntities;
 using System;
 using System.Data.Entity;
 

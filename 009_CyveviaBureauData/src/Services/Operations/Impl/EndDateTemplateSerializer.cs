@@ -2,7 +2,6 @@ using System;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.EndDateTemplatesModule.Source;
 using Cyvevia.Bureau.Modules.EndDateTemplatesModule.Source.Enums;
-using Cyvevia.Bureau.Data.Services.Operations.Serializers;
 using System.Linq;
 
 namespace Cyvevia.Bureau.Data.Services.Operations.Impl

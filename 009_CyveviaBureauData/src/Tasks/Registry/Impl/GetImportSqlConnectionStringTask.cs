@@ -6,7 +6,6 @@ using Cyvevia.Bureau.Data.Tasks.Registry.Impl;
 
 namespace Cyvevia.Bureau.Data.Tasks.Registry.Impl
 {
-    using Cyvevia.Base.Tasks;
     using log4net;
     using System.Reflection;
 

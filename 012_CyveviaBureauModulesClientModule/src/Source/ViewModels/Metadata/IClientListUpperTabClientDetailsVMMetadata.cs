@@ -1,16 +1,6 @@
-using Studio.Core.Wpf.Commands;
-using Studio.Core.Wpf.Extensions;
 using System.Windows;
-using Studio.Core.Wpf.Tasks;
-using Studio.Core.Wpf.Enums;
 using System.Runtime.CompilerServices;
-using Studio.Core.Wpf.Grid;
-using Telerik.Windows.Controls;
-using Cyvevia.Bureau.Base.Utilities;
-using Cyvevia.Bureau.Base.Security.Model;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Content;
-using Cyvevia.Bureau.Base.Content.Model;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services;
 using System.Diagnostics.CodeAnalysis;

@@ -1,9 +1,5 @@
-using Studio.Core.Wpf.Commands;
-using Studio.Core.Wpf.Extensions;
 using System.Windows;
-using Studio.Core.Wpf.Tasks;
 using System.Windows.Controls;
-using Cyvevia.Bureau.Base.Content.Model;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Metadata
 {

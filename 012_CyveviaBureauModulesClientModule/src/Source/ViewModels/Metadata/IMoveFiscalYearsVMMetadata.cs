@@ -1,15 +1,7 @@
-using Studio.Core.Wpf.Commands;
-using Studio.Core.Wpf.Extensions;
 using System.Windows;
-using Studio.Core.Wpf.Tasks;
-using Studio.Core.Wpf.Enums;
 using System.Runtime.CompilerServices;
-using Studio.Core.Wpf.Grid;
-using Telerik.Windows.Controls;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Content.Model;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.DTO;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Metadata
 {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Cyvevia.Bureau.Data.Entities.Base;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Properties;
 

@@ -1,5 +1,4 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels;
-using Cyvevia.Base.Services.DialogService.Resources.UserControls;
 using System.Runtime.CompilerServices;
 
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels

@@ -1,4 +1,3 @@
-using Cyvevia.Base.Services.DialogService.Resources.Model.Impl;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,4 @@
-using Cyvevia.Bureau.Integration.DataContracts.Metadata.AppService;
 using Cyvevia.Base;
-using Cyvevia.Base.MVVM;
-using Cyvevia.Bureau.Data.Dto.Admin;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.AuthModule.Impl.Metadata

@@ -1,4 +1,3 @@
-using Cyvevia.Base.Base;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.ContactInfoModule.ViewModels.Metadata

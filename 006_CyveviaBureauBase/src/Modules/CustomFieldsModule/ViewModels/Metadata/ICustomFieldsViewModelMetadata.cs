@@ -1,5 +1,4 @@
 using System.Windows;
-using Cyvevia.Base.Base;
 
 
 namespace Cyvevia.Bureau.Base.Modules.CustomFieldsModule.ViewModels.Metadata

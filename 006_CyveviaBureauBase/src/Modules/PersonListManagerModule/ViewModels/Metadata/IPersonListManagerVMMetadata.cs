@@ -1,11 +1,5 @@
 using System.Windows;
-using Cyvevia.System.Mvvm;
-using Cyvevia.Bureau.Base.FileMetadata.Common.UiCommands;
-using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Impl.ListDefinitions;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Metadata;
-using Cyvevia.Bureau.Controls.Common.Metadata;
-using Cyvevia.System.Mvvm.Metadata;
-using Cyvevia.System.Services;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Metadata
 {

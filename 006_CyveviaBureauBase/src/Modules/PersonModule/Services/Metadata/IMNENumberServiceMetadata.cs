@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Entity;
 using System.Linq.Expressions;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata

@@ -1,5 +1,3 @@
-using Cyvevia.System.Mvvm;
-using Cyvevia.System.Services;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata

@@ -1,4 +1,3 @@
-using Cyvevia.System.Mvvm;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata
 {

@@ -1,5 +1,4 @@
 using System.Diagnostics.Contracts;
-using Cyvevia.Bureau.Base.Infra.MVVM;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Metadata

@@ -1,5 +1,4 @@
 using System.Diagnostics.Contracts;
-using DevExpress.Xpf.Charts;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.StatisticsModule.Views.Metadata

@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Base.Infra;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
 namespace Cyvevia.Bureau.Base.Modules.SupportTabModule.ViewModels.Metadata

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.Contracts;
 using Microsoft.Practices.Unity;
-using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModel;
 using System.Windows.Markup;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Converters.Metadata

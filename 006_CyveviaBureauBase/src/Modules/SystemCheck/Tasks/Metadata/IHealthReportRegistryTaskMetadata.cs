@@ -1,5 +1,4 @@
 using System.Diagnostics.Contracts;
-using Cyvevia.Bureau.Base.Infra;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks.Metadata
 {

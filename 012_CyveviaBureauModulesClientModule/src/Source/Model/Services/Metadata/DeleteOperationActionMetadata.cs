@@ -1,19 +1,8 @@
 using System.Windows;
-using Studio.Core.Wpf.Extensions;
 using Microsoft.Practices.Unity;
-using Microsoft.Practices.Prism.MefExtensions.Modularity;
-using Microsoft.Practices.Prism.Logging;
-using Microsoft.Practices.Prism.Mef.Modularity;
-using Cyvevia.Bureau.Base.Security;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Security;
-using Cyvevia.Bureau.Base.Content;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Content.Model;
-using Cyvevia.Bureau.Modules.ClientModule.Model;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Data;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.DTO;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Metadata
 {

@@ -1,8 +1,4 @@
-using Studio.Core.Wpf.Tasks;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Security;
-using Cyvevia.Bureau.Base.Content;
-using Cyvevia.Bureau.Base.Content.Model;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Metadata

@@ -1,13 +1,5 @@
-using Studio.Core.Wpf.Commands;
-using Studio.Core.Wpf.Extensions;
 using System.Windows;
-using Studio.Core.Wpf.Tasks;
-using Studio.Core.Wpf.Enums;
-using Cyvevia.Bureau.Base.Content.Model;
 using Microsoft.Practices.Unity;
-using Microsoft.Practices.Prism.MefExtensions.Modularity;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.DTO;
-using Studio.Core.Wpf.Services;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services;
 

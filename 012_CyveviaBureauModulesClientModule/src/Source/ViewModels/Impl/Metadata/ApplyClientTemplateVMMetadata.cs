@@ -1,12 +1,6 @@
 using System.Windows;
-using MVVM.ViewModels;
 using System.Windows.Forms;
 using Cyvevia;
-using Cyvevia.Bureau.Modules.ClientModule.Client;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Interface;
-using Cyvevia.SS.EF.Data.Contexts;
-using Cyvevia.SS.EF.Data.Contracts;
-using Cyvevia.SS.EF.Data.Entities;
 
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl.Metadata

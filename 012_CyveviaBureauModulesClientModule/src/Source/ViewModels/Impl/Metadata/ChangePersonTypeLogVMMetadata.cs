@@ -1,5 +1,4 @@
 using System.Windows;
-using MVVM.ViewModels;
 using System.Windows.Forms;
 
 

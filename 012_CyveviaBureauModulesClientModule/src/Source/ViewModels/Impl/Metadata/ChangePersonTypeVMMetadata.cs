@@ -1,22 +1,9 @@
 using System.Windows;
-using MVVM.ViewModels;
-using Cyvevia.SS.DataLink.FileSystemMap.Services;
 using System.Windows.Forms;
-using Microsoft.Practices.Prism.Events;
 using Cyvevia;
 using Cyvevia.Bureau.Integration;
-using Cyvevia.Bureau.Modules.ClientModule.Client;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Impl.DataFacade;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Interface;
-using Cyvevia.Bureau.Modules.ClientModule.Services.Interface.Modals;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
-using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl.Quick;
-using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Interface.Quick;
-using Cyvevia.Bureau.TimeObjects;
 using Cyvevia.Bureau.TimeViewIntegration;
-using Cyvevia.SS.EF.Data.Contracts;
-using Cyvevia.SS.EF.Data.Entities;
-using Qualenix.Reditor.Enums;
 
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl.Metadata

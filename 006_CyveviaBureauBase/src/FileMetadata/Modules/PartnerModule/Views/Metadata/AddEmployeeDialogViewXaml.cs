@@ -1,13 +1,6 @@
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Views.Metadata;
-using Cyvevia.Bureau.Base.Modules.CommonModule.Converters;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views.Metadata;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Bootstrap.Converters.Metadata;
-using Cyvevia.Bureau.Controls.Converters;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
-using Cyvevia.System.Helpers.UI.Markup.Metadata;
-using Cyvevia.System.Mvvm.Converters;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PartnerModule.Views.Metadata

@@ -1,7 +1,6 @@
 using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views.Metadata;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PartnerModule.Views.Metadata

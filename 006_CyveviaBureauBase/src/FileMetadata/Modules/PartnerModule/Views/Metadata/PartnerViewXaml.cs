@@ -1,10 +1,6 @@
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Views.Metadata;
-using Cyvevia.Bureau.Base.Modules.HelpModule.Views;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views.Metadata;
-using Cyvevia.Bureau.Base.Modules.RapportManager.Views.Metadata;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PartnerModule.Views.Metadata

@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Base.Modules.CommonModule.Services;
 using Ionic.Zip;
 using System;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Metadata;

@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PersonListManagerModule.Views.Metadata

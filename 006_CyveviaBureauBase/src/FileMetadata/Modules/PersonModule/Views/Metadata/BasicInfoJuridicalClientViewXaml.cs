@@ -1,10 +1,5 @@
-using Cyvevia.Bureau.Base.Modules.CommonModule.Converters;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl.Metadata;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Bootstrap.Converters.Metadata;
-using Cyvevia.Bureau.Controls.Converters;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
-using Cyvevia.System.Helpers.UI.Markup.Metadata;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PersonModule.Views.Metadata

@@ -1,8 +1,6 @@
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views;
 using Cyvevia.Bureau.Controls;
 using Cyvevia.Bureau.Controls.Common;
-using Cyvevia.Bureau.Controls.Common.Metadata;
-using Cyvevia.Bureau.Controls.Editors.Metadata;
 using System;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.PersonModule.Views.Metadata

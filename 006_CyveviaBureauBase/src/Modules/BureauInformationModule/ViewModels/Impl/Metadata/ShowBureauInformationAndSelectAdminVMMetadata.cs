@@ -1,22 +1,5 @@
 using Cyvevia.Base;
-using Cyvevia.Base.MVVM;
 using System.Windows;
-using Cyvevia.Bureau.Integration.DataContracts.Assignment;
-using Cyvevia.Base.MVVM.DataconfMF;
-using Cyvevia.Bureau.Integration.DataContracts;
-using Cyvevia.Bureau.Integration.DataContracts.Metadata.ExternalFacade;
-using Cyvevia.Bureau.Integration.DataContracts.Admin.Metadata.AppService.Metadata;
-using Cyvevia.Bureau.Integration.AppServices;
-using Cyvevia.Bureau.Data.Dto.Hr;
-using Cyvevia.Base.FileManagement.Interfaces;
-using Cyvevia.Bureau.Integration.DataContracts.DataclusterClasses.AbstractUIParams;
-using Cyvevia.Bureau.Integration.DataContracts.Admin.Dataclusters.UI;
-using Cyvevia.Base.MVVM.DataconfMF.Controls;
-using Cyvevia.Base.MVVM.DataconfMF.Dataobjects;
-using Cyvevia.Base.Configuration;
-using Cyvevia.Base.MVVM.DataconfMF.RepresentationModels;
-using Cyvevia.Base.DataTransferObjects;
-using Cyvevia.Base.MVVM.DataconfMF.Configurator.Impl;
 using Cyvevia.Bureau.Integration.Common;
 
 namespace Cyvevia.Bureau.Base.Modules.BureauInformationModule.ViewModels.Impl.Metadata

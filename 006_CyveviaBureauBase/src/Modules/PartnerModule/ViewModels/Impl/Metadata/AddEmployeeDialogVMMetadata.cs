@@ -1,8 +1,4 @@
-using Cyvevia.Bureau.Data.Entity;
 
-using Cyvevia.System;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata

@@ -1,15 +1,8 @@
-using Cyvevia.System;
 using System.Windows;
-using Cyvevia.System.Mvvm.Metadata;
-using Cyvevia.System.Services;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Data.Entity;
 using Cyvevia.Bureau.Integration.Common;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Impl;
-using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Impl.ListDefinitions;
 using System.Windows.Markup;
-using Cyvevia.System.Helpers.UI;
 using System.Windows.Controls;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl.Metadata;

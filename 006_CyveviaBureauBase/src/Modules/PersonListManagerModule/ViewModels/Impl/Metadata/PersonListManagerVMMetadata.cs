@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Metadata;
-using Cyvevia.System.Logging;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl.Metadata

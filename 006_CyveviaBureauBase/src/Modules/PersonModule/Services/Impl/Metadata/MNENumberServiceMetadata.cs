@@ -1,8 +1,4 @@
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Data.Entity;
-using Cyvevia.System.Extensions;
-using Cyvevia.System.Logging;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.Services.Impl.Metadata
 {

@@ -1,12 +1,7 @@
-using Cyvevia.System.Mvvm;
-using Cyvevia.System.Services;
 using System.Windows;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views.Metadata;
 using Cyvevia.Bureau.Base.FileMetadata.Modules.PartnerModule.Views.Metadata;
-using Cyvevia.Bureau.Base.Modules.PartnerDataManager.Services;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Base.Modules.PartnerModul.Services;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl.Metadata
 {

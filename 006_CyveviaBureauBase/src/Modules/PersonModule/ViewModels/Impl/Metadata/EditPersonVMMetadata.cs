@@ -1,20 +1,8 @@
-using Cyvevia.Bureau.Data.Entity;
-using Cyvevia.System;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
-using Cyvevia.System.Services;
 using System.Data.Entity;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Modules.UserGreeting.Services;
-using Cyvevia.Bureau.UiCommands.Metadata;
 using System.Windows;
-using Cyvevia.Bureau.Base.FileMetadata.Common.UiCommands;
-using Cyvevia.Bureau.Integration.Common.Facades;
-using Cyvevia.Bureau.Integration.Common.FacadeSite;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Services.Metadata;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl.Metadata
 {

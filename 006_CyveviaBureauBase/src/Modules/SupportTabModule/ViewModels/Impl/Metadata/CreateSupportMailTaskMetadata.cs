@@ -1,5 +1,4 @@
 using Microsoft.Practices.Unity;
-using Cyvevia.Bureau.Base.Infra;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
 namespace Cyvevia.Bureau.Base.Modules.SupportTabModule.ViewModels.Impl.Metadata

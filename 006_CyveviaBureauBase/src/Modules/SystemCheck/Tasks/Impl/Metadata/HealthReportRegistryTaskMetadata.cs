@@ -1,7 +1,5 @@
 using System.Diagnostics.Contracts;
-using Cyvevia.Bureau.Base.Infra;
 using Microsoft.Win32;
-using Cyvevia.Bureau.Base.Integration.SystemCheck;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks.Impl.Metadata
 {

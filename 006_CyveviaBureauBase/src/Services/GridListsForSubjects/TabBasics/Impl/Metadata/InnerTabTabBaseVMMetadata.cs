@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Cyvevia.Bureau.Data.DomainObjects;
 
 namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl.Metadata
 {

@@ -1,9 +1,5 @@
 using System.Windows;
-using Studio.Core.Wpf.Extensions;
 using Microsoft.Practices.Unity;
-using Microsoft.Practices.Prism.MefExtensions.Modularity;
-using Microsoft.Practices.Prism.Logging;
-using Microsoft.Practices.Prism.Mef.Modularity;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl.Metadata
 {

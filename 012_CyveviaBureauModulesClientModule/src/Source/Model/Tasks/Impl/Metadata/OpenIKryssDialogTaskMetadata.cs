@@ -1,17 +1,8 @@
-using Studio.Core.Wpf.Tasks;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Security;
-using Microsoft.Practices.Prism.MefExtensions.Modularity;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
 using Microsoft.Practices.Unity;
 
-using Microsoft.Practices.Prism.Logging;
 using System.Windows;
-using Cyvevia.Bureau.Base.Security.Model;
-using Cyvevia.Bureau.Base.Security.ViewModel;
-using Microsoft.Practices.Prism.MefExtensions;
-using Studio.Core.Helpers;
-using Studio.Core.Wpf.Helpers;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl.Metadata
 {

@@ -1,10 +1,8 @@
-using Microsoft.Practices.ObjectBuilder2;
 using System.Windows;
 using System 
 ;
 using System.Xaml;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Model.Entities;
-using Cyvevia.Base.Services.Logging;
 
 namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels
 {

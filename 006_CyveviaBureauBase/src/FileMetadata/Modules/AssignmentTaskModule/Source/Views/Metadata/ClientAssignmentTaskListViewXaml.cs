@@ -1,22 +1,10 @@
 using System;
 using Cyvevia.Base;
-using Cyvevia.Base.MVVM;
-using Cyvevia.Base.MVVM.DataconfMF;
-using Cyvevia.Base.MVVM.DataconfMF.Controls;
-using Cyvevia.Base.MVVM.DataconfMF.Dataobjects;
 using System.Windows;
 using System.Windows.Media.Imaging;
-using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.LayoutControl;
-using DevExpress.Xpf.Editors;
-using Cyvevia.Bureau.Integration.DataContracts.Assignment;
-using DevExpress.Xpf.Grid;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Impl;
 using System.Windows.Controls;
-using Cyvevia.Base.MVVM.DataconfMF.Controls.LinkControls;
 
 namespace Cyvevia.Bureau.Base.FileMetadata.Modules.AssignmentTaskModule.Source.Views.Metadata
 {

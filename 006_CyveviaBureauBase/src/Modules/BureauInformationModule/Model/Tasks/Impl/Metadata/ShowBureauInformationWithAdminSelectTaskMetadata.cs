@@ -1,4 +1,3 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Base.Modules.BureauInformationModule.Model.Tasks;
 

@@ -1,9 +1,4 @@
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Data.Entity;
 using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.System;
-using Cyvevia.System.Mvvm.Metadata;
-using Cyvevia.System.Services;
 using System.Windows;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Metadata;
 

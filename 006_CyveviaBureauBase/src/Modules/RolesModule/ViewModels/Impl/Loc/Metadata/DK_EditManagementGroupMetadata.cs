@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Interfaces;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc.Metadata

@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc;
-using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Interfaces;
 using System.Windows;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc.Metadata

@@ -1,11 +1,8 @@
 using System.Diagnostics.Contracts;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Modules.SystemCheck;
-using Cyvevia.Bureau.Base.Infra;
-using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModel;
 using Cyvevia.Bureau.Base.Modules.SystemCheck.Tasks;
 using Microsoft.Win32;
-using Cyvevia.Bureau.Base.Services.Context;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.Model.Tasks.Impl.Metadata

@@ -1,7 +1,6 @@
 #region Using
 
 using System.Windows;
-using Cyvevia.Bureau.Modules.UI.Impl.Entities;
 
 #endregion
 

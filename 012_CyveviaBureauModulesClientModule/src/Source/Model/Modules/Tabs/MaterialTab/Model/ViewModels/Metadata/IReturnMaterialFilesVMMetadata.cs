@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using System.Windows;
 using Cyvevia.Bureau.Data;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Models;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Metadata
 {

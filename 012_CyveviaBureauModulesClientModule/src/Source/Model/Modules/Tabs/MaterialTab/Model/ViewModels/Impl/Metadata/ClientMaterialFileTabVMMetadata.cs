@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using System.Windows;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Models;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Impl.Metadata
 {

@@ -1,4 +1,3 @@
-using Microsoft.Practices.ObjectBuilder2;
 using System;
 using System.Windows;
 using System.Windows.Controls;
