@@ -20,9 +20,9 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 	public class SettingDbFacade : ISettingDbFacade
 	{
 		private readonly IEntityFactory entityFactory;
-		private Microsoft.Practices.Unity.IUnityContainer container;
+		private IUnityContainer container;
 
-		public SettingDbFacade(Microsoft.Practices.Unity.IUnityContainer container)
+		public SettingDbFacade(IUnityContainer container)
 		{
 			this.container = container;
 			this.entityFactory = container.Resolve<IEntityFactory>();

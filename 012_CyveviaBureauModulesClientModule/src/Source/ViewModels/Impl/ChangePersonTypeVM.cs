@@ -585,7 +585,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                 List<FiscalYear> clientsFiscalYears = ClientB.Value.FiscalYears.ToList();
                 // The facade is given this instance's context, so its deletions are saved by the
                 // same SaveChanges inside the transaction.
-                IFiscalYearDataFacade fiscalYearfacade = configurator.Container.Resolve<IFiscalYearDataFacade>(new Microsoft.Practices.Unity.ParameterOverride("context", context));                
+                IFiscalYearDataFacade fiscalYearfacade = configurator.Container.Resolve<IFiscalYearDataFacade>(new ParameterOverride("context", context));                
                 foreach (var fiscalYear in clientsFiscalYears)
                 {
                     bool delete = fiscalYearfacade.DeleteFiscalYear(ClientB.Value, fiscalYear);
@@ -893,7 +893,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
                 var clientOfficials = ClientB.Value.Officials.ToList();
 
-                IClientDataFacade facade = this.configurator.Container.Resolve<IClientDataFacade>(new Microsoft.Practices.Unity.ParameterOverride("context", context));
+                IClientDataFacade facade = this.configurator.Container.Resolve<IClientDataFacade>(new ParameterOverride("context", context));
 
                 Func<ClientOfficial, bool> checkIfTheRoleShouldBeRemoved = null;
 

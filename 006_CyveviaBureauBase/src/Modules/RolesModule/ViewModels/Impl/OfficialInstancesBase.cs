@@ -170,7 +170,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             officialTypeDisplayVM.RefreshPanelVisible();
 
             //Sätter ny partnerDataFacade med contexten från den stora huvud-facaden
-            officialTypeDisplayVM.PartnerDataFacade = configurator.Container.Resolve<IPartnerDataFacade>(new Microsoft.Practices.Unity.ParameterOverride("context", Facade.Context));
+            officialTypeDisplayVM.PartnerDataFacade = configurator.Container.Resolve<IPartnerDataFacade>(new ParameterOverride("context", Facade.Context));
         }
 
 

@@ -126,7 +126,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             {
                 // A Stub editor with SortOrder 0 serves as the "Custom fields:" heading and sorts
                 // before every custom field with a positive order.
-                var editor = configurator.Container.Resolve<ICustomFieldEditorVM>( new Microsoft.Practices.Unity.ParameterOverride( "editorType", EditorType.Stub ) );
+                var editor = configurator.Container.Resolve<ICustomFieldEditorVM>( new ParameterOverride( "editorType", EditorType.Stub ) );
 
                 editor.SortOrder = 0;
                 editor.TextB.Value = String.Format( "{0}:", ResourcesClientModule.Custom_Fields );
@@ -146,7 +146,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                         {
                             yearSeparator = false;
 
-                            editor = configurator.Container.Resolve<ICustomFieldEditorVM>( new Microsoft.Practices.Unity.ParameterOverride( "editorType", EditorType.Stub ) );
+                            editor = configurator.Container.Resolve<ICustomFieldEditorVM>( new ParameterOverride( "editorType", EditorType.Stub ) );
 
                             // SortOrder 1000 places the separator after any field with a lower
                             // order when editors are reinserted.
