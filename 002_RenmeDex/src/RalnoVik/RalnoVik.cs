@@ -8,13 +8,6 @@ using DelphiUnityUnit;
 
 namespace RalnoVik
 {
-  namespace Units
-  {
-    public class RalnoVik
-    {
-    }
-  }
-  
   // Class Section
   [TUnitNameAttribute("RalnoVik")]
   

@@ -11,13 +11,6 @@ using SolvaVex;
 
 namespace StandardDialogsUnit
 {
-  namespace Units
-  {
-    public class StandardDialogsUnit
-    {
-    }
-  }
-  
   [TUnitNameAttribute("StandardDialogsUnit")]
   public class TWin32Handle : IWin32Window
   {
