@@ -42,7 +42,14 @@ namespace Borland.Delphi.Units
             lock (Finalizers) ExitProcs.Add(proc);
         }
 
-        internal static Encoding Ansi => Encoding.Default;
+        /// <summary>The ANSI code page of the current culture (as on Windows), one byte per character.</summary>
+        internal static Encoding Ansi => FAnsi ?? (FAnsi = GetAnsi());
+        private static Encoding FAnsi;
+        private static Encoding GetAnsi()
+        {
+            try { return Encoding.GetEncoding(CultureInfo.CurrentCulture.TextInfo.ANSICodePage); }
+            catch (G.Exception) { return Encoding.GetEncoding(1252); }
+        }
 
         // ---- strings ----
         public static int Pos(string substr, string s)
