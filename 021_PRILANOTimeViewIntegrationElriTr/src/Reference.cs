@@ -18,6 +18,12 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         NoEntityFound = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PartialSuccess = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SomeDataNotSent = 5,
     }
 }
 
@@ -34,6 +40,12 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Denied = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Unauthorized = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ReadyForInvoice = 4,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -41,10 +53,10 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy {
     public interface ISyverexIntegrationServiceContract {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/HealthCheck", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/HealthCheckResponse")]
-        OperationResult HealthCheck();
+        HealthCheckResponse HealthCheck(HealthCheckRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/HealthCheck", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/HealthCheckResponse")]
-        System.Threading.Tasks.Task<OperationResult> HealthCheckAsync();
+        System.Threading.Tasks.Task<HealthCheckResponse> HealthCheckAsync(HealthCheckRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/SaveCustomer", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/SaveCustomerResponse")]
         OperationResult SaveCustomer(TimeViewCustomer customer);
@@ -315,5 +327,35 @@ namespace PRILANO.TimeView.Integration.ElriTra.ServiceProxy {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/SetFirstInvoiceNumber", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/SetFirstInvoiceNumberResponse")]
         System.Threading.Tasks.Task<OperationResult> SetFirstInvoiceNumberAsync(int firstInvoiceNumber);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeCustomer", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeCustomerResponse")]
+        OperationResult AnonymizeCustomer(System.Guid customerId, string anonymizedName);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeGroup", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeGroupResponse")]
+        OperationResult AnonymizeGroup(System.Guid groupId, string anonymizedName);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeUser", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/AnonymizeUserResponse")]
+        OperationResult AnonymizeUser(System.Guid userId, string anonymizedName);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/SetAclOnEntity", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/SetAclOnEntityResponse")]
+        OperationResult SetAclOnEntity(ACLManagementAclOnEntityDto aclOnEntity, bool propagateToChildren, bool removeAllOtherAcl);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/RemoveAclOnEntity", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/RemoveAclOnEntityResponse")]
+        OperationResult RemoveAclOnEntity(EntityEntityTypeEnum entityType, System.Guid aclId);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/SaveReportDefinition", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/SaveReportDefinitionResponse")]
+        OperationResult SaveReportDefinition(ReportDefinition reportDefinition);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/DeleteReportDefinition", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/DeleteReportDefinitionResponse")]
+        OperationResult DeleteReportDefinition(System.Guid reportDefinitionId);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/GetAclOnEntity", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/GetAclOnEntityResponse")]
+        GetAclOnEntityResponse GetAclOnEntity(GetAclOnEntityRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/GetLogs", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/GetLogsResponse")]
+        GetLogsResponse GetLogs(GetLogsRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISyverexIntegrationServiceContract/GetReportDefinitions", ReplyAction="http://tempuri.org/ISyverexIntegrationServiceContract/GetReportDefinitionsResponse")]
+        GetReportDefinitionsResponse GetReportDefinitions(GetReportDefinitionsRequest request);
     }
 }

@@ -22,8 +22,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Converters
             // Any status other than Success, including warnings or unknown values, is reported as
             // Failed.
             return operationResultEnum == OperationResultEnum.Success
-                       ? BureauIntegrationResultEnum.Success
-                       : BureauIntegrationResultEnum.Failed;
+                       ? BureauIntegrationResultEnum.Ok
+                       : BureauIntegrationResultEnum.Error;
         }
 
         #endregion

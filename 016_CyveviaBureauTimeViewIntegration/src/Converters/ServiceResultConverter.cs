@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Converters
     /// </summary>
     public static class ServiceResultConverter
     {
-        public static BureauIntegrationResultEnum ToBureauIntegrationResult(OperationResultEnum operationResult)
+        public static BureauIntegrationResultEnum ToBureauIntegrationResult(this OperationResultEnum operationResult)
         {
             switch(operationResult)
             {
@@ -19,10 +19,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Converters
                 case OperationResultEnum.SomeDataNotSent:
                     return BureauIntegrationResultEnum.Error;
                 case OperationResultEnum.Success:
-                    return BureauIntegrationResultEnum.Success;
-                // Any value not listed here maps to Success.
+                    return BureauIntegrationResultEnum.Ok;
+                // Any value not listed here maps to Ok.
                 default:
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
             }
         }
     }

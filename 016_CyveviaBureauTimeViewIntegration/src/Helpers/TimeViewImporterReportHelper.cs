@@ -60,7 +60,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Helpers
 
                     var result = addEntityFunc(entityGuid);
 
-                    if (result == BureauIntegrationResultEnum.Failure)
+                    if (result == BureauIntegrationResultEnum.Error)
                     {
                         tempReportHtml = $"{tempReportHtml}{ResourcesTimeViewIntegration.Export_Error_While_Adding}: {entitiesToExport[entityGuid]}, {entityGuid}<br>";
                         // This early return leaves out the count line, unlike the success and
@@ -99,7 +99,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Helpers
                 {
                     if (entityExistsFunc(entityGuid))
                     {
-                        if (updateEntityFunc(entityGuid) == BureauIntegrationResultEnum.Failure)
+                        if (updateEntityFunc(entityGuid) == BureauIntegrationResultEnum.Error)
                         {
                             tempReportHtml = $"{tempReportHtml}{ResourcesTimeViewIntegration.Export_Error_While_Adding}: {entitiesToExport[entityGuid]}, {entityGuid}<br>";
                             reportHtml = $"{tempReportHtml}";

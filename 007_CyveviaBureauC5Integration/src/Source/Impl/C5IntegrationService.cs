@@ -46,7 +46,7 @@ namespace Cyvevia.Bureau.C5Integration.Source.Impl
         /// <returns>result</returns>
         public BureauIntegrationResultEnum CreateOrUpdateClient(Person initialClient, Person savedClient, bool refreshInTimeView)
         {
-            var result = BureauIntegrationResultEnum.Success;
+            var result = BureauIntegrationResultEnum.Ok;
 
             try
             {
@@ -81,7 +81,7 @@ namespace Cyvevia.Bureau.C5Integration.Source.Impl
         public BureauIntegrationResultEnum DeleteClient(string clientGuid)
         {
             // Deleting never touches the exchange file and always reports Success.
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Cyvevia.Bureau.C5Integration.Source.Impl
             // The signature is only stored on the facade. No file is written until a later
             // CreateOrUpdateClient call.
             bureauToC5Facade.AdminSignature = adminSignature;
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
     }
 }

@@ -15,14 +15,14 @@ namespace Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades
         /// Adds the WorkType with the specified Guid to central system.
         /// </summary>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum AddWorkType(string workTypeGuid);
 
         /// <summary>
         /// Updates the WorkType with the specified Guid in central system.
         /// </summary>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was updated then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was updated then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum UpdateWorkType(string workTypeGuid);
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades
         /// </summary>
         /// <param name="operationType">The OperationType.</param>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added to OperationType then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added to OperationType then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum AddWorkTypeToOperationType(OperationType operationType, string workTypeGuid);
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades
         /// </summary>
         /// <param name="operationType">The OperationType.</param>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was removed from OperationType then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was removed from OperationType then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum RemoveWorkTypeFromOperationType(OperationType operationType, string workTypeGuid);
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades
         /// </summary>
         /// <param name="operationTypeGuid">The OperationType GUID.</param>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added to OperationType then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was added to OperationType then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum AddWorkTypeToOperationType(string operationTypeGuid, string workTypeGuid);
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades
         /// </summary>
         /// <param name="operationTypeGuid">The OperationType GUID.</param>
         /// <param name="workTypeGuid">The WorkType GUID.</param>
-        /// <returns>The BureauIntegrationResultEnum. If the WorkType was removed from OperationType then the BureauIntegrationResultEnum.Success otherwise the BureauIntegrationResultEnum.Failed</returns>
+        /// <returns>The BureauIntegrationResultEnum. If the WorkType was removed from OperationType then the BureauIntegrationResultEnum.Ok otherwise the BureauIntegrationResultEnum.Error</returns>
         BureauIntegrationResultEnum RemoveWorkTypeFromOperationType(string operationTypeGuid, string workTypeGuid);
 
         #endregion

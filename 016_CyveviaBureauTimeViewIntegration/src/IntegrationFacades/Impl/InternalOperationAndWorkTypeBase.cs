@@ -61,6 +61,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl {
                     startDate,
                     endDate,
                     endDate,
+                    null,
                     calendarYear,
                     out newClientOperationGuid,
                     taskStatus,

@@ -45,16 +45,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var addClientOperationResult = this.ClientOperationDataFacadeTimeView.AddClientOperationWithCheck(
                 clientGuid: new Guid(clientGuid),
                 operationTypeGuid: new Guid(operationType.GuidIdentifier),
-                loggedInAdminGuid: new Guid(loggedInAdminGuid),
-                operationDescription: operationType.Description,
+                loggedInUserGuid: new Guid(loggedInAdminGuid),
+                description: operationType.Description,
                 fiscalYearStartDate: fiscalYearStartDate,
                 fiscalYearEndDate: fiscalYearEndDate,
                 earningYearStartDate: earningYearStartDate,
                 earningYearEndDate: earningYearEndDate,
                 calendarYear: calendarYear,
-                clientOperationGuid: out clientOperationGuid,
+                operationGuid: out clientOperationGuid,
                 taskStatus: taskStatus,
-                specialTypeDesignatorEnum: specialTypeDesignator);
+                specialTypeDesignator: specialTypeDesignator);
 
             if (addClientOperationResult == BureauIntegrationResultEnum.Error)
             {

@@ -84,13 +84,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     // failure. Nothing already saved is rolled back.
                     var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveUser(tvAdmin));
                     var submitResult = result.Result.ToBureauIntegrationResult();
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
                     var teamResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvTeam));
                     submitResult = teamResult.Result.ToBureauIntegrationResult();
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
@@ -101,16 +101,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     if (!admin.AccessLevelFk.HasValue)
                     {
                         //No accesslevel configured, do not link to any office. 
-                        return BureauIntegrationResultEnum.UnknownError;
+                        return BureauIntegrationResultEnum.Error;
                     }
 
                     submitResult = SetAdminAccessGroups(admin, assignedAuthKeys);
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
                     submitResult = LinkOfficesToUser(admin, assignedAuthKeys, allOfficeAccessGroups);
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
@@ -119,13 +119,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     // therefore removed and then added to his office team.
                     if (!SetupOfficeGroup(tvAdmin.Identification, tvAdmin.TeamId, tvAdmin.TeamId))
                     {
-                        return BureauIntegrationResultEnum.UnknownError;
+                        return BureauIntegrationResultEnum.Error;
                     }
 
                     // The user gets write access on the internal customer and all its tasks. His
                     // existing ACLs are kept (removeAllOtherAcl false).
                     submitResult = SetUserAclOnInternalCustomer(adminGuid, true, false);
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
@@ -133,7 +133,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     return submitResult;
                 }
             }
-            return BureauIntegrationResultEnum.UnknownError;
+            return BureauIntegrationResultEnum.Error;
         }
 
         public BureauIntegrationResultEnum UpdateAdmin(string adminGuid)
@@ -178,13 +178,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 {
                     var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveUser(tvAdmin));
 					var submitResult = result.Result.ToBureauIntegrationResult();
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
                     var teamResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvTeam));
                     submitResult = teamResult.Result.ToBureauIntegrationResult();
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
@@ -192,19 +192,19 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     if (!admin.AccessLevelFk.HasValue)
                     {
                         //Accesslevel is null, do not link to any office. 
-						return BureauIntegrationResultEnum.UnknownError;
+						return BureauIntegrationResultEnum.Error;
                     }
 
                     // isUserEditingHimself stops the user being removed from the first permission
                     // group while editing his own account.
                     submitResult = SetAdminAccessGroups(admin, assignedAuthKeys, isUserEditingHimself);
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
 
                     submitResult = LinkOfficesToUser(admin, assignedAuthKeys, allOfficeAccessGroups);
-                    if (submitResult != BureauIntegrationResultEnum.OK)
+                    if (submitResult != BureauIntegrationResultEnum.Ok)
                     {
                         return submitResult;
                     }
@@ -212,13 +212,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     // Unlike AddAdmin, an update does not set ACLs on the internal customer again.
                     if (!SetupOfficeGroup(tvAdmin.Identification, oldOfficeGroupId, tvAdmin.TeamId))
                     {
-						return BureauIntegrationResultEnum.UnknownError;
+						return BureauIntegrationResultEnum.Error;
                     }
 
                     return submitResult;
                 }
             }
-            return BureauIntegrationResultEnum.UnknownError;
+            return BureauIntegrationResultEnum.Error;
         }
 
         public BureauIntegrationResultEnum InactivateAdmin(string adminGuid)
@@ -228,7 +228,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // A user missing from TimeView counts as already inactive, so this returns OK.
             if (tvAdmin == null)
             {
-                return BureauIntegrationResultEnum.OK;
+                return BureauIntegrationResultEnum.Ok;
             }
             // The user is only flagged as deleted. Groups, ACLs and the personal group stay as
             // they are.
@@ -251,9 +251,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetInternalCustomer(out tvInternalCustomer));
             var submitResult = result.Result.ToBureauIntegrationResult();
             // A successful call that returns no internal customer is treated as an error too.
-            if (submitResult != BureauIntegrationResultEnum.OK || tvInternalCustomer == null)
+            if (submitResult != BureauIntegrationResultEnum.Ok || tvInternalCustomer == null)
             {
-                return BureauIntegrationResultEnum.UnknownError;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var aclOnEntityDto = new ACLManagementAclOnEntityDto
@@ -275,7 +275,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // The ACL on the customer is set first. Task ACLs are attempted only if it succeeds.
             result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SetAclOnEntity(aclOnEntityDto, false, removeAllOtherAcl));
             submitResult = result.Result.ToBureauIntegrationResult();
-            if (includingTasks && (submitResult == BureauIntegrationResultEnum.OK))
+            if (includingTasks && (submitResult == BureauIntegrationResultEnum.Ok))
             {
                 submitResult = SetUserAclOnInternalTasks(tvInternalCustomer.Identification, new Guid(adminGuid), removeAllOtherAcl);
             }
@@ -292,9 +292,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             TimeViewCustomer tvInternalCustomer;
             var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetInternalCustomer(out tvInternalCustomer));
             var submitResult = result.Result.ToBureauIntegrationResult();
-            if (submitResult != BureauIntegrationResultEnum.OK || tvInternalCustomer == null)
+            if (submitResult != BureauIntegrationResultEnum.Ok || tvInternalCustomer == null)
             {
-                return BureauIntegrationResultEnum.UnknownError;
+                return BureauIntegrationResultEnum.Error;
             }
             return SetUserAclOnInternalTasks(tvInternalCustomer.Identification, new Guid(adminGuid), removeAllOtherAcl);
         }
@@ -318,7 +318,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                                                                                                     out tvTasksOnInternalCustomer);
             // If the task query fails, its result is returned unchanged and no task ACL is set.
             var submitResult = result.Result.ToBureauIntegrationResult();
-            if (submitResult == BureauIntegrationResultEnum.OK)
+            if (submitResult == BureauIntegrationResultEnum.Ok)
             {
                 // One DTO is reused for every task, with only EntityId swapped. The first failing
                 // task stops the loop, so tasks before it keep the new ACL. An empty task list
@@ -342,7 +342,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     // TaskId.Value throws if the service returns a task without an id.
                     aclOnEntityDto.EntityId = task.TaskId.Value;
                     result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SetAclOnEntity(aclOnEntityDto, false, removeAllOtherAcl));
-                    if (result.Result != OperationResultEnum.Ok)
+                    if (result.Result != OperationResultEnum.Success)
                     {
                         submitResult = result.Result.ToBureauIntegrationResult();
                         break;
@@ -360,7 +360,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         {
             // Starts as UnknownError and only changes on a failure. So even when every call
             // succeeds, and when the list is empty, the method returns UnknownError.
-            var submitResult = BureauIntegrationResultEnum.UnknownError;
+            var submitResult = BureauIntegrationResultEnum.Error;
             var aclListOnEntity = new List<ACLManagementAclOnEntityDto>();
             ACLManagementAclOnEntityDto aclOnEntityDto;
             foreach (var x in timeViewUserList)
@@ -389,7 +389,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             {
                 var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SetAclOnEntity(atk, false, removeAllOtherAcl));
                 removeAllOtherAcl = false;                
-                if (result.Result != OperationResultEnum.Ok)
+                if (result.Result != OperationResultEnum.Success)
                 {
                     submitResult = result.Result.ToBureauIntegrationResult();
                     break;
@@ -425,10 +425,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         {
             if (!CheckAndLogErrorConvertToBool(TimeViewIntegrationProxy.ServiceClient.GetGroups(out tvGroups)))
             {
-                return BureauIntegrationResultEnum.UnknownError;
+                return BureauIntegrationResultEnum.Error;
             }
 
-            return BureauIntegrationResultEnum.OK;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum SetAdminAccessGroups(Person admin,
@@ -458,7 +458,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
                     if (!CheckAndLogErrorConvertToBool(result))
                     {
-                        return BureauIntegrationResultEnum.UnknownError;
+                        return BureauIntegrationResultEnum.Error;
                     }
 
                     continue;
@@ -467,10 +467,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
                 if (!CheckAndLogErrorConvertToBool(operationResult))
                 {
-                    return BureauIntegrationResultEnum.UnknownError;
+                    return BureauIntegrationResultEnum.Error;
                 }
             }
-            return BureauIntegrationResultEnum.OK;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum LinkOfficesToUser(Person admin,
@@ -495,21 +495,21 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     case SystemFilterEnum.NoFilter:
                         if (!LinkToAllOffices(admin, allOfficeAccessGroups))
                         {
-                            return BureauIntegrationResultEnum.UnknownError;
+                            return BureauIntegrationResultEnum.Error;
                         }
                         break;
 
                     case SystemFilterEnum.MyOffices:
                         if (!LinkToMyOffices(admin, allOfficeAccessGroups))
                         {
-                            return BureauIntegrationResultEnum.UnknownError;
+                            return BureauIntegrationResultEnum.Error;
                         }
                         break;
 
                     case SystemFilterEnum.MyMainOffice:
                         if (!LinkToMyMainOffice(admin, allOfficeAccessGroups))
                         {
-                            return BureauIntegrationResultEnum.UnknownError;
+                            return BureauIntegrationResultEnum.Error;
                         }
                         break;
                 }
@@ -518,10 +518,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             {
                 if (!UnLinkFromAllOffices(admin, allOfficeAccessGroups))
                 {
-                    return BureauIntegrationResultEnum.UnknownError;
+                    return BureauIntegrationResultEnum.Error;
                 }
             }
-            return BureauIntegrationResultEnum.OK;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         private bool UnLinkFromAllOffices(Person admin, List<ExternalGuid> allAccessGroups)
@@ -646,9 +646,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             }
             if (!failedGroups.Any())
             {
-                return BureauIntegrationResultEnum.OK;
+                return BureauIntegrationResultEnum.Ok;
             }
-            return BureauIntegrationResultEnum.UnknownError;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             if (!CheckAndLogErrorConvertToBool(TimeViewIntegrationProxy.ServiceClient.GetUsersInGroup(groupGuid, out tvUsersInGroup)))
             {
-                return BureauIntegrationResultEnum.UnknownError;
+                return BureauIntegrationResultEnum.Error;
             }
 
             // All is lazy, so removals stop at the first failure and the remaining users stay in
@@ -674,24 +674,24 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             {
                 if (CheckAndLogErrorConvertToBool(TimeViewIntegrationProxy.ServiceClient.AnonymizeGroup(groupGuid, "Anonymized")))
                 {
-                    return BureauIntegrationResultEnum.OK;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
             }
 
 
-            return BureauIntegrationResultEnum.UnknownError;
+            return BureauIntegrationResultEnum.Error;
         }
 
         private bool CheckAndLogErrorConvertToBool(OperationResult serviceResult)
         {
             var result = CheckAndLogError(serviceResult);
-            return result.Result.ToBureauIntegrationResult() == BureauIntegrationResultEnum.OK;
+            return result.Result.ToBureauIntegrationResult() == BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum ActivateAdmin(string adminGuid)
         {
-            return BureauIntegrationResultEnum.OK;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum DeleteAdmin(Person admin, string adminGuid)
@@ -718,7 +718,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 UpdateAdminTvWithBureau(admin, tvAdmin, adminGuid);
                 result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveUser(tvAdmin));
 
-                if (result.Result == OperationResultEnum.Ok)
+                if (result.Result == OperationResultEnum.Success)
                 {
                     // The personal group uses the same id as the user, so adminGuid also
                     // identifies the group to empty and anonymize.
@@ -727,7 +727,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
                 return result.Result.ToBureauIntegrationResult();
             }
-            return BureauIntegrationResultEnum.UnknownError;
+            return BureauIntegrationResultEnum.Error;
         }
 
         public TimeViewEntityState GetAdminEntityState(string adminGuid)
@@ -790,7 +790,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             }
             catch (Exception ex)
             {
-                LogLog.Error(ex.Message);
+                LogLog.Error(typeof(TimeViewAdminIntegrationFacade), ex.Message);
                 Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + ex.Message);
                 Log.Debug("ERROR: StackTrace : " + ex.StackTrace);
             }
@@ -818,7 +818,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 List<TimeViewUser> usersInGroup;
                 var serviceResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetUsersInGroup(groupGuid, out usersInGroup));
 
-                if (serviceResult.Result == OperationResultEnum.Ok)
+                if (serviceResult.Result == OperationResultEnum.Success)
                 {
                     result = usersInGroup.Any(x => x.Identification == adminGuid);
 

@@ -84,7 +84,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 return AddClient(client, clientGuid);
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -109,12 +109,12 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 var result = ServiceResultConverter.ToBureauIntegrationResult(operaionResult.Result);
                 // Access rights are set only after the customer has been saved, since the service
                 // needs the customer to exist before an ACL can be attached to it.
-                return result == BureauIntegrationResultEnum.Success
+                return result == BureauIntegrationResultEnum.Ok
                            ? this.SetAclOnClient(client)
-                           : BureauIntegrationResultEnum.Failed;
+                           : BureauIntegrationResultEnum.Error;
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -147,17 +147,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 }
                 catch (Exception e)
                 {
-                    log4net.Util.LogLog.Error(e.Message);
+                    log4net.Util.LogLog.Error(typeof(TimeViewClientIntegrationFacade), e.Message);
                     this.Log.Debug($"ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : {e.Message}");
                     this.Log.Debug($"ERROR: StackTrace : {e.StackTrace}");
                 }
 
                 var operaionResult = this.CheckAndLogError(this.TimeViewIntegrationProxy.ServiceClient.SaveCustomer(tvClient));
                 var result = ServiceResultConverter.ToBureauIntegrationResult(operaionResult.Result);
-                return result == BureauIntegrationResultEnum.Success ? this.SetAclOnClient(client, needUpdateAclOnOperations) : BureauIntegrationResultEnum.Failed;
+                return result == BureauIntegrationResultEnum.Ok ? this.SetAclOnClient(client, needUpdateAclOnOperations) : BureauIntegrationResultEnum.Error;
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -197,12 +197,12 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     res = this.CheckAndLogError(this.TimeViewIntegrationProxy.ServiceClient.SaveCustomer(client));
                     if (res.Result == OperationResultEnum.Success)
                     {
-                        return BureauIntegrationResultEnum.Success;
+                        return BureauIntegrationResultEnum.Ok;
                     }
                 }
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // office access team and the client responsible are required ACL entries.
             if (client.Office == null || client.Administrator == null)
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var result = this.SetAclOnClient(client.GuidIdentifier,
@@ -232,19 +232,19 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                                              client.Administrator.GuidIdentifier,
                                              client.Manager?.GuidIdentifier);
 
-            if (result != BureauIntegrationResultEnum.Success)
+            if (result != BureauIntegrationResultEnum.Ok)
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
 
             // Reassigning task ACLs runs only after the customer ACL has been set, and any task
             // failure makes the whole call Failed.
             if (needUpdateAclOnOperations && !ReAssignAclOnOperations(client.Id))
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
 
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         /// <summary>
@@ -255,12 +255,12 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         {
             if (string.IsNullOrEmpty(clientGuid) || string.IsNullOrEmpty(officeGuid) || string.IsNullOrEmpty(officeAccessGuid))
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
 
             if (string.IsNullOrEmpty(clientResponsibleGuid))
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var aclToSet = new ACLManagementAclOnEntityDto
@@ -360,13 +360,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 var res =
                     this.TimeViewIntegrationProxy.ServiceClient.RemoveAclOnEntity(EntityEntityTypeEnum.Customer, item.AclId);
                 var result = ServiceResultConverter.ToBureauIntegrationResult(res.Result);
-                if (result != BureauIntegrationResultEnum.Success)
+                if (result != BureauIntegrationResultEnum.Ok)
                 {
-                    return BureauIntegrationResultEnum.Failed;
+                    return BureauIntegrationResultEnum.Error;
                 }
             }
 
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     clientOpFacade.PrepareOperation(op);
 
                     var result = clientOpFacade.SetAclOnClientOperation(op);
-                    if (result != BureauIntegrationResultEnum.Success)
+                    if (result != BureauIntegrationResultEnum.Ok)
                     {
                         return false;
                     }
@@ -439,7 +439,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 }
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 }
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         public BureauIntegrationResultEnum DeleteClient(string clientGuid)
         {
             // Always reports Success and makes no call to the service.
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public TimeViewEntityState GetClientEntityState(string clientGuid)
@@ -529,16 +529,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var serviceResult = this.CheckAndLogError(this.TimeViewIntegrationProxy.ServiceClient.GetCustomers(out clients));
             var result = ServiceResultConverter.ToBureauIntegrationResult(serviceResult.Result);
 
-            if (result == BureauIntegrationResultEnum.Success && clients != null)
+            if (result == BureauIntegrationResultEnum.Ok && clients != null)
             {
                 // Guids are formatted in braces and upper case, for example
                 // {3F2504E0-4F89-11D3-9A0C-0305E82C3301}, to match the stored bureau guid format.
                 guids = clients.Select(x => x.Identification.ToString("B").ToUpper()).ToList();
 
-                return BureauIntegrationResultEnum.Success;
+                return BureauIntegrationResultEnum.Ok;
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var serviceResult = this.CheckAndLogError(this.TimeViewIntegrationProxy.ServiceClient.GetCustomers(out tvClients));
             var result = ServiceResultConverter.ToBureauIntegrationResult(serviceResult.Result);
 
-            if (result == BureauIntegrationResultEnum.Success && tvClients != null)
+            if (result == BureauIntegrationResultEnum.Ok && tvClients != null)
             {
                 // Customers that fail to map are dropped silently, so the list can be shorter than
                 // the service's customer list while still returning Success.
@@ -572,10 +572,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     }
                 }
 
-                return BureauIntegrationResultEnum.Success;
+                return BureauIntegrationResultEnum.Ok;
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 return ServiceResultConverter.ToBureauIntegrationResult(result.Result);
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>

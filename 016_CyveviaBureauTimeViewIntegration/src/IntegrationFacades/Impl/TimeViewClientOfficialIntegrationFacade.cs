@@ -1,15 +1,7 @@
 using System.Security.Cryptography;
-using Cyvevia.Bureau.Base.Interfaces.EntityClasses;
-using Cyvevia.Bureau.Data.Interfaces.Global;
-using Cyvevia.Bureau.Data.Interfaces.Global.ViewModels;
 using Cyvevia.Bureau.Integration.Common.Interfaces;
 using Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationFacades;
-using Cyvevia.Bureau.Integration.Common.Interfaces.IntegrationModels;
-using Cyvevia.Bureau.Interface.Interfaces;
-using Cyvevia.Bureau.Shared.CrossCutting.Enums;
-using Cyvevia.Bureau.Shared.CrossCutting.ValueObjects;
 using Microsoft.Practices.Unity;
-using Cyvevia.Bureau.TimeViewIntegration.Interfaces;
 using PRILANO.TimeView.Integration.ElriTra;
 
 namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl

@@ -100,7 +100,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				if (operation.OperationTemplate != null)
 				{
 					// Templates are never sent to TimeView but count as Success.
-					return BureauIntegrationResultEnum.Success; // Templates not sent
+					return BureauIntegrationResultEnum.Ok; // Templates not sent
 				}
 
 				var tvOperation = new TimeViewTask();
@@ -110,7 +110,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 						TimeViewIntegrationProxy.ServiceClient.SaveTask(tvOperation));
 					var convertedResult = ServiceResultConverter.ToBureauIntegrationResult(
 						saveResult.Result);
-					if (convertedResult == BureauIntegrationResultEnum.Success)
+					if (convertedResult == BureauIntegrationResultEnum.Ok)
 					{
 						if (updateNextTask)
 						{
@@ -122,7 +122,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
 					// Both a failed save and a failed link end here as Error, and no ACLs are set
 					// then.
-					if (convertedResult != BureauIntegrationResultEnum.Success)
+					if (convertedResult != BureauIntegrationResultEnum.Ok)
 						return BureauIntegrationResultEnum.Error;
 
 					return SetAclOnClientOperation(operation);
@@ -139,7 +139,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			{
 				if (operation.OperationTemplate != null)
 				{
-					return BureauIntegrationResultEnum.Success; // Templates not sent
+					return BureauIntegrationResultEnum.Ok; // Templates not sent
 				}
 
 				TimeViewTask task;
@@ -173,7 +173,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 						TimeViewIntegrationProxy.ServiceClient.SaveTask(task));
 					var convertedResult = ServiceResultConverter.ToBureauIntegrationResult(
 						saveResult.Result);
-					if (convertedResult == BureauIntegrationResultEnum.Success)
+					if (convertedResult == BureauIntegrationResultEnum.Ok)
 					{
 						if (isUpdatePreviousOperationGuid)
 						{
@@ -181,7 +181,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 						}
 					}
 
-					if (convertedResult != BureauIntegrationResultEnum.Success)
+					if (convertedResult != BureauIntegrationResultEnum.Ok)
 						return BureauIntegrationResultEnum.Error;
 
 					return SetAclOnClientOperation(operation);
@@ -189,7 +189,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			}
 
 			// A missing TimeView task or a null operation counts as Success, not Error.
-			return BureauIntegrationResultEnum.Success;
+			return BureauIntegrationResultEnum.Ok;
 		}
 
 		public BureauIntegrationResultEnum SetAclOnClientOperation(Operation operation)
@@ -297,7 +297,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				return convertedResult;
 			}
 
-			return BureauIntegrationResultEnum.Success;
+			return BureauIntegrationResultEnum.Ok;
 		}
 
 		private Guid? GetPreviousOperationGuid(Operation operation)
@@ -328,7 +328,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 		private BureauIntegrationResultEnum EnsurePreviousTaskGuidIsSetOnNextTask(
 			Operation operation)
 		{
-			BureauIntegrationResultEnum result = BureauIntegrationResultEnum.Success;
+			BureauIntegrationResultEnum result = BureauIntegrationResultEnum.Ok;
 
 			//Get next operation
 			var operationDataFacade = Container.Resolve<IOperationDataFacade>();
@@ -402,7 +402,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				}
 				catch (Exception e)
 				{
-					log4net.Util.LogLog.Error(e.Message);
+					log4net.Util.LogLog.Error(typeof(TimeViewClientOperationIntegrationFacade), e.Message);
 					Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " +
 					          e.Message);
 					Log.Debug("ERROR: StackTrace : " + e.StackTrace);
@@ -753,7 +753,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				if (tvTask != null)
 				{
 					operationGuid = tvTask.TaskId.Value;
-					return BureauIntegrationResultEnum.Success;
+					return BureauIntegrationResultEnum.Ok;
 				}
 
 				tvTask = new TimeViewTask();
@@ -791,7 +791,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				// Fails the whole call when the user list cannot be read. The task is already
 				// saved at this point and stays in TimeView.
 				convertedResult = GetAllUsers(out tvUsers);
-				if (convertedResult != BureauIntegrationResultEnum.Success)
+				if (convertedResult != BureauIntegrationResultEnum.Ok)
 				{
 					return convertedResult;
 				}
@@ -810,7 +810,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
 				convertedResult = SetUsersAclOnInternalTask(tvTask, tvUsers, loggedInUserGuid);
 
-				if (convertedResult != BureauIntegrationResultEnum.Success)
+				if (convertedResult != BureauIntegrationResultEnum.Ok)
 				{
 					return convertedResult;
 				}
@@ -829,7 +829,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 		public BureauIntegrationResultEnum SetUsersAclOnInternalTask(TimeViewTask tvTaskGuid,
 			List<TimeViewUser> timeViewUserList, Guid loggedInUserGuid)
 		{
-			var convertedResult = BureauIntegrationResultEnum.Success;
+			var convertedResult = BureauIntegrationResultEnum.Ok;
 			var aclDtos = new List<ACLManagementAclOnEntityDto>();
 			foreach (var tvUser in timeViewUserList)
 			{
@@ -900,9 +900,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				ServiceResultConverter.ToBureauIntegrationResult(result.Result);
 
 			// A null user list counts as Error even when the service reports Success.
-			if ((converterResult == BureauIntegrationResultEnum.Success) && (tvUsers != null))
+			if ((converterResult == BureauIntegrationResultEnum.Ok) && (tvUsers != null))
 			{
-				return BureauIntegrationResultEnum.Success;
+				return BureauIntegrationResultEnum.Ok;
 			}
 
 			return BureauIntegrationResultEnum.Error;

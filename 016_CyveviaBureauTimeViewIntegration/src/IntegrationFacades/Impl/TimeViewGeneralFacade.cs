@@ -52,7 +52,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 var operationResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.HealthCheck(out var timeViewInfo));
 
                 var bureauIntegrationResultEnum = operationResult.Result.ToBureauIntegrationResult();
-                if (bureauIntegrationResultEnum == BureauIntegrationResultEnum.Success)
+                if (bureauIntegrationResultEnum == BureauIntegrationResultEnum.Ok)
                 {
                     timeViewServicesInfo = new TimeViewServicesInformation
                     {
@@ -73,7 +73,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 System.Windows.MessageBox.Show(ex.Message, caption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
 
-            return BureauIntegrationResultEnum.Failure;
+            return BureauIntegrationResultEnum.Error;
         }
 
         private static string GetServiceVersion(string servicesVersion)

@@ -36,7 +36,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var operationResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetInternalCustomer(out var timeViewInternalCustomer));
 
             var bureauIntegrationResultEnum = operationResult.Result.ToBureauIntegrationResult();
-            if (bureauIntegrationResultEnum == BureauIntegrationResultEnum.Success)
+            if (bureauIntegrationResultEnum == BureauIntegrationResultEnum.Ok)
             {
                 internalCustomerGuid = timeViewInternalCustomer.Identification.ToString();
             }
@@ -56,7 +56,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 		/// </summary>
 		public BureauIntegrationResultEnum AddOffice(string officeGuid, string loggedInAdminGuid)
         {
-            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Failure;
+            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Error;
             var adminDataFacade = Container.Resolve<IAdminDataFacade>();
             var office = adminDataFacade.GetOfficeById(ExternalGuidService.FindFk(ExternalGuidTypeEnum.Office, officeGuid) ?? -1);
             if (office == null)
@@ -73,13 +73,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             var saveOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvOffice));
             bureauIntegrationResultEnum = saveOffice.Result.ToBureauIntegrationResult();
-            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
             {
                 return bureauIntegrationResultEnum;
             }
 
             bureauIntegrationResultEnum = AddOfficeAccessGroup(office);
-            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
             {
                 return bureauIntegrationResultEnum;
             }
@@ -106,7 +106,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             if (string.IsNullOrEmpty(officeCategoryGuid))
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var tvOfficeAccess = new ServiceProxy.TimeViewGroup
@@ -116,7 +116,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             if (!UpdateOfficeAccessGroup(office, tvOfficeAccess))
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var saveOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvOfficeAccess));
@@ -130,7 +130,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 		/// </summary>
 		public BureauIntegrationResultEnum UpdateOffice(string officeGuid)
         {
-            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Failure;
+            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Error;
             var adminDataFacade = Container.Resolve<IAdminDataFacade>();
             var office = adminDataFacade.GetOfficeById(ExternalGuidService.FindFk(ExternalGuidTypeEnum.Office, officeGuid) ?? -1);
             if (office == null)
@@ -146,13 +146,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             var updateOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvOffice));
             bureauIntegrationResultEnum = updateOffice.Result.ToBureauIntegrationResult();
-            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
             {
                 return bureauIntegrationResultEnum;
             }
 
             bureauIntegrationResultEnum = UpdateOfficeAccessGroup(office);
-            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
             {
                 return bureauIntegrationResultEnum;
             }
@@ -175,24 +175,24 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var officeGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Office_Access_Group, office.Id);
             if (string.IsNullOrEmpty(officeGuid))
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var getOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetGroup(new Guid(officeGuid), out var tvOfficeAccessGroup));
-            if (getOffice.Result == ServiceProxy.OperationResultEnum.CouldNotBeFound)
+            if (getOffice.Result == ServiceProxy.OperationResultEnum.NoEntityFound)
             {
                 return AddOfficeAccessGroup(office);
             }
 
             var bureauIntegrationResultEnum = getOffice.Result.ToBureauIntegrationResult();
-            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success || tvOfficeAccessGroup == null)
+            if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok || tvOfficeAccessGroup == null)
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             if (!UpdateOfficeAccessGroup(office, tvOfficeAccessGroup))
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var saveOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveGroup(tvOfficeAccessGroup));
@@ -206,7 +206,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public BureauIntegrationResultEnum UpdateInternalCustomer(string officeGuid, Office office, string loggedInAdminGuid)
         {
-            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Failure;
+            var bureauIntegrationResultEnum = BureauIntegrationResultEnum.Error;
             
             if (office.IsHeadquartered)
             {
@@ -215,7 +215,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 if (!ConvertOfficeToTimeViewCustomer(office, timeViewInternalCustomer, loggedInAdminGuid) ||
                     timeViewInternalCustomer == null)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
 
@@ -242,21 +242,21 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 // Anonymize office access group
                 var deleteOfficeAccessGroup = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.AnonymizeGroup(new Guid(timeViewOfficeAccessGroupGuid), anonymizedString));
                 var bureauIntegrationResultEnum = deleteOfficeAccessGroup.Result.ToBureauIntegrationResult();
-                if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+                if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 // Anonymize office
                 var deleteOffice = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.AnonymizeGroup(new Guid(officeGuid), anonymizedString));
                 bureauIntegrationResultEnum = deleteOffice.Result.ToBureauIntegrationResult();
-                if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Success)
+                if (bureauIntegrationResultEnum != BureauIntegrationResultEnum.Ok)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
             }
 
-            return BureauIntegrationResultEnum.Success;// Return success even when the access group does not exist
+            return BureauIntegrationResultEnum.Ok;// Return success even when the access group does not exist
         }
 
         /// <summary>

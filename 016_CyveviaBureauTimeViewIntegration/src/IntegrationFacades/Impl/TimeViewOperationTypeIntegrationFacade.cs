@@ -40,7 +40,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // as calling it once.
             bool operationTypeExists = OperationTypeExistsInTimeView(guid);
             if (operationTypeExists) //Cant add if it already exists
-                return BureauIntegrationResultEnum.Success;
+                return BureauIntegrationResultEnum.Ok;
 
             TimeViewTaskType tvTask = new TimeViewTaskType();
             tvTask.Description = description;
@@ -76,14 +76,14 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 // A fresh task type is filled from Bureau and saved with no existence check,
                 // unlike AddOperationTypeWithCheck.
                 if (!UpdateOperationTypeTvWithBureau(tvTask, bureauOperationType))
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
 
                 var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveTaskType(tvTask));
                 return ServiceResultConverter.ToBureauIntegrationResult(result.Result);
             }
             else
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
             
         }
@@ -106,7 +106,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskType(new Guid(bureauTaskType.GuidIdentifier), out tvTaskType));
 
                 if (!UpdateOperationTypeTvWithBureau(tvTaskType, bureauTaskType))
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
 
                 // This check is reached only when tvTaskType is non-null, because a null value has
                 // already returned Failure above.
@@ -116,7 +116,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     return ServiceResultConverter.ToBureauIntegrationResult(result.Result);
                 }
             }
-            return BureauIntegrationResultEnum.Failure;
+            return BureauIntegrationResultEnum.Error;
         }
         /// <summary>
         /// Update the TV Operation Type with the Bureau Operation Type
@@ -133,7 +133,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 // synchAllProperties is passed, but the helper copies the same four fields whether
                 // it is true or false.
                 if (!UpdateOperationTypeTvWithBureau(tvTaskType, operationType, synchAllProperties: true))
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
 
                 if (tvTaskType != null)
                 {
@@ -141,7 +141,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     return ServiceResultConverter.ToBureauIntegrationResult(result.Result);
                 }
             }
-            return BureauIntegrationResultEnum.Failure;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -149,17 +149,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public BureauIntegrationResultEnum ActivateOperationType(string operationTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum InactivateOperationType(string operationTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum DeleteOperationType(string operationTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         /// <summary>
@@ -167,13 +167,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public Cyvevia.Bureau.Data.Entities.Impl.OperationType GetOperationTypeById(string guid, out BureauIntegrationResultEnum result)
         {
-            result = BureauIntegrationResultEnum.Success;
+            result = BureauIntegrationResultEnum.Ok;
             return null;
         }
 
         public Cyvevia.Bureau.Data.Entities.Impl.OperationType GetOperationTypeByName(string name, out BureauIntegrationResultEnum result)
         {
-            result = BureauIntegrationResultEnum.Success;
+            result = BureauIntegrationResultEnum.Ok;
             return null;
         }
 
@@ -206,7 +206,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // A null or empty Guid skips the service call and yields false. The "no task type"
             // error is excluded from logging, because a missing type is the expected answer here.
             if(!String.IsNullOrEmpty(operationTypeGuid))
-                CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskType(new Guid(operationTypeGuid), out tvOperationType), excludeErrorsList: new List<string>{NoTaskTypeWithSuppliedIdErrorMessage}, logIfExcludedLog:false);
+                CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskType(new Guid(operationTypeGuid), out tvOperationType), okErrorMessages: new List<string>{NoTaskTypeWithSuppliedIdErrorMessage}, logIfExcludedLog:false);
             return tvOperationType != null;
         }
 
@@ -230,7 +230,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 var bureauOperationType = new Cyvevia.Bureau.Data.Entities.Impl.OperationType();
                 bool successUpdate = UpdateOperationTypeBureauWithTv(bureauOperationType, tvTaskType);
                 if (!successUpdate)
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 operationTypes.Add(bureauOperationType);
             }
 

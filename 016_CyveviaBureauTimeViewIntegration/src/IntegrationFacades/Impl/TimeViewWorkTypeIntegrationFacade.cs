@@ -35,7 +35,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 if (workTypeGuidExists)
                 {
                     // Det finns redan
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
                 TimeViewWorkType timeViewWorkType = new TimeViewWorkType();
@@ -50,7 +50,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             }
             catch (Exception)
             {
-                return BureauIntegrationResultEnum.Failed;
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -90,14 +90,14 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 TimeViewWorkType timeViewWorkType = new TimeViewWorkType();
                 if (!this.UpdateWorkTypeTvWithBureau(workType, timeViewWorkType))
                 {
-                    return BureauIntegrationResultEnum.Failed;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 OperationResult opResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.SaveWorkType(timeViewWorkType));
                 return opResult.Result.ToBureauIntegrationResult();
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         public BureauIntegrationResultEnum UpdateWorkType(string workTypeGuid)
@@ -115,7 +115,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetWorkType(new Guid(workTypeGuid), out timeViewWorkType));
                 if (!this.UpdateWorkTypeTvWithBureau(workType, timeViewWorkType))
                 {
-                    return BureauIntegrationResultEnum.Failed;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 if (timeViewWorkType != null)
@@ -125,7 +125,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 }
             }
 
-            return BureauIntegrationResultEnum.Failed;
+            return BureauIntegrationResultEnum.Error;
         }
 
         /// <summary>
@@ -133,17 +133,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public BureauIntegrationResultEnum ActivateWorkType(string workTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum InactivateWorkType(string workTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum DeleteWorkType(string workTypeGuid)
         {
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         /// <summary>
@@ -151,13 +151,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public WorkType GetWorkTypeById(Guid id, out BureauIntegrationResultEnum result)
         {
-            result = BureauIntegrationResultEnum.Success;
+            result = BureauIntegrationResultEnum.Ok;
             return new WorkType();
         }
 
         public WorkType GetWorkTypeByName(string name, out BureauIntegrationResultEnum result)
         {
-            result = BureauIntegrationResultEnum.Success;
+            result = BureauIntegrationResultEnum.Ok;
             return new WorkType();
         }
 

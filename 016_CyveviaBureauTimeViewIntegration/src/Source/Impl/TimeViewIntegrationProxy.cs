@@ -167,7 +167,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 // The cause is logged here; callers see only a FaultException carrying the
                 // resource message.
-                LogLog.Error(exp2.Message, exp2);
+                LogLog.Error(typeof(TimeViewIntegrationProxy), exp2.Message, exp2);
                 throw new FaultException(Properties.ResourcesTimeViewIntegration.Error_Syverex_Service_Client_Channel_Could_Not_Be_Opened);
             }
         }

@@ -121,12 +121,12 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                     authorizationSystem.SaveLoggedInUser(LoggedInUser);
                 }
 
-                return BureauIntegrationResultEnum.Success;
+                return BureauIntegrationResultEnum.Ok;
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -145,16 +145,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    result.Add(BureauIntegrationResultEnum.Failure);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    result.Add(BureauIntegrationResultEnum.Error);
                     return result;
                 }
 
-                var resultCode = BureauIntegrationResultEnum.Success;
+                var resultCode = BureauIntegrationResultEnum.Ok;
 
                 var timeViewOfficeGuids = TimeViewOfficeIntegrationFacade.GetOfficeGuids(out resultCode);
 
-                if (resultCode != BureauIntegrationResultEnum.Success)
+                if (resultCode != BureauIntegrationResultEnum.Ok)
                 {
                     return Enumerable.Repeat(resultCode, 1).ToList();
                 }
@@ -167,8 +167,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                result.Add(BureauIntegrationResultEnum.Failure);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                result.Add(BureauIntegrationResultEnum.Error);
             }
 
             return result;
@@ -180,10 +180,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var officeEntityState = TimeViewOfficeIntegrationFacade.GetOfficeEntityState(officeGuid);
 
@@ -222,8 +222,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -237,7 +237,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -258,7 +258,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -269,7 +269,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             try
             {
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var officeEntityState = TimeViewOfficeIntegrationFacade.GetOfficeEntityState(officeGuid);
 
@@ -289,8 +289,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -299,17 +299,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             internalCustomerGuid = null;
             try
             {
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
                 TimeViewOfficeIntegrationFacade.GetTimeViewInternalCustomerGuid(out internalCustomerGuid);
 
                 return result;
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 Log.Debug("ERROR: TimeViewOfficeIntegrationFacade.GetTimeViewInternalCustomerGuid(out internalCustomerGuid); : " + e.Message);
                 Log.Debug("ERROR: StackTrace : " + e.StackTrace);
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -328,8 +328,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                result = BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                result = BureauIntegrationResultEnum.Error;
             }
             return null;
         }
@@ -338,7 +338,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             try
             {
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 TimeViewClientOperationIntegrationFacade.CopyTimesForPlanning(fromOperationGuid, toOperationGuid, fromStartDate, fromEndDate, overwriteExisting);
 
@@ -346,8 +346,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -365,7 +365,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     return false;
                 }
 
@@ -395,7 +395,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -421,16 +421,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var admin = TimeViewAdminIntegrationFacade.GetAdmin(adminGuid);
 
                 if (admin == null)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 var adminActiveState = admin.IsActiveAdministrator;
@@ -457,7 +457,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                         }
                         else
                         {
-                            result = BureauIntegrationResultEnum.Failure;
+                            result = BureauIntegrationResultEnum.Error;
                         }
                         break;
                 }
@@ -466,8 +466,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -481,7 +481,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -501,7 +501,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -514,8 +514,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 var result = TimeViewAdminIntegrationFacade.DeleteAdmin(admin, adminGuid);
@@ -524,8 +524,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -534,9 +534,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             admin.GuidIdentifier = adminGuid;
             var accessGroupsRes = TimeViewAdminIntegrationFacade.SetAdminAccessGroups(admin);
 
-            if (accessGroupsRes != BureauIntegrationResultEnum.Success)
+            if (accessGroupsRes != BureauIntegrationResultEnum.Ok)
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             return TimeViewAdminIntegrationFacade.LinkOfficesToUser(admin);
@@ -556,7 +556,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -578,7 +578,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -595,7 +595,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -646,7 +646,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -663,7 +663,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -699,7 +699,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 checkingResult = string.Format(ResourcesTimeViewIntegration.Cant_Save_Client__TimeServices_Not_Available__Check_The_Server_X, TimeViewClientIntegrationFacade.ServerName.Split('\\')[0]);
                 result = false;
             }
@@ -713,20 +713,20 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 if (savedClient == null)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 if (!savedClient.IsTimeTracked && (initialClient == null || !initialClient.IsTimeTracked))
                 {
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
                 TimeViewClientIntegrationFacade.PrepareClient(savedClient);
@@ -765,7 +765,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                     case TimeViewEntityState.HasUnclosedTimeRegistrations:
                         result = clientIsActive && clientIsTimeTracked
                             ? TimeViewClientIntegrationFacade.UpdateClient(savedClient, needUpdateAclOnOperations)
-                            : BureauIntegrationResultEnum.Failure;
+                            : BureauIntegrationResultEnum.Error;
                         break;
                 }
 
@@ -781,8 +781,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -800,7 +800,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -818,7 +818,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -831,11 +831,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var clientEntityState = TimeViewClientIntegrationFacade.GetClientEntityState(clientGuid);
 
@@ -847,7 +847,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                         break;
 
                     case TimeViewEntityState.HasUnclosedTimeRegistrations:
-                        result = BureauIntegrationResultEnum.Failure;
+                        result = BureauIntegrationResultEnum.Error;
                         break;
 
                     case TimeViewEntityState.DoesNotExist:
@@ -858,8 +858,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -869,16 +869,16 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 return TimeViewClientIntegrationFacade.AnonymizeClient(clientGuid);
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -888,20 +888,20 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 var clientDataFacade = container.Resolve<IClientDataFacade>();
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 foreach (var id in clientIds)
                 {
                     var client = clientDataFacade.GetClientById(id);
                     TimeViewClientIntegrationFacade.PrepareClient(client);
                     result = TimeViewClientIntegrationFacade.UpdateClient(client, updateOperations);
-                    if (result != BureauIntegrationResultEnum.Success)
+                    if (result != BureauIntegrationResultEnum.Ok)
                     {
                         break;
                     }
@@ -911,8 +911,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -926,7 +926,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -937,7 +937,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 checkingResult = e.Message;
                 result = false;
             }
@@ -982,7 +982,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -1005,7 +1005,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1024,7 +1024,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult.Add(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     return false;
                 }
@@ -1046,7 +1046,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1061,14 +1061,14 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    result.Add(BureauIntegrationResultEnum.Failure);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    result.Add(BureauIntegrationResultEnum.Error);
                     return result;
                 }
 
                 if ((savedClient == null || !savedClient.IsTimeTracked) && (initialClient == null || !initialClient.IsTimeTracked))
                 {
-                    result.Add(BureauIntegrationResultEnum.Success);
+                    result.Add(BureauIntegrationResultEnum.Ok);
                     return result;
                 }
 
@@ -1091,7 +1091,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                     .GetClientOperationGuidsByClient(savedClient.Id, out resultCode);
                 result.Add(resultCode);
 
-                if (resultCode == BureauIntegrationResultEnum.Success)
+                if (resultCode == BureauIntegrationResultEnum.Ok)
                 {
                     foreach (var savedOperation in savedOperations)
                     {
@@ -1116,8 +1116,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                result.Add(BureauIntegrationResultEnum.Failure);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                result.Add(BureauIntegrationResultEnum.Error);
             }
 
             return result;
@@ -1130,25 +1130,25 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 if (savedOperation == null)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 if (savedOperation.OperationTemplate != null)
                 {
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
                 if (!OperationHelper.IsOperationValidToSync(initialOperation, savedOperation))
                 {
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
                 var timeTrackedOperation = savedOperation.OperationType.IsTimeTracked && savedOperation.Client.IsTimeTracked;
@@ -1178,7 +1178,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                             savedOperation.FiscalYear,
                             savedOperation.OperationType, out result);
 
-                        if (result == BureauIntegrationResultEnum.Success)
+                        if (result == BureauIntegrationResultEnum.Ok)
                         {
                             if (guid != null)
                             {
@@ -1200,7 +1200,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                             {
                                 if (!OperationHelper.IsOperationValidToSyncWRTLimit(SettingDbFacade, savedOperation))
                                 {
-                                    return BureauIntegrationResultEnum.Success;
+                                    return BureauIntegrationResultEnum.Ok;
                                 }
 
                                 var prevOperationGuid = GetPreviousOperationGuid(savedOperation);
@@ -1272,8 +1272,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1291,7 +1291,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1307,7 +1307,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -1357,7 +1357,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1372,8 +1372,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1385,8 +1385,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1396,11 +1396,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 result = TimeViewClientOperationIntegrationFacade.RenameOperation(operationGuidIdentifier, newName);
                
@@ -1408,8 +1408,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1419,11 +1419,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var clientOperationEntityState = TimeViewClientOperationIntegrationFacade.GetClientOperationEntityState(clientOperationGuid);
 
@@ -1440,7 +1440,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 
                     case TimeViewEntityState.HasUnclosedTimeRegistrations:
                     case TimeViewEntityState.HasOnlyClosedTimeRegistrations:
-                        result = BureauIntegrationResultEnum.Failure;
+                        result = BureauIntegrationResultEnum.Error;
                         break;
 
                     case TimeViewEntityState.DoesNotExist:
@@ -1451,8 +1451,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1465,7 +1465,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + e.Message);
                 Log.Debug("ERROR: StackTrace : " + e.StackTrace);
             }
@@ -1487,7 +1487,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 return false;
             }
         }
@@ -1529,11 +1529,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 result = TimeViewClientOperationIntegrationFacade.UpdateOperationDates(operationGuid, newStartDate, newEndDate);
 
@@ -1541,8 +1541,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1583,7 +1583,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -1625,7 +1625,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1655,7 +1655,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -1743,7 +1743,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1756,20 +1756,20 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
 
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 if (savedOperationType == null)
                 {
-                    return BureauIntegrationResultEnum.Failure;
+                    return BureauIntegrationResultEnum.Error;
                 }
 
                 if (!savedOperationType.IsTimeTracked && (initialOperationType == null || !initialOperationType.IsTimeTracked))
                 {
-                    return BureauIntegrationResultEnum.Success;
+                    return BureauIntegrationResultEnum.Ok;
                 }
 
                 var operationTypeGuid = savedOperationType.GuidIdentifier;
@@ -1813,7 +1813,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                         }
                         else
                         {
-                            result = BureauIntegrationResultEnum.Failure;
+                            result = BureauIntegrationResultEnum.Error;
                         }
 
                         break;
@@ -1841,8 +1841,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -1855,7 +1855,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
                     checkingResult = ResourcesTimeViewIntegration.Error_TimeView_Is_Down;
                     return false;
                 }
@@ -1885,7 +1885,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 result = false;
             }
 
@@ -1898,10 +1898,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 if (!IsTimeViewAlive())
                 {
-                    LogLog.Error(ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
-                    return BureauIntegrationResultEnum.Failure;
+                    LogLog.Error(typeof(TimeViewIntegrationService), ResourcesTimeViewIntegration.Error_TimeView_Is_Down);
+                    return BureauIntegrationResultEnum.Error;
                 }
-                var result = BureauIntegrationResultEnum.Success;
+                var result = BureauIntegrationResultEnum.Ok;
 
                 var operationTypeEntityState = TimeViewOperationTypeIntegrationFacade.GetOperationTypeEntityState(operationTypeGuid);
 
@@ -1913,7 +1913,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
 
                     case TimeViewEntityState.HasUnclosedTimeRegistrations:
                     case TimeViewEntityState.HasOnlyClosedTimeRegistrations:
-                        result = BureauIntegrationResultEnum.Failure;
+                        result = BureauIntegrationResultEnum.Error;
                         break;
 
                     case TimeViewEntityState.DoesNotExist:
@@ -1924,21 +1924,21 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
         public BureauIntegrationResultEnum VacationGuid(out string vacationGuid)
         {
             vacationGuid = container.Resolve<IInternalOperationLocalizationFactory>().GetInternalHelperClass().VacationOperationTypeGuid();
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum ExtraLeaveGuid(out string extraLeaveGuid)
         {
             extraLeaveGuid = container.Resolve<IInternalOperationLocalizationFactory>().GetInternalHelperClass().ExtraLeaveOperationTypeGuid();
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
         #endregion
 
@@ -1951,8 +1951,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -2060,7 +2060,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                 }
                 catch (Exception e)
                 {
-                    LogLog.Error(e.Message);
+                    LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                     Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + e.Message);
                     Log.Debug("ERROR: StackTrace : " + e.StackTrace);
                 }
@@ -2151,7 +2151,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             if (LoggedInUserGuid == null)
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
             using (var timeViewIntegrationProxy = container.Resolve<ITimeViewIntegrationProxy>())
             {
@@ -2167,7 +2167,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             if (LoggedInUserGuid == null)
             {
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
 
             var result = TimeViewAdminIntegrationFacade.RemoveAdminFromGroup(new Guid(LoggedInUserGuid), new Guid("CC78B56E-C48C-42AA-945E-33563EE9482A"));
@@ -2184,8 +2184,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
-                return BureauIntegrationResultEnum.Failure;
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -2197,9 +2197,9 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(TimeViewIntegrationService), e.Message);
                 timeViewServicesInfo = null;
-                return BureauIntegrationResultEnum.Failure;
+                return BureauIntegrationResultEnum.Error;
             }
         }
 
@@ -2210,7 +2210,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 return ElevateUserPrivileges();
             }
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
 
         public BureauIntegrationResultEnum FinalizeEdit()
@@ -2219,7 +2219,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             {
                 return DiscardUserElevation();
             }
-            return BureauIntegrationResultEnum.Success;
+            return BureauIntegrationResultEnum.Ok;
         }
     }
 }

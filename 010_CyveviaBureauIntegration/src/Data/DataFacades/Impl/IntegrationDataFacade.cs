@@ -16,6 +16,8 @@ using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.Integration.Common.Helpers;
 using Cyvevia.Bureau.Integration.Common.Model.Impl;
 using Cyvevia.Bureau.Integration.Properties;
+using TaskStatusEnum = PRILANO.TimeView.Integration.ElriTra.ServiceProxy.TaskStatus;
+using TimeViewSpecialTypeDesignator = PRILANO.TimeView.Integration.ElriTra.ServiceProxy.SpecialTypeDesignator;
 
 #endregion
 
@@ -648,7 +650,7 @@ namespace Cyvevia.Bureau.Integration.Data.DataFacades.Impl
             {
                 // Callers that pass string.Empty, as the client official methods do, get failed
                 // entries with no message. The result code still shows the failure.
-                result.Add(new IntegrationActionResultEntity(integrationResultEntity.Extension, integrationResultEntity.Result, integrationResultEntity.Result != BureauIntegrationResultEnum.Success ? errorMessage : string.Empty));
+                result.Add(new IntegrationActionResultEntity(integrationResultEntity.Extension, integrationResultEntity.Result, integrationResultEntity.Result != BureauIntegrationResultEnum.Ok ? errorMessage : string.Empty));
             }
 
             return result;
