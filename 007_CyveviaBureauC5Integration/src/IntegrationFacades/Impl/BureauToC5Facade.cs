@@ -167,8 +167,8 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
 
             // Only the common address is compared; changes to other address types do not count as
             // a C5 field change.
-            var addressBeforeSave = beforeSave.GetAddress(AddressTypeEnum.Common);
-            var addressAfterSave = afterSave.GetAddress(AddressTypeEnum.Common);
+            var addressBeforeSave = beforeSave.GetAddress(AddressTypeEnum.VisitingAdress);
+            var addressAfterSave = afterSave.GetAddress(AddressTypeEnum.VisitingAdress);
 
             // Exactly one of the two common addresses is missing, so the address was added or
             // removed.
@@ -307,7 +307,7 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
                     result = dbHelper.GetClientById(id);
                     if (result != null)
                     {
-                        var addressBeforeChange = result.Addresses.Where(x => x.AddressTypeFk == (int)AddressTypeEnum.Common).SingleOrDefault();
+                        var addressBeforeChange = result.Addresses.Where(x => x.AddressTypeFk == (int)AddressTypeEnum.VisitingAdress).SingleOrDefault();
                     }
                 }
             }

@@ -139,11 +139,11 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
       {
         // Sets the source for property change logging before the save. An unknown signature is
         // still recorded by name, without an id.
-        PropertyLoggingSource.SetLogSource(SystemTypeEnum.Administrator, administrator.Id, administrator.AdministratorFullName);
+        PropertyLoggingSource.SetLogSource(SystemTypeEnum.C5Service, administrator.Id, administrator.AdministratorFullName);
       }
       else
       {
-        PropertyLoggingSource.SetLogSource(SystemTypeEnum.Administrator, null, updatedBySignature);
+        PropertyLoggingSource.SetLogSource(SystemTypeEnum.C5Service, null, updatedBySignature);
       }
 
       if (String.IsNullOrEmpty(guid))
@@ -293,8 +293,8 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
     public bool GetPersonTypeFromString(string personTypeString, out PersonTypeEnum personTypeEnum)
     {
       L.LogMe();
-      // LOG_MISSING is the out value whenever false is returned.
-      personTypeEnum = PersonTypeEnum.LOG_MISSING;
+      // The empty value (no person type) is the out value whenever false is returned.
+      personTypeEnum = default(PersonTypeEnum);
       try
       {
         var personTypes = Container.Resolve<IBureauDbContext>().PersonTypes.Where(x => String.Compare(x.Name, personTypeString, StringComparison.InvariantCultureIgnoreCase) == 0).ToList();

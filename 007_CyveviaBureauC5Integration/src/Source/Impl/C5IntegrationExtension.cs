@@ -48,7 +48,7 @@ namespace Cyvevia.Bureau.C5Integration.Source.Impl
 
     public BureauIntegrationExtensionEnum ExtensionName
     {
-      get { return BureauIntegrationExtensionEnum.BureauIntC5; }
+      get { return BureauIntegrationExtensionEnum.C5; }
     }
   }
 }

@@ -66,13 +66,13 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             Data.Entities.Impl.Person person;
             if (physicalPerson) 
             {
-                person = c5BureauDbFacade.CreateClient((int)PersonTypeEnum.PhysicalPerson, GetDefaultAdminId(), "");
+                person = c5BureauDbFacade.CreateClient((int)PersonTypeEnum.DK_Privatperson, GetDefaultAdminId(), "");
                 person.FirstName = "Test";
                 person.LastName = "Testsson";
             }
             else 
             {
-                person = c5BureauDbFacade.CreateClient((int)PersonTypeEnum.PrivateLimitedCompany, GetDefaultAdminId(), "");
+                person = c5BureauDbFacade.CreateClient((int)PersonTypeEnum.DK_Aktieselskab, GetDefaultAdminId(), "");
                 person.CompanyName = "Testbolaget";
             }
 
@@ -92,7 +92,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             person.Phone3 = "0708-121321";
             
 
-            Data.Entities.Impl.Address address1 = C5Helper.GetAddress(person, AddressTypeEnum.Address1);
+            Data.Entities.Impl.Address address1 = C5Helper.GetAddress(person, AddressTypeEnum.VisitingAdress);
             if (address1 != null)
             {
                 address1.Address1 = "Storgatan1";
@@ -462,7 +462,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
         private void FillPersonFromXml(XmlDocument doc, ref Data.Entities.Impl.Person person, bool personExist, bool isEstate, bool? isSalaryReceiver)
         {
             L.LogMe();
-            bool isPhysicalPerson = person.ClientMainTypeEnum == Data.Enums.ClientMainTypeEnum.NaturalPerson;
+            bool isPhysicalPerson = person.ClientMainTypeEnum == Data.Enums.ClientMainTypeEnum.Physical;
 
             string companyName;
             string firstname;
@@ -499,7 +499,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             // returns for the signature is stored, even when nothing matches.
             person.ManagerFk = c5BureauDbFacade.GetAdministratorId(ReadXmlElement(doc, "CommonCustomerAuditorName02", ""));
 
-            Data.Entities.Impl.Address visitorAddress = C5Helper.GetAddress(person, AddressTypeEnum.Address1);
+            Data.Entities.Impl.Address visitorAddress = C5Helper.GetAddress(person, AddressTypeEnum.VisitingAdress);
             if (visitorAddress != null)
             {
                 visitorAddress.Address1 = ReadXmlElement(doc, "CommonCustomerAddressLine1", "");
@@ -513,7 +513,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             // client is created. After that they are maintained in the register.
             if (personExist == false) // If the client already exists we do not update the postmottagare.
             {
-                Data.Entities.Impl.Address postmottagareAddress = C5Helper.GetAddress(person, AddressTypeEnum.Address2);
+                Data.Entities.Impl.Address postmottagareAddress = C5Helper.GetAddress(person, AddressTypeEnum.MailingAddress);
                 if (postmottagareAddress != null)
                 {
                     postmottagareAddress.Address1 = ReadXmlElement(doc, "CommonCustomerAddressLine1", "");
@@ -523,7 +523,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
                     postmottagareAddress.Country = ReadXmlElement(doc, "CommonCustomerAddressCountryCode", "");
                 }
 
-                Data.Entities.Impl.Address leveransAddress = C5Helper.GetAddress(person, AddressTypeEnum.WorkAddress);
+                Data.Entities.Impl.Address leveransAddress = C5Helper.GetAddress(person, AddressTypeEnum.InvoiceAddress);
                 if (leveransAddress != null)
                 {
                     leveransAddress.Address1 = ReadXmlElement(doc, "CommonCustomerAddressLine1", "");
@@ -547,7 +547,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             person.IsEstate = isEstate;
             // The salary receiver flag exists only for physical persons and is null for every
             // other type.
-            person.DK_IsLonmodtagerHovedaktionaer = person.PersonTypeEnum == PersonTypeEnum.PhysicalPerson?isSalaryReceiver:null;
+            person.DK_IsLonmodtagerHovedaktionaer = person.PersonTypeEnum == PersonTypeEnum.DK_Privatperson?isSalaryReceiver:null;
             L.LogMeEnd();
         }
 
@@ -620,7 +620,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             {
                 // Which identity tag is mandatory depends on the main client type: a civil
                 // registration number for natural persons, a CVR number for everything else.
-                validated = VerifyMandatoryXmlTagExists(doc, ClientMainTypeConverter.Convert(personType) == ClientMainTypeEnum.NaturalPerson
+                validated = VerifyMandatoryXmlTagExists(doc, ClientMainTypeConverter.Convert(personType) == ClientMainTypeEnum.Physical
                     ? "CommonCustomerOwnersCivilRegNo"
                     : "CommonCustomerCVR");
             }
@@ -654,37 +654,37 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             
             // This default is also what the caller sees when the type is not recognised and false
             // is returned.
-            personType = PersonTypeEnum.PrivateLimitedCompany; // Default value.
+            personType = PersonTypeEnum.DK_Aktieselskab; // Default value.
 
             // Matching ignores case. The short forms such as "Ejerfore" or "Lønmodt" are accepted
             // alongside the full names.
             if ("Amba".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.Amba;
+                personType = PersonTypeEnum.DK_AndelsselskabMedBegraensetAnsvar;
             }
             else if ("Andelsboligforeninger".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.Andelsboligforeninger;
+                personType = PersonTypeEnum.DK_Andelsboligforening;
             }
             else if ("A/S".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PrivateLimitedCompany;
+                personType = PersonTypeEnum.DK_Aktieselskab;
             }
             else if ("Aps".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.ApS;
+                personType = PersonTypeEnum.DK_Anpartsselskab;
             }
             else if (
                 "Personlig".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Personlig virksomhed".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.ForeignAB;
+                personType = PersonTypeEnum.DK_Enkeltmandsvirksomhed;
             }
             else if (
                 "Fond".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Fond/Selvejende Institution".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.Fonde;
+                personType = PersonTypeEnum.DK_FondSelvejendeInstitution;
             }
             else if (
                 "Ejerfore".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
@@ -692,56 +692,56 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
                 "Foreninger".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Foreninger i øvrigt".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.Foreninger;
+                personType = PersonTypeEnum.DK_AndenForening;
             }
             else if ("I/S".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.IS;
+                personType = PersonTypeEnum.DK_Interessentskab;
             }
             else if ("K/S".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.KS;
+                personType = PersonTypeEnum.DK_Kommanditselskab;
             }
             else if (
                 "Lønmodt".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Lønmodtager".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
                 isSalaryReceiver = true;
             }
             else if ("Dødsbo".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
                 isEstate = true;
             }
             else if ("Pri - Privatperson".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
             }
             else if (
                 "Hovedakt".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Hovedaktionær".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
                 isSalaryReceiver = true;
             }
             else if (
                 "Interessen".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Interessent".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
             }
             else if (
                 "Kommanditi".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Kommanditist".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PhysicalPerson;
+                personType = PersonTypeEnum.DK_Privatperson;
             }
             else if (
                 "Offentlig".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase) ||
                 "Offentlig virksomhed".Equals(xmlClientType, StringComparison.InvariantCultureIgnoreCase))
             {
-                personType = PersonTypeEnum.PublicCompany;
+                personType = PersonTypeEnum.DK_OffentligEjetVirksomhed;
             }
             else if (GetPersonTypeFromString(xmlClientType, out parsedPersonType))
             {
@@ -754,7 +754,7 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             }
             // Makes sure the flag is null for every type other than PhysicalPerson, including
             // types resolved by the database facade.
-            if (personType != PersonTypeEnum.PhysicalPerson) {
+            if (personType != PersonTypeEnum.DK_Privatperson) {
                 isSalaryReceiver = null;
             }
             L.LogMeEnd();
