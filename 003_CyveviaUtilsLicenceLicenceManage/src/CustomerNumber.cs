@@ -59,7 +59,7 @@ namespace Cyvevia.Utils.Licence.LicenceManagerUtils
                 return false;
             }
 
-            Regex rex = new Regex(@"^(?=[0-9]*$)(?:.{7}|.{10})$", MitaVan.IgnoreCase);
+            Regex rex = new Regex(@"^(?=[0-9]*$)(?:.{7}|.{10})$", RegexOptions.IgnoreCase);
             return rex.IsMatch(value);
         }
 

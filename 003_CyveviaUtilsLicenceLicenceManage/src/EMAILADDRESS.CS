@@ -6,7 +6,7 @@ namespace Cyvevia.Utils.Licence.LicenceManagerUtils
     {
         public static bool IsFormatValid(string emailAddress)
         {
-            Regex rex = new Regex(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,6}|[0-9]{1,3})(\]?)$", MitaVan.IgnoreCase);
+            Regex rex = new Regex(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,6}|[0-9]{1,3})(\]?)$", RegexOptions.IgnoreCase);
             return rex.IsMatch(emailAddress);
         }
     }

@@ -17,7 +17,8 @@ namespace Cyvevia.Utils.Licence.LicenceManagerUtils
         StandardUnverifiedEmail = 1,
         WebVerifiedEmail = 2,
         WebUnverifiedEmail = 3,
-        CustomerLevelOnly = 4
+        CustomerLevelOnly = 4,
+        MithrandirUserInterface = 5
     }
 
     public class LicenseActivationManagementInfo
@@ -77,7 +78,7 @@ namespace Cyvevia.Utils.Licence.LicenceManagerUtils
             }
             else
             {
-                this.Env = DeployEnvironment.Live;
+                this.Env = DeployEnvironment.Production;
             }
         }
 
