@@ -110,8 +110,8 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
             }
             else
             {
-                endpointStr = DefaultEndpointAddress;
-                httpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
+                endpointStr = Properties.Settings.Default.LicenseActivationManagementServiceAddress;
+                SetSecurity(httpBinding, endpointStr);
             }                       
             
             LicenseActivationManagementServiceSoapClient svcClient = new LicenseActivationManagementServiceSoapClient(httpBinding,
@@ -134,15 +134,33 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
             httpBinding.MaxReceivedMessageSize = 1000000;
             httpBinding.ReaderQuotas.MaxStringContentLength = 1000000;
             httpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            httpBinding.Security.Mode = BasicHttpSecurityMode.Transport;                       
+            string endpointStr = Properties.Settings.Default.LicenseActivationManagementServiceTestAddress;
+            SetSecurity(httpBinding, endpointStr);
             
             LicenseActivationManagementServiceSoapClient svcClient = new LicenseActivationManagementServiceSoapClient(httpBinding,
-                new EndpointAddress(TestEndpointAddress));
+                new EndpointAddress(endpointStr));
 
             svcClient.ClientCredentials.UserName.UserName = setting1;
             svcClient.ClientCredentials.UserName.Password = setting2;
 
             return svcClient;
+        }
+
+        /// <summary>
+        /// An https address is called with transport security and the Basic credentials; a plain
+        /// http address set in the settings (a service on this machine) is sent no credentials.
+        /// </summary>
+        private static void SetSecurity(BasicHttpBinding httpBinding, string endpointStr)
+        {
+            if (endpointStr.StartsWith("https:", StringComparison.OrdinalIgnoreCase))
+            {
+                httpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
+            }
+            else
+            {
+                httpBinding.Security.Mode = BasicHttpSecurityMode.None;
+                httpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
+            }
         }
 	}
 }

@@ -1,0 +1,166 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using Cyvevia.Utils.Licence.LicenceManagerUtils;
+using Cyvevia.Utils.Licence.MithrandirCertificateReader;
+using Cyvevia.Utils.Mithrandir;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+using Reader = Cyvevia.Utils.Licence.MithrandirCertificateReader.MithrandirCertificateReader;
+using ReaderSettings = Cyvevia.Utils.Licence.MithrandirCertificateReader.Properties.Settings;
+
+namespace Cyvevia.Tests
+{
+    public class LicenceCertificateTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "licence-tests-" + Guid.NewGuid().ToString("N"));
+
+        public LicenceCertificateTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private static XmlDocument certificate(string productNumber, string friendlyName)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<certificate><licenceData><licenceEntries><licenceEntry productNumber='" + productNumber +
+                "' friendlyName='" + friendlyName + "' maxUserCount='5' /></licenceEntries></licenceData></certificate>");
+            return doc;
+        }
+
+        [Fact]
+        public void ArchiveWritesAndReadsBackCertificatesAndAutoLoginData()
+        {
+            var fileName = Path.Combine(folder, "sub", "archive.dat");
+            var archive = new CertificateArchive(fileName);
+            Assert.True(archive.IsEmpty);
+
+            archive.SetCertificate("100200", "1234567", "a@example.org", certificate("100200", "Bureau"), true);
+            archive.SetCertificate("100300", "1234567", "b@example.org", certificate("100300", "Payroll"), false);
+            archive.SetAutoLoginData("winuser", "portal@example.org", "value 1");
+
+            var reread = new CertificateArchive(fileName);
+            Assert.False(reread.IsEmpty);
+            Assert.Equal(new[] { "100200", "100300" }, reread.CertificateArchiveIndex.CertificateInstances.Keys.OrderBy(k => k));
+            var instance = reread.CertificateArchiveIndex.GetCertificateInstance("100200");
+            Assert.Equal("Bureau", instance.ProductFriendlyName);
+            Assert.True(instance.RequiresActivation);
+            Assert.False(reread.CertificateArchiveIndex.GetCertificateInstance("100300").RequiresActivation);
+            Assert.Equal("Payroll", reread.GetCertificate("100300").SelectSingleNode("//licenceEntry/@friendlyName").Value);
+            Assert.Equal("value 1", reread.GetAutoLoginData("winuser").SavedValue);
+            Assert.Null(reread.GetAutoLoginData("other"));
+
+            // The archive's entries open only with its password.
+            using (var zip = new ZipFile(fileName))
+            {
+                var index = zip.GetEntry("index.xml");
+                Assert.True(index.IsCrypted);
+                Assert.ThrowsAny<Exception>(() => new StreamReader(zip.GetInputStream(index)).ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ReaderReportsNothingActivatedUntilAUserIsActivatedOnThisDevice()
+        {
+            var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Production, folder);
+            reader.Init(new[] { "100200" });
+            Assert.False(reader.IsApplicationActivated("100200"));
+            Assert.Equal(ActivationType.Default, reader.GetActivationType("100200"));
+
+            reader.SaveCertificate("1234567", "a@example.org", certificate("100200", "Bureau").OuterXml, true, new[] { "100200" });
+            reader.ReadCertificate();
+            Assert.False(reader.IsApplicationActivated("100200"));
+            Assert.Equal(ActivationType.Distributed, reader.GetActivationType("100200"));
+            Assert.Equal("1234567", reader.GetCustomerNumber("100200"));
+            Assert.Equal(5, reader.GetLicenceEntryMaxUserCount("100200"));
+        }
+
+        [Fact]
+        public void ActivationFileThatIsNotValidIsRefused()
+        {
+            var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Production, folder);
+            reader.Init(new[] { "100200" });
+            string certificateFile;
+            string[] products;
+
+            // Not an activation file at all.
+            var notZip = Path.Combine(folder, "plain.dat");
+            File.WriteAllText(notZip, "no licence here");
+            Assert.False(reader.DecryptCertificate(notZip, "1234567", out certificateFile, out products));
+            Assert.Null(certificateFile);
+
+            // An activation file made for another password (customer number or activation code).
+            var otherCode = Path.Combine(folder, "other.dat");
+            writeDat(otherCode, "1234568Q100200ABCDEF12", "<certificate/>");
+            Assert.False(reader.DecryptCertificate(otherCode, "1234567Q100200ABCDEF12", out certificateFile, out products));
+
+            // The right password, but the content is no certificate.
+            var noEntries = Path.Combine(folder, "empty.dat");
+            writeDat(noEntries, "1234567", "<certificate><licenceData /></certificate>");
+            Assert.True(reader.DecryptCertificate(noEntries, "1234567", out certificateFile, out products));
+            Assert.Empty(products);
+            Assert.False(reader.ValidCertificate(certificateFile));
+            File.Delete(certificateFile);
+
+            reader.ReadCertificate();
+            Assert.False(reader.IsApplicationActivated("100200"));
+        }
+
+        private static void writeDat(string fileName, string password, string content)
+        {
+            using (var zs = new ZipOutputStream(File.Create(fileName)))
+            {
+                zs.Password = password;
+                zs.PutNextEntry(new ZipEntry("certificate.xml"));
+                var bytes = Encoding.UTF8.GetBytes(content);
+                zs.Write(bytes, 0, bytes.Length);
+                zs.CloseEntry();
+            }
+        }
+
+        [Fact]
+        public void OnlineActivationReachesTheLicenceServerAndReportsItsRefusal()
+        {
+            using (var server = new LicenceServerStandIn.LicenceServerStandIn())
+            {
+                ReaderSettings.Default["LicenseActivationManagementServiceTestAddress"] =
+                    server.BaseAddress + "LicenseActivationManagement/LicenseActivationManagementService.asmx";
+                var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Staging, folder);
+                reader.SetLicenseActivationManagement(null);
+                reader.Init(new[] { "100200" });
+
+                Assert.False(reader.ValidCustomerSubscription("1234567", "100200"));
+                var code = new ActivationCode(new CustomerNumber("1234567"), "100200").Code;
+                reader.LicenseActivationManagementInfo.ActivationCode = code;
+                Assert.False(reader.ConfirmEmail("a@example.org", code));
+                Assert.False(reader.ActivateSubscription("100200", "1234567", "a@example.org", "Anna", "Berg"));
+                Assert.Null(reader.GetCertificate("1234567", "a@example.org"));
+
+                var calls = server.Calls;
+                Assert.Equal(new[] { "ValidCustomerSubscription", "ConfirmEmail", "ActivateSubscription", "GetCertificate" },
+                    calls.Select(c => c.Key));
+                Assert.Contains("1234567", calls[0].Value);
+                Assert.Contains("<deploy_environment>Staging</deploy_environment>", WebUtilityDecode(calls[0].Value));
+                Assert.Contains(code, calls[1].Value);
+
+                // Nothing was stored, so nothing is activated.
+                reader.UpdateAllCertificates();
+                reader.ReadCertificate();
+                Assert.False(reader.IsApplicationActivated("100200"));
+            }
+        }
+
+        private static string WebUtilityDecode(string s)
+        {
+            return System.Net.WebUtility.HtmlDecode(s);
+        }
+    }
+}
