@@ -46,7 +46,7 @@ namespace Cyvevia.Utils.Licence.LicenceManager
 
           var env = DeployEnvironment.Production;
           if (testFlag)
-            env = DeployEnvironment.Preproduction;
+            env = DeployEnvironment.Staging;
 
           // Built in Loaded, once the frame from the markup exists.
           DataContext = new WizardViewModel(args, embedRootFrame, ci, env, null);

@@ -1235,10 +1235,10 @@ namespace Cyvevia.Utils.Licence.LicenceManager
 				case ActivationType.Distributed:
 					return ActivityType.Distributed;
 
-				case ActivationType.Reactivate:
+				case ActivationType.Reactivation:
 					return ActivityType.Reactivate;
 
-				case ActivationType.ReactivateDistributed:
+				case ActivationType.ReactivationDistributed:
 					return ActivityType.ReactivateDistributed;
 			}
 
