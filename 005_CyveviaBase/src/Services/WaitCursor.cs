@@ -1,5 +1,4 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
-using Cyvevia.Base.Services.Logging;
 using Microsoft.Practices.Unity;
 using System;
 using System.Diagnostics;

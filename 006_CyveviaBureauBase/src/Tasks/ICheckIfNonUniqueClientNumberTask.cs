@@ -1,4 +1,4 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;

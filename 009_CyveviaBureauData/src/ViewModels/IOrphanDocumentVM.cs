@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Data.ViewModels.Impl;
 
 namespace Cyvevia.Bureau.Data.ViewModels

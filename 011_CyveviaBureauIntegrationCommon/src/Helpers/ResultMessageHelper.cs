@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Integration.Common.Entities;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.Integration.Common.Properties;

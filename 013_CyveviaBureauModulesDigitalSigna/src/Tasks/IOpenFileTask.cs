@@ -1,4 +1,4 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Base.Services.Logger.Interfaces;
 using Cyvevia.Base.Services.UnityContainerAccessor;
 using Cyvevia.Bureau.Base.Services.MetaDataInfo;

@@ -1,8 +1,8 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Threading.Tasks;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.EntityCreator;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;

@@ -1,5 +1,5 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels

@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Base.Commands.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Views
 {

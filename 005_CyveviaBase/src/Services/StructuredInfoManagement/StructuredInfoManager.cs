@@ -1,4 +1,4 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Base.Services.StructuredInfoManagement.Model;
 using Cyvevia.Base.Services.StructuredInfoManagement.Tasks.Impl;
 using Cyvevia.Base.Services.StructuredInfoManagement.ViewModel.Impl;

@@ -1,7 +1,7 @@
 using System.Linq;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;

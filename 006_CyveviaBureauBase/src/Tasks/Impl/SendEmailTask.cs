@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Commands.Impl;
 using Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.Views;

@@ -1,7 +1,7 @@
 using Cyvevia.Bureau.Data.Contexts;
 using System;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels

@@ -1,5 +1,5 @@
 using System;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels
 {

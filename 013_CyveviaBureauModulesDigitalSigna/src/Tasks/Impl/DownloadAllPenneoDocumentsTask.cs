@@ -1,7 +1,7 @@
 using log4net;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.Notification.Abstract;
 using Cyvevia.Bureau.Base.Services.ProgressBarService.Impl;

@@ -14,7 +14,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
     using Cyvevia.Base.Extensions;
     using Cyvevia.Base.Services;
     using Cyvevia.Base.Services.DialogService;
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
     using Cyvevia.Bureau.Base;
     using Cyvevia.Bureau.Base.Properties;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;

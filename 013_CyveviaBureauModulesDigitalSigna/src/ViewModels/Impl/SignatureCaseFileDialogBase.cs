@@ -1,5 +1,5 @@
 using Cyvevia.Base.Services;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.DialogService.DialogProvider.ShowDialog.VM;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;

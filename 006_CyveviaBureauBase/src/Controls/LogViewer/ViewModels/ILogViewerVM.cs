@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 
 namespace Cyvevia.Bureau.Base.Controls.LogViewer.ViewModels
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.AkReg;
 using Cyvevia.Bureau.Base.Services.CVR;
 using Cyvevia.Bureau.Data.Entities.Impl;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 

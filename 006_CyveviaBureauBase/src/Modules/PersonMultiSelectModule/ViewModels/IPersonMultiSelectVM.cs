@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Controls.Common.Common;
 using Cyvevia.Bureau.Data.Entities.Impl;

@@ -1,6 +1,6 @@
 using Cyvevia.Base.Services.BusyService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
 using System.Linq;
 

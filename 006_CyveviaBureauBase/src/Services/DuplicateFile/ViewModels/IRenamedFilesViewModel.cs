@@ -5,9 +5,9 @@ using Cyvevia.Bureau.Base.Services.DuplicateFile.ViewModels.Metadata;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Models;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using System.Collections.Generic;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Base.Services.DuplicateFile.ViewModels
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Entities.Interfaces;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Xml;
 using log4net;
 using Cyvevia.Base.Converters.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Services.Authorization;

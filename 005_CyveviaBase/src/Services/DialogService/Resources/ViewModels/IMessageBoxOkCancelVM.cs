@@ -1,5 +1,5 @@
-using DialogProvider;
-using DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels;
 using System.ComponentModel;
 using System.Windows.Input;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
-using DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels
 {

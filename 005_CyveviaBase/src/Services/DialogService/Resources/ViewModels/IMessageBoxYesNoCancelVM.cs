@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Input;
-using DialogProvider;
-using DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels
 {

@@ -1,8 +1,8 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
-using DialogProvider;
-using DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels
 {

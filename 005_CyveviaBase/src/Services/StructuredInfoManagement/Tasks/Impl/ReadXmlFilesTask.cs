@@ -1,5 +1,4 @@
 using Cyvevia.Base.Services.StructuredInfoManagement.Model;
-using Cyvevia.Base.Services.StructuredInfoWrapper;
 using StructuredInfoUnit;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using System;
 using System.Windows;
 using System.Windows.Input;

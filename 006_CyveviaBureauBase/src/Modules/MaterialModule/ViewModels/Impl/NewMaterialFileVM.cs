@@ -1,7 +1,7 @@
 using DevExpress.Mvvm;
 using DevExpress.XtraPrinting.Native;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Controls.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Binding;

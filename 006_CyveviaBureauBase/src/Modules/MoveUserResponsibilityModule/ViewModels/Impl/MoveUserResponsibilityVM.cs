@@ -1,7 +1,7 @@
 using System.Windows.Input;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Modules.NavigationModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Services.CommandService.Parameters;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;

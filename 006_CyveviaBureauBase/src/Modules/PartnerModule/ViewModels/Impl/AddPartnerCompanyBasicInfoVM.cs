@@ -3,7 +3,7 @@ using System.Windows.Input;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base.Modules.ContactInfoModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 

@@ -1,5 +1,5 @@
 using Cyvevia.Base.Services;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.Views;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Common;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Models;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.ViewModels;

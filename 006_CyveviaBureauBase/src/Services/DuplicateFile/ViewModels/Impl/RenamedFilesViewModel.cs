@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Models;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;

@@ -9,7 +9,7 @@ using Cyvevia.Base.Modules.AppFramework.Model.Services.CultureManager;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;

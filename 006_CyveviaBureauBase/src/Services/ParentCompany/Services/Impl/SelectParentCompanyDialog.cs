@@ -3,7 +3,7 @@ using Cyvevia.Bureau.Base.Services.ParentCompany.Views;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Windows;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 

@@ -1,5 +1,5 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System;

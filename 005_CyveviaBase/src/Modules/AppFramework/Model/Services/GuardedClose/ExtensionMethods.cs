@@ -1,5 +1,5 @@
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Microsoft.Practices.Unity;
 
 namespace Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose

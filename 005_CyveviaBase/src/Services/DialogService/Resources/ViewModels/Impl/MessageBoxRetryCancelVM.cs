@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Input;
 using Cyvevia.Base.Commands.Impl;
-using DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels.Impl
 {

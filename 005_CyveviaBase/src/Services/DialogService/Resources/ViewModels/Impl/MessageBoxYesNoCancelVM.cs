@@ -1,5 +1,4 @@
-using DialogProvider.MessageBox;
-using Cyvevia.Base.ViewModel;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using System.Windows.Input;
 using Cyvevia.Base.Commands.Impl;
 

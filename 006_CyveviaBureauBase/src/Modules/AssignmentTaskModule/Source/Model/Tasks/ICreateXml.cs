@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Data.Entities.Impl;
 

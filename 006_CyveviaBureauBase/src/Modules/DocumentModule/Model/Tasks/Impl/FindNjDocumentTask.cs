@@ -10,7 +10,7 @@ using DevExpress.Utils;
 using Microsoft.Practices.Unity;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Views;

@@ -1,5 +1,5 @@
 using Cyvevia.Base.Data;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Views;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;
 using Cyvevia.Bureau.Base.Properties;

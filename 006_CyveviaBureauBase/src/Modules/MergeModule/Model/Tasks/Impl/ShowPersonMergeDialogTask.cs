@@ -1,4 +1,4 @@
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.MergeModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.MergeModule.Views;
 using Cyvevia.Bureau.Base.Properties;

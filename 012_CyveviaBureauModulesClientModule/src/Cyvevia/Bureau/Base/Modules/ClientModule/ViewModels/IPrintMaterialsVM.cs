@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels
 {

@@ -7,7 +7,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.LabelPrinting
     using System.Windows.Markup;
     using Cyvevia.Bureau.Base.Services.Impl;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
     using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
     using Model;
     using Cyvevia.Bureau.Modules.ClientModule.Properties;

@@ -21,7 +21,7 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Impl;
 using Cyvevia.Bureau.Utilities;
 using Cyvevia.Bureau.Utilities.Validation;
 using Cyvevia.Bureau.Base.Services.Outlook.Tasks;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Interfaces;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;

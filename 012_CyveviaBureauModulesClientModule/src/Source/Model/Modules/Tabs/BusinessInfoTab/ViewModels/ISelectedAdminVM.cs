@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Entities.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels

@@ -20,7 +20,7 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Data.Entities;
 using System.Windows.Input;
 using Cyvevia.Base.Commands.Impl;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Views;
 

@@ -18,7 +18,7 @@ using System.IO;
 using System.Linq;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Base.Services;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Helpers;
 
 public class AgreementDokumentFileHelper : IAgreementDokumentFileHelper

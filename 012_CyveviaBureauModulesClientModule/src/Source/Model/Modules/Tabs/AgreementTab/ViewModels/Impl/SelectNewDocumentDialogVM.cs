@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using MessageBox = Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;

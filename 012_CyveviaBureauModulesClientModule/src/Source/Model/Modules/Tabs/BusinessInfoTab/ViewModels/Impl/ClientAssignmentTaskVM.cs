@@ -4,8 +4,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Business
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Input;
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
-    using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
     using Cyvevia.Bureau.Base;
     using Cyvevia.Bureau.Base.Services.Impl;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;

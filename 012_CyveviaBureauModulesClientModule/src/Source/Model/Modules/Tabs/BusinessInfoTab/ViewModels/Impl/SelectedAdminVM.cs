@@ -11,7 +11,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Business
 
     using Data.Services.DbFacades.Infrastructure;
 
-    using Cyvevia.Base.Services.DialogService.DialogProvider;
+    using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
     using Views;
 

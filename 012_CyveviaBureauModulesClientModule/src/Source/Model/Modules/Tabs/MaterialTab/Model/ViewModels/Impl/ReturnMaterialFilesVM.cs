@@ -1,5 +1,5 @@
 #region References
-using Cyvevia.Base.Services.DialogService.DialogProvider;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Utils;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using Cyvevia.Base.Entities;
 using Cyvevia.Base.Internationalization;
-using Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Services.DbFacades;

@@ -1,0 +1,10 @@
+using System;
+
+namespace Cyvevia.Base.Modules.AppFramework.Model.Services.StartupManagement
+{
+    public interface IStartupManager
+    {
+        void Startup(bool useRenderModeSoftwareOnly);
+        Action PerformOnStartup { get; set; }
+    }
+}
