@@ -17,6 +17,7 @@ namespace Cyvevia.Bureau.Controls.Common.Common
         PrivatePersonsOfficials,
         PrivatePersonsOfficialsAndClients,
         Partner,
+        Office,
     }
 
     public enum SearchPatterns

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Cyvevia.Base.Services;
-using Cyvevia.Bureau.Base.Config;
 using Cyvevia.Bureau.Data.Enums;
 
 namespace Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.Impl
