@@ -197,13 +197,13 @@ namespace Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.ViewModel.Imp
             var mediaPath = this.SelectedPath.Value;
             var backfilename = this.FileName.Value + ".bak";
 
-            DialogService.DialogProvider.MessageBox.YesNo.YesNoDialogResult result;
+            DialogService.DialogProvider.MessageBox.YesNoDialogResult result;
             // Asking before overwrite matters because Initialize = true makes SQL Server overwrite
             // the existing media rather than append to it.
             if (File.Exists(mediaPath + "\\" + this.FileName.Value + ".bak"))
             {
-                result = DialogService.DialogProvider.MessageBox.YesNo.Show(Properties.ResourcesBureauBase.A_File_With_The_Same_Name_Exists_Do_You_Want_To_Over_Write, Properties.ResourcesBureauBase.File_With_Same_Name, DialogService.DialogProvider.MessageBox.YesNo.YesNoDialogResult.Yes);
-                if (result != DialogService.DialogProvider.MessageBox.YesNo.YesNoDialogResult.Yes)
+                result = DialogService.DialogProvider.MessageBox.YesNo.Show(Properties.ResourcesBureauBase.A_File_With_The_Same_Name_Exists_Do_You_Want_To_Over_Write, Properties.ResourcesBureauBase.File_With_Same_Name, DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes);
+                if (result != DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes)
                 {
                     return;
                 }

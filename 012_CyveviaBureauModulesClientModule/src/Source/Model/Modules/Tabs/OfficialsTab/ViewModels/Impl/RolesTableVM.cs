@@ -332,7 +332,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Official
         private void DeleteRoleExecute(RoleItem roleItem)
         {
             // roleItem is dereferenced without a null check, unlike EditRoleExecute.
-            if (DialogProvider.MessageBox.OkCancel.Show(string.Format(ResourcesClientModule.Do_You_Want_To_Remove_RolePerson_X, roleItem.OfficialPerson.PersonFullNameWithCompanyFallback), ResourcesClientModule.Remove_RolePerson) == DialogProvider.MessageBox.OkCancelDialogResult.OK)
+            if (DialogProvider.MessageBox.OkCancel.Show(string.Format(ResourcesClientModule.Do_You_Want_To_Remove_RolePerson_X, roleItem.OfficialPerson.PersonFullNameWithCompanyFallback), ResourcesClientModule.Remove_RolePerson) == DialogProvider.MessageBox.OkCancelDialogResult.Ok)
             {
                 // Every record grouped under the row is deleted, so removing a person drops all of
                 // their roles shown in the current period, not just one. The ids are copied to a

@@ -68,9 +68,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                                                                                " " + ResourcesClientModule
                                                                                               .Do_You_Want_To_Delete_Field_From_List,
                                                                                local.TextB.Value),
-                                                                 ResourcesClientModule.Deleted_Field, OkCancelDialogResult.OK,
+                                                                 ResourcesClientModule.Deleted_Field, OkCancelDialogResult.Ok,
                                                                  DialogServiceIconEnum.Error);
-          if (result != OkCancelDialogResult.OK)
+          if (result != OkCancelDialogResult.Ok)
           {
             continue;
           }
