@@ -761,7 +761,7 @@ public sealed class Engine : IDisposable
             if (name == "?column?") name = "";
             string type = r.GetDataTypeName(i);
             var c = new Column { Name = name };
-            string baseType = type.Contains('(') ? type.Substring(0, type.IndexOf('(')) : type;
+            string baseType = System.Text.RegularExpressions.Regex.Replace(type, @"\(\d+(,\d+)?\)", "");
             string origType = cat?.Type;
             switch (baseType)
             {

@@ -28,7 +28,17 @@ public static class TSqlDdl
         if (t[0].Is("CREATE"))
         {
             while (k < t.Count && (t[k].Is("UNIQUE") || t[k].Is("CLUSTERED") || t[k].Is("NONCLUSTERED"))) k++;
-            if (k < t.Count && t[k].Is("INDEX")) return new DdlResult { Toks = Clean(t, false) };
+            if (k < t.Count && t[k].Is("INDEX"))
+            {
+                var toks = Clean(t, false);
+                if (t.Take(k).Any(x => x.Is("UNIQUE")))
+                {
+                    // SQL Server's unique indexes hold one NULL only.
+                    int where = toks.FindIndex(x => x.Is("WHERE"));
+                    toks.Insert(where < 0 ? toks.Count : where, Raw("NULLS NOT DISTINCT"));
+                }
+                return new DdlResult { Toks = toks };
+            }
         }
         if (t[0].Is("DROP") && t[1].Is("INDEX"))
         {
@@ -168,6 +178,8 @@ public static class TSqlDdl
             if (x.IsSym(")")) { d--; if (d == keyDepth) keyDepth = -1; }
             if (constraint && keyDepth >= 0 && d > keyDepth && (x.Is("ASC") || x.Is("DESC"))) continue;
             res.Add(x);
+            if (constraint && x.Is("UNIQUE") && k + 1 < t.Count && (t[k + 1].IsSym("(") || t[k + 1].Is("CLUSTERED") || t[k + 1].Is("NONCLUSTERED")))
+                res.Add(Raw("NULLS NOT DISTINCT"));
         }
         return res;
     }
