@@ -50,7 +50,7 @@ public sealed class Engine : IDisposable
 
     public void Open(string database)
     {
-        var csb = new NpgsqlConnectionStringBuilder(_pgBase) { Database = PgDatabase(database), SearchPath = "public,standin", Enlist = false };
+        var csb = new NpgsqlConnectionStringBuilder(_pgBase) { Database = PgDatabase(database), SearchPath = "public,standin", Enlist = false, Pooling = false };
         var pg = new NpgsqlConnection(csb.ConnectionString);
         try { pg.Open(); }
         catch (PostgresException e) when (e.SqlState == "3D000")
