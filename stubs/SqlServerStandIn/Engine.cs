@@ -761,7 +761,8 @@ public sealed class Engine : IDisposable
             if (name == "?column?") name = "";
             string type = r.GetDataTypeName(i);
             var c = new Column { Name = name };
-            string baseType = System.Text.RegularExpressions.Regex.Replace(type, @"\(\d+(,\d+)?\)", "");
+            string baseType = System.Text.RegularExpressions.Regex.Replace(type, @"\s*\([\d,\s]+\)", "");
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("COL " + pgName + " " + type + " -> " + baseType);
             string origType = cat?.Type;
             switch (baseType)
             {

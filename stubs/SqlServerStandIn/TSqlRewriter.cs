@@ -295,6 +295,16 @@ public static class TSqlRewriter
                     }
                     break;
                 case "LIKE": Put("ILIKE"); return i;
+                case "COUNT":
+                    if (call)
+                    {
+                        // COUNT is int in SQL Server, bigint in PostgreSQL
+                        int close = Match(i + 1);
+                        Put("CAST(COUNT(" + Sub(_t.GetRange(i + 2, close - i - 2)) + ") AS integer)");
+                        return close;
+                    }
+                    break;
+                case "COUNT_BIG": if (call) { Put("COUNT"); return i; } break;
                 case "ISNULL": if (call) { Put("COALESCE"); return i; } break;
                 case "CURRENT_TIMESTAMP": Put("standin.current_timestamp_()"); return i;
                 case "SCOPE_IDENTITY":
