@@ -578,12 +578,15 @@ public sealed class Engine : IDisposable
         {
             var (pg, db) = TSqlRewriter.MapType(p.Type);
             var v = new Variable { PgType = pg, DbType = db };
-            if (bound.TryGetValue(p.Name, out var given)) v.Value = given.Value == null ? null : Scalar(new List<Tok> { new(TK.Raw, new RewriteContext(new()).Bind(given.Value, given.DbType), null, 0) }, scope, pg);
+            if (bound.TryGetValue(p.Name, out var given))
+            {
+                var argScope = new Dictionary<string, Variable> { ["arg"] = given };
+                v.Value = given.Value == null ? null : Scalar(new List<Tok> { new(TK.Var, "@arg", "arg", 0) }, argScope, pg);
+            }
             else if (p.Default != null) v.Value = Scalar(p.Default, scope, pg);
             else throw new TSqlException(201, 16, "Procedure or function '" + name + "' expects parameter '@" + p.Name + "', which was not supplied.");
             scope[p.Name] = v;
         }
-        // Values given as parameters of the bound rewrite are not shared; evaluate them one by one above.
         var before = items.Count;
         int status = 0;
         foreach (var s in proc.Body)
@@ -639,7 +642,9 @@ public sealed class Engine : IDisposable
         {
             var value = a.Expr.Count == 1 && a.Expr[0].Kind == TK.Var ? Var(scope, a.Expr[0].Value) : new Variable { Value = Scalar(a.Expr, scope, "text"), DbType = NpgsqlDbType.Text, PgType = "text" };
             if (a.Expr.Count == 1 && (a.Expr[0].Kind == TK.Num))
-                value = new Variable { Value = decimal.Parse(a.Expr[0].Text, CultureInfo.InvariantCulture), DbType = NpgsqlDbType.Numeric, PgType = "numeric" };
+                value = int.TryParse(a.Expr[0].Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int whole)
+                    ? new Variable { Value = whole, DbType = NpgsqlDbType.Integer, PgType = "integer" }
+                    : new Variable { Value = decimal.Parse(a.Expr[0].Text, CultureInfo.InvariantCulture), DbType = NpgsqlDbType.Numeric, PgType = "numeric" };
             args.Add((a.Name, value, a.Output));
         }
         var outputs = new List<(int, string, Variable)>();
