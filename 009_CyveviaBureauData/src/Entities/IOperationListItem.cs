@@ -1,4 +1,3 @@
-using Borland.Delphi;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Collections.Generic;
 

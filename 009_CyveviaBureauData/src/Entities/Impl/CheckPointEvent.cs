@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Cyvevia.Bureau.Data.Tools.Extensions;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {

@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Data.Properties;
-using Cyvevia.Bureau.Data.Tools.Extensions;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {

@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Tools.Extensions;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {

@@ -1,4 +1,3 @@
-using Cyvevia.Base.Data.Entities;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;

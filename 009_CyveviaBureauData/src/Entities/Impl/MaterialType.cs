@@ -1,6 +1,4 @@
 using Cyvevia.Base.Services.Impl;
-using Cyvevia.Bureau.Data.Common;
-using Cyvevia.Bureau.Data.Services.People;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;

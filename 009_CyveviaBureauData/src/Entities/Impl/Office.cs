@@ -1,5 +1,4 @@
 using Cyvevia.Base.Services.Impl;
-using Cyvevia.Bureau.Data.Common;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 

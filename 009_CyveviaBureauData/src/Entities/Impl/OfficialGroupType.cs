@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl

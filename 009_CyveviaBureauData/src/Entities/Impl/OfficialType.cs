@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Common;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 

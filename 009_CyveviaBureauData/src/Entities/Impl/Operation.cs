@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Data.Common;
 using Cyvevia.Bureau.Data.Services.Operations;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Data.Properties;
@@ -10,7 +9,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Services.People;
 
 
 namespace Cyvevia.Bureau.Data.Entities.Impl

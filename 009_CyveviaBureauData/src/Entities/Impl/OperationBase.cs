@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using Cyvevia.Bureau.Data.Properties;
-using Cyvevia.Bureau.Data.Tools.Extensions;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {

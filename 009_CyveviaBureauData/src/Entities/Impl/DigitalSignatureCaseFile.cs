@@ -1,0 +1,180 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Cyvevia.Bureau.Data.Entities.Impl
+{
+    /// <summary>
+    /// A case file sent for digital signature: its documents and signers.
+    /// </summary>
+    public class DigitalSignatureCaseFile : BusinessObjectBase
+    {
+        private int _id;
+        private int? _externaApplicationIdentity;
+        private int _clientFk;
+        private string _title;
+        private string _metaData;
+        private DateTime? _sentOn;
+        private DateTime? _expiredOn;
+        private DateTime _createdOn;
+        private int _createdBy;
+        private DateTime? _updatedOn;
+        private int? _updatedBy;
+        private int _statusFk;
+        private byte[] _concurrencyTracking;
+        private int? _externalApplicationCaseFileTypeId;
+
+        public DigitalSignatureCaseFile()
+        {
+            DigitalSignatureDocuments = new ObservableCollection<DigitalSignatureDocument>();
+            DigitalSignatureSigners = new ObservableCollection<DigitalSignatureSigner>();
+            DigitalSignatureCopyRecipients = new ObservableCollection<DigitalSignatureCopyRecipient>();
+        }
+
+        public int Id
+        {
+            get { return _id; }
+            set
+            {
+                _id = value;
+                RaisePropertyChanged(() => Id);
+            }
+        }
+
+        public int? ExternaApplicationIdentity
+        {
+            get { return _externaApplicationIdentity; }
+            set
+            {
+                _externaApplicationIdentity = value;
+                RaisePropertyChanged(() => ExternaApplicationIdentity);
+            }
+        }
+
+        public int ClientFk
+        {
+            get { return _clientFk; }
+            set
+            {
+                _clientFk = value;
+                RaisePropertyChanged(() => ClientFk);
+            }
+        }
+
+        public string Title
+        {
+            get { return _title; }
+            set
+            {
+                _title = value;
+                RaisePropertyChanged(() => Title);
+            }
+        }
+
+        public string MetaData
+        {
+            get { return _metaData; }
+            set
+            {
+                _metaData = value;
+                RaisePropertyChanged(() => MetaData);
+            }
+        }
+
+        public DateTime? SentOn
+        {
+            get { return _sentOn; }
+            set
+            {
+                _sentOn = value;
+                RaisePropertyChanged(() => SentOn);
+            }
+        }
+
+        public DateTime? ExpiredOn
+        {
+            get { return _expiredOn; }
+            set
+            {
+                _expiredOn = value;
+                RaisePropertyChanged(() => ExpiredOn);
+            }
+        }
+
+        public DateTime CreatedOn
+        {
+            get { return _createdOn; }
+            set
+            {
+                _createdOn = value;
+                RaisePropertyChanged(() => CreatedOn);
+            }
+        }
+
+        public int CreatedBy
+        {
+            get { return _createdBy; }
+            set
+            {
+                _createdBy = value;
+                RaisePropertyChanged(() => CreatedBy);
+            }
+        }
+
+        public DateTime? UpdatedOn
+        {
+            get { return _updatedOn; }
+            set
+            {
+                _updatedOn = value;
+                RaisePropertyChanged(() => UpdatedOn);
+            }
+        }
+
+        public int? UpdatedBy
+        {
+            get { return _updatedBy; }
+            set
+            {
+                _updatedBy = value;
+                RaisePropertyChanged(() => UpdatedBy);
+            }
+        }
+
+        public int StatusFk
+        {
+            get { return _statusFk; }
+            set
+            {
+                _statusFk = value;
+                RaisePropertyChanged(() => StatusFk);
+            }
+        }
+
+        public byte[] ConcurrencyTracking
+        {
+            get { return _concurrencyTracking; }
+            set
+            {
+                _concurrencyTracking = value;
+                RaisePropertyChanged(() => ConcurrencyTracking);
+            }
+        }
+
+        public int? ExternalApplicationCaseFileTypeId
+        {
+            get { return _externalApplicationCaseFileTypeId; }
+            set
+            {
+                _externalApplicationCaseFileTypeId = value;
+                RaisePropertyChanged(() => ExternalApplicationCaseFileTypeId);
+            }
+        }
+
+        public virtual Person Client { get; set; }
+        public virtual Person PersonCreated { get; set; }
+        public virtual Person PersonUpdated { get; set; }
+        public virtual ObservableCollection<DigitalSignatureDocument> DigitalSignatureDocuments { get; set; }
+        public virtual ObservableCollection<DigitalSignatureSigner> DigitalSignatureSigners { get; set; }
+        public virtual ObservableCollection<DigitalSignatureCopyRecipient> DigitalSignatureCopyRecipients { get; set; }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Cyvevia.Bureau.Data.Entities.Impl
+{
+    /// <summary>
+    /// One fiscal year of a client, from StartDate to EndDate.
+    /// </summary>
+    public class FiscalYear : BusinessObjectBase
+    {
+        private int _id;
+        private int _fiscalYearTypeFk;
+        private DateTime _startDate;
+        private DateTime _endDate;
+        private int _clientFk;
+        private byte[] _concurrencyTracking;
+
+        public FiscalYear()
+        {
+            Operations = new ObservableCollection<Operation>();
+            OperationAssignments = new ObservableCollection<OperationAssignment>();
+            MaterialFile = new ObservableCollection<MaterialFile>();
+            DocumentNode = new ObservableCollection<DocumentNode>();
+            CustomFields = new ObservableCollection<CustomField>();
+        }
+
+        public int Id
+        {
+            get { return _id; }
+            set
+            {
+                _id = value;
+                RaisePropertyChanged(() => Id);
+            }
+        }
+
+        public int FiscalYearTypeFk
+        {
+            get { return _fiscalYearTypeFk; }
+            set
+            {
+                _fiscalYearTypeFk = value;
+                RaisePropertyChanged(() => FiscalYearTypeFk);
+            }
+        }
+
+        public DateTime StartDate
+        {
+            get { return _startDate; }
+            set
+            {
+                _startDate = value;
+                RaisePropertyChanged(() => StartDate);
+            }
+        }
+
+        public DateTime EndDate
+        {
+            get { return _endDate; }
+            set
+            {
+                _endDate = value;
+                RaisePropertyChanged(() => EndDate);
+            }
+        }
+
+        public int ClientFk
+        {
+            get { return _clientFk; }
+            set
+            {
+                _clientFk = value;
+                RaisePropertyChanged(() => ClientFk);
+            }
+        }
+
+        public byte[] ConcurrencyTracking
+        {
+            get { return _concurrencyTracking; }
+            set
+            {
+                _concurrencyTracking = value;
+                RaisePropertyChanged(() => ConcurrencyTracking);
+            }
+        }
+
+        public virtual ObservableCollection<Operation> Operations { get; set; }
+        public virtual ObservableCollection<OperationAssignment> OperationAssignments { get; set; }
+        public virtual FiscalYearType FiscalYearType { get; set; }
+        public virtual ObservableCollection<MaterialFile> MaterialFile { get; set; }
+        public virtual Person Client { get; set; }
+        public virtual ObservableCollection<DocumentNode> DocumentNode { get; set; }
+        public virtual ObservableCollection<CustomField> CustomFields { get; set; }
+    }
+}
