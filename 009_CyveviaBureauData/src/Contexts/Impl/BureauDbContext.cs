@@ -11,6 +11,8 @@ using log4net;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Helpers;
+using Activity = Cyvevia.Bureau.Data.Entities.Impl.Activity;
+using CommandType = Cyvevia.Bureau.Data.Entities.Impl.CommandType;
 
 namespace Cyvevia.Bureau.Data.Contexts.Impl
 {
