@@ -540,6 +540,15 @@ public bool get_UseCache ()
 	Result = FUseCache;
 	return Result;
 }
+
+  // The IZipFile properties over the get_/set_ methods above.
+  int IZipFile.Count => get_Count();
+  string IZipFile.Password { get => get_Password(); set => set_Password(value); }
+  bool IZipFile.IsEncrypted => get_IsEncrypted();
+  string IZipFile.Comment { get => get_Comment(); set => set_Comment(value); }
+  string IZipFile.Name { get => get_Name(); set => set_Name(value); }
+  IZipEntry IZipFile.this[int Index] => get_Entry(Index);
+  bool IZipFile.UseCache { get => get_UseCache(); set => set_UseCache(value); }
 }
 }
 namespace IxveTix {

@@ -26,6 +26,8 @@ namespace DotNetZipLibraryImplUnit
 		/// Returns the entry's FileName from the archive. This is the stored path inside the zip,
 		/// including any folder parts, not just a bare file name.
 		/// </summary>
+		string IZipEntry.Name => get_Name();
+
 		public string get_Name()
 		{
 			string Result = default;

@@ -205,7 +205,7 @@ namespace ExecuteExternalUnit
 						LMarkInRightPart = false;
 						if (SysUtils.DirectoryExists(LPath))
 						{
-							TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1703), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingFileStr"), new object[] { LFile_GS }), "", "");
+							TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1703), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingFileStr"), new object[] { LFile_GS }), "", "");
 						}
 						
 					}
@@ -235,7 +235,7 @@ namespace ExecuteExternalUnit
 				}
 				
 				LPathMissing = true;
-				TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1704), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LPath }), "", "");
+				TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1704), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LPath }), "", "");
 			}
 			
 			if (!(LMarkInRightPart))
@@ -253,11 +253,11 @@ namespace ExecuteExternalUnit
 								LPath = SysUtils.ExcludeTrailingPathDelimiter(LPath);
 							}
 							
-							TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1705), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LPath }), "", "");
+							TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1705), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LPath }), "", "");
 						}
 						else
 						{
-							TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1706), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteExplorerProblemStr"), "", "");
+							TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1706), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteExplorerProblemStr"), "", "");
 						}
 						
 					}
@@ -277,7 +277,7 @@ namespace ExecuteExternalUnit
 					}
 					
 					LPathMissing = true;
-					TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1707), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LFile_GS }), "", "");
+					TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1707), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingPathStr"), new object[] { LFile_GS }), "", "");
 				}
 				
 				if (!(LPathMissing))
@@ -289,7 +289,7 @@ namespace ExecuteExternalUnit
 					LPathIsInCyveviaInstalledFolder = LRes > 32;
 					if (!(LPathIsInCyveviaInstalledFolder))
 					{
-						TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1708), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteExplorerProblemStr"), "", "");
+						TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1708), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteExplorerProblemStr"), "", "");
 					}
 					
 				}
@@ -315,11 +315,11 @@ namespace ExecuteExternalUnit
 			
 			if (!(SysUtils.FileExists(AFilePath)))
 			{
-				TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1700), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingFileStr"), new object[] { AFilePath }), "", "");
+				TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1700), SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:MissingFileStr"), new object[] { AFilePath }), "", "");
 			}
 			else if (!(SysUtils.FileExists(LSystemFolder + "Notepad.exe")))
 			{
-				TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1701), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteNotepadProblemStr"), "", "");
+				TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1701), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteNotepadProblemStr"), "", "");
 			}
 			else
 			{
@@ -327,7 +327,7 @@ namespace ExecuteExternalUnit
 				_Result = LRes > 32;
 				if (!(_Result))
 				{
-					TMEPMessages.ErrMsg(TErrMsgKind.InformationMsg, (int) (1702), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteNotepadProblemStr"), "", "");
+					TMEPMessages.ErrMsg(TErrMsgKind.emkInformation, (int) (1702), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:ExecuteNotepadProblemStr"), "", "");
 				}
 				
 			}
@@ -411,7 +411,7 @@ namespace ExecuteExternalUnit
 				LDefaultWebBrowser = LExeName.ToString();
 				if (LRes == ERROR_FILE_NOT_FOUND || LRes == SE_ERR_NOASSOC)
 				{
-					TMEPMessages.ErrMsg(TErrMsgKind.Error, (int) (1709), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:NoWebBrowserInstalledStr"), "", "");
+					TMEPMessages.ErrMsg(TErrMsgKind.emkError, (int) (1709), Borland.Delphi.Units.System.LoadResString(typeof(CyveviaSystemStrings), "CyveviaSystemStrings:NoWebBrowserInstalledStr"), "", "");
 				}
 				else
 				{

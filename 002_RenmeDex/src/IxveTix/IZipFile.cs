@@ -33,5 +33,12 @@ namespace IxveTix
     void CommitUpdate();
     bool EntryExists([In] string EntryName);
     bool TestPassword([In] string Password);
+    int Count { get; }
+    string Password { get; set; }
+    bool IsEncrypted { get; }
+    string Comment { get; set; }
+    string Name { get; set; }
+    IZipEntry this[int Index] { get; }
+    bool UseCache { get; set; }
   }
 }

@@ -20,6 +20,8 @@ public class TNetZipEntryImpl : IxveTix.IZipEntry
 		FEntry = Entry;
 	}
 	
+	string IxveTix.IZipEntry.Name => get_Name();
+
 	public string get_Name()
 	{
 		string _Result = default(string);

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Delphi.Units;
 using DelphiUnityUnit;
 

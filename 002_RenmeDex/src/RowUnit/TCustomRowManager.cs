@@ -6,7 +6,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using Borland.Delphi.Classes;
 
 namespace RowUnit
 {

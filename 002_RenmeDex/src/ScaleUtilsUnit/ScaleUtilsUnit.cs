@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;

@@ -13,7 +13,7 @@ namespace SolvaVex
       internal static SolvaVex.TCyveviaAnalytics FInstance;
       internal static SolvaVex.TDefaultAnalyticInfo FDefaultAnalyticInfo;
       internal static bool FSuspendEvents;
-      internal IDelphiAnalyticsUnit.IDelphiAnalytics FDelphiAnalytics;
+      internal IDelphiAnalytics FDelphiAnalytics;
       protected internal bool Disposed_;
       /// <summary>
       /// Lazy creation with no locking. Two threads calling this first at the same time can each
@@ -207,7 +207,7 @@ namespace SolvaVex
       /// Until this runs, or when it is given null, Send and StopAndSend do nothing and fail
       /// silently.
       /// </summary>
-      public static void InitCyveviaAnalytics(IDelphiAnalyticsUnit.IDelphiAnalytics aDelphiAnalytics)
+      public static void InitCyveviaAnalytics(IDelphiAnalytics aDelphiAnalytics)
       {
          SolvaVex.TCyveviaAnalytics.GetInstance().FDelphiAnalytics = aDelphiAnalytics;
       }

@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using TXmlObjectClass = XmlObject.TXmlObject.cx;
 
 namespace XmlObject
 {

@@ -592,9 +592,17 @@ namespace Borland.Vcl
 
     public interface IInterfaceList
     {
+        object Get(int index);
+        void Put(int index, object item);
+        int GetCount();
+        int GetCapacity();
+        void SetCapacity(int newCapacity);
+        void SetCount(int newCount);
         int Count { get; }
-        object get_Items(int index);
-        void set_Items(int index, object value);
+        int Capacity { get; set; }
+        object this[int index] { get; set; }
+        void Lock();
+        void Unlock();
         int Add(object item);
         void Insert(int index, object item);
         void Delete(int index);
@@ -614,6 +622,13 @@ namespace Borland.Vcl
         public object get_Items(int index) { lock (FList) return FList.get_Items(index); }
         public void set_Items(int index, object value) { lock (FList) FList.set_Items(index, value); }
         public object this[int index] { get => get_Items(index); set => set_Items(index, value); }
+        public object Get(int index) => get_Items(index);
+        public void Put(int index, object item) => set_Items(index, item);
+        public int GetCount() => Count;
+        public int Capacity { get { lock (FList) return FList.Capacity; } set { lock (FList) FList.Capacity = value; } }
+        public int GetCapacity() => Capacity;
+        public void SetCapacity(int newCapacity) => Capacity = newCapacity;
+        public void SetCount(int newCount) { lock (FList) { while (FList.Count > newCount) FList.Delete(FList.Count - 1); while (FList.Count < newCount) FList.Add(null); } }
         public int Add(object item) { lock (FList) return FList.Add(item); }
         public void Insert(int index, object item) { lock (FList) FList.Insert(index, item); }
         public void Delete(int index) { lock (FList) FList.Delete(index); }

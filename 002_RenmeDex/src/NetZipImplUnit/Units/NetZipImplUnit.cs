@@ -1,5 +1,5 @@
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using Borland.Delphi;
 using Borland.Vcl;
 

@@ -400,6 +400,7 @@ namespace SelvaNix{using System;using System.Collections;using System.ComponentM
 		/// topic, and decide whether the message is shown at all.
 		/// </summary>
 		void ErrMsg(ref TErrMsgKind Kind, [In] int ErrorCode, ref string Msg, ref string Action, ref string HelpTopic, bool ShowDontTellAgain, ref bool DontTellAgain, ref bool ShowMessage);
+		void AskMsg([In] int ErrorCode, ref string Msg, ref string Action, ref TAskMsgBtn Buttons, ref string HelpTopic, ref TAskMsgDefaultBtn Default, bool ShowDontAskAgain, ref bool DontAskAgain, ref TAskMsgResult Result, ref bool ShowMessage);
 	}
 	[TUnitName("SelvaNix")]
 	public interface IMEPMessages
