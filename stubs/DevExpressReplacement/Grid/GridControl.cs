@@ -33,12 +33,12 @@ namespace DevExpress.Xpf.Grid
             DependencyProperty.Register("ColumnsSource", typeof(IEnumerable), typeof(GridControl),
                 new PropertyMetadata(null, (d, e) => ((GridControl)d).OnColumnsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
 
+        private readonly GridColumnCollection columns = new GridColumnCollection();
         private bool applyingFilterFromColumns;
 
         public GridControl()
         {
-            Columns = new GridColumnCollection();
-            Columns.CollectionChanged += Columns_CollectionChanged;
+            columns.CollectionChanged += Columns_CollectionChanged;
         }
 
         /// <summary>
@@ -51,7 +51,10 @@ namespace DevExpress.Xpf.Grid
         /// </summary>
         public event CustomColumnSortEventHandler CustomColumnSort;
 
-        public GridColumnCollection Columns { get; private set; }
+        public GridColumnCollection Columns
+        {
+            get { return columns; }
+        }
 
         public AutoGenerateColumnsMode AutoGenerateColumns
         {

@@ -94,6 +94,15 @@ namespace DevExpress.Xpf.Grid
                 UpdateLayout();
         }
 
+        /// <summary>
+        /// Best-fits every column.
+        /// </summary>
+        public void BestFitColumns()
+        {
+            foreach (var column in Columns.OfType<GridColumn>().ToList())
+                BestFitColumn(column);
+        }
+
         private void ApplyAutoWidth()
         {
             ColumnWidth = AutoWidth ? new DataGridLength(1, DataGridLengthUnitType.Star) : DataGridLength.SizeToHeader;

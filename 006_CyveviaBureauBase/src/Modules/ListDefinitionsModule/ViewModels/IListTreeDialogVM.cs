@@ -1,6 +1,5 @@
 using System.Windows;
 
-using Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.ViewModels
