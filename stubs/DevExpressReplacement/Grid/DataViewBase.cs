@@ -194,7 +194,8 @@ namespace DevExpress.Xpf.Grid
             }
             if (column == null || column.SortMode != ColumnSortMode.Custom || grid == null || !grid.HasCustomColumnSort)
             {
-                listView.CustomSort = null;
+                if (listView.CustomSort != null)
+                    listView.CustomSort = null;
                 base.OnSorting(eventArgs);
                 return;
             }

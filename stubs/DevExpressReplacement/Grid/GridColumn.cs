@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Markup;
-using System.Windows.Media;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Utils;
 
