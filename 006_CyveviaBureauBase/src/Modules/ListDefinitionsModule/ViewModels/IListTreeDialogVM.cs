@@ -1,9 +1,6 @@
 using System.Windows;
 
-<<<<<<< HEAD
 using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
-=======
->>>>>>> uistubs
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.ViewModels
