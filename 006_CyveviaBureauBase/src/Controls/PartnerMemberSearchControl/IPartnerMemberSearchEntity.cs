@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Base.Controls.Base;
 using Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Common;
 using Cyvevia.Bureau.Data.Entities.Impl;
 

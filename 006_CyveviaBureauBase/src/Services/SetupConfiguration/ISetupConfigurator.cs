@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Cyvevia.Bureau.Base.Services.ApplicationServices.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Microsoft.Practices.Unity;

@@ -1,6 +1,4 @@
-using DevExpress.Xpf.Core;
 using Cyvevia.Base;
-using Cyvevia.Base.Utils.Validation;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.ViewModels.Metadata;
 using Cyvevia.Bureau.Base.Services.DuplicateFile.Models;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;

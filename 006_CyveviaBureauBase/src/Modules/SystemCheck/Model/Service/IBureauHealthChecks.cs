@@ -1,5 +1,4 @@
 using System.Diagnostics.Contracts;
-using Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModel;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
