@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using Cyvevia.Base.IO;
 using Cyvevia.Bureau.Base.Properties;
 using Microsoft.Win32;
 
