@@ -215,6 +215,12 @@ namespace Cyvevia.Bureau.Base.Properties {
             }
         }
         
+        public static string Client {
+            get {
+                return ResourceManager.GetString("Client", resourceCulture);
+            }
+        }
+        
         public static string Client_Number {
             get {
                 return ResourceManager.GetString("Client_Number", resourceCulture);
