@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Qualenix.Common.SmartSign.Model.v1.Enums;
+using Wktaasc.Common.SmartSign.Model.v1.Enums;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model
 {

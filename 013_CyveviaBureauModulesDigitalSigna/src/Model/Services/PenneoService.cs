@@ -214,7 +214,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
         private readonly string _password;
         private readonly string _endPointWithoutApiVersion;
         private readonly string _endPointApi;
-        private Qualenix.Common.SmartSign.Connection _con;
+        private Wktaasc.Common.SmartSign.Connection _con;
         #endregion Fields
 
         #region Constructors

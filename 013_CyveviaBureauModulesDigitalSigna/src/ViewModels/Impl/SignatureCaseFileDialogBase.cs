@@ -19,7 +19,6 @@ using Cyvevia.Bureau.Modules.DocumentManagerModule.ViewModels;
 using System;
 using System.Reflection;
 using System.Windows;
-using Qualenix.Common.SmartSign.Client.ApiModels;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Wktaasc.Common.SmartSign.Model.v1.Enums;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services.SmartSignDocumentFactory.Impl
 {

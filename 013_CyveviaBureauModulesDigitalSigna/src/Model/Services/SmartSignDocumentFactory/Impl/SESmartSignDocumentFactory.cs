@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 
-using Qualenix.Common.SmartSign.Client.v2;
 
-using Qualenix.Common.SmartSign.Model.v1.Enums;
-using Qualenix.Common.SmartSign.Model.v1.Models;
+using Wktaasc.Common.SmartSign.Model.v1.Enums;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services.SmartSignDocumentFactory.Impl
 {
