@@ -5,8 +5,6 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.LogService;
 using Cyvevia.Bureau.Base.Services.Web;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Properties;
-using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Documents.Services.SmartSign;
-using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Documents.Services.SmartSign.Template;
 using RestSharp;
 using System;
 using System.Collections.Generic;
