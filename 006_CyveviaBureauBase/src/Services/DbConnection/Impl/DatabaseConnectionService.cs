@@ -5,7 +5,6 @@ using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using Cyvevia.Bureau.Base.Tasks.Impl;
-using Cyvevia.Base.Services.Security;
 using System.IO;
 using System.Xml;
 
