@@ -73,7 +73,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 		public void MakeAdministrator(IBureauDbContext context, Person entity, int? loggedInAdministratorId = null)
 		{
 			entity.IsAdministrator = entity.IsActiveAdministrator = true;
-			entity.AccessLevelFk = (int) AccessLevelEnum.SuperVisorAccess;
+			entity.AccessLevelFk = (int) AccessLevelTypesEnum.Administrator;
 			// An office already set is kept. Without a logged-in administrator, the first office
 			// in the table is used, and First() throws if there are no offices. If the given
 			// administrator id is not found, the office stays null.
