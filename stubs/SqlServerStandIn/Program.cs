@@ -11,46 +11,57 @@ public static class Program
     {
         string pg = Environment.GetEnvironmentVariable("SQLSTANDIN_PG") ?? DefaultPg;
         var rest = new List<string>();
+        bool fresh = false;
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--pg" && i + 1 < args.Length) pg = args[++i];
+            else if (args[i] == "--fresh") fresh = true;
             else rest.Add(args[i]);
         }
-        if (rest.Count == 3 && rest[0] == "--load") return Load(pg, rest[1], rest[2]);
+        if (rest.Count >= 3 && rest[0] == "--load") return Load(pg, rest[1], rest.Skip(2).ToList(), fresh);
         if (rest.Count != 1 || !int.TryParse(rest[0], out int port))
         {
             Console.Error.WriteLine("usage: SqlServerStandIn <port> [--pg <PostgreSQL connection string>]");
-            Console.Error.WriteLine("       SqlServerStandIn --load <database> <script.sql> [--pg <PostgreSQL connection string>]");
+            Console.Error.WriteLine("       SqlServerStandIn --load <database> <script.sql>... [--fresh] [--pg <PostgreSQL connection string>]");
             return 2;
         }
         new Server(port, pg).Run();
         return 0;
     }
 
-    /// <summary>Runs a T-SQL script (batches split at GO lines) on a database, creating the database first when it is missing.</summary>
-    static int Load(string pg, string database, string file)
+    /// <summary>
+    /// Runs T-SQL scripts in order (batches split at GO lines) on a database, creating the database first when it is
+    /// missing; with --fresh an existing database is dropped first.
+    /// </summary>
+    static int Load(string pg, string database, List<string> files, bool fresh)
     {
         var master = new Engine(pg, _ => true);
         master.Open("master");
+        string quoted = "[" + database.Replace("]", "]]") + "]";
+        if (fresh) Report(master.RunBatch("IF DB_ID(N'" + database.Replace("'", "''") + "') IS NOT NULL DROP DATABASE " + quoted));
         var exists = master.RunBatch("SELECT 1 FROM sys.databases WHERE name = N'" + Engine.PgDatabase(database).Replace("'", "''") + "'");
-        if (!exists.OfType<ResultItem>().Any(r => r.Rows.Count > 0)) Report(master.RunBatch("CREATE DATABASE [" + database.Replace("]", "]]") + "]"));
+        if (!exists.OfType<ResultItem>().Any(r => r.Rows.Count > 0)) Report(master.RunBatch("CREATE DATABASE " + quoted));
         master.Dispose();
         var engine = new Engine(pg, _ => true);
         engine.Open(database);
         int failures = 0;
-        var batch = new System.Text.StringBuilder();
-        foreach (var line in File.ReadAllLines(file).Append("GO"))
+        foreach (var file in files)
         {
-            if (line.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
+            var batch = new System.Text.StringBuilder();
+            foreach (var line in File.ReadAllLines(file).Append("GO"))
             {
-                if (batch.ToString().Trim().Length > 0) failures += Report(engine.RunBatch(batch.ToString()));
-                batch.Clear();
-                continue;
+                if (line.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
+                {
+                    if (batch.ToString().Trim().Length > 0) failures += Report(engine.RunBatch(batch.ToString()));
+                    batch.Clear();
+                    continue;
+                }
+                batch.AppendLine(line);
             }
-            batch.AppendLine(line);
+            if (failures == 0) Console.WriteLine("loaded " + file + " into " + database);
         }
         engine.Dispose();
-        Console.WriteLine(failures == 0 ? "loaded " + file + " into " + database : failures + " statement(s) failed");
+        if (failures > 0) Console.WriteLine(failures + " statement(s) failed");
         return failures == 0 ? 0 : 1;
     }
 
