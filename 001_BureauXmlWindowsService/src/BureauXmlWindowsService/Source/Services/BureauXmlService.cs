@@ -274,8 +274,9 @@ namespace BureauXmlWindowsService.Source.Services
         }
 
         /// <summary>
-        /// Returns the base folder plus a subfolder named from today's date, always ending in one
-        /// backslash. An invalid format is logged and the base folder is returned unchanged.
+        /// Returns the base folder plus a subfolder named from today's date (made when missing), always
+        /// ending in one directory separator. An invalid format is logged and the base folder is returned
+        /// unchanged.
         /// </summary>
         private string AppendMonthToFolder(string folder, string dateFormat)
         {
@@ -284,10 +285,12 @@ namespace BureauXmlWindowsService.Source.Services
             {
                 try
                 {
-                    newFolder = folder.TrimEnd('\\') + "\\" + DateTime.Today.ToString(dateFormat);
-                    // This keeps a single trailing backslash even if the formatted date ends with
+                    newFolder = folder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar + DateTime.Today.ToString(dateFormat);
+                    // This keeps a single trailing separator even if the formatted date ends with
                     // one.
-                    newFolder = newFolder.TrimEnd('\\') + "\\";
+                    newFolder = newFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    // The reader only imports when the target folder exists.
+                    Directory.CreateDirectory(newFolder);
                 }
                 catch (Exception ex)
                 {
