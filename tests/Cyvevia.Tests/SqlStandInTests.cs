@@ -23,17 +23,7 @@ namespace Cyvevia.Tests
 
         public SqlStandInFixture()
         {
-            var root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !File.Exists(Path.Combine(root, "Cyvevia.sln"))) root = Path.GetDirectoryName(root);
-            var start = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "SqlServerStandIn", "start.sh") + "\" 14330")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            });
-            string output = start.StandardOutput.ReadToEnd() + start.StandardError.ReadToEnd();
-            start.WaitForExit();
-            if (start.ExitCode != 0) throw new InvalidOperationException("start.sh failed: " + output);
+            StartStandIn();
 
             var builder = new SqlConnectionStringBuilder(ConnectionString) { InitialCatalog = "master" };
             using (var master = new SqlConnection(builder.ConnectionString))
@@ -62,6 +52,24 @@ namespace Cyvevia.Tests
                 )");
                 Run(db, "CREATE UNIQUE NONCLUSTERED INDEX [IX_Setting_Key] ON [dbo].[Setting] ([AdministratorFk] ASC, [Key] ASC)");
             }
+        }
+
+        /// <summary>Starts PostgreSQL and the stand-in on port 14330 (once started, later calls return at once); returns the repository root.</summary>
+        public static string StartStandIn()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (root != null && !File.Exists(Path.Combine(root, "Cyvevia.sln"))) root = Path.GetDirectoryName(root);
+            var start = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "SqlServerStandIn", "start.sh") + "\" 14330")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            string output = start.StandardOutput.ReadToEnd() + start.StandardError.ReadToEnd();
+            start.WaitForExit();
+            if (start.ExitCode != 0) throw new InvalidOperationException("start.sh failed: " + output);
+
+            return root;
         }
 
         /// <summary>The connection string the data layer reads from the config (BureauImportConnection).</summary>
