@@ -175,6 +175,15 @@ namespace SmartSignStandIn
                     list.Add(new KeyValuePair<string, byte[]>((string)input["fileName"], Convert.FromBase64String((string)input["content"])));
                     return new JObject { ["id"] = documentId };
                 }
+                case "documentFiles":
+                {
+                    var documentId = (int)v["documentId"];
+                    DocumentById(documentId);
+                    List<KeyValuePair<string, byte[]>> list;
+                    Files.TryGetValue(documentId, out list);
+                    return new JArray((list ?? new List<KeyValuePair<string, byte[]>>())
+                        .Select(f => new JObject { ["fileName"] = f.Key, ["content"] = Convert.ToBase64String(f.Value) }));
+                }
                 case "removeParticipantDocument":
                 {
                     var document = DocumentById((int)v["documentId"]);

@@ -108,6 +108,27 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public async Task GetFilesOfDocument_reads_back_each_file_of_the_document_with_its_content()
+        {
+            var connection = Connection.CreateConnection(Unreachable);
+            await connection.ConnectAsync("key-1", "secret-1", 10);
+            var flow = await SigningRepository.GetInstance(connection).CreateSigningFlow(
+                new SigningFlowCreateDto { Name = "n" }, new List<DkDocumentType> { DkDocumentType.MEMQ2 });
+            var files = FileRepository.GetInstance(connection);
+            var documentId = flow.Documents[0].Id;
+            Assert.Empty(await files.GetFilesOfDocumentAsync(documentId));
+            await files.AddFileToSigningFlowAsync(new DocumentFileDto { Id = documentId, FileName = "a.pdf", FileStream = new MemoryStream(new byte[] { 1, 2, 3 }) });
+            await files.AddFileToSigningFlowAsync(new DocumentFileDto { Id = documentId, FileName = "b.pdf", FileStream = new MemoryStream(new byte[] { 4 }) });
+
+            var read = await files.GetFilesOfDocumentAsync(documentId);
+
+            Assert.Equal(new[] { "a.pdf", "b.pdf" }, read.Select(f => f.FileName));
+            Assert.Equal(new byte[] { 1, 2, 3 }, ((MemoryStream)read[0].FileStream).ToArray());
+            Assert.Equal(documentId, (int)_server.Calls("documentFiles").Last().Variables["documentId"]);
+            await Assert.ThrowsAsync<InvalidOperationException>(() => files.GetFilesOfDocumentAsync(documentId + 999));
+        }
+
+        [Fact]
         public async Task Message_templates_are_created_and_read_back_with_their_ids()
         {
             var connection = Connection.CreateConnection(Unreachable);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Wktaasc.Common.SmartSign.Abstractions;
@@ -47,6 +48,28 @@ namespace Wktaasc.Common.SmartSign.Repositories
                     input = new { fileName = documentFile.FileName, documentType = WireEnumConverter.ToWire(documentFile.DocumentType), content }
                 });
             return SmartSignJson.Map<Document>(data?["addFileToDocument"]);
+        }
+
+        /// <summary>
+        /// The files of a signing-flow document as the service holds them now (signed once the flow is signed),
+        /// each with its content in a memory stream.
+        /// </summary>
+        public async Task<List<DocumentFileDto>> GetFilesOfDocumentAsync(int documentId)
+        {
+            var data = await _connection.SendAsync(
+                "query DocumentFiles($documentId: Int!) { documentFiles(documentId: $documentId) { fileName content } }",
+                new { documentId });
+            var files = new List<DocumentFileDto>();
+            foreach (var file in (data?["documentFiles"] as Newtonsoft.Json.Linq.JArray) ?? new Newtonsoft.Json.Linq.JArray())
+            {
+                files.Add(new DocumentFileDto
+                {
+                    Id = documentId,
+                    FileName = (string)file["fileName"],
+                    FileStream = new MemoryStream(Convert.FromBase64String((string)file["content"] ?? string.Empty))
+                });
+            }
+            return files;
         }
     }
 }

@@ -21,9 +21,16 @@ using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Model.Repositories;
 using Cyvevia.Bureau.Modules.DocumentManagerModule.Properties;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
+using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;
+using Wktaasc.Common.SmartSign;
+using Wktaasc.Common.SmartSign.Model.v1.Dto;
+using Wktaasc.Common.SmartSign.Repositories;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
 {
@@ -38,6 +45,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
         private readonly IAppServices appServices;
 
         private PenneoService penneoService;
+        private readonly Dictionary<int, List<DocumentFileDto>> signedFilesByFlow = new Dictionary<int, List<DocumentFileDto>>();
 
         public DownloadAllPenneoDocumentsTask(ISetupConfigurator configurator)
         {
@@ -85,7 +93,55 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
                         continue;
                     }
 
+                    // The document's ExternaApplicationIdentity is the signing flow it was sent in; its file is
+                    // found there by name.
+                    if (!digitalSignatureDocument.ExternaApplicationIdentity.HasValue)
+                    {
+                        continue;
+                    }
 
+                    var signedFile = GetSignedFiles(digitalSignatureDocument.ExternaApplicationIdentity.Value)
+                        .FirstOrDefault(x => Path.GetFileNameWithoutExtension(x.FileName) == digitalSignatureDocument.Name);
+                    if (signedFile == null)
+                    {
+                        continue;
+                    }
+
+                    var fileName = FixSafeFolderName(signedFile.FileName);
+                    Directory.CreateDirectory(mainClientFolder);
+                    using (var target = File.Create(Path.Combine(mainClientFolder, fileName)))
+                    {
+                        signedFile.FileStream.CopyTo(target);
+                    }
+
+                    var document = new Document
+                    {
+                        FileName = fileName,
+                        DocumentTypeFk = 0,
+                        DocumentNodeFk = mainDocumentNode.Id,
+                        ClientFk = clientId,
+                        CreatedOn = DateTime.Now,
+                        UpdatedOn = DateTime.Now,
+                        LastUpdatedBy = adminId,
+                        Description = string.Empty
+                    };
+                    if (!configurator.Resolve<IDocumentDbFacade>().AddNewDocument(document))
+                    {
+                        continue;
+                    }
+
+                    using (var context = configurator.Resolve<IBureauDbContext>())
+                    {
+                        var stored = context.DigitalSignatureDocuments.FirstOrDefault(x => x.Id == digitalSignatureDocument.Id);
+                        if (stored != null)
+                        {
+                            stored.DocumentFk = document.Id;
+                            context.SaveChanges();
+                        }
+                    }
+
+                    digitalSignatureDocument.DocumentFk = document.Id;
+                    foundOrDownloadedDocuments = true;
                 }
 
                 // Does not show when an exception has been caught
@@ -107,6 +163,44 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
 
         public void Init()
         {
+            this.signedFilesByFlow.Clear();
+        }
+
+        /// <summary>
+        /// The files of a signing flow's documents on the signing service, fetched once per flow and run.
+        /// </summary>
+        private List<DocumentFileDto> GetSignedFiles(int signingFlowId)
+        {
+            List<DocumentFileDto> files;
+            if (this.signedFilesByFlow.TryGetValue(signingFlowId, out files))
+            {
+                return files;
+            }
+
+            files = Task.Run(async () =>
+            {
+                var smartSignService = configurator.Resolve<ISmartSignService>();
+                var connection = Connection.CreateConnection(smartSignService.ConnectionUrl);
+                await connection.ConnectAsync(appServices.SmartSignWebApiClientKey, appServices.SmartSignWebApiPassword, 10);
+                try
+                {
+                    var result = new List<DocumentFileDto>();
+                    var flow = await SigningRepository.GetInstance(connection).GetSigningFlow(signingFlowId);
+                    foreach (var document in flow.Documents)
+                    {
+                        result.AddRange(await FileRepository.GetInstance(connection).GetFilesOfDocumentAsync(document.Id));
+                    }
+
+                    return result;
+                }
+                finally
+                {
+                    await connection.DisconnectAsync();
+                }
+            }).GetAwaiter().GetResult();
+
+            this.signedFilesByFlow[signingFlowId] = files;
+            return files;
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace Wktaasc.Common.SmartSign.Abstractions.v1
     public interface IFileRepository
     {
         Task<Document> AddFileToSigningFlowAsync(DocumentFileDto documentFile);
+        Task<List<DocumentFileDto>> GetFilesOfDocumentAsync(int documentId);
     }
 
     public interface IParticipantRepository
