@@ -1,0 +1,86 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Windows;
+using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
+using Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr;
+using Cyvevia.Base.Modules.AppFramework.Setup;
+using Cyvevia.Base.Services;
+using Cyvevia.Base.Services.StructuredInfoManagement;
+using Microsoft.Practices.Unity;
+
+namespace Cyvevia.Bureau.Client
+{
+    /// <summary>
+    /// The desktop client's start: builds the root container from the parts' own UnityFor* setups,
+    /// publishes the shell service (AppServices), checks the licence, builds the module services,
+    /// registers their buttons and menu items and shows the main window of the application framework.
+    /// The steps that need classes still out of the build live in the partial files beside this one
+    /// (App.Bureau.cs, App.Licence.cs, App.Modules.cs); while a step's file is out, its partial method
+    /// is empty. The licence step decides whether the window is shown: without it nothing starts.
+    /// </summary>
+    public partial class App : Application
+    {
+        private IUnityContainer root;
+        private IApplicationWindowMgr appWin;
+
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            // The culture selects the country implementation (SE/NO/DK) of the modules.
+            ThreadCurrentCulturesHelper.SetCultures(ConfigurationManager.AppSettings["Culture"] ?? CultureInfo.CurrentCulture.Name);
+
+            root = new UnityContainer();
+            root.RegisterInstance<IUnityContainer>(root);
+            RegisterBureauSetups(root);
+
+            new ApplicationFrameworkModuleServices(root);
+            appWin = root.Resolve<IApplicationWindowMgr>();
+            WaitCursor.Instance = root.Resolve<IProgressTrackerService>();
+
+            // The reference data (tax offices, municipalities, SNI codes) lies beside the exe.
+            StructuredInfoManager.Init(AppDomain.CurrentDomain.BaseDirectory);
+
+            PublishAppServices(root, appWin);
+
+            bool licenceAllowsStart = false;
+            CheckLicence(ref licenceAllowsStart);
+            if (!licenceAllowsStart)
+            {
+                Shutdown();
+                return;
+            }
+
+            AddRightHandMenuPaneItems(appWin);
+            appWin.PeformOnClosing = OnMainWindowClosing;
+            RegisterModules(root, appWin);
+
+            appWin.ShowWin(false, true);
+        }
+
+        /// <summary>UnityForData, UnityForBureauBase, UnityForBureauIntegration and the integrations.</summary>
+        partial void RegisterBureauSetups(IUnityContainer container);
+
+        /// <summary>Registers the AppServices instance on the root and sets the window title and demo flag.</summary>
+        partial void PublishAppServices(IUnityContainer container, IApplicationWindowMgr win);
+
+        /// <summary>The licence module's check; sets the flag only when the licence lets the program run.</summary>
+        partial void CheckLicence(ref bool licenceAllowsStart);
+
+        /// <summary>The four host slots of the application menu: system filter, document search, quick search, user link.</summary>
+        partial void AddRightHandMenuPaneItems(IApplicationWindowMgr win);
+
+        /// <summary>Builds each module's services and registers its buttons and menu items.</summary>
+        partial void RegisterModules(IUnityContainer container, IApplicationWindowMgr win);
+
+        /// <summary>Closing the main window: the shell lets go of the servers it is connected to.</summary>
+        partial void DisconnectOnClosing();
+
+        private void OnMainWindowClosing()
+        {
+            DisconnectOnClosing();
+        }
+    }
+}
