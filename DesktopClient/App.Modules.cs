@@ -1,0 +1,42 @@
+using Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr;
+using Cyvevia.Bureau.Base.Properties;
+using Cyvevia.Bureau.Modules.TimeReportingModule.Setup;
+using Microsoft.Practices.Unity;
+
+namespace Cyvevia.Bureau.Client
+{
+    public partial class App
+    {
+        /// <summary>
+        /// The four host slots the application menu reads by index: system filter, document
+        /// search, quick search, user link.
+        /// </summary>
+        partial void AddRightHandMenuPaneItems(IApplicationWindowMgr win)
+        {
+            win.RightHandMenuPaneItems.Add(appServices.GetSystemFilterControl());
+            win.RightHandMenuPaneItems.Add(appServices.GetDocumentSearchControl());
+            win.RightHandMenuPaneItems.Add(appServices.GetSpeedSearchControl());
+            win.RightHandMenuPaneItems.Add(appServices.GetUserEditLinkControl());
+        }
+
+        /// <summary>
+        /// Builds the modules' services, publishes their rights to the authorization system and
+        /// registers their entry points: buttons on the left, menu items in the application menu.
+        /// </summary>
+        partial void RegisterModules(IUnityContainer container, IApplicationWindowMgr win)
+        {
+            var systemFilterControl = (System.Windows.FrameworkElement)win.RightHandMenuPaneItems[0];
+            appServices.BuildModuleServices(() => (System.ComponentModel.INotifyPropertyChanged)systemFilterControl.DataContext);
+
+            appServices.AuthorizationSystem.RegisterAuthorizationObjects(appServices.ClientModule, appServices.TimeReportingModule);
+
+            win.RegisterButton(ResourcesBureauBase.Client, null, appServices.OpenClientList);
+            if (appServices.CheckAuthorization(ConstantsForTimeReportingModule.AuthTimeReporting))
+            {
+                win.RegisterButton(ConstantsForTimeReportingModule.Name, null, appServices.OpenTimeReporting);
+            }
+            win.RegisterButton(ResourcesBureauBase.Databasebackup, null, appServices.OpenBackupDatabase);
+            win.RegisterMenuItem(null, ResourcesBureauBase.Backup_Database, appServices.OpenBackupDatabase, ResourcesBureauBase.Databasebackup);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.ComponentModel;
+using Cyvevia.Bureau.Base.Enums;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup.Impl;
+using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services;
+using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services.Impl;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Entities;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Setup;
+using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
+using Cyvevia.Bureau.Modules.TimeReportingModule.Setup;
+using Microsoft.Practices.Unity;
+
+namespace Cyvevia.Bureau.Client
+{
+    /// <summary>
+    /// The members that open a module's view: each goes to that module's own services class, built
+    /// once on the root container (BuildModuleServices, called by App before the buttons are
+    /// registered). The Open* members return the view; App's buttons and menu items show it.
+    /// </summary>
+    public partial class AppServices
+    {
+        internal IClientModuleServices ClientModule { get; private set; }
+        internal ITimeReportingModuleServices TimeReportingModule { get; private set; }
+        internal IBackupDatabaseServices BackupDatabaseModule { get; private set; }
+        internal IAssignmentTaskService AssignmentTaskModule { get; private set; }
+        internal IUpdateModuleServices UpdateModule { get; private set; }
+
+        internal void BuildModuleServices(Func<INotifyPropertyChanged> getSystemFilter)
+        {
+            ClientModule = new ClientModuleServices(container, getSystemFilter);
+            TimeReportingModule = new TimeReportingModuleServices(container);
+            BackupDatabaseModule = new BackupDatabaseServices(container);
+            AssignmentTaskModule = new AssignmentTaskService(container);
+            UpdateModule = new UpdateModuleServices(container);
+        }
+
+        public object OpenClientList()
+        {
+            return ClientModule.ReturnDefaultView();
+        }
+
+        public void OpenClientDetailTab(int clientId)
+        {
+            ShowWhenFound(ClientModule.OpenClientDetailTab(clientId, true));
+        }
+
+        public void OpenNewClientFromSubjectId(int id)
+        {
+            ShowWhenFound(ClientModule.OpenNewClientDetailTab(id, true));
+        }
+
+        public void OpenNewClientDetailsTab(int personTypeId, string ssn)
+        {
+            ShowWhenFound(ClientModule.OpenNewClientDetailsTab(personTypeId, ssn));
+        }
+
+        public void ShowClientList(int id)
+        {
+            ShowAsMainContent(ClientModule.ShowClientList(id));
+        }
+
+        public void ShowNewClientCommunicationDialog(int id, string note, CommunicationTypeEnum typeEnum)
+        {
+            ClientModule.ShowNewClientCommunicationDialog(id, note, typeEnum);
+        }
+
+        public void ShowNewActivityDialog(int id, string note)
+        {
+            ClientModule.ShowNewActivityDialog(id, note);
+        }
+
+        public object OpenTimeReporting()
+        {
+            return TimeReportingModule.ReturnDefaultView();
+        }
+
+        public object OpenBackupDatabase()
+        {
+            return BackupDatabaseModule.ReturnDefaultView();
+        }
+
+        public object OpenClientAssignmentTaskList()
+        {
+            return AssignmentTaskModule.ReturnDefaultView();
+        }
+
+        public object OpenNewVersionView(BureauVersion bureauVersion)
+        {
+            return UpdateModule.ReturnDefaultView(bureauVersion);
+        }
+
+        /// <summary>The system filter stored for the active administrator.</summary>
+        public SystemFilterEnum GetCurrentSystemFilter()
+        {
+            return (SystemFilterEnum)container.Resolve<IGetStoredSystemFilterTask>().Do(ActiveAdministratorId.Value);
+        }
+
+        /// <summary>The client module answers null when the client or subject is not found (and has said so).</summary>
+        private void ShowWhenFound(object view)
+        {
+            if (view != null)
+            {
+                ShowAsMainContent(view);
+            }
+        }
+    }
+}
