@@ -95,11 +95,11 @@ public sealed class Engine : IDisposable
 
     public void Dispose() { try { _pg?.Dispose(); } catch { } }
 
-    /// <summary>The reset that a pooled SqlConnection asks for when it is handed out again.</summary>
-    public List<Item> Reset()
+    /// <summary>The reset that a pooled SqlConnection asks for when it is handed out again (keeping its transaction when asked).</summary>
+    public List<Item> Reset(bool keepTransaction = false)
     {
         var items = new List<Item>();
-        if (TranCount > 0) items.AddRange(Rollback(null));
+        if (TranCount > 0 && !keepTransaction) items.AddRange(Rollback(null));
         _noCount = false;
         _lastIdentity = null;
         _rowCount = 0;

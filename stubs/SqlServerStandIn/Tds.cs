@@ -186,8 +186,9 @@ public sealed class TdsConnection
         var items = new List<Item>();
         if ((status & 0x08) != 0 || (status & 0x10) != 0)
         {
-            // reset connection: the pooled connection starts afresh
-            if (_engine != null) items.AddRange(_engine.Reset().Where(i => i is EnvItem));
+            // reset connection: the pooled connection starts afresh; 0x10 (reset, skipping the transaction) keeps the
+            // open transaction, as a connection closed inside a TransactionScope asks for when the scope commits it
+            if (_engine != null) items.AddRange(_engine.Reset((status & 0x08) == 0).Where(i => i is EnvItem));
             items.Add(new EnvItem { Type = 18, New = new byte[] { 0 }, Old = new byte[] { 0 } });
         }
         switch (type)
