@@ -9,6 +9,10 @@ namespace Cyvevia.Base.Enums
         Person,
         Operation,
         OperationType,
-        Office
+        Office,
+        Organization,
+        Employee,
+        PersonBureau,
+        Contract
     }
 }

@@ -1,10 +1,11 @@
 namespace Cyvevia.Bureau.Data.Enums
 {
     /// <summary>
-    /// Implicit numbering from 1. SE has 1 to 8, NO has 9 to 24 and DK has 25 to 48.
+    /// Implicit numbering from 1; Undefined (0) stands for no person type. SE has 1 to 8, NO has 9 to 24 and DK has 25 to 48.
     /// </summary>
     public enum PersonTypeEnum : int
     {
+        Undefined = 0,
         SE_PrivatePerson = 1,
         SE_JointStockCompany,
         SE_TradingCompany,
@@ -64,5 +65,10 @@ namespace Cyvevia.Bureau.Data.Enums
         SE_RegistreratTrossamfund,
         SE_Bostadsrättsförening,
         SE_KommunOrkommunalförbund,
+
+        /// <summary>
+        /// DK ownership holding (an owner record of the old-style integration), 53.
+        /// </summary>
+        Ejerforhold,
     }
 }

@@ -14,7 +14,7 @@ namespace Cyvevia.Bureau.Data.Services
         {
             // Unknown is answered before any country check, so it maps to Unknown even when the
             // current culture is none of the three countries.
-            if (personType == PersonTypeEnum.Unknown)
+            if (personType == PersonTypeEnum.Undefined)
             {
                 return ClientMainTypeEnum.Unknown;
             }

@@ -294,7 +294,7 @@ namespace Cyvevia.Bureau.Data.Services
         /// Maps a program name to its localized folder name; unknown names are returned unchanged,
         /// so the result is never null unless programName is null.
         /// </summary>
-        public static string GetFolderName(string programName, PersonTypeEnum personType = PersonTypeEnum.Default)
+        public static string GetFolderName(string programName, PersonTypeEnum personType = PersonTypeEnum.Undefined)
         {
             string result;
             if (ThreadCurrentCulturesHelper.IsSweden)

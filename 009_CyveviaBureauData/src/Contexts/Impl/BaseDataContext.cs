@@ -182,7 +182,7 @@ namespace Cyvevia.Bureau.Data.Contexts.Impl
                 var progressTracker = container.Resolve<IProgressTrackerService>();
 
                 // We need to Pause progresstracker since we probably are in the middle of a transaction.
-                progressTracker.PauseProgressWhile(() => Base.Services.DialogService.DialogProvider.MessageBox.Ok.Show(sb.ToString(), "SaveChanges", DialogServiceIconEnum.Warning));
+                progressTracker.PauseProgressWhile(() => Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox.Ok.Show(sb.ToString(), "SaveChanges", DialogServiceIconEnum.Warning));
 
                 return ContextSaveResultEnum.ConcurrencyError;
             }

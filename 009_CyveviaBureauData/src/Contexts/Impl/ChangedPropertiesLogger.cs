@@ -106,7 +106,7 @@ SELECT @ActionLogId=@@IDENTITY";
             // Skips the query when there is nothing to load. Loaded activities are untracked so
             // the read does not add entries to the context being saved.
             Activity[] untrackedActivitiesWithAdmins = unTrackedButChangedActivities.Length == 0 ? new Activity[] { } :
-                context.People.SelectMany(p => p.ActivityAdministrator, (p, aa) => aa.Activity).Distinct().
+                context.People.SelectMany(p => p.Activity, (p, aa) => aa.Activity).Distinct().
                                         Where(a => unTrackedButChangedActivities.Contains(a.Id)).Include(a => a.ActivityAdministrator).
                                         AsNoTracking().ToArray();
             foreach (var entity in untrackedActivitiesWithAdmins)

@@ -190,5 +190,13 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual Person AdminCheckedOutBy { get; set; }
         public virtual ObservableCollection<Documents_Communications> Documents_Communications { get; set; }
         public virtual ObservableCollection<ClientAgreement> ClientAgreement { get; set; }
+
+        /// <summary>
+        /// The file name's extension with its dot, lower case; empty when there is none.
+        /// </summary>
+        public string FileExtension
+        {
+            get { return string.IsNullOrEmpty(FileName) ? string.Empty : System.IO.Path.GetExtension(FileName).ToLowerInvariant(); }
+        }
     }
 }

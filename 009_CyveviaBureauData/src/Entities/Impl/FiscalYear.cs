@@ -1,3 +1,6 @@
+using Cyvevia.Bureau.Data.Properties;
+using System.Collections.Generic;
+using System.Linq;
 using System;
 using System.Collections.ObjectModel;
 
@@ -91,5 +94,42 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual Person Client { get; set; }
         public virtual ObservableCollection<DocumentNode> DocumentNode { get; set; }
         public virtual ObservableCollection<CustomField> CustomFields { get; set; }
+
+        #region Computed members
+
+        /// <summary>
+        /// The operations of the year that are not children of another operation.
+        /// </summary>
+        public IEnumerable<Operation> TopOperations
+        {
+            get { return Operations.Where(o => o.OperationTemplateFk == null); }
+        }
+
+        /// <summary>
+        /// "yyyy-MM-dd - yyyy-MM-dd".
+        /// </summary>
+        public string Name
+        {
+            get { return string.Format("{0:yyyy-MM-dd} - {1:yyyy-MM-dd}", StartDate, EndDate); }
+        }
+
+        public string PeriodName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// "yyMM-yyMM", usable as a folder name.
+        /// </summary>
+        public string ShortPeriodName
+        {
+            get
+            {
+                var format = ResourceBureauData.Date_Time_ShortYear_And_Month;
+                return string.Format("{0}-{1}", StartDate.ToString(format), EndDate.ToString(format));
+            }
+        }
+
+        #endregion
     }
 }

@@ -1,3 +1,5 @@
+using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Enums;
 using System;
 using System.Collections.ObjectModel;
 using Cyvevia.Bureau.Data.Entities;
@@ -930,5 +932,86 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual ObservableCollection<Person> CreatedPersons { get; set; }
         public virtual Person CreatedBy_Administrator { get; set; }
         public virtual ObservableCollection<Office> Offices { get; set; }
+
+        #region Computed members
+
+        public PersonTypeEnum PersonTypeEnum
+        {
+            get { return (PersonTypeEnum)PersonTypeFk; }
+            set { PersonTypeFk = (int)value; }
+        }
+
+        /// <summary>
+        /// Physical or juridical, as the current country groups the person type.
+        /// </summary>
+        public ClientMainTypeEnum ClientMainTypeEnum
+        {
+            get { return ClientMainTypeConverter.Convert(PersonTypeEnum); }
+        }
+
+        private bool IsPrivatePersonType
+        {
+            get
+            {
+                return PersonTypeEnum == PersonTypeEnum.SE_PrivatePerson ||
+                       PersonTypeEnum == PersonTypeEnum.NO_PrivatePerson ||
+                       PersonTypeEnum == PersonTypeEnum.DK_Privatperson;
+            }
+        }
+
+        public string FullName
+        {
+            get { return string.Format("{0} {1}", FirstName, LastName).Trim(); }
+        }
+
+        public string PersonFullName
+        {
+            get { return FullName; }
+        }
+
+        /// <summary>
+        /// The person's own name for a private person, the company name for any other type.
+        /// </summary>
+        public string PersonFullNameWithCompanyFallback
+        {
+            get { return IsPrivatePersonType ? FullName : $"{CompanyName}"; }
+        }
+
+        public string ClientFullNameNoClientNumber
+        {
+            get { return PersonFullNameWithCompanyFallback; }
+        }
+
+        /// <summary>
+        /// "ClientNumber Name", or the name alone when the client has no number.
+        /// </summary>
+        public string ClientFullName
+        {
+            get { return string.IsNullOrEmpty(ClientNumber) ? ClientFullNameNoClientNumber : string.Format("{0} {1}", ClientNumber, ClientFullNameNoClientNumber); }
+        }
+
+        public string AdministratorFullNameNoSignature
+        {
+            get { return FullName; }
+        }
+
+        /// <summary>
+        /// "Signature - First Last", or the name alone when the administrator has no signature.
+        /// </summary>
+        public string AdministratorFullName
+        {
+            get { return string.IsNullOrEmpty(Signature) ? FullName : string.Format("{0} - {1}", Signature, FullName); }
+        }
+
+        /// <summary>
+        /// The client name for a client, the administrator name for an administrator, else the
+        /// person's name with the company fallback.
+        /// </summary>
+        public string SubjectFullName
+        {
+            get { return IsClient ? ClientFullName : IsAdministrator ? AdministratorFullName : PersonFullNameWithCompanyFallback; }
+        }
+
+        #endregion
     }
 }

@@ -83,11 +83,11 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             DateTime endDate = startDate.AddYears(1).AddDays(-1);
 
             // The guids produced by the task are discarded by this overload.
-            List<Base.Entities.IntegrationCheckingResultEntity> guids = new List<Base.Entities.IntegrationCheckingResultEntity>();
+            List<Cyvevia.Base.Entities.IntegrationCheckingResultEntity> guids = new List<Cyvevia.Base.Entities.IntegrationCheckingResultEntity>();
             return this.AddFiscalYear(context, client, fiscalYearType, startDate, endDate, out newFiscalYear, out guids);
         }
 
-        public bool AddFiscalYear(IBureauDbContext context, Person client, FiscalYearType fiscalYearType, DateTime startDate, DateTime endDate, out FiscalYear newFiscalYear, out List<Base.Entities.IntegrationCheckingResultEntity> guids)
+        public bool AddFiscalYear(IBureauDbContext context, Person client, FiscalYearType fiscalYearType, DateTime startDate, DateTime endDate, out FiscalYear newFiscalYear, out List<Cyvevia.Base.Entities.IntegrationCheckingResultEntity> guids)
         {
             return this.addFiscalYearTask.Do(context, client, fiscalYearType, startDate, endDate, out newFiscalYear, out guids);
         }

@@ -762,7 +762,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
         /// and the first list that matches wins. User-defined types use their command type's
         /// folder. Anything else gets an empty string, which callers treat as "no folder".
         /// </summary>
-        public string GetDefaultFolderNameForOperationType(OperationType operationType, PersonTypeEnum clientType = PersonTypeEnum.NONE)
+        public string GetDefaultFolderNameForOperationType(OperationType operationType, PersonTypeEnum clientType = PersonTypeEnum.Undefined)
         {
             if (operationType.IsSystemDefined)
             {
