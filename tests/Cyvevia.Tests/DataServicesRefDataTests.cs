@@ -25,3 +25,42 @@ namespace Cyvevia.Tests
         }
     }
 }
+
+namespace Cyvevia.Tests
+{
+    using System.IO;
+    using Cyvevia.Bureau.Data.ViewModels.Impl;
+
+    /// <summary>
+    /// The orphan-file dialog that DocumentFolderFacade shows before a folder is deleted.
+    /// </summary>
+    public class DataServicesOrphanDocumentTests
+    {
+        [Fact]
+        public void OkDeletesOnlyTheMarkedFilesAndClosesWithTrue()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            var marked = Path.Combine(dir, "a.txt");
+            var kept = Path.Combine(dir, "b.txt");
+            File.WriteAllText(marked, "a");
+            File.WriteAllText(kept, "b");
+
+            var vm = new OrphanDocumentVM(null);
+            vm.PathsList.Add(new PathItem { FilePath = marked, RelativePath = "a.txt" });
+            vm.PathsList.Add(new PathItem { FilePath = kept, RelativePath = "b.txt" });
+            Assert.False(vm.OkCommand.CanExecute(null));
+
+            var closed = false;
+            vm.CloseRequest += (s, e) => closed = true;
+            vm.PathsList[0].Delete = true;
+            vm.OkCommand.Execute(null);
+
+            Assert.True(closed);
+            Assert.Equal(true, vm.ReturnedOnClose);
+            Assert.False(File.Exists(marked));
+            Assert.True(File.Exists(kept));
+            Directory.Delete(dir, true);
+        }
+    }
+}
