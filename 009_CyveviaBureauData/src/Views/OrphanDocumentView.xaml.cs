@@ -1,11 +1,9 @@
-using System.Windows.Controls;
-
 namespace Cyvevia.Bureau.Data.Views
 {
     /// <summary>
-    /// The list of files left in a folder being deleted (OrphanDocumentVM).
+    /// Shows the files an OrphanDocumentVM lists, with a mark per file.
     /// </summary>
-    public partial class OrphanDocumentView : UserControl
+    public partial class OrphanDocumentView
     {
         public OrphanDocumentView()
         {

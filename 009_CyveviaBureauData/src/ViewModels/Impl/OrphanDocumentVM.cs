@@ -11,9 +11,8 @@ using Microsoft.Practices.Unity;
 namespace Cyvevia.Bureau.Data.ViewModels.Impl
 {
     /// <summary>
-    /// Lists the files still on disk under a folder that is to be deleted. OK deletes the files
-    /// the user marked and closes with true, so the caller checks the folder again; Cancel closes
-    /// with false.
+    /// Lists the files left in a folder that is about to be deleted. Ok deletes the files the user
+    /// marked and closes with true; Cancel closes with false.
     /// </summary>
     public class OrphanDocumentVM : NotificationObject, IOrphanDocumentVM
     {
@@ -31,28 +30,27 @@ namespace Cyvevia.Bureau.Data.ViewModels.Impl
 
         public string Message
         {
-            get { return ResourceBureauData.Delete_Folder; }
+            get { return ResourceBureauData.Folder_Contains_Backup_Filles_Or_Unconnected_Files_They_Must_Be_removed; }
         }
 
+        /// <summary>
+        /// Setting it marks or unmarks every listed file.
+        /// </summary>
         public bool CheckAll
         {
             get { return checkAll; }
             set
             {
                 checkAll = value;
-                RaisePropertyChanged(() => CheckAll);
                 CheckAllItems(value);
+                RaisePropertyChanged(() => CheckAll);
             }
         }
 
         public ObservableCollection<PathItem> PathsList
         {
             get { return pathsList; }
-            set
-            {
-                pathsList = value;
-                RaisePropertyChanged(() => PathsList);
-            }
+            set { pathsList = value; RaisePropertyChanged(() => PathsList); }
         }
 
         private void CheckAllItems(bool value)
@@ -65,11 +63,14 @@ namespace Cyvevia.Bureau.Data.ViewModels.Impl
 
         private void OkExecute()
         {
-            foreach (var item in PathsList.Where(x => x.Delete))
+            foreach (var item in PathsList.Where(x => x.Delete).ToList())
             {
-                File.Delete(item.FilePath);
+                if (File.Exists(item.FilePath))
+                {
+                    File.Delete(item.FilePath);
+                }
+                PathsList.Remove(item);
             }
-
             OnCloseRequest(true);
         }
 
@@ -81,12 +82,10 @@ namespace Cyvevia.Bureau.Data.ViewModels.Impl
         private void OnCloseRequest(bool result)
         {
             ReturnedOnClose = result;
-            var handler = CloseRequest;
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
+            CloseRequest?.Invoke(this, EventArgs.Empty);
         }
+
+        #region ICanRequestClose
 
         public event EventHandler CloseRequest;
 
@@ -96,8 +95,14 @@ namespace Cyvevia.Bureau.Data.ViewModels.Impl
 
         public object ReturnedOnClose { get; set; }
 
+        #endregion
+
+        #region IOkCancelCommands
+
         public ICommand OkCommand { get; set; }
 
         public ICommand CancelCommand { get; set; }
+
+        #endregion
     }
 }

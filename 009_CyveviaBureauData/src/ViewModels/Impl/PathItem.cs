@@ -3,8 +3,8 @@ using Cyvevia.Base.Services.Impl;
 namespace Cyvevia.Bureau.Data.ViewModels.Impl
 {
     /// <summary>
-    /// One file left on disk under a folder being deleted: its full path, the path shown to the
-    /// user, and whether the user marked it for deletion.
+    /// A file found on disk with no document row: its full path, the path shown to the user and
+    /// whether the user marked it for deletion.
     /// </summary>
     public class PathItem : NotificationObject
     {
@@ -15,31 +15,19 @@ namespace Cyvevia.Bureau.Data.ViewModels.Impl
         public string FilePath
         {
             get { return filePath; }
-            set
-            {
-                filePath = value;
-                RaisePropertyChanged(() => FilePath);
-            }
+            set { filePath = value; RaisePropertyChanged(() => FilePath); }
         }
 
         public string RelativePath
         {
             get { return relativePath; }
-            set
-            {
-                relativePath = value;
-                RaisePropertyChanged(() => RelativePath);
-            }
+            set { relativePath = value; RaisePropertyChanged(() => RelativePath); }
         }
 
         public bool Delete
         {
             get { return delete; }
-            set
-            {
-                delete = value;
-                RaisePropertyChanged(() => Delete);
-            }
+            set { delete = value; RaisePropertyChanged(() => Delete); }
         }
     }
 }
