@@ -1012,5 +1012,17 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("You_Have_Unsaved_Changes_On_X_Do_You_Want_To_Save", resourceCulture);
             }
         }
+        public static string Enddate_Can_Not_Be_Earlier_Than_Startdate {
+            get {
+                return ResourceManager.GetString("Enddate_Can_Not_Be_Earlier_Than_Startdate", resourceCulture);
+            }
+        }
+        
+        public static string StartDate_Can_Not_Be_Greater_Than_End_Date {
+            get {
+                return ResourceManager.GetString("StartDate_Can_Not_Be_Greater_Than_End_Date", resourceCulture);
+            }
+        }
+        
     }
 }
