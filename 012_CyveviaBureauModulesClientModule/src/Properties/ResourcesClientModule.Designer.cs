@@ -473,6 +473,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Closed_Operation_Status {
+            get {
+                return ResourceManager.GetString("Closed_Operation_Status", resourceCulture);
+            }
+        }
+        
         public static string Column_Chooser_eINK {
             get {
                 return ResourceManager.GetString("Column_Chooser_eINK", resourceCulture);
@@ -1247,9 +1253,21 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Open_And_Closed {
+            get {
+                return ResourceManager.GetString("Open_And_Closed", resourceCulture);
+            }
+        }
+        
         public static string Open_File {
             get {
                 return ResourceManager.GetString("Open_File", resourceCulture);
+            }
+        }
+        
+        public static string Open_Operation_Status {
+            get {
+                return ResourceManager.GetString("Open_Operation_Status", resourceCulture);
             }
         }
         

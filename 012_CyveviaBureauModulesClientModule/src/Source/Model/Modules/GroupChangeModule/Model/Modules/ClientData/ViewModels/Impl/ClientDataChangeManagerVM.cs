@@ -120,7 +120,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
             var customFieldsEditors = new List<IEditorVM>();
 
-            configurator.Resolve<ISetupCustomFieldsTask>().Refresh( customFieldsEditors );
+            configurator.Resolve<ISetupCustomFieldsTask>().Refresh( customFieldsEditors, UsedEditors );
 
             if( customFieldsEditors.Any() )
             {

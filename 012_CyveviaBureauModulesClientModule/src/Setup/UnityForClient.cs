@@ -1,0 +1,134 @@
+using Microsoft.Practices.Unity;
+using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule;
+using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Helpers;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Setup
+{
+    /// <summary>
+    /// The client module's registrations: the client list and card with their tabs and dialogs,
+    /// and the group change (UnityForClientGroup). Registered without a lifetime manager, so each
+    /// resolve builds a new instance.
+    /// </summary>
+    public static class UnityForClient
+    {
+        public static UnityManager Mgr = new UnityManager(uc =>
+            {
+                PrepareClientAgreement(uc);
+                PrepareListDefinition(uc);
+                PrepareClientList(uc);
+                PrepareDocumentManager(uc);
+                PrepareMaterialFile(uc);
+                PrepareClientAsTemplate(uc);
+                PrepareClientCard(uc);
+                UnityForClientGroup.Mgr.Decorate(uc);
+            }
+        );
+
+        /// <summary>
+        /// Registration names the module's view models use for instances they register themselves.
+        /// </summary>
+        public static class RegistrationNames
+        {
+            public const string ClientWorkspaceContext = "ClientWorkspaceContext";
+        }
+
+        private static void PrepareClientAgreement(IUnityContainer uc)
+        {
+            uc.RegisterType<IClientAgreementDialogVM, ClientAgreementDialogVM>();
+            uc.RegisterType<IClientAgreementTabVM, ClientAgreementTabVM>();
+            uc.RegisterType<IAgreementDokumentFileHelper, AgreementDokumentFileHelper>();
+        }
+
+        private static void PrepareListDefinition(IUnityContainer uc)
+        {
+            uc.RegisterType<IClientListDefinitionManager, ClientListDefinitionManager>();
+        }
+
+        private static void PrepareClientList(IUnityContainer uc)
+        {
+            uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
+            uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
+        }
+
+        private static void PrepareDocumentManager(IUnityContainer uc)
+        {
+            uc.RegisterType<IClientDocumentsTabVM, ClientDocumentsTabVM>();
+            uc.RegisterType<INewDocumentFromTemplateTask, NewDocumentFromTemplateTask>();
+        }
+
+        private static void PrepareMaterialFile(IUnityContainer uc)
+        {
+            uc.RegisterType<IEditMaterialFileVM, EditMaterialFileVM>();
+            uc.RegisterType<IReturnMaterialFilesVM, ReturnMaterialFilesVM>();
+        }
+
+        private static void PrepareClientAsTemplate(IUnityContainer uc)
+        {
+            uc.RegisterType<IDeletePersonTemplateTask, DeletePersonTemplateTask>();
+        }
+
+        private static void PrepareClientCard(IUnityContainer uc)
+        {
+            uc.RegisterType<IPrintClientCardVM, PrintClientCardVM>();
+            uc.RegisterType<ICommunicationListVM, CommunicationListVM>();
+            uc.RegisterType<IMoveFiscalYearsVM, MoveFiscalYearsVM>();
+            uc.RegisterType<IClientActiveStateOptionsVM, ClientActiveStateOptionsVM>();
+            uc.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            uc.RegisterType<IClientFiscalYearCustomFieldViewModel, ClientFiscalYearCustomFieldViewModel>();
+            uc.RegisterType<IClientAssignmentTaskVM, ClientAssignmentTaskVM>();
+            uc.RegisterType<ISelectedAdminVM, SelectedAdminVM>();
+            uc.RegisterType<IOpenClientAssignmentTaskDialog, OpenClientAssignmentTaskDialog>();
+            uc.RegisterType<ICreateNewCommunicationTask, CreateNewCommunicationTask>();
+            uc.RegisterType<IMailConflictHandlerVM, MailConflictHandlerVM>();
+            uc.RegisterType<IMailConflictItemVM, MailConflictItemVM>();
+            uc.RegisterType<IRemoveMailConflictFolderForCommunicationIdTask, RemoveMailConflictFolderForCommunicationIdTask>();
+            uc.RegisterType<IHandleMailForIdVM, HandleMailForIdVM>();
+            uc.RegisterType<ISelectAClientVM, SelectAClientVM>();
+            uc.RegisterType<IMiscClientInfoPhysicalPersonViewModel, MiscClientInfoPhysicalPersonViewModel>();
+            uc.RegisterType<IClientNrInformationVM, ClientNrInformationVM>();
+            uc.RegisterType<ISelectParentClientTask, SelectParentClientTask>();
+            uc.RegisterType<IShowClientNrInformationTask, ShowClientNrInformationTask>();
+            uc.RegisterType<IOpenIKryssDialogTask, OpenIKryssDialogTask>();
+            uc.RegisterType<IPrintClientCardTask, PrintClientCardTask>();
+            uc.RegisterType<IClientCommunicationTabVM, ClientCommunicationTabVM>();
+            uc.RegisterType<IClientOfficialsTabVM, ClientOfficialsTabVM>();
+            uc.RegisterType<IClientOperationsTabVM, ClientOperationsTabVM>();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.ViewModels.Editors
+{
+    public interface IClientEditorVM : IEditorVM
+    {
+    }
+}
