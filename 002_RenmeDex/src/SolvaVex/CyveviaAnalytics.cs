@@ -37,6 +37,7 @@ namespace SolvaVex
     [GuidAttribute("B8B4ADF5-1579-4D21-A635-6577CCAFCD0D")]
     public interface ICyveviaAnalyticSingleEvent
     {
+        SolvaVex.TCyveviaAnalyticInfo Info { get; }
         void Send();
     }
 }

@@ -218,7 +218,7 @@ namespace VelraLin
                 FTempPathValidated = true;
                 if (!SysUtils.ForceDirectories(tmpPath))
                 {
-                    TMEPMessages.ErrMsg(TErrMsgKind.emkError, 0x6b3, SysUtils.Format(CyveviaSystemStrings.Units.CyveviaSystemStrings.ErrTempPathInvalid, new object[] { tmpPath, GetSystemTempPath() }));
+                    TMEPMessages.ErrMsg(TErrMsgKind.emkError, 0x6b3, SysUtils.Format(global::CyveviaSystemStrings.Units.CyveviaSystemStrings.ErrTempPathInvalid, new object[] { tmpPath, GetSystemTempPath() }));
                     // When the chosen folder cannot be created, the system temp path is used
                     // instead, with the session folder added where that applies. That fallback
                     // folder itself is not created here.
@@ -234,7 +234,7 @@ namespace VelraLin
                 tmpPath = SysUtils.IncludeTrailingPathDelimiter(tmpPath + aSubFolder);
                 if (!SysUtils.ForceDirectories(tmpPath))
                 {
-                    TMEPMessages.ErrMsg(TErrMsgKind.emkError, 0x6b4, SysUtils.Format(CyveviaSystemStrings.Units.CyveviaSystemStrings.ErrTempPathInvalid, new object[] { tmpPath, GetSystemTempPath() }));
+                    TMEPMessages.ErrMsg(TErrMsgKind.emkError, 0x6b4, SysUtils.Format(global::CyveviaSystemStrings.Units.CyveviaSystemStrings.ErrTempPathInvalid, new object[] { tmpPath, GetSystemTempPath() }));
                     // This fallback to the bare system temp path drops both the session folder and
                     // aSubFolder.
                     tmpPath = SysUtils.IncludeTrailingPathDelimiter(GetSystemTempPath());

@@ -117,7 +117,7 @@ namespace XmlObject
 
 
 
- static void AddNamespace([In()] ref q i, [In] string Name, [In] string Uri)
+ static void AddNamespace([In()] ref NamespaceSortData i, [In] string Name, [In] string Uri)
  {
 
   // An element without a prefix adds no xmlns declaration.
@@ -832,12 +832,12 @@ namespace XmlObject
 
  protected internal virtual string GetNamespaceXml()
  {
-  q _q;
+  NamespaceSortData _q;
   int i, topi;
 
   string result = "";
 
-  // q is a value struct. Its list is owned here and freed in finally.
+  // NamespaceSortData is a value struct. Its list is owned here and freed in finally.
   _q.LNamespaces = new TStringList();
 
   try  {
@@ -981,9 +981,9 @@ namespace XmlObject
    return;
   }
 
-  // The string's characters are written from s[0]. Empty or null strings are skipped first, so
-  // s[0] always exists here.
-  Stream.Write(s[0], s != null ? s.Length : 0);
+  // The string is written as its ANSI bytes. Empty or null strings are skipped first, so
+  // there is always something to write here.
+  Stream.Write(Borland.Delphi.Units.System.BytesOf(s), s != null ? s.Length : 0);
 
  }
 

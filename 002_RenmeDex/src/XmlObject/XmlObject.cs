@@ -192,7 +192,7 @@ namespace XmlObject
   }
 
     [TUnitName("XmlObject")]
-    public class EXmlException: Exception {
+    public partial class EXmlException: Exception {
     public EXmlException() {
     }
 

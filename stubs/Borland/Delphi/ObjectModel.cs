@@ -13,15 +13,15 @@ namespace Borland.Delphi
         public __na21253d601aa31a4612b438b() { }
         public __na21253d601aa31a4612b438b(RuntimeTypeHandle handle) { FInstanceTypeHandle = handle; }
 
-        public Type InstanceType => Type.GetTypeFromHandle(FInstanceTypeHandle);
+        public Type InstanceType() => Type.GetTypeFromHandle(FInstanceTypeHandle);
 
         public override bool Equals(object obj)
         {
             var other = obj as __na21253d601aa31a4612b438b ?? (obj is TClass c ? c.Meta : null);
-            return other != null && other.InstanceType == InstanceType;
+            return other != null && other.InstanceType() == InstanceType();
         }
-        public override int GetHashCode() => InstanceType == null ? 0 : InstanceType.GetHashCode();
-        public override string ToString() => InstanceType?.Name;
+        public override int GetHashCode() => InstanceType() == null ? 0 : InstanceType().GetHashCode();
+        public override string ToString() => InstanceType()?.Name;
 
         public static implicit operator TClass(__na21253d601aa31a4612b438b meta) => meta == null ? null : new TClass(meta);
     }
@@ -71,7 +71,7 @@ namespace Borland.Delphi
                 var ctor = nested.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
                 if (ctor == null) continue;
                 var candidate = (__na21253d601aa31a4612b438b)ctor.Invoke(null);
-                if (candidate.InstanceType == type) { found = candidate; break; }
+                if (candidate.InstanceType() == type) { found = candidate; break; }
             }
             if (found == null)
             {
@@ -95,14 +95,14 @@ namespace Borland.Delphi
             return clone;
         }
 
-        public static void Free(object self)
+        public static void Free(this object self)
         {
             (self as IDisposable)?.Dispose();
         }
 
         public static TClass ClassType(object self) => MetaOf(self.GetType());
 
-        public static string ClassName(__na21253d601aa31a4612b438b self) => self.InstanceType.Name;
+        public static string ClassName(__na21253d601aa31a4612b438b self) => self.InstanceType().Name;
         public static string ClassName(object self) => self is __na21253d601aa31a4612b438b m ? ClassName(m) : self.GetType().Name;
 
         public static bool ClassNameIs(__na21253d601aa31a4612b438b self, string name) =>
@@ -110,17 +110,17 @@ namespace Borland.Delphi
 
         public static TClass ClassParent(__na21253d601aa31a4612b438b self)
         {
-            var parent = self.InstanceType.BaseType;
+            var parent = self.InstanceType().BaseType;
             return parent == null ? null : MetaOf(parent);
         }
 
-        public static Type ClassInfo(__na21253d601aa31a4612b438b self) => self.InstanceType;
+        public static Type ClassInfo(__na21253d601aa31a4612b438b self) => self.InstanceType();
 
         public static bool InheritsFrom(__na21253d601aa31a4612b438b self, __na21253d601aa31a4612b438b aClass) =>
-            aClass != null && aClass.InstanceType.IsAssignableFrom(self.InstanceType);
+            aClass != null && aClass.InstanceType().IsAssignableFrom(self.InstanceType());
 
         public static MemberInfo MethodAddress(__na21253d601aa31a4612b438b self, string name) =>
-            self.InstanceType.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase);
+            self.InstanceType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase);
 
         public static string MethodName(__na21253d601aa31a4612b438b self, MemberInfo code) => code?.Name ?? "";
 
@@ -146,7 +146,7 @@ namespace Borland.Delphi
         public static Exception CreateFmt(__na21253d601aa31a4612b438b exceptionClass, string format, object[] args)
         {
             string message = Borland.Vcl.Units.SysUtils.Format(format, args);
-            return (Exception)Activator.CreateInstance(exceptionClass.InstanceType, message);
+            return (Exception)Activator.CreateInstance(exceptionClass.InstanceType(), message);
         }
     }
 

@@ -19,7 +19,7 @@ namespace Borland.Vcl
     public delegate void TNotifyEvent(object sender);
     public delegate void TThreadMethod();
 
-    public class EListError : Exception { public EListError(string message) : base(message) { } }
+    public class EListError : Exception { public EListError() { } public EListError(string message) : base(message) { } public EListError(string message, Exception inner) : base(message, inner) { } }
     public class EStringListError : Exception { public EStringListError(string message) : base(message) { } }
     public class EStreamError : IOException { public EStreamError(string message) : base(message) { } }
     public class EFOpenError : EStreamError { public EFOpenError(string message) : base(message) { } }
@@ -30,7 +30,7 @@ namespace Borland.Vcl
     /// <summary>The persistent interface (AssignTo, DefineProperties, GetOwner) of objects that can be copied and streamed.</summary>
     public interface __n55dcf512b8b3d981086a5e3e
     {
-        void AssignTo(__n55dcf512b8b3d981086a5e3e Dest);
+        void AssignTo(MarshalByRefObject Dest);
         void DefineProperties(TFiler Filer);
         MarshalByRefObject GetOwner();
     }
@@ -46,7 +46,7 @@ namespace Borland.Vcl
     {
         public static void Assign(object self, object source)
         {
-            if (source is __n55dcf512b8b3d981086a5e3e p && self is __n55dcf512b8b3d981086a5e3e d) { p.AssignTo(d); return; }
+            if (source is __n55dcf512b8b3d981086a5e3e p && self is MarshalByRefObject d) { p.AssignTo(d); return; }
             throw new InvalidCastException($"Cannot assign a {source?.GetType().Name ?? "nil"} to a {self.GetType().Name}");
         }
         public static void AssignTo(object self, object dest) =>
@@ -54,8 +54,9 @@ namespace Borland.Vcl
         public static void DefineProperties(object self, TFiler filer) { }
         public static string GetNamePath(object self) => self.GetType().Name;
         public static MarshalByRefObject GetOwner(object self) => null;
-        public static object GetRootDesigner(object self) => null;
+        public static IDesignerNotify GetRootDesigner(object self) => null;
         public static object Create() => null;
+        public static void Create(object self) { }
     }
 
     // ------------------------------------------------------------------ strings
@@ -541,8 +542,9 @@ namespace Borland.Vcl
             } while (i < r);
         }
 
-        public void Assign(TList source, TListAssignOp op = TListAssignOp.laCopy)
+        public void Assign(TList source, TListAssignOp op = TListAssignOp.laCopy, TList listB = null)
         {
+            if (listB != null) { Assign(source); source = listB; }
             if (op != TListAssignOp.laCopy) throw new NotSupportedException(op.ToString());
             Clear();
             for (int i = 0; i < source.Count; i++) Add(source.get_Items(i));
@@ -750,6 +752,8 @@ namespace Borland.Vcl
         public int Seek(int offset, int origin) => (int)Seek(offset, (SeekOrigin)origin);
 
         public int Read(byte[] buffer, int count) => Read(buffer, 0, count);
+        public virtual int Read(ref byte[] buffer, int offset, int count) => Read(buffer, offset, count);
+        public int Read(ref byte[] buffer, int count) => Read(ref buffer, 0, count);
         public int Write(byte[] buffer, int count) { Write(buffer, 0, count); return count; }
 
         public void ReadBuffer(byte[] buffer, int count)
@@ -923,8 +927,6 @@ namespace Borland.Vcl.Units
     public static class Classes
     {
         public const ushort fmCreate = 0xFFFF;
-        public const int fmOpenRead = 0, fmOpenWrite = 1, fmOpenReadWrite = 2;
-        public const int fmShareCompat = 0, fmShareExclusive = 0x10, fmShareDenyWrite = 0x20, fmShareDenyRead = 0x30, fmShareDenyNone = 0x40;
     }
 
     public static class Contnrs { }

@@ -26,14 +26,15 @@ namespace Borland.Vcl
         public IntPtr WndParent;
     }
 
-    public class TComponent : IDisposable
+    /// <summary>A component: the VCL for .NET component is a System.ComponentModel.Component.</summary>
+    public class TComponent : System.ComponentModel.Component, IDisposable
     {
         public TComponent Owner;
         public string Name = "";
         public TComponent() { }
         public TComponent(TComponent AOwner) { Owner = AOwner; }
         public void Free() => Dispose();
-        public virtual void Dispose() { }
+        public new virtual void Dispose() { }
     }
 
     /// <summary>A visual control: its bounds and visibility, kept here and handed to the Windows Forms control once one exists.</summary>
@@ -51,6 +52,8 @@ namespace Borland.Vcl
         public int Width { get => Native?.Width ?? FWidth; set { FWidth = value; if (Native != null) Native.Width = value; } }
         public int Height { get => Native?.Height ?? FHeight; set { FHeight = value; if (Native != null) Native.Height = value; } }
         public bool Visible { get => Native?.Visible ?? FVisible; set { FVisible = value; if (Native != null) Native.Visible = value; } }
+        public int ClientWidth => Native?.ClientSize.Width ?? FWidth;
+        public int ClientHeight => Native?.ClientSize.Height ?? FHeight;
 
         public virtual void Show() => Visible = true;
         public virtual void Hide() => Visible = false;
@@ -161,6 +164,7 @@ namespace Borland.Vcl
     {
         public TForm() { }
         public TForm(TComponent AOwner) : base(AOwner) { }
+        public TForm(System.ComponentModel.Component AOwner) : base(AOwner as TComponent) { }
     }
 
     /// <summary>The desktop and the open forms.</summary>

@@ -12,6 +12,12 @@ namespace Borland.Vcl
     public class ERegistryException : Exception { public ERegistryException(string message) : base(message) { } }
 
     /// <summary>Registry access with a current key, as the VCL's TRegistry.</summary>
+    /// <summary>Handle conversions: a Win32 handle value as the IntPtr the VCL for .NET keeps it in.</summary>
+    public static class THandleHelper
+    {
+        public static IntPtr op_Implicit(uint value) => new IntPtr(unchecked((int)value));
+    }
+
     public class TRegistry : IDisposable
     {
         private uint FRootKey = 0x80000001; // HKEY_CURRENT_USER
@@ -23,7 +29,7 @@ namespace Borland.Vcl
         public TRegistry(uint access) { FAccess = access; }
         public TRegistry(int access) : this((uint)access) { }
 
-        public uint RootKey { get => FRootKey; set { CloseKey(); FRootKey = value; } }
+        public IntPtr RootKey { get => THandleHelper.op_Implicit(FRootKey); set { CloseKey(); FRootKey = unchecked((uint)value.ToInt64()); } }
         public string CurrentPath => FCurrentPath;
         public uint Access => FAccess;
         public bool LazyWrite { get; set; }
@@ -204,7 +210,7 @@ namespace Borland.Vcl
         private T InSection<T>(string section, Func<T> read, T def)
         {
             string path = CurrentPath;
-            uint root = RootKey;
+            IntPtr root = RootKey;
             var reg = new TRegistry(Access) { RootKey = root };
             try
             {

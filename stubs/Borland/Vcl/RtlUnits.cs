@@ -149,7 +149,7 @@ namespace Borland.Vcl.Units
 
         public static uint GetTickCount() => (uint)Environment.TickCount;
         public static void OutputDebugString(string s) => Debug.WriteLine(s);
-        public static int GetUserDefaultLCID() => CultureInfo.CurrentCulture.LCID;
+        public static uint GetUserDefaultLCID() => (uint)CultureInfo.CurrentCulture.LCID;
         public static uint GetThreadLocale() => (uint)System.Threading.Thread.CurrentThread.CurrentCulture.LCID;
         public static uint SetErrorMode(uint mode) => 0;
         public static byte GetRValue(int rgb) => (byte)(rgb & 0xFF);
