@@ -902,7 +902,7 @@ namespace Borland.Vcl
     public class TStringStream : TMemoryStream
     {
         private readonly Encoding FEncoding;
-        public TStringStream(string s) : this(s, Encoding.Default) { }
+        public TStringStream(string s) : this(s, Borland.Delphi.Units.System.Ansi) { }
         public TStringStream(string s, Encoding encoding)
         {
             FEncoding = encoding;
