@@ -1,0 +1,43 @@
+using System;
+using Borland.Vcl;
+using SortedObjectListUnit;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>The Delphi part's sorted object list: ordered inserts, duplicate rules and binary search.</summary>
+    public class DelphiSortedListTests
+    {
+        private static TSortedObjectList NewList(TDuplicates duplicates)
+        {
+            var list = new TSortedObjectList((a, b) => string.CompareOrdinal((string)a, (string)b));
+            list.Sorted = true;
+            list.Duplicates = duplicates;
+            return list;
+        }
+
+        [Fact]
+        public void SortedObjectList_KeepsItemsInOrderAndFindsThem()
+        {
+            var list = NewList(TDuplicates.dupIgnore);
+            foreach (var s in new[] { "m", "c", "x", "a", "c" }) list.Add(s);
+
+            Assert.Equal(4, list.Count);
+            Assert.Equal(new object[] { "a", "c", "m", "x" }, new[] { list[0], list[1], list[2], list[3] });
+            int index = -1;
+            Assert.True(list.Search("m", ref index));
+            Assert.Equal(2, index);
+            Assert.False(list.Search("d", ref index));
+            Assert.Equal(2, index);
+        }
+
+        [Fact]
+        public void SortedObjectList_RefusesADuplicateWhenDuplicatesAreErrors()
+        {
+            var list = NewList(TDuplicates.dupError);
+            list.Add("a");
+            Assert.Throws<Exception>(() => list.Add("a"));
+            Assert.Equal(1, list.Count);
+        }
+    }
+}
