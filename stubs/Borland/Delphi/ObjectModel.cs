@@ -140,16 +140,6 @@ namespace Borland.Delphi
         }
     }
 
-    /// <summary>Delphi-style exception constructors.</summary>
-    public static class ExceptionHelper
-    {
-        public static Exception CreateFmt(__na21253d601aa31a4612b438b exceptionClass, string format, object[] args)
-        {
-            string message = Borland.Vcl.Units.SysUtils.Format(format, args);
-            return (Exception)Activator.CreateInstance(exceptionClass.InstanceType(), message);
-        }
-    }
-
     /// <summary>A method reference: the code and the object it runs on.</summary>
     public struct TMethod
     {
@@ -175,5 +165,22 @@ namespace Borland.Delphi
     {
         public TAliasType() { FInstanceTypeHandle = typeof(object).TypeHandle; }
         public static implicit operator TAliasType(TClass c) => c == null ? null : new TAliasType { FInstanceTypeHandle = ((__na21253d601aa31a4612b438b)c).FInstanceTypeHandle };
+    }
+}
+
+namespace Borland.Vcl.Units
+{
+    using System;
+
+    // Kept out of namespace Borland.Delphi so it does not clash with a host's own ExceptionHelper
+    // in files that use both namespaces.
+    /// <summary>Delphi-style exception constructors.</summary>
+    public static class ExceptionHelper
+    {
+        public static Exception CreateFmt(Borland.Delphi.__na21253d601aa31a4612b438b exceptionClass, string format, object[] args)
+        {
+            string message = Borland.Vcl.Units.SysUtils.Format(format, args);
+            return (Exception)Activator.CreateInstance(exceptionClass.InstanceType(), message);
+        }
     }
 }
