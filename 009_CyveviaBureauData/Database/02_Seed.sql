@@ -564,6 +564,9 @@ GO
 -- ExternalProvider: ExternalProviderEnum
 INSERT INTO [dbo].[ExternalProvider] ([Id], [Name], [Url]) VALUES (1, N'Penneo', NULL);
 GO
+-- ElectronicInkTypeEnum: juridical persons are not offered Manually.
+INSERT INTO [dbo].[ElectronicInkType] ([Id], [Name]) VALUES (1, N'Electronic'), (2, N'Manually');
+GO
 -- The model version the code checks (VersionTracker.CurrentCodeModelVersion).
 INSERT INTO [dbo].[VersionEntry] ([ModelVersion], [Updated], [BureauVersion]) VALUES (N'420', SYSDATETIME(), NULL);
 GO

@@ -3,11 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Cyvevia.Base.Exceptions;
 using Cyvevia.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Contexts;
-using Cyvevia.Bureau.Data.Entities.Enums;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
 namespace Cyvevia.Bureau.Data.Controls

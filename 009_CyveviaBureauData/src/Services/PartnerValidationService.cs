@@ -1,6 +1,7 @@
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using System.Linq;
+using Cyvevia.Bureau.Data.Services.Impl;
 
 namespace Cyvevia.Bureau.Data.Services
 {

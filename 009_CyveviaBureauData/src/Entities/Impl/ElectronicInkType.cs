@@ -17,6 +17,11 @@ namespace Cyvevia.Bureau.Data.Entities.Impl {
             this.Person = new ObservableCollection<Person>();
         }
 
+        /// <summary>
+        /// The id of the manual ink kind, which juridical persons are not offered.
+        /// </summary>
+        public const Cyvevia.Bureau.Data.Enums.ElectronicInkTypeEnum Manually = Cyvevia.Bureau.Data.Enums.ElectronicInkTypeEnum.Manually;
+
         #region Variables
 
         private int _id;

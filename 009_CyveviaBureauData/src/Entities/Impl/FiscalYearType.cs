@@ -6,7 +6,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
     /// <summary>
     /// Kind of fiscal year: its start month and length; the rows follow FiscalYearTypeEnum.
     /// </summary>
-    public class FiscalYearType : BusinessObjectBase
+    public class FiscalYearType : BusinessObjectBase, IBasicReferenceType
     {
         private int _id;
         private string _name;

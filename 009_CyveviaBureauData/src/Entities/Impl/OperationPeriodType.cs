@@ -6,6 +6,13 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 {
     public class OperationPeriodType : BusinessObjectBase, IBasicReferenceTypeWithCultureName
     {
+        /// <summary>
+        /// The no-period type of each culture (SE, NO, DK), which NjReferenceCombo puts first.
+        /// </summary>
+        public const OperationPeriodTypeEnum Other = OperationPeriodTypeEnum.SE_NoPeriod;
+        public const OperationPeriodTypeEnum IndustrialSvenskKulturellPlan = OperationPeriodTypeEnum.NO_NoPeriod;
+        public const OperationPeriodTypeEnum Disbursement = OperationPeriodTypeEnum.DK_NoPeriod;
+
         private int _id;
         private string _name;
         private Byte[] _concurrencyTracking;

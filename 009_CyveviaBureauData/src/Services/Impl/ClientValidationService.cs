@@ -4,7 +4,6 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using System.Linq.Expressions;
 using Cyvevia.Bureau.Data.Properties;
-using Cyvevia.Base.Util.Extensions;
 using Cyvevia.Base.Validators;
 using Cyvevia.Base.Services;
 

@@ -1,15 +1,12 @@
 using Ionic.Zip;
 using Cyvevia.Bureau.Data.Contexts;
-using Cyvevia.Bureau.Data.Backups;
-using Cyvevia.Bureau.Data.Services.Databases;
-using Cyvevia.Bureau.Data.Settings;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Timers;
 using Cyvevia.Bureau.Data.Constants;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Cyvevia.Bureau.Base;
 using Microsoft.Practices.Unity;
 
