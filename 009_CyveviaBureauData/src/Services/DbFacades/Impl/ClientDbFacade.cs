@@ -56,7 +56,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 
         public Person CreateClient(IBureauDbContext context,int personTypeId, int administratorId, string documentFolderName)
         {
-            var person = personDbFacade.CreatePerson(context, (PersonTypeEnum)personTypeId, true);
+            var person = personDbFacade.CreatePerson(context, (PersonTypeEnum)personTypeId, true, false, false, false, false);
 
             // The defaults depend on PersonTypeEnum and PersonTypeFk, so they must be set after
             // CreatePerson has given the person its type.

@@ -15,8 +15,6 @@ using Cyvevia.Bureau.Data.Services.ClientOfficials.Impl;
 using Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks;
 using Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.Impl;
 using Cyvevia.Bureau.Data.Services.Impl;
-using Cyvevia.Bureau.Data.Services.Utils;
-using Cyvevia.Bureau.Data.Services.Utils.Impl;
 using Microsoft.Practices.Unity;
 
 #endregion
@@ -932,12 +930,12 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             
             if (officialElectionStatusId.HasValue)
             {
-                if (officialElectionStatusId == (int)OfficialElectionStatusEnum.Resign)
+                if (officialElectionStatusId == (int)OfficialElectionStatusEnum.Resigned)
                 {
                     official.ToDate = toDate;
                 }
 
-                if (officialElectionStatusId == (int) OfficialElectionStatusEnum.Elected)
+                if (officialElectionStatusId == (int) OfficialElectionStatusEnum.NewlyElected)
                 {
                     official.FromDate = toDate;
                 }

@@ -55,7 +55,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 
         public bool AddFiscalYear(Person client, FiscalYearType type, DateTime startDate, DateTime endDate, out FiscalYear year)
         {
-            List<Base.Entities.IntegrationCheckingResultEntity> guids;
+            List<Cyvevia.Base.Entities.IntegrationCheckingResultEntity> guids;
             return fiscalYearDbFacade.AddFiscalYear(Context, client, type, startDate, endDate, out year, out guids);
         }
 

@@ -5,7 +5,6 @@ using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.Impl;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
-using Cyvevia.Bureau.Data.Services.DbFacades.Interfaces;
 using System.Data.Entity;
 
 namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl

@@ -9,6 +9,7 @@ using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using System.Transactions;
 using Cyvevia.Base.Services;

@@ -5,20 +5,12 @@ using Cyvevia.Base.Services.DialogService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Entities.Interfaces;
 using Cyvevia.Bureau.Data.Properties;
-using Cyvevia.Bureau.Data.Services.Efile.Tasks;
-using Cyvevia.Bureau.Data.Services.Reports.Tasks;
-using Cyvevia.Bureau.Data.Services.Reports.ViewModels.Impl;
-using Cyvevia.Bureau.Data.Ssn;
-using Cyvevia.Bureau.Data.Tasks.Impl;
-using Cyvevia.Bureau.Data.Validations;
 using Cyvevia.Bureau.Data.ViewsAndEnums.Impl;
-using Cyvevia.System.Data.Services.Interfaces;
 using Microsoft.Practices.Unity;
-using StorageAssembly.Impl.Repositories;
 using System.Xml.Serialization;
 using Microsoft.SqlServer.Management.Dmf;
+using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 
 namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl

@@ -1,18 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Base;
-using Cyvevia.Base.Reports;
 using Cyvevia.Base.Services.DialogService;
-using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Entities.Interfaces;
-using Cyvevia.Bureau.Data.Services.Efile.Tasks;
-using Cyvevia.Bureau.Data.Services.Reports.Tasks;
-using Cyvevia.Bureau.Data.Ssn;
-using Cyvevia.Bureau.Data.Tasks.Impl;
-using Cyvevia.Bureau.Data.Validations;
-using Cyvevia.Bureau.Data.ViewsAndEnums.Impl;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data.Properties;
 
