@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades;
-using Cyvevia.Bureau.Data.Services.PeriodDescription;
 
 namespace Cyvevia.Bureau.Data.Services.Documents.Impl
 {

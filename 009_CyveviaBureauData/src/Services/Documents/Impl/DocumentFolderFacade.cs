@@ -49,21 +49,21 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
 
             // The culture picks the reference data that maps operation type GUIDs to folder names.
             // Cultures other than Sweden, Norway and Denmark cannot build this facade at all.
-            if (Base.Services.ThreadCurrentCulturesHelper.IsSweden)
+            if (Cyvevia.Base.Services.ThreadCurrentCulturesHelper.IsSweden)
             {
                 operationTypesRefDataBase = this.container.Resolve<ISEOperationTypesRefData>();
             }
-            else if (Base.Services.ThreadCurrentCulturesHelper.IsNorway)
+            else if (Cyvevia.Base.Services.ThreadCurrentCulturesHelper.IsNorway)
             {
                 operationTypesRefDataBase = this.container.Resolve<INOOperationTypesRefData>();
             }
-            else if (Base.Services.ThreadCurrentCulturesHelper.IsDenmark)
+            else if (Cyvevia.Base.Services.ThreadCurrentCulturesHelper.IsDenmark)
             {
                 operationTypesRefDataBase = this.container.Resolve<IDKOperationTypesRefData>();
             }
             else
             {
-                throw new NotImplementedException("GetDefaultFolderNameForOperationType for culture: " + Base.Services.ThreadCurrentCulturesHelper.CultureName);
+                throw new NotImplementedException("GetDefaultFolderNameForOperationType for culture: " + Cyvevia.Base.Services.ThreadCurrentCulturesHelper.CultureName);
             }
         }
 
@@ -923,7 +923,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                     var folderName = SystemManager.MailAttachmentsFolderName;
 
                     int clientFk = Convert.ToInt32(uniqueClientId);
-                    documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, newDir, rootNode.Id);
+                    documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, newDir, rootNode.Id, null);
 
                     if (documentNode == null)
                     {
@@ -1316,7 +1316,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                 string folderName = SystemManager.ArchiveFolderName;
 
                 int clientFk = Convert.ToInt32(uniqueClientId);
-                documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, relativePath, parentNodeId);
+                documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, relativePath, parentNodeId, null);
 
                 if (documentNode == null)
                 {
@@ -1347,7 +1347,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                     var newDir = Path.Combine(uniqueClientId, SystemManager.ParentDocumentFolderName, folderName);
 
                     int clientFk = Convert.ToInt32(uniqueClientId);
-                    documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, newDir, rootNode.Id);
+                    documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, newDir, rootNode.Id, null);
 
                     if (documentNode == null)
                     {
@@ -1383,7 +1383,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                 string folderName = SystemManager.ChangeCompanyTypeFolderName;
 
                 int clientFk = Convert.ToInt32(uniqueClientId);
-                documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, relativePath, parentNodeId);
+                documentNode = this.documentFolderDbFacade.GetDocumentNode(clientFk, folderName, relativePath, parentNodeId, null);
 
                 if (documentNode == null)
                 {

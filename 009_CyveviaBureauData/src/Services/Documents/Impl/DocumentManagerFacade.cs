@@ -5,9 +5,7 @@ using System.Linq;
 using Microsoft.Practices.Unity;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Validators;
-using Cyvevia.Bureau.Data.Commands.Impl;
 using Cyvevia.Bureau.Data.Contexts;
-using Cyvevia.Bureau.Data.Documents.Ophelia;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Properties;
@@ -371,10 +369,9 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
             if (operation.OperationType != null && operation.OperationType.Command != null && operation.OperationType.Command.CommandType != null && operation.OperationType.Command.CommandType.DocumentTypeFk != null)
             {
                 int documentTypeId = operation.OperationType.Command.CommandType.DocumentTypeFk.Value;
-                if (documentTypeId == (int)Tax.SkattedeklarationFysiskPerson ||
-                    documentTypeId == (int)Tax.SkattedeklarationJuridiskPerson ||
-                    documentTypeId == (int)Tax.SkattedeklarationJuridiskPersonTrossamfund ||
-                    documentTypeId == (int)Tax.Momsdeklaration)
+                if (documentTypeId == (int)DocumentTypeEnum.SE_IncomeTaxReturn ||
+                    documentTypeId == (int)DocumentTypeEnum.NO_IncomeTaxReturn ||
+                    documentTypeId == (int)DocumentTypeEnum.DK_IncomeTaxReturn)
                 {
                     return true;
                 }
@@ -437,11 +434,11 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
             {
                 if (ThreadCurrentCulturesHelper.IsSweden)
                 {
-                    return (int)OpPeriodTypes.Månadsbokföring;
+                    return (int)OperationPeriodTypeEnum.SE_Month;
                 }
                 else if (ThreadCurrentCulturesHelper.IsNorway)
                 {
-                    return (int)OpPeriodTypesNO.Månadsbokføring;
+                    return (int)OperationPeriodTypeEnum.NO_Month;
                 }
 
                 throw new NotImplementedException("GetOperationPeriodTypeId for culture " + ThreadCurrentCulturesHelper.CultureName);
@@ -453,11 +450,11 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
             {
                 if (ThreadCurrentCulturesHelper.IsSweden)
                 {
-                    return (int)OpPeriodTypes.Månadsbokföring;
+                    return (int)OperationPeriodTypeEnum.SE_Month;
                 }
                 else if (ThreadCurrentCulturesHelper.IsNorway)
                 {
-                    return (int)OpPeriodTypesNO.Månadsbokføring;
+                    return (int)OperationPeriodTypeEnum.NO_Month;
                 }
 
                 throw new NotImplementedException("CheckIfNjFileIsBokslut for culture " + ThreadCurrentCulturesHelper.CultureName);
@@ -485,27 +482,27 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                     int remainder = localNumberOfMonths % (int)operationPeriodType.MonthsPerPeriod;
                     if ((remainder == 0 && remainder == 0))
                     {
-                        if (operationPeriodType.Id == (int)OpPeriodTypes.Månadsbokföring || operationPeriodType.Id == (int)OpPeriodTypesNO.Månadsbokføring)
+                        if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.SE_Month || operationPeriodType.Id == (int)OperationPeriodTypeEnum.NO_Month)
                         {
                             return operationPeriodType.Id;
                         }
-                        else if (operationPeriodType.Id == (int)OpPeriodTypes.Tvåmånadersbokföring || operationPeriodType.Id == (int)OpPeriodTypesNO.Tvåmånadersbokføring)
+                        else if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.NO_TwoMonths)
                         {
                             return operationPeriodType.Id;
                         }
-                        else if (operationPeriodType.Id == (int)OpPeriodTypes.Kvartalsbokföring || operationPeriodType.Id == (int)OpPeriodTypesNO.Kvartalsbokføring)
+                        else if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.SE_Quarter || operationPeriodType.Id == (int)OperationPeriodTypeEnum.NO_Quarter)
                         {
                             return operationPeriodType.Id;
                         }
-                        else if (operationPeriodType.Id == (int)OpPeriodTypes.Helåresbokslut || operationPeriodType.Id == (int)OpPeriodTypesNO.Årsbokføring)
+                        else if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.SE_Year || operationPeriodType.Id == (int)OperationPeriodTypeEnum.NO_Year)
                         {
                             return operationPeriodType.Id;
                         }
-                        else if (operationPeriodType.Id == (int)OpPeriodTypes.Kortåretsbokslut)
+                        else if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.SE_NoPeriod)
                         {
                             return operationPeriodType.Id;
                         }
-                        else if (operationPeriodType.Id == (int)OpPeriodTypes.Sexmånavrstagnsmomsbokföring || operationPeriodType.Id == (int)OpPeriodTypesNO.HalvAarsbokføring)
+                        else if (operationPeriodType.Id == (int)OperationPeriodTypeEnum.SE_HalfYear || operationPeriodType.Id == (int)OperationPeriodTypeEnum.NO_HalfYear)
                         {
                             return operationPeriodType.Id;
                         }
@@ -515,11 +512,11 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
 
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return (int)OpPeriodTypes.Sexmånavrstagnsmomsbokföring;
+                return (int)OperationPeriodTypeEnum.SE_HalfYear;
             }
             else if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return (int)OpPeriodTypesNO.HalvAarsbokføring;
+                return (int)OperationPeriodTypeEnum.NO_HalfYear;
             }
             throw new NotImplementedException("GetOperationPeriodTypeId Return default Month for culture " + ThreadCurrentCulturesHelper.CultureName);
         }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Base.Entities;
-using Cyvevia.Bureau.Data.Services.DiskFolderFacades;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Contexts;

@@ -1,4 +1,3 @@
-using Cyvevia.Base.Services.UnityExtensions;
 using Cyvevia.Bureau.Data.Contexts;
 
 namespace Cyvevia.Bureau.Data.Services.Documents.Tasks

@@ -52,7 +52,7 @@ namespace Cyvevia.Bureau.Data.Services.FolderTemplates.Impl
                         {
                             // Each segment is created under the previous one, so a path "A\B"
                             // yields A under the client root and B under A.
-                            attachToNode = documentFolderFacade.CreateNewRegularFolder(client.Id.ToString(), attachToNode.Path, s, attachToNode);
+                            attachToNode = documentFolderFacade.CreateNewRegularFolder(client.Id.ToString(), attachToNode.Path, s, attachToNode, false);
                             // Newly created user folders are marked as template folders and saved
                             // at once, so the next segment attaches to the tracked entity.
                             if (!attachToNode.IsSystemDefined &&
@@ -136,7 +136,7 @@ namespace Cyvevia.Bureau.Data.Services.FolderTemplates.Impl
                 {
                     if (!string.IsNullOrEmpty(s))
                     {
-                        attachToNode = documentFolderFacade.CreateNewRegularFolder(client.Id.ToString(), attachToNode.Path, s, attachToNode);
+                        attachToNode = documentFolderFacade.CreateNewRegularFolder(client.Id.ToString(), attachToNode.Path, s, attachToNode, false);
                         if (!attachToNode.IsSystemDefined && !attachToNode.IsFolderTemplate)
                         {
                             // Set as filter node
