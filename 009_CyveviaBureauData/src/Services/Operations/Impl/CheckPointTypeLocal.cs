@@ -1,4 +1,3 @@
-using Cyvevia.Base.Util.Extensions;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 

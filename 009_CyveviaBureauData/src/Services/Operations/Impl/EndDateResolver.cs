@@ -74,7 +74,7 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
             DateTime endDateCandidate;
             // End-date mode counts from after the period; the other branch counts from the
             // period's start and is clamped into the period.
-            if (template.AfterOrWithin == AfterOrWithinOption.AtTheEndOf)
+            if (template.AfterOrWithin == AfterOrWithinOption.After)
             { //Ospecificerat t.ex. senast den 26 000401 efter år, månad samt fast datum.
                 if (template.DayOfWeek != null)
                 { //Ospecificerat.Ospecificerat, t.ex.sista sändag innan årsbokslutet, rapporten etc.
@@ -146,8 +146,8 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 
         private DateTime OffsetToAvailableWorkday(DateTime dateCandidate, EndDateTemplate template)
         {
-            // NoChange returns the date as it is, even on a weekend or holiday.
-            if (template.ChangeDateMode != ChangeDateModeEnum.NoChange)
+            // None returns the date as it is, even on a weekend or holiday.
+            if (template.ChangeDateMode != ChangeDateModeEnum.None)
             {
                 int offset = 0;
                 switch (template.ChangeDateMode)
@@ -161,11 +161,11 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
                 }
                 //works as long as hollidays and observances is so close to each other that we don't need to recalculate anything.
                 System.Collections.Generic.IEnumerable<DateTime> hollidays =
-                    HollidayCalculatorService.GetHollidays(
+                    HollidayCalculatorService.GetHollidays(new[] {
                                                             dateCandidate.Year - 1,
                                                             dateCandidate.Year,
                                                             dateCandidate.Year + 1
-                                                        );
+                                                        });
                 // Any value other than Before or After leaves offset at 0.
                 while (hollidays.Any(x => x.Date == dateCandidate.Date) || //If a hollidaye
                        dateCandidate.DayOfWeek == DayOfWeek.Saturday || //Or saturday

@@ -25,7 +25,7 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
             {
                 switch (periodType.WeekBasedPeriodType)
                 {
-                    case WeekBasedPeriodType.None:
+                    case Enums.WeekSubTypeEnum.None:
 
                         if (isCalenderPeriodic)
                         {

@@ -40,9 +40,9 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
                                 // where UI is allowed.
                                 var result = Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox.YesNo.Show(message,
                                     "SRU klar för inlämning",
-                                    Base.Services.DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes,
-                                    Base.Services.DialogService.DialogServiceIconEnum.None);
-                                if (result == Base.Services.DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes)
+                                    Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes,
+                                    Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.None);
+                                if (result == Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox.YesNoDialogResult.Yes)
                                 {
                                     client.ElectronicTaxReturn = true;
                                     context.SaveChanges();

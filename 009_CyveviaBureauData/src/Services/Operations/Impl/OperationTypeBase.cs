@@ -218,10 +218,10 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 		/// position, so the third one added gets 3.
 		/// </summary>
 		public OperationTypeLocal CreateOperation(string guid, string name, string description, 
-			OperationPeriodTypeEnum operationPeriodType, OperationAssignmentTypeEnum? operationAssignmentType,
-			IsActive isActiveEnum, IsSingular isSingularEnum, IsSystemDefined isSystemDefinedEnum, 
-			IsCalenderPeriodic isCalenderPeriodicEnum, CanUserChangeCommand canUserChangeCommandEnum, 
-			int klientOmradeId, int klientMomentId, bool isForOffice = false)
+			OperationPeriodTypeEnum operationPeriodType, OperationAssignmentTypeEnum? operationAssignmentType = null,
+			IsActive isActive = IsActive.True, IsSingular isSingular = IsSingular.True, IsSystemDefined isSystemDefined = IsSystemDefined.True, 
+			IsCalenderPeriodic isCalenderPeriodic = IsCalenderPeriodic.False, CanUserChangeCommand canUserChangeCommand = CanUserChangeCommand.True, 
+			int klientOmradeId = 0, int klientMomentId = 0, bool isForOffice = false)
 		{
 			if (string.IsNullOrEmpty(guid))
 				throw new Exception("CreateOperation försöker lägga till en moment där guid är null");
@@ -242,13 +242,13 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 				throw new Exception(string.Format("OperationTypesRefData försöker lägga till en momenttyp med ett guid som redan finns: '{0}'", guid));
 			}
 
-			var isActiveValue = GetIsActive(isActiveEnum);
-			var isSingular = GetIsSingular(isSingularEnum);
-			var isSystemDefined = GetIsSystemDefined(isSystemDefinedEnum);
-			var isCalenderPeriodic = GetIsCalenderPeriodic(isCalenderPeriodicEnum);
-			var canUserChangeCommand = GetCanUserChangeCommand(canUserChangeCommandEnum);
+			var isActiveValue = GetIsActive(isActive);
+			var isSingularValue = GetIsSingular(isSingular);
+			var isSystemDefinedValue = GetIsSystemDefined(isSystemDefined);
+			var isCalenderPeriodicValue = GetIsCalenderPeriodic(isCalenderPeriodic);
+			var canUserChangeCommandValue = GetCanUserChangeCommand(canUserChangeCommand);
 			var operationTypeLocal = new OperationTypeLocal(isActiveValue, guid, name, operationPeriodType, operationAssignmentType, 
-				isSingular, isSystemDefined, isCalenderPeriodic, canUserChangeCommand, description, klientOmradeId, klientMomentId, 
+				isSingularValue, isSystemDefinedValue, isCalenderPeriodicValue, canUserChangeCommandValue, description, klientOmradeId, klientMomentId, 
 				OperationTypeLocalList.Count + 1, isForOffice);
 			OperationTypeLocalList.Add(operationTypeLocal);
 
@@ -259,8 +259,8 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 		/// Appends a checkpoint to the given list, with its order set to the list size plus one.
 		/// </summary>
 		public void CreateCheckPoint(string guid, List<CheckPointTypeLocal> checkPointList, string name, string description, 
-			IsActive isActiveEnum, IsTodo isTodoEnum, IsReko isRekoEnum, IsDeliverance isDeliveranceEnum, IsSystemDefined isSystemDefinedEnum,
-			CanUserChangeCommand canUserChangeCommandEnum, int klientOmradeId, int klientMomentId, int klientStatusId)
+			IsActive isActive = IsActive.True, IsTodo isTodo = IsTodo.False, IsReko isReko = IsReko.False, IsDeliverance isDeliverance = IsDeliverance.False, IsSystemDefined isSystemDefined = IsSystemDefined.True,
+			CanUserChangeCommand canUserChangeCommand = CanUserChangeCommand.True, int klientOmradeId = 0, int klientMomentId = 0, int klientStatusId = 0)
 		{
 			if (string.IsNullOrEmpty(guid))
 				throw new Exception("CreateCheckPoint försöker lägga till en kontrollpunkt där guid är null");
@@ -276,11 +276,11 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 
 			// The flags are converted before the GUID is registered, so a duplicate name or an
 			// undefined flag value leaves the GUID free to use again.
-			var isActive = GetIsActive(isActiveEnum);
-			var isTodo = GetIsTodo(isTodoEnum);
-			var isReko = GetIsReko(isRekoEnum);
-			var isDeliverance = GetIsDeliverance(isDeliveranceEnum);
-			var canUserChangeCommand = GetCanUserChangeCommand(canUserChangeCommandEnum);
+			var isActiveValue = GetIsActive(isActive);
+			var isTodoValue = GetIsTodo(isTodo);
+			var isRekoValue = GetIsReko(isReko);
+			var isDeliveranceValue = GetIsDeliverance(isDeliverance);
+			var canUserChangeCommandValue = GetCanUserChangeCommand(canUserChangeCommand);
 
 			try
 			{
@@ -290,9 +290,9 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
 			{
 				throw new Exception(string.Format("OperationTypesRefData försöker lägga till en kontrollpunkt med ett guid som redan finns: '{0}'", guid));
 			}
-			var isSystemDefind = GetIsSystemDefined(isSystemDefinedEnum);
-			var checkPointTypeLocal = new CheckPointTypeLocal(guid, name, description, isActive, isTodo, isReko, isDeliverance, 
-				isSystemDefind, canUserChangeCommand, klientOmradeId, klientMomentId, klientStatusId, checkPointList.Count + 1) ;
+			var isSystemDefind = GetIsSystemDefined(isSystemDefined);
+			var checkPointTypeLocal = new CheckPointTypeLocal(guid, name, description, isActiveValue, isTodoValue, isRekoValue, isDeliveranceValue, 
+				isSystemDefind, canUserChangeCommandValue, klientOmradeId, klientMomentId, klientStatusId, checkPointList.Count + 1) ;
 			checkPointList.Add(checkPointTypeLocal);
 		}
 

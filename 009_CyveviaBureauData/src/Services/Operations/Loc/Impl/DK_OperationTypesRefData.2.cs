@@ -1,11 +1,7 @@
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
 {
-    using Cyvevia.Base.Utils;
     using Cyvevia.Bureau.Data.Enums;
     using Cyvevia.Bureau.Data.Services.Operations.Impl;
-    using Cyvevia.Bureau.Data.Services.OrderCategories;
-    using Cyvevia.Bureau.Data.Services.OrderCategories.Impl;
-    using Cyvevia.System.Logging.Interfaces;
     using Microsoft.Practices.Unity;
 
     /// <summary>

@@ -20,19 +20,19 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
             // calendar-periodic. No assignment type is given (null), and the user may change the
             // command.
             OperationTypeLocal arsafslutning = this.CreateOperation(
-                operationTypeRefDataId: ArsavslutningGuid,
-                operationTypeName: "Årsafslutning",
-                operationTypeDescription: "Årsafslutning",
-                operationPeriodTypeEnum: OperationPeriodTypeEnum.DK_Year,
-                operationAssignmentTypeEnum: null,
+                guid: ArsavslutningGuid,
+                name: "Årsafslutning",
+                description: "Årsafslutning",
+                operationPeriodType: OperationPeriodTypeEnum.DK_Year,
+                operationAssignmentType: null,
                 isActive: IsActive.True,
                 isSingular: IsSingular.True,
                 isSystemDefined: IsSystemDefined.True,
                 isCalenderPeriodic: IsCalenderPeriodic.False,
                 canUserChangeCommand: CanUserChangeCommand.True,
-                operationTypeRefDataChildLevels: -2,
-                operationTypeRefDataParentLevels: -4,
-                isDisabled: false);
+                klientOmradeId: -2,
+                klientMomentId: -4,
+                isForOffice: false);
 
 
             #region Arsafslutning/Operation checkpoints

@@ -1,9 +1,5 @@
-using Cyvevia.Bureau.Data.CloudDomainRepository.Interfaces;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Services.Cloud.Impl;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
-using Cyvevia.Common.Factory;
-using Cyvevia.System;
 
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
 {

@@ -1,10 +1,7 @@
 using System.Dynamic;
-using Cyvevia.Bureau.Data.Aspects.BureauModel;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Repository;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
-using Cyvevia.Bureau.Data.Services.Schematisms.Impl;
 
 // ReSharper disable once CheckNamespace
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl

@@ -286,71 +286,71 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
         {
             //Operation Årsopgørelse
             var operation = CreateOperation(
-                operationTypeGuid: ArsopgorelseGuid,
-                navn: "SKAT - Person - Årsopgørelse",
+                guid: ArsopgorelseGuid,
+                name: "SKAT - Person - Årsopgørelse",
                 description: "Årsopgørelse",
-                periodType: OperationPeriodTypeEnum.DK_Year,
-                assignmentType: null,
-                isActiveYn: IsActive.True,
-                isSingularYn: IsSingular.True,
-                isSystemDefinedYn: IsSystemDefined.True,
-                isCalenderPeriodicYn: IsCalenderPeriodic.False,
-                changeCommandYn: CanUserChangeCommand.True,
-                nativeWork: -4,
-                rekord: -10,
-                isHelPerson: false);
+                operationPeriodType: OperationPeriodTypeEnum.DK_Year,
+                operationAssignmentType: null,
+                isActive: IsActive.True,
+                isSingular: IsSingular.True,
+                isSystemDefined: IsSystemDefined.True,
+                isCalenderPeriodic: IsCalenderPeriodic.False,
+                canUserChangeCommand: CanUserChangeCommand.True,
+                klientOmradeId: -4,
+                klientMomentId: -10,
+                isForOffice: false);
 
             // Checkpoint Gennemgået personligt regnskab med kunden
             CreateCheckPoint(
                 guid: "{71987A1D-144A-4937-98CA-25DFE0ABB0B3}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Gennemgået personligt regnskab med kunden",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Gennemgået personligt regnskab med kunden",
                 description: "Gennemgået personligt regnskab med kunden.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Selvangivelse angivet til SKAT
             CreateCheckPoint(
                 guid: "{3DCD19BD-E533-436B-B3F0-14C9104BDC53}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Selvangivelse angivet til SKAT",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Selvangivelse angivet til SKAT",
                 description: "Selvangivelse angivet til SKAT, med besked til kunde eventuelt også revisor.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Årsopgørelse kontrolleret
             CreateCheckPoint(
                 guid: "{1D6FA319-38FB-458B-9D29-EB227701D97C}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Årsopgørelse kontrolleret",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Årsopgørelse kontrolleret",
                 description: "Årsopgørelse kontrolleret.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Beregning af frivillig indbetaling af restskat
             CreateCheckPoint(
                 guid: "{BE5347D9-A9D4-4000-AF0C-2F3D760455F4}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Beregning af frivillig indbetaling af restskat",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Beregning af frivillig indbetaling af restskat",
                 description: "Beregning af frivillig indbetaling af restskat.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
         }
 
         /// <summary>
@@ -361,58 +361,58 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
         {
             //Operation Forskudsopgørelse
             var operation = CreateOperation(
-                operationTypeGuid: ForskudsopgorelseGuid,
-                navn: "SKAT - Person - Forskudsopgørelse",
+                guid: ForskudsopgorelseGuid,
+                name: "SKAT - Person - Forskudsopgørelse",
                 description: "Forskudsopgørelse",
-                periodType: OperationPeriodTypeEnum.DK_Year,
-                assignmentType: null,
-                isActiveYn: IsActive.True,
-                isSingularYn: IsSingular.True,
-                isSystemDefinedYn: IsSystemDefined.True,
-                isCalenderPeriodicYn: IsCalenderPeriodic.False,
-                changeCommandYn: CanUserChangeCommand.True,
-                nativeWork: -4,
-                rekord: -18,
-                isHelPerson: false);
+                operationPeriodType: OperationPeriodTypeEnum.DK_Year,
+                operationAssignmentType: null,
+                isActive: IsActive.True,
+                isSingular: IsSingular.True,
+                isSystemDefined: IsSystemDefined.True,
+                isCalenderPeriodic: IsCalenderPeriodic.False,
+                canUserChangeCommand: CanUserChangeCommand.True,
+                klientOmradeId: -4,
+                klientMomentId: -18,
+                isForOffice: false);
 
             // Checkpoint Påbegyndt
             CreateCheckPoint(
                 guid: "{9DEC6624-6A54-428E-A124-F12907E56496}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Påbegyndt",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Påbegyndt",
                 description: "Påbegyndt",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Klar
             CreateCheckPoint(
                 guid: "{D23FC420-FDDD-4E99-B3FF-FDECE552ECDE}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Klar",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Klar",
                 description: "Klar",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Indsendt
             CreateCheckPoint(
                 guid: "{CD9F7FA1-785B-4CA0-951C-EC90C0516774}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Indsendt",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Indsendt",
                 description: "Indsendt",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
         }
 
         /// <summary>
@@ -423,84 +423,84 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
         {
             //Operation Personligt Regnskab
             var operation = CreateOperation(
-                operationTypeGuid: PersonligtRegnskabGuid,
-                navn: "SKAT - Person - Personligt Regnskab",
+                guid: PersonligtRegnskabGuid,
+                name: "SKAT - Person - Personligt Regnskab",
                 description: "Personligt Regnskab",
-                periodType: OperationPeriodTypeEnum.DK_Year,
-                assignmentType: null,
-                isActiveYn: IsActive.True,
-                isSingularYn: IsSingular.True,
-                isSystemDefinedYn: IsSystemDefined.True,
-                isCalenderPeriodicYn: IsCalenderPeriodic.False,
-                changeCommandYn: CanUserChangeCommand.True,
-                nativeWork: -4,
-                rekord: -19,
-                isHelPerson: false);
+                operationPeriodType: OperationPeriodTypeEnum.DK_Year,
+                operationAssignmentType: null,
+                isActive: IsActive.True,
+                isSingular: IsSingular.True,
+                isSystemDefined: IsSystemDefined.True,
+                isCalenderPeriodic: IsCalenderPeriodic.False,
+                canUserChangeCommand: CanUserChangeCommand.True,
+                klientOmradeId: -4,
+                klientMomentId: -19,
+                isForOffice: false);
 
             // Checkpoint Oplysninger indhentet
             CreateCheckPoint(
                 guid: "{CF3D8F49-62E4-4EC5-9B90-772C7AC7ED2D}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Oplysninger indhentet",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Oplysninger indhentet",
                 description: "Oplysninger indhentet.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Personligt regnskab udarbejdet
             CreateCheckPoint(
                 guid: "{4CAB3996-E43A-4D01-9D84-352B75C4EFA2}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Personligt regnskab udarbejdet",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Personligt regnskab udarbejdet",
                 description: "Personligt regnskab udarbejdet.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Gennemgået personligt regnskab med kunden
             CreateCheckPoint(
                 guid: "{E66CEF45-0EF7-4E87-9129-76C6E264F8A7}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Gennemgået personligt regnskab med kunden",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Gennemgået personligt regnskab med kunden",
                 description: "Gennemgået personligt regnskab med kunden.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Selvangivelse indberettet
             CreateCheckPoint(
                 guid: "{967867BE-0B5D-47E8-9A21-5E45117F5EB1}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Selvangivelse indberettet",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Selvangivelse indberettet",
                 description: "Selvangivelse indberettet.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
 
             // Checkpoint Årsopgørelse kontrolleret
             CreateCheckPoint(
                 guid: "{9D2A6848-6420-4643-9984-4DAF9D4DF160}",
-                checkPointLocalList: operation.CheckPointLocalList,
-                navn: "Årsopgørelse kontrolleret",
+                checkPointList: operation.CheckPointLocalList,
+                name: "Årsopgørelse kontrolleret",
                 description: "Årsopgørelse kontrolleret.",
-                isActiveYn: IsActive.True,
-                isTodoYn: IsTodo.False,
-                isRekoYn: IsReko.False,
-                isDeliveranceYn: IsDeliverance.False,
-                isSystemDefinedYn: IsSystemDefined.True,
-                changeCommandYn: CanUserChangeCommand.True);
+                isActive: IsActive.True,
+                isTodo: IsTodo.False,
+                isReko: IsReko.False,
+                isDeliverance: IsDeliverance.False,
+                isSystemDefined: IsSystemDefined.True,
+                canUserChangeCommand: CanUserChangeCommand.True);
         }
         #endregion
     }

@@ -1,12 +1,7 @@
 using System.Windows;
-using Cyvevia.Bureau.Common.Enums;
-using Cyvevia.Bureau.Contracts.Data.Operations.Impl;
 using Cyvevia.Bureau.Data.Entities;
-using Cyvevia.Bureau.Data.Entities.Operations;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Services.Operations.Impl.Loc;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
-using Cyvevia.System.Data;
 
 
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl

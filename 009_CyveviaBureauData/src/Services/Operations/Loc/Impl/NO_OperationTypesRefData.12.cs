@@ -1,7 +1,6 @@
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
 {
     using Cyvevia.Bureau.Data.Entities.Impl;
-    using Cyvevia.Bureau.Data.Entities.QueryViews;
     using Cyvevia.Bureau.Data.Enums;
     using Cyvevia.Bureau.Data.Services.Operations.Impl;
 
@@ -21,33 +20,33 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
 
             // All checkpoints here are plain checks: not to-do, reconciliation or delivery items,
             // and marked system defined.
-            CreateCheckPoint(checkType: "{585CAF88-5743-4926-BDFB-9B281BF94601}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{585CAF88-5743-4926-BDFB-9B281BF94601}", checkPointList: operationType.CheckPointLocalList,
                              name: "Ajour oppdragsavtale", description: "Kontroll av at oppdragsavtalen og fullmakter er ajour og etterleves",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{CB5B38E9-0AB4-44FA-ACCC-4BFBC0BC2C3A}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{CB5B38E9-0AB4-44FA-ACCC-4BFBC0BC2C3A}", checkPointList: operationType.CheckPointLocalList,
                              name: "Mottak/utlevering av materiale er ajour", description: "Oversikt over mottak og utlevering av oppdragsgivers regnskapsmateriale er ajour",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{193B450E-6636-4ABC-ADE3-4F2550E50E91}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{193B450E-6636-4ABC-ADE3-4F2550E50E91}", checkPointList: operationType.CheckPointLocalList,
                              name: "Interne rutiner er vurdert", description: "Vurdering av oppdragsgivers interne rutiner er gjennomført og dokumentert",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{6479C30E-4816-4C19-A38C-4C755839AC43}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{6479C30E-4816-4C19-A38C-4C755839AC43}", checkPointList: operationType.CheckPointLocalList,
                              name: "Avstemminger er utført og dokumentert", description: "Avstemminger og handlinger ifm årsoppgjøret er utført og dokumentert",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{B2129346-801C-4D71-8376-A6F4A1857394}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{B2129346-801C-4D71-8376-A6F4A1857394}", checkPointList: operationType.CheckPointLocalList,
                              name: "Rapportering iht avtale og lover", description: "Rapportering er gjennomført iht oppdragsavtale og krav gitt i eller i medhold av lov",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
             // Checkpoint GUIDs must stay unique and unchanged, since each one is the identity of
             // its checkpoint.
-            CreateCheckPoint(checkType: "{ADEE93A3-C547-4DDC-A075-EF7EA9FFC606}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{ADEE93A3-C547-4DDC-A075-EF7EA9FFC606}", checkPointList: operationType.CheckPointLocalList,
                              name: "Medarbeiders arbeid er kontrollert", description: "Kontroller av medarbeiders oppdragsutførelse (fakturering, lønn, bokføring, avstemming, årsoppgjør mv.) og rapportering (pliktig regnskapsrapportering og rapportering til oppdragsgiver).",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{6C4EB62E-F8C9-4540-8B94-5F054C412F4C}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{6C4EB62E-F8C9-4540-8B94-5F054C412F4C}", checkPointList: operationType.CheckPointLocalList,
                              name: "Avdekkede feil/mangler er dokumentert", description: "Avdekkede feil/mangler er korrigert raskt og gjennomførte korreksjoner er dokumentert",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
         }
@@ -63,19 +62,19 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl
             var operationType = CreateOperation("{D170FFD1-BBF4-4AC6-97A1-E2D946BD03C5}", "Oppfylle GDPR kravene", "Oppfylle GDPR kravene", OperationPeriodTypeEnum.NO_Quarter,
                                                 isActive: IsActive.True, isSingular: IsSingular.True, isSystemDefined: IsSystemDefined.True, isCalenderPeriodic: IsCalenderPeriodic.True);
 
-            CreateCheckPoint(checkType: "{1FE2EA3D-B53D-421D-99DF-C9D8A548F62F}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{1FE2EA3D-B53D-421D-99DF-C9D8A548F62F}", checkPointList: operationType.CheckPointLocalList,
                              name: "Kontrollere unødvendige relasjoner/rollepersoner", description: "Kontrollere unødvendige relasjoner/rollepersoner",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{F1797598-E797-405A-9662-90D2B080E9F9}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{F1797598-E797-405A-9662-90D2B080E9F9}", checkPointList: operationType.CheckPointLocalList,
                              name: "Kontrollere intern informasjon og kommentarer", description: "Kontrollere intern informasjon og kommentarer",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{3471D57C-B1E8-46F0-8380-BA1C9E3D0E34}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{3471D57C-B1E8-46F0-8380-BA1C9E3D0E34}", checkPointList: operationType.CheckPointLocalList,
                              name: "Kontrollere informasjon i egendefinerte felt", description: "Kontrollere informasjon i egendefinerte felt",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
 
-            CreateCheckPoint(checkType: "{F945CA4D-DA7B-47E9-85ED-2778CE8B5346}", checkPointList: operationType.CheckPointLocalList,
+            CreateCheckPoint(guid: "{F945CA4D-DA7B-47E9-85ED-2778CE8B5346}", checkPointList: operationType.CheckPointLocalList,
                              name: "Kontrollere endringer i avtaler", description: "Kontrollere endringer i avtaler",
                              isActive: IsActive.True, isTodo: IsTodo.False, isReko: IsReko.False, isDeliverance: IsDeliverance.False, isSystemDefined: IsSystemDefined.True);
         }

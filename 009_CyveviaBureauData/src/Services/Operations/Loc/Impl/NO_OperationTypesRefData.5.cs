@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Repository;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
 
 namespace Cyvevia.Bureau.Data.Services.Operations.Loc.Impl

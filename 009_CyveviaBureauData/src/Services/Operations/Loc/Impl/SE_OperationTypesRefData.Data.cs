@@ -1,9 +1,5 @@
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Data.Model;
-using Cyvevia.Bureau.Data.Services.BATS.Interface;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
-using Cyvevia.Bureau.Data.Services.Operations.Loc.Interface;
-using Cyvevia.Data;
 using System.Data.Entity;
 using Microsoft.Practices.Unity;
 

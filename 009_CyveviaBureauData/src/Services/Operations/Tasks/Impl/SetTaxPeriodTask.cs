@@ -5,7 +5,6 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
     using System.Reflection;
     using log4net;
     using Microsoft.Practices.Unity;
-    using Cyvevia.Base.Data;
     using Cyvevia.Bureau.Data.Entities.Impl;
     using Cyvevia.Bureau.Data.Enums;
 
