@@ -202,6 +202,9 @@ namespace Borland.Vcl
             set
             {
                 FCursor = value;
+                // Without a display (Mono on a server) there is no mouse cursor to change.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+                    return;
                 System.Windows.Forms.Cursor.Current = value == TCursor.crHourGlass || value == TCursor.crSQLWait ? System.Windows.Forms.Cursors.WaitCursor
                     : value == TCursor.crAppStart ? System.Windows.Forms.Cursors.AppStarting : System.Windows.Forms.Cursors.Default;
             }
@@ -227,7 +230,11 @@ namespace Borland.Vcl.Units
         public static readonly TApplication Application = new TApplication();
     }
 
-    public static class Controls { }
+    public static class Controls
+    {
+        public const TCursor crDefault = TCursor.crDefault;
+        public const TCursor crHourGlass = TCursor.crHourGlass;
+    }
     public static class StdCtrls { }
 
     public static class Dialogs
