@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Text;
+using Borland.Vcl;
+using DotNetZipLibraryImplUnit;
+using IxveTix;
+using NetZipImplUnit;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>002's zip archives through both implementations of IZipFile (DotNetZip and SharpZipLib).</summary>
+    public class DelphiZipTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "delphi-zip-" + Guid.NewGuid().ToString("N"));
+
+        public DelphiZipTests() => Directory.CreateDirectory(folder);
+
+        public void Dispose() => Directory.Delete(folder, true);
+
+        public static TheoryData<string> Libraries => new TheoryData<string> { "DotNetZip", "SharpZipLib" };
+
+        private static IZipFile Create(string library) => library == "DotNetZip" ? (IZipFile)new TDotNetZipLibraryImpl() : new TNetZipImpl();
+
+        [Theory]
+        [MemberData(nameof(Libraries))]
+        public void ZipFile_WritesEntriesAndReadsThemBack(string library)
+        {
+            string fileName = Path.Combine(folder, library + ".zip");
+            IZipFile zip = Create(library);
+            zip.Open(fileName, false);
+            using (var content = new TStringStream("Kunde 42;Bokføring"))
+                zip.Zip(content, "data/kunde.txt");
+            zip.CommitUpdate();
+            zip.Close();
+
+            IZipFile reader = Create(library);
+            reader.Open(fileName, true);
+            Assert.Equal(1, reader.Count);
+            Assert.True(reader.EntryExists("data/kunde.txt"));
+            Assert.False(reader.EntryExists("data/annen.txt"));
+            using (var back = new TStringStream(""))
+            {
+                reader.UnZip(back, "data/kunde.txt");
+                Assert.Equal("Kunde 42;Bokføring", back.DataString);
+            }
+            reader.Close();
+        }
+    }
+}
