@@ -46,5 +46,33 @@ namespace Cyvevia.Tests
             }
             reader.Close();
         }
+        private string Write(string name, string text)
+        {
+            string fileName = Path.Combine(folder, name);
+            IZipFile zip = Create("DotNetZip");
+            zip.Open(fileName, false);
+            using (var content = new TStringStream(text))
+                zip.Zip(content, "report.txt");
+            zip.CommitUpdate();
+            zip.Close();
+            return fileName;
+        }
+
+        [Fact]
+        public void CompareZipFiles_MatchesEqualEntriesByChecksumAndReportsADifference()
+        {
+            string expected = Write("expected.zip", "Saldo 100");
+            string same = Write("same.zip", "Saldo 100");
+            string other = Write("other.zip", "Saldo 101");
+            var messages = new System.Collections.Generic.List<string>();
+            SolsaTra.TTestCompareEqualEvent check = (a, b, message) => { if (a != b) messages.Add(message); return a == b; };
+
+            Assert.True(SolsaTra.TCyveviaTestUtils.CompareZipFiles(same, expected, check, new string[0], ""));
+            Assert.False(SolsaTra.TCyveviaTestUtils.CompareZipFiles(other, expected, check, new string[0], ""));
+            Assert.StartsWith("File:report.txt", Assert.Single(messages));
+            Assert.True(SolsaTra.TCyveviaTestUtils.CompareZipFiles(other, expected, check, new[] { "REPORT.TXT" }, ""));
+            using (var data = new MemoryStream(Encoding.ASCII.GetBytes("123456789")))
+                Assert.Equal(unchecked((int)0xCBF43926), CYVEVIACrc32Unit.TMEPCrc32.Crc32OfStream(data, 0));
+        }
     }
 }

@@ -376,6 +376,7 @@ namespace Borland.Vcl.Units
     }
 
     public static class WinUtils { }
+    public static class SHFolder { }
     public static class Messages { }
     public static class Types
     {
