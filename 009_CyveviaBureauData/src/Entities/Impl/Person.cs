@@ -21,7 +21,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private string _firstName;
         private string _lastName;
         private string _ssn;
-        private int _personTypeFk;
+        private int? _personTypeFk;
         private string _signature;
         private string _employmentNumber;
         private string _password;
@@ -236,7 +236,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             }
         }
 
-        public int PersonTypeFk
+        public int? PersonTypeFk
         {
             get { return _personTypeFk; }
             set
@@ -937,7 +937,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public PersonTypeEnum PersonTypeEnum
         {
-            get { return (PersonTypeEnum)PersonTypeFk; }
+            get { return (PersonTypeEnum)PersonTypeFk.GetValueOrDefault(); }
             set { PersonTypeFk = (int)value; }
         }
 

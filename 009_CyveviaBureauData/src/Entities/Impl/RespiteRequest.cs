@@ -13,7 +13,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private DateTime _respiteRequestDate;
         private int _respiteRequestByAdminFk;
         private int _respiteRequestStatusFk;
-        private string _respiteNumber;
+        private int? _respiteNumber;
         private int _respiteTypeFk;
         private int _taxYearFk;
         private byte[] _concurrencyTracking;
@@ -74,7 +74,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             }
         }
 
-        public string RespiteNumber
+        public int? RespiteNumber
         {
             get { return _respiteNumber; }
             set

@@ -32,7 +32,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public string CompanyName { get; set; }
 
-        public int PersonTypeFk { get; set; }
+        public int? PersonTypeFk { get; set; }
 
         public bool IsPrivatePersonType
         {
