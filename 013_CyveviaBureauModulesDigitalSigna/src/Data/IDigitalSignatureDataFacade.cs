@@ -1,8 +1,5 @@
-using Cyvevia.Base.Services.Logger.Interfaces;
-using Cyvevia.Base.Services.UnityContainerAccessor;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.TransactionManager;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Collections.Generic;

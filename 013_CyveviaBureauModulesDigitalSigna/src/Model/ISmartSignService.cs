@@ -1,7 +1,5 @@
-using Cyvevia.Base.Services.Logger.Interfaces;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Utility;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services.SmartSignDocumentFactory;
 using System;
 using System.Collections.Generic;

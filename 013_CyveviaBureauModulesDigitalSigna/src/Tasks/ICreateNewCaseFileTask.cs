@@ -1,20 +1,13 @@
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.Logger.Interfaces;
-using Cyvevia.Base.Services.UnityContainerAccessor;
 using Cyvevia.Bureau.Base.Services;
-using Cyvevia.Bureau.Base.Services.EntityCreator;
-using Cyvevia.Bureau.Base.Utility;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data;
 using System.Threading.Tasks;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Base.Services.MetaDataInfo;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Model;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Model.Enum;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl;
 using Wktaasc.Common.SmartSign.Model.v1.Enums;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;
-using Cyvevia.Bureau.Base.Services.ApplicationResultMessages.RichTextMessageBoxProvider;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks

@@ -1,6 +1,4 @@
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Base.Services.Logger.Interfaces;
-using Cyvevia.Bureau.Base.Services.EntityCreator;
 using Cyvevia.Bureau.Base.Services.MetaDataInfo;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data;

@@ -3,12 +3,10 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Threading.Tasks;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
-using Cyvevia.Bureau.Base.Services.EntityCreator;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;
 using Cyvevia.Bureau.Base.Services.MetaDataInfo;
 using Wktaasc.Common.SmartSign.Model.v1.Domain;
-using Cyvevia.Base.Services.Commands;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl;
 using Wktaasc.Common.SmartSign.Model.v1.Enums;
 

@@ -2,7 +2,6 @@ using System;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Repositories.Infrastructure;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;

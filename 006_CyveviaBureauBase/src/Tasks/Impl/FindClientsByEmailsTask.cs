@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Cyvevia.Bureau.Base.Services.Contracts.Accounting;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Contexts;

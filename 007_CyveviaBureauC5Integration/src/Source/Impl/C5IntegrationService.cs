@@ -1,11 +1,9 @@
 using System;
 using Cyvevia.Bureau.C5Integration.IntegrationFacades;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Exceptions;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Integration;
-using Cyvevia.Bureau.SettingsKeys;
 using Cyvevia.Bureau.C5Integration.Tasks.Impl;
 
 namespace Cyvevia.Bureau.C5Integration.Source.Impl

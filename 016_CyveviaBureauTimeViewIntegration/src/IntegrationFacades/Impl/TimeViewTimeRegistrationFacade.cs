@@ -4,7 +4,6 @@ using Cyvevia.Bureau.Integration.Common.Enums;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Cyvevia.Bureau.TimeViewIntegration.Converters;
-using Cyvevia.Bureau.TimeViewIntegration.Facades.Impl;
 
 namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 {

@@ -1,6 +1,4 @@
 using Microsoft.Practices.Unity;
-using Cyvevia.Base.Modules.AppFramework.Model.Exceptions;
-using Cyvevia.Bureau.Base.Services.SettingsServices;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Integration.Common.Enums;

@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Data.Services.DbFacades;
-using Cyvevia.Base.Data;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System;
 using System.Linq;

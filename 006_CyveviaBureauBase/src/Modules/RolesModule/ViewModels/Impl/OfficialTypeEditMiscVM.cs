@@ -6,7 +6,6 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System.Windows.Input;
-using Cyvevia.Bureau.Base.Services.Logging;
 using System.Windows;
 using System.ComponentModel.DataAnnotations;
 

@@ -3,9 +3,7 @@ using Cyvevia.Bureau.Data.Entities;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using System.Windows;
-using Cyvevia.Bureau.Base.Modules.RolesModule.Views.Loc;
 using DevExpress.Xpf.Grid;
-using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.ExternalModel;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc
 {

@@ -3,8 +3,6 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Entities;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Modules.RolesModule.Views.Loc;
-using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Dto;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc
 {

@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.Documents;
-using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.Unity;
 
 namespace Cyvevia.Bureau.Base.Services.DuplicateFile.Services.Impl

@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.Base.Model.UI;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.Impl;

@@ -1,4 +1,3 @@
-using Cyvevia.Bureau.Base.Services.DataFacades.Impl;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;

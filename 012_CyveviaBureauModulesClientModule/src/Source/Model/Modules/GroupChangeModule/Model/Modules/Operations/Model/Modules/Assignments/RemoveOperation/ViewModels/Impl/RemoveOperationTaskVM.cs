@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Cyvevia.Base.Entities;
-using Cyvevia.Base.Internationalization;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
