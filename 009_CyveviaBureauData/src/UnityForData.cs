@@ -159,6 +159,19 @@ namespace Cyvevia.Bureau.Data
             uc.RegisterType<ISettingDbFacade, SettingDbFacade>();
             uc.RegisterType<IListViewSettingDbFacade, ListViewSettingDbFacade>();
             uc.RegisterType<IRespiteDbFacade, RespiteDbFacade>();
+
+            // The DataFacades own a context: a caller hands in its own with ParameterOverride("context", ...),
+            // otherwise the container gives a new one.
+            uc.RegisterType<Services.DbFacades.Infrastructure.IActivityDataFacade, ActivityDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IMemberDataFacade, MemberDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IPartnerDataFacade, PartnerDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.ISubjectDataFacade, SubjectDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IDocumentDataFacade, DocumentDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IRespiteDataFacade, RespiteDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.ISruDataFacade, SruDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IFiscalYearDataFacade, FiscalYearDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IBureauInformationDataFacade, BureauInformationDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IEmployeeDataFacade, EmployeeDataFacade>();
         }
 
 
