@@ -172,6 +172,8 @@ namespace Cyvevia.Bureau.Data
             uc.RegisterType<Services.DbFacades.Infrastructure.IFiscalYearDataFacade, FiscalYearDataFacade>();
             uc.RegisterType<Services.DbFacades.Infrastructure.IBureauInformationDataFacade, BureauInformationDataFacade>();
             uc.RegisterType<Services.DbFacades.Infrastructure.IEmployeeDataFacade, EmployeeDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IAdminDataFacade, AdminDataFacade>();
+            uc.RegisterType<Services.DbFacades.Infrastructure.IOperationDataFacade, OperationDataFacade>();
         }
 
 
