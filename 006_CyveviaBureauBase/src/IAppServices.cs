@@ -5,52 +5,24 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.AppLauncher;
 using BureauServer = Cyvevia.Bureau.Server;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr;
-using Cyvevia.System;
-using Microsoft.Practices.Unity.Configuration;
 using Cyvevia.Base;
 using System.Data.SqlClient;
 using Cyvevia.Bureau.Base.Commands;
-using Cyvevia.Base.Wpf;
-using Cyvevia.Base.Common.Mockers;
 using Cyvevia.Bureau.Data.Contexts;
-using Cyvevia.Bureau.Base.Helpers;
-using Cyvevia.Bureau.Core.DomainEvents;
-using Cyvevia.Bureau.Base.Core.Events;
-using DevExpress.Xpf.Docking;
-using Cyvevia.Bureau.Base.Services.CustomFields;
-using Cyvevia.Bureau.Base.Controls.FilteredSearchCombo.ViewModel;
 using AppConnectionServer = Cyvevia.AppLauncher.AppConnectionServer;
-using Cyvevia.Bureau.Base.Controls.DateTimePicker;
-using Cyvevia.Bureau.Base.Modules.LicenseManagerModule.Common.LicFileRequest;
-using Cyvevia.Bureau.Base.Modules.OnlinePayment.Tasks;
-using Cyvevia.Bureau.Base.Controls.Base;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Modules.TimeRegistration.Common;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Services.Clients;
 using Cyvevia.Bureau.Integration;
 using Cyvevia.Bureau.Integration.Common.Model.Impl;
-using Cyvevia.Bureau.Base.Modules.OnlinePayment.ViewModels;
 using Cyvevia.Bureau.Data.Services.Documents;
-using Cyvevia.Bureau.Base.Modules.OnlinePayment.Tasks.Impl.Network;
-using Cyvevia.Bureau.Base.Modules.OnlinePayment.Common.Constants;
-using Cyvevia.Bureau.Base.Modules.TimeRegistration.Common.Settings;
 using System.ServiceProcess;
 using System.Security.Cryptography.X509Certificates;
-using Cyvevia.Bureau.Base.Services.C5;
 using Cyvevia.Utils.Mithrandir;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Base.PenneoWorkFlow.Metadata;
-using Cyvevia.Bureau.Base.Modules.SRU.Common.Constants;
-using Cyvevia.Bureau.Base.Modules.SRU.ViewModels;
 using System.Windows.Threading;
-using Cyvevia.Bureau.Integration.Common.Tasks;
 using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Base.Core.Models.DataSessionModels;
 using System.Threading.Tasks;
-using Cyvevia.Base.Wpf.Extensions;
-using Cyvevia.System.Tools.Impl;
 
 namespace Cyvevia.Bureau.Base
 {
@@ -203,16 +175,16 @@ namespace Cyvevia.Bureau.Base
 
         bool RemoveSetting(int? administratorId, string key, IBureauDbContext context = null);
 
-        string GetListViewSetting(int? administratorId, string key, Data.Enums.ListViewTypeEnum listViewTypeEnum, IBureauDbContext context = null);
+        string GetListViewSetting(int? administratorId, string key, ListViewTypeEnum listViewTypeEnum, IBureauDbContext context = null);
 
-        bool SetListViewSetting(int? administratorId, string key, string value, Data.Enums.ListViewTypeEnum listViewTypeEnum, IBureauDbContext context = null);
+        bool SetListViewSetting(int? administratorId, string key, string value, ListViewTypeEnum listViewTypeEnum, IBureauDbContext context = null);
 
         /// <summary>
         /// Unlike its siblings, context has no default and comes before the enum. Positional calls
         /// copied from SetListViewSetting will not compile here.
         /// </summary>
         bool RemoveListViewSetting(int? administratorId, string key, IBureauDbContext context,
-            Data.Enums.ListViewTypeEnum listViewTypeEnum);
+            ListViewTypeEnum listViewTypeEnum);
 
         object OpenSru();
 
