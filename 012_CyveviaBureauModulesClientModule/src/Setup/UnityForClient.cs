@@ -1,5 +1,7 @@
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
@@ -82,6 +84,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
 
         private static void PrepareClientList(IUnityContainer uc)
         {
+            uc.RegisterType<IClientDataFacade, ClientDataFacade>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
         }
