@@ -23,17 +23,29 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
     /// </summary>
     public class ClientDataFacade : BaseModuleFacade, IClientDataFacade
     {
-        private readonly IClientDbFacade clientDbFacade;
-        private readonly IPersonDbFacade personDbFacade;
-        private readonly IClientOfficialDbFacade clientOfficialDbFacade;
+        private IClientDbFacade clientDbFacade;
+        private IPersonDbFacade personDbFacade;
+        private IClientOfficialDbFacade clientOfficialDbFacade;
         private IOperationDataFacade operationDataFacade;
 
         public ClientDataFacade(IUnityContainer container, IBureauDbContext context)
             : base(container, context)
         {
-            this.clientDbFacade = container.Resolve<IClientDbFacade>();
-            this.personDbFacade = container.Resolve<IPersonDbFacade>();
-            this.clientOfficialDbFacade = container.Resolve<IClientOfficialDbFacade>();
+        }
+
+        private IClientDbFacade ClientDb
+        {
+            get { return clientDbFacade ?? (clientDbFacade = container.Resolve<IClientDbFacade>()); }
+        }
+
+        private IPersonDbFacade PersonDb
+        {
+            get { return personDbFacade ?? (personDbFacade = container.Resolve<IPersonDbFacade>()); }
+        }
+
+        private IClientOfficialDbFacade ClientOfficialDb
+        {
+            get { return clientOfficialDbFacade ?? (clientOfficialDbFacade = container.Resolve<IClientOfficialDbFacade>()); }
         }
 
         /// <summary>Shares this facade's context.</summary>
@@ -44,12 +56,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
 
         public Person GetClientById(int id)
         {
-            return clientDbFacade.GetClientById(Context, id);
+            return ClientDb.GetClientById(Context, id);
         }
 
         public Person GetPersonById(int id)
         {
-            return personDbFacade.GetPersonById(Context, id);
+            return PersonDb.GetPersonById(Context, id);
         }
 
         public IEnumerable<Person> GetSsnListForClientIds(IEnumerable<int> listOfOkClientIds)
@@ -60,67 +72,67 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
 
         public IEnumerable<Person> GetPrivateClients()
         {
-            return clientDbFacade.GetAllActivePrivatePersonsWithRespites(Context);
+            return ClientDb.GetAllActivePrivatePersonsWithRespites(Context);
         }
 
         public IEnumerable<Person> GetPrivateClients(List<Expression<Func<Person, bool>>> predicates)
         {
-            return clientDbFacade.GetAllActivePrivatePersonsWithRespites(Context, predicates);
+            return ClientDb.GetAllActivePrivatePersonsWithRespites(Context, predicates);
         }
 
         public IEnumerable<Person> GetPrivateClientsInOffice(List<Expression<Func<Person, bool>>> predicates, int officeId)
         {
-            return clientDbFacade.GetAllActivePrivatePersonsWithRespitesInOffice(Context, predicates, officeId);
+            return ClientDb.GetAllActivePrivatePersonsWithRespitesInOffice(Context, predicates, officeId);
         }
 
         public Person GetPrivatePersonBySsn(string ssn)
         {
-            return clientDbFacade.GetPrivatePersonBySsn(Context, ssn);
+            return ClientDb.GetPrivatePersonBySsn(Context, ssn);
         }
 
         public bool CheckIfClientExists(int id, int administratorId)
         {
-            return clientDbFacade.CheckIfClientExists(Context, id, administratorId);
+            return ClientDb.CheckIfClientExists(Context, id, administratorId);
         }
 
         public IEnumerable<Person> GetAllClients()
         {
-            return clientDbFacade.GetAllClients(Context);
+            return ClientDb.GetAllClients(Context);
         }
 
         public IEnumerable<string> GetClientsNumbers()
         {
-            return clientDbFacade.GetClientsNumbers(Context);
+            return ClientDb.GetClientsNumbers(Context);
         }
 
         public IEnumerable<Person> GetAllClientsByIdList(IEnumerable<int> idsList)
         {
-            return clientDbFacade.GetAllClientsByIdList(Context, idsList);
+            return ClientDb.GetAllClientsByIdList(Context, idsList);
         }
 
         public Person GetClientByIdWithFiscalYear(int id)
         {
-            return clientDbFacade.GetClientByIdWithFiscalYear(Context, id);
+            return ClientDb.GetClientByIdWithFiscalYear(Context, id);
         }
 
         public IEnumerable<Person> GetAllActiveClients()
         {
-            return clientDbFacade.GetAllActiveClients(Context);
+            return ClientDb.GetAllActiveClients(Context);
         }
 
         public IEnumerable<int> GetClientIdsByFolderTemplateId(int folderTemplateId)
         {
-            return personDbFacade.GetClientIdsByFolderTemplateId(Context, folderTemplateId);
+            return PersonDb.GetClientIdsByFolderTemplateId(Context, folderTemplateId);
         }
 
         public int GetNumberOfClientsWithFolderTemplateId(int folderTemplateId)
         {
-            return personDbFacade.GetNumberOfClientsWithFolderTemplateId(Context, folderTemplateId);
+            return PersonDb.GetNumberOfClientsWithFolderTemplateId(Context, folderTemplateId);
         }
 
         public Person CreateClient(int personTypeId, int administratorId, string documentFolderName)
         {
-            return clientDbFacade.CreateClient(Context, personTypeId, administratorId, documentFolderName);
+            return ClientDb.CreateClient(Context, personTypeId, administratorId, documentFolderName);
         }
 
         /// <summary>
@@ -134,7 +146,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
 
         public Person CreateClientWithSsn(int personTypeId, string ssn, int administratorId)
         {
-            return clientDbFacade.CreateClientWithSsn(Context, personTypeId, ssn, administratorId);
+            return ClientDb.CreateClientWithSsn(Context, personTypeId, ssn, administratorId);
         }
 
         /// <summary>
@@ -143,27 +155,27 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
         public Person CreateOfficial()
         {
             var privatePersonType = container.Resolve<IGetPrivatePersonEnumTask>().Do();
-            return personDbFacade.CreatePerson(Context, privatePersonType, false, false, true, false, false);
+            return PersonDb.CreatePerson(Context, privatePersonType, false, false, true, false, false);
         }
 
         public bool SaveClient(Person client)
         {
-            return clientDbFacade.SaveClient(Context, client);
+            return ClientDb.SaveClient(Context, client);
         }
 
         public void MakeClient(Person subject, int adminId)
         {
-            clientDbFacade.MakeClient(Context, subject, adminId);
+            ClientDb.MakeClient(Context, subject, adminId);
         }
 
         public Person GetClientWithCustomFields(int id)
         {
-            return clientDbFacade.GetClientWithCustomFields(Context, id);
+            return ClientDb.GetClientWithCustomFields(Context, id);
         }
 
         public Person GetPersonWithCustomFields(int id)
         {
-            return personDbFacade.GetPersonWithCustomFields(Context, id);
+            return PersonDb.GetPersonWithCustomFields(Context, id);
         }
 
         /// <summary>
@@ -171,7 +183,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
         /// </summary>
         public void GetPersonData(Person person)
         {
-            personDbFacade.GetPersonWithCustomFields(Context, person.Id);
+            PersonDb.GetPersonWithCustomFields(Context, person.Id);
         }
 
         /// <summary>
@@ -189,32 +201,32 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl
 
         public ClientOfficial GetClientOfficialById(int id)
         {
-            return clientOfficialDbFacade.GetClientOfficialById(Context, id);
+            return ClientOfficialDb.GetClientOfficialById(Context, id);
         }
 
         public IEnumerable<ClientOfficial> GetOfficialClients(int id)
         {
-            return clientOfficialDbFacade.GetClientsOfficialsWithTypesAndParent(Context, id);
+            return ClientOfficialDb.GetClientsOfficialsWithTypesAndParent(Context, id);
         }
 
         public List<ClientOfficial> GetAllOfficialsForClient(int clientId)
         {
-            return clientOfficialDbFacade.GetAllOfficialsForClient(Context, clientId);
+            return ClientOfficialDb.GetAllOfficialsForClient(Context, clientId);
         }
 
         public void AddOfficialClient(ClientOfficial item)
         {
-            clientOfficialDbFacade.AddClientOfficial(Context, item);
+            ClientOfficialDb.AddClientOfficial(Context, item);
         }
 
         public void DeleteClientOfficials(ClientOfficial item)
         {
-            clientOfficialDbFacade.RemoveClientOfficial(Context, item);
+            ClientOfficialDb.RemoveClientOfficial(Context, item);
         }
 
         public IEnumerable<ClientOfficial> GetUpwardRolesForClient(int clientId, List<int> upwardClientOfficialEnumIds)
         {
-            return clientOfficialDbFacade.GetUpwardRolesForClient(Context, clientId, upwardClientOfficialEnumIds);
+            return ClientOfficialDb.GetUpwardRolesForClient(Context, clientId, upwardClientOfficialEnumIds);
         }
 
         public Communication GetCommunicationById(int id)
