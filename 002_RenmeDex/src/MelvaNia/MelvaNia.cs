@@ -57,7 +57,7 @@ namespace MelvaNia
                     switch (FQueue[i].ErrorHandling)
                     {
                         case TCyveviaProcedureQueueErrorHandling.pqehShow:
-                            Dialogs.MessageDlg(e.Message, TMsgDlgType.mtError, new TMsgDlgButtons(TMsgDlgButton.mbOK), 0);
+                            Dialogs.MessageDlg(e.Message, TMsgDlgType.mtError, TMsgDlgButtons.mbOK, 0);
                             break;
                         case TCyveviaProcedureQueueErrorHandling.pqehException:
                             // Rethrowing leaves the remaining steps and the Clear call unexecuted,
@@ -162,7 +162,7 @@ namespace MelvaNia
                 switch (FErrorHandling)
                 {
                     case TCyveviaProcedureQueueErrorHandling.pqehShow:
-                        Dialogs.MessageDlg(FErrorMessage, TMsgDlgType.mtError, new TMsgDlgButtons(TMsgDlgButton.mbOK), 0);
+                        Dialogs.MessageDlg(FErrorMessage, TMsgDlgType.mtError, TMsgDlgButtons.mbOK, 0);
                         break;
                     case TCyveviaProcedureQueueErrorHandling.pqehException:
                         // This is raised inside the Synchronize call on the main thread, so this

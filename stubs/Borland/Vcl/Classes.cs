@@ -734,12 +734,24 @@ namespace Borland.Vcl
         protected void Synchronize(TThreadMethod method) { lock (SyncLock) method(); }
         public static void Synchronize(TThread thread, TThreadMethod method) { lock (SyncLock) method(); }
         public void Free() => Dispose();
-        public virtual void Dispose() { }
+        protected internal bool Disposed_;
+        // Delphi's destructor: Dispose runs it, and a descendant overrides it to release what it holds.
+        public virtual void Destroy() { }
+        public void Dispose() => Destroy();
     }
 
     // ------------------------------------------------------------------ streams
-    /// <summary>The Delphi stream: a .NET stream with ReadBuffer/WriteBuffer that raise when short.</summary>
-    public abstract class TStream : Stream
+    /// <summary>Passes .NET's Stream.Write on to TStream's Delphi-form Write, which returns the byte count.</summary>
+    public abstract class TStreamWriteBridge : Stream
+    {
+        public sealed override void Write(byte[] buffer, int offset, int count) => WriteCount(buffer, offset, count);
+        internal abstract int WriteCount(byte[] buffer, int offset, int count);
+    }
+
+    /// <summary>The Delphi stream: a .NET stream with ReadBuffer/WriteBuffer that raise when short.
+    /// A descendant overrides either the .NET members or the Delphi ones (Read with ref, Write returning
+    /// the count, Seek with TSeekOrigin, SetSize); Position and Size then come from Seek as in Delphi.</summary>
+    public abstract class TStream : TStreamWriteBridge
     {
         public long Size { get => Length; set => SetLength(value); }
 
@@ -748,11 +760,30 @@ namespace Borland.Vcl
         public override bool CanWrite => true;
         public override void Flush() { }
 
-        public long Seek(long offset, TSeekOrigin origin) => Seek(offset, (SeekOrigin)(int)origin);
+        public override long Position { get => Seek(0, TSeekOrigin.soCurrent); set => Seek(value, TSeekOrigin.soBeginning); }
+        public override long Length
+        {
+            get
+            {
+                long pos = Seek(0, TSeekOrigin.soCurrent);
+                long end = Seek(0, TSeekOrigin.soEnd);
+                Seek(pos, TSeekOrigin.soBeginning);
+                return end;
+            }
+        }
+        public override void SetLength(long value) => SetSize(value);
+        public virtual void SetSize(long newSize) => throw new NotSupportedException();
+
+        internal override int WriteCount(byte[] buffer, int offset, int count) => Write(buffer, offset, count);
+        public new abstract int Write(byte[] buffer, int offset, int count);
+
+        public override long Seek(long offset, SeekOrigin origin) => Seek(offset, (TSeekOrigin)(int)origin);
+        public virtual long Seek(long offset, TSeekOrigin origin) => throw new NotSupportedException();
         public int Seek(int offset, int origin) => (int)Seek(offset, (SeekOrigin)origin);
 
         public int Read(byte[] buffer, int count) => Read(buffer, 0, count);
-        public virtual int Read(ref byte[] buffer, int offset, int count) => Read(buffer, offset, count);
+        public override int Read(byte[] buffer, int offset, int count) => Read(ref buffer, offset, count);
+        public virtual int Read(ref byte[] buffer, int offset, int count) => throw new NotSupportedException();
         public int Read(ref byte[] buffer, int count) => Read(ref buffer, 0, count);
         public int Write(byte[] buffer, int count) { Write(buffer, 0, count); return count; }
 
@@ -837,7 +868,7 @@ namespace Borland.Vcl
         public override long Length => FStream.Length;
         public override long Position { get => FStream.Position; set => FStream.Position = value; }
         public override int Read(byte[] buffer, int offset, int count) => FStream.Read(buffer, offset, count);
-        public override void Write(byte[] buffer, int offset, int count) => FStream.Write(buffer, offset, count);
+        public override int Write(byte[] buffer, int offset, int count) { FStream.Write(buffer, offset, count); return count; }
         public override long Seek(long offset, SeekOrigin origin) => FStream.Seek(offset, origin);
         public override void SetLength(long value) => FStream.SetLength(value);
         public override void Flush() => FStream.Flush();
