@@ -1,4 +1,4 @@
-using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl.NewMaterialFileVM;
+using static Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl.NewMaterialFileVM;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using System.Collections.Generic;
-using Cyvevia.Bureau.Base.Infra;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities.Impl;
 

@@ -2,8 +2,8 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
 {
     using System.Linq;
     using Commands.Impl;
-    using Data.Contexts;
-    using Data.Entities.Impl;
+    using Cyvevia.Bureau.Data.Contexts;
+    using Cyvevia.Bureau.Data.Entities.Impl;
     using Microsoft.Practices.Unity;
     using Services.Impl;
     using Tasks;

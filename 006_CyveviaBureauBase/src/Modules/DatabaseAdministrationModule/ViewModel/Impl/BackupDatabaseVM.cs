@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Tasks.BackgroundTasks;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Tasks.Registry;

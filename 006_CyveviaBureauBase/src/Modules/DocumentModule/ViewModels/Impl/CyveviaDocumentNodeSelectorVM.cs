@@ -1,6 +1,4 @@
-using Cyvevia.Base.Data;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
-using Cyvevia.Bureau.Base.Modules.Common.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;

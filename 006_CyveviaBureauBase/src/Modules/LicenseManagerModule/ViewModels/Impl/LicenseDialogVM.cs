@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Services;
 using System;
 using System.Windows;
 using System.Windows.Input;

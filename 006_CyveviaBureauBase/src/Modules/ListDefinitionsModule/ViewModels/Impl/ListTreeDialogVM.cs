@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows;
-using Cyvevia.Bureau.Base.Modules.Clients.Model;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Exceptions;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.Dialogs.Model;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.ViewModels;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Base.Services.DialogService;

@@ -1,15 +1,10 @@
-using DevExpress.Mvvm;
-using DevExpress.XtraPrinting.Native;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Controls.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Binding;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Utils;
-using Cyvevia.System.MessageBox.UsableDialog;
-using Cyvevia.Base.CSharp;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;

@@ -2,8 +2,6 @@ using System.Windows.Input;
 using Cyvevia.Base.Services.DialogService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
-using Cyvevia.Bureau.Base.Modules.NavigationModule.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Services.CommandService.Parameters;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;

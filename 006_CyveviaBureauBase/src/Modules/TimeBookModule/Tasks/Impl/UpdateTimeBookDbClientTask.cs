@@ -13,7 +13,6 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Helpers;
 using Cyvevia.Bureau.Data.Services.DbFacades;
-using Cyvevia.Bureau.Data.Services.ProcessServices;
 #endregion
 
 namespace Cyvevia.Bureau.Base.Modules.TimeBookModule.Tasks.Impl

@@ -61,7 +61,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
         /// Each "&lt;Name&gt;" is swapped for the client's value; placeholders with no match stay
         /// in the string, which callers detect by the remaining angle brackets.
         /// </summary>
-        public string ReplaceCustomStrings(string customString, Data.Entities.Impl.Person person)
+        public string ReplaceCustomStrings(string customString, Cyvevia.Bureau.Data.Entities.Impl.Person person)
 	    {
             string returnVal = customString;
 

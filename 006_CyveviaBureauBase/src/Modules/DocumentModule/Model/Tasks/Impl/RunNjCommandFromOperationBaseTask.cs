@@ -1,4 +1,3 @@
-using Cyvevia.Base.Data;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Views;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;

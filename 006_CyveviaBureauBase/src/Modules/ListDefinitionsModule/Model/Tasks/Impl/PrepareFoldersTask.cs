@@ -1,9 +1,7 @@
-using Cyvevia.Bureau.Base.Extensions;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.ViewModels;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Integration.Common.ListViews;
 
 namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks.Impl
 {

@@ -7,7 +7,6 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Microsoft.Practices.Unity;
 
-using Cyvevia.Bureau.Integration.Common.ListViews;
 
 namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks.Impl
 {

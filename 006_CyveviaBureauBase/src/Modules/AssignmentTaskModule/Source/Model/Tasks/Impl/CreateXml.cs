@@ -27,8 +27,8 @@ namespace Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.Model.Tasks.Im
 	    /// Each row in listOfOkClients becomes one Kund element, in list order. An empty list
 	    /// yields a notice with no Kund elements.
 	    /// </summary>
-	    public XmlDocument Do(Data.Entities.Impl.Person contactPerson, Data.Entities.Impl.BureauInformation bureauInformation,
-            List<IClientAssignmentTaskListRowVM> listOfOkClients, Data.Entities.Impl.Person loggedInAdmin)
+	    public XmlDocument Do(Cyvevia.Bureau.Data.Entities.Impl.Person contactPerson, Cyvevia.Bureau.Data.Entities.Impl.BureauInformation bureauInformation,
+            List<IClientAssignmentTaskListRowVM> listOfOkClients, Cyvevia.Bureau.Data.Entities.Impl.Person loggedInAdmin)
 	    {
 	        XmlDocument xmlDoc;
 	        
