@@ -1,6 +1,6 @@
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.UnityForData;
+using static Cyvevia.Bureau.Data.UnityForData;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -41,7 +41,7 @@ namespace Cyvevia.Bureau.Base.Services
 
         public static void Reload()
         {
-            using (var context = Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // Tokens count as enabled only when the setting's value is exactly "True",
                 // case-sensitive.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Cyvevia.Bureau.Base.Services.AkReg.Impl;
 
 namespace Cyvevia.Bureau.Base.Services.AkReg
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Bureau.Data.Services.SystemFilter;
-using Cyvevia.Bureau.Data.UnityForData;
+using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;

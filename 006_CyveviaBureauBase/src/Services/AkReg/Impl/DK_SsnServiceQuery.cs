@@ -1,7 +1,5 @@
 using Cyvevia.Bureau.Base.Services.Dto;
 using Cyvevia.Bureau.Data.Constants;
-using Cyvevia.Bureau.Service;
-using Cyvevia.Utils.Logging;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;

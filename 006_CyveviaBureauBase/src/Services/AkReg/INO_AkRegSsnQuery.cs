@@ -1,0 +1,11 @@
+using Cyvevia.Bureau.Base.Services.AkReg.Impl;
+
+namespace Cyvevia.Bureau.Base.Services.AkReg
+{
+    /// <summary>
+    /// The typed query of the Norwegian company register (AkReg).
+    /// </summary>
+    public interface INO_AkRegSsnQuery : ISsnServiceQueryBase<Dto.AkReg>
+    {
+    }
+}
