@@ -196,22 +196,22 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
 
         public OfficialTypeEnum? ChairmanOfficialType
         {
-            get { return OfficialTypeEnum.Chairman; }
+            get { return OfficialTypeEnum.NO_DagligLederAdministrerendeDirektør; }
         }
 
         public OfficialTypeEnum? BoardChairmanOfficialType
         {
-            get { return OfficialTypeEnum.BoardChairman; }
+            get { return OfficialTypeEnum.NO_StyretsLeder; }
         }
 
         public OfficialTypeEnum? BoardOfficialType
         {
-            get { return OfficialTypeEnum.BoardMember; }
+            get { return OfficialTypeEnum.NO_Styremedlem; }
         }
 
         public OfficialTypeEnum? AuditorOfficialType
         {
-            get { return OfficialTypeEnum.Auditor; }
+            get { return OfficialTypeEnum.NO_Revisor; }
         }
 
         public bool IsCompanyTypeUndefined
@@ -240,12 +240,12 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
         /// </summary>
         public OfficialTypeEnum? BoardViceChairmanOfficialTypeEnum
         {
-            get { return OfficialTypeEnum.ViceBoardMember; }
+            get { return OfficialTypeEnum.NO_StyretsNestleder; }
         }
 
         public OfficialTypeEnum? DeputyMemberOfficialType
         {
-            get { return OfficialTypeEnum.DeputyBoardMember; }
+            get { return OfficialTypeEnum.NO_Varamedlem; }
         }
 
         /// <summary>
