@@ -1,6 +1,7 @@
 using System.Windows;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels
 {

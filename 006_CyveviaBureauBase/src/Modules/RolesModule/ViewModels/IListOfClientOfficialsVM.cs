@@ -2,6 +2,7 @@ using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Common;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using PersonType = Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Common.PersonType;
 using System.Windows.Input;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels

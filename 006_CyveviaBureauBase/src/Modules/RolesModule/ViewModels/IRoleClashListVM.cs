@@ -1,4 +1,3 @@
-using Cyvevia.Base.Services.BusyService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;

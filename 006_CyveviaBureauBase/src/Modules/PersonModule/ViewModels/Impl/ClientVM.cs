@@ -5,12 +5,10 @@ using Cyvevia.Bureau.Base.Services.Authorization;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
-using Cyvevia.Bureau.Data.Delegates;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
-using Cyvevia.Bureau.Data.Interfaces.Models;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Cyvevia.Base.Services;
 

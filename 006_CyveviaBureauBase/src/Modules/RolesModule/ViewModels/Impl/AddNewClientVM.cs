@@ -1,6 +1,5 @@
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.Unity;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using static Cyvevia.Bureau.Data.Services.SystemManager;
 

@@ -1,16 +1,12 @@
 using System.Linq;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels;
-using Cyvevia.Bureau.Base.Modules.UiModule.Dialogs;
 using Cyvevia.Bureau.Base.Services.Dialogs.Model;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.Unity;
 using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Services;
-using Cyvevia.Base.DevExpress;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Entities.Impl.Agents;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;

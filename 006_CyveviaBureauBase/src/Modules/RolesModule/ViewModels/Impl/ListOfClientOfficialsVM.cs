@@ -10,6 +10,7 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using PersonType = Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Common.PersonType;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using System;
@@ -32,10 +33,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			this.LoggedInAdminOfficeIdB = basicConfigurator.Create<int>();
 			this.LoggedInAdminIdB = basicConfigurator.Create<int?>();
 			this.ShowNewClientButtonB = basicConfigurator.Create<bool>();
-			this.ShowEmployeesB = basicConfigurator.CreateCollection<Data.Entities.Impl.Person>(new Data.Entities.Impl.Person[0]);
+			this.ShowEmployeesB = basicConfigurator.CreateCollection<Cyvevia.Bureau.Data.Entities.Impl.Person>(new Cyvevia.Bureau.Data.Entities.Impl.Person[0]);
 			this.SelectedClientOfficialIdB = basicConfigurator.Create<int?>();
 			this.CanAddPartnerB = basicConfigurator.Create<bool>(false);
-			this.SelectedPartnerB = basicConfigurator.Create<Data.Entities.Impl.Person>();
+			this.SelectedPartnerB = basicConfigurator.Create<Cyvevia.Bureau.Data.Entities.Impl.Person>();
 			// Selecting a partner refills the employee list and preselects its first employee.
 			this.SelectedPartnerB.After = x => this.AfterSelectedPartner();
 			this.CanAddEmployeeB = configurator.Create<bool>(new Func<bool>(this.NewEmployeeCanExecute));
@@ -44,7 +45,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			this.CloseWithSelect = basicConfigurator.CreateCommand(this.CloseWithSelectExecute, this.IsOkAllowed);
 			this.NewPartner = basicConfigurator.CreateCommand(this.NewPartnerExecute, null);
 			this.NewEmployee = basicConfigurator.CreateCommand(this.NewEmployeeExecute, this.NewEmployeeCanExecute);
-			this.Client = new Data.Entities.Impl.Person();
+			this.Client = new Cyvevia.Bureau.Data.Entities.Impl.Person();
 			// The partner facade is resolved lazily, the first time CanAddPartnerB is assigned;
 			// NewPartnerExecute relies on that assignment having happened.
 			this.CanAddPartnerB.After = oldValue =>
@@ -56,7 +57,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			};
 		}
 
-		public Data.Entities.Impl.Person Client { get; set; }
+		public Cyvevia.Bureau.Data.Entities.Impl.Person Client { get; set; }
 
 		public IBoundProperty<int?> LoggedInAdminIdB { get; set; }
 
@@ -68,7 +69,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 
 		public IBoundProperty<bool> ShowNewClientButtonB { get; set; }
 
-		public IBoundCollection<Data.Entities.Impl.Person> ShowEmployeesB { get; set; }
+		public IBoundCollection<Cyvevia.Bureau.Data.Entities.Impl.Person> ShowEmployeesB { get; set; }
 
 		public ICommand CloseWithSelect { get; set; }
 
@@ -78,7 +79,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 
 		public IBoundProperty<int?> SelectedClientOfficialIdB { get; set; }
 
-		public IBoundProperty<Data.Entities.Impl.Person> SelectedPartnerB { get; set; }
+		public IBoundProperty<Cyvevia.Bureau.Data.Entities.Impl.Person> SelectedPartnerB { get; set; }
 
 		public IBoundProperty<bool> CanAddPartnerB { get; set; }
 
@@ -118,7 +119,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 		public void NewPartnerExecute()
 		{
 			this.CreateNewPerson = PersonType.Partner;
-			Data.Entities.Impl.Person person = this.CreateNewPartner();
+			Cyvevia.Bureau.Data.Entities.Impl.Person person = this.CreateNewPartner();
 			// Null means the partner dialog was cancelled or the save failed; the current
 			// selection is kept then.
 			if (person != null)
@@ -149,19 +150,19 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			}
 			this.ShowEmployeesB.Value.Clear();
 			var list = (from PartnerMember x in this.SelectedPartnerB.Value.PartnerMember_Partner
-			select x.PersonMember).ToList<Data.Entities.Impl.Person>();
+			select x.PersonMember).ToList<Cyvevia.Bureau.Data.Entities.Impl.Person>();
 			// A partner with no employees leaves the list empty and the official selection
 			// unchanged, and skips the binding refresh.
-			if (!list.Any<Data.Entities.Impl.Person>())
+			if (!list.Any<Cyvevia.Bureau.Data.Entities.Impl.Person>())
 			{
 				return;
 			}
-			foreach (Data.Entities.Impl.Person p in list)
+			foreach (Cyvevia.Bureau.Data.Entities.Impl.Person p in list)
 			{
 				this.ShowEmployeesB.Value.Add(p);
 			}
 			// With employees A (Id 7) and B (Id 9), Id 7 becomes the selected official.
-			this.SelectedClientOfficialIdB.Value = new int?(this.ShowEmployeesB.Value.First<Data.Entities.Impl.Person>().Id);
+			this.SelectedClientOfficialIdB.Value = new int?(this.ShowEmployeesB.Value.First<Cyvevia.Bureau.Data.Entities.Impl.Person>().Id);
 			((INotificationObject)this.CanAddEmployeeB).RefreshAllBindings();
 		}
 
@@ -174,7 +175,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 		/// Returns the saved partner, or null when the dialog is not confirmed, the subject is
 		/// cleared, or SavePartner reports failure.
 		/// </summary>
-		private Data.Entities.Impl.Person CreateNewPartner()
+		private Cyvevia.Bureau.Data.Entities.Impl.Person CreateNewPartner()
 		{
 			IAddPartnerCompanyBasicInfoVM addPartnerCompanyBasicInfoVM = this.configurator.Resolve<IAddPartnerCompanyBasicInfoVM>();
 			addPartnerCompanyBasicInfoVM.Subject = this.partnerDataFacade.CreatePartner(this.jointStockCompanyType);

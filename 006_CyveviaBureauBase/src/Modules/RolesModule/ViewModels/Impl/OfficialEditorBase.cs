@@ -16,7 +16,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			this.configurator = configurator;
 		}
 
-		public abstract void InitClientOfficialGroups(DateTime currentPeriodStartDate, DateTime currentPeriodEndDate, ObservableCollection<ClientOfficial> clientOfficialList, Data.Entities.Impl.Person parentOfficial, Data.Entities.Impl.Person childClientOfficial);
+		public abstract void InitClientOfficialGroups(DateTime currentPeriodStartDate, DateTime currentPeriodEndDate, ObservableCollection<ClientOfficial> clientOfficialList, Cyvevia.Bureau.Data.Entities.Impl.Person parentOfficial, Cyvevia.Bureau.Data.Entities.Impl.Person childClientOfficial);
 
 		public abstract void CreateNewItem(int officialTypeId);
 

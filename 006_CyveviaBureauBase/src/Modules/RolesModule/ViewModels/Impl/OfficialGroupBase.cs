@@ -10,7 +10,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
     /// Base for views that list a client's officials for the current period. Derived classes fill
     /// in the lists and respond to changes in the period and in the parent or child person.
     /// </summary>
-    public abstract class OfficialGroupBase : ViewModelBase, IOfficialGroupBase
+    public abstract class OfficialGroupBase : ViewModelBase, IClientOfficialGroupBase
     {
         #region Поля класса
 

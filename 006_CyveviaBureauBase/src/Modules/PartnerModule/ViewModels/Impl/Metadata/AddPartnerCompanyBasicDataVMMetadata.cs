@@ -1,29 +1,14 @@
-using Cyvevia.Bureau.Base.Modules.PartnerDataManager.Services;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Data.Entity;
 using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Integration.Common.Facades;
-using Cyvevia.Bureau.Integration.Common.FacadeSite;
-using Cyvevia.System;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
 using Microsoft.Practices.ServiceLocation;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Modules.CommonModule.Views;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Metadata;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.Views;
 using Cyvevia.Bureau.Data;
-using Log4Net = Cyvevia.System.Logging.LogMessage;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Views;
-using Cyvevia.Bureau.Modules.VersionManagerModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
 using System.Windows;
-using Cyvevia.Bureau.UiCommands.Metadata;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Services.Metadata;
-using Cyvevia.Bureau.Base.FileMetadata.Common.UiCommands;
 
 namespace Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata
 {

@@ -1,25 +1,12 @@
-using Cyvevia.Bureau.Base.Modules.PartnerModul.Services;
-using Cyvevia.Bureau.Data.Entity;
 using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Integration.Common.Facades;
-using Cyvevia.Bureau.Integration.Common.FacadeSite;
-using Cyvevia.System;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
 using Microsoft.Practices.ServiceLocation;
-using Log4Net = Cyvevia.System.Logging.LogMessage;
-using Cyvevia.Bureau.Base.Modules.CommonModule.Views;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.Views;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata;
 using System.Windows;
-using Cyvevia.Bureau.UiCommands.Metadata;
-using Cyvevia.Bureau.Base.FileMetadata.Common.UiCommands;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Services.Metadata;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
-using Cyvevia.Bureau.Base.Modules.PartnerDataManager.Services;
 
 namespace Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata
 {

@@ -1,23 +1,9 @@
-using Cyvevia.Bureau.Base.Modules.RapportManager.Services.Metadata;
-using Cyvevia.Bureau.Base.Modules.RapportManager.Views.Metadata;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Data.Entity;
 using Cyvevia.Bureau.Integration.Common;
-using Cyvevia.Bureau.Integration.Common.Facades;
-using Cyvevia.Bureau.Integration.Common.FacadeSite;
-using Cyvevia.System;
-using Cyvevia.System.Helpers;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
 using Microsoft.Practices.ServiceLocation;
-using Log4Net = Cyvevia.System.Logging.LogMessage;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata;
-using Cyvevia.Bureau.UiCommands.Metadata;
 using System.Windows;
-using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Impl.Servicing;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services.Metadata;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Services.Metadata;
 
 namespace Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl.Metadata
 {

@@ -1,12 +1,5 @@
-using Cyvevia.Bureau.Data.Entity;
-using Cyvevia.System;
-using Cyvevia.System.Logging;
-using Cyvevia.System.Mvvm;
-using Log4Net = Cyvevia.System.Logging.LogMessage;
 using Cyvevia.Bureau.Base.Modules.PersonModule.Services;
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Metadata;
-using Cyvevia.Bureau.Data.DataFacade;
-using Cyvevia.Bureau.Base.Modules.AdminAttachmentManagerModule.Services.Metadata;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl.Metadata
 {

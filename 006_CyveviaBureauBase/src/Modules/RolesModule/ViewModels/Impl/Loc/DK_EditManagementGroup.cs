@@ -1,18 +1,11 @@
-using Cyvevia.Bureau.Base.Modules.OwnersModule.Properties;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.Wrappers;
-using Cyvevia.Bureau.Base.ViewModels.Impl;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Utils;
-using Cyvevia.Bureau.Controls.ViewModels;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Integration.Common.Wrappers;
-using Cyvevia.System.Commands;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 {

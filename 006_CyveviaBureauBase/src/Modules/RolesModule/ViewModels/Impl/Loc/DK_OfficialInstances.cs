@@ -4,13 +4,9 @@ using System.Linq;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Infrastructure.SetupConfiguration;
-using Cyvevia.Bureau.Base.Modules.AccountancyModule.ViewModels;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Base.ViewModels.Impl;
 using Cyvevia.Bureau.Data.ViewModels.Impl;
 using Cyvevia.Bureau.Data.Entities;
-using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Parent;
 using System.Collections.ObjectModel;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc

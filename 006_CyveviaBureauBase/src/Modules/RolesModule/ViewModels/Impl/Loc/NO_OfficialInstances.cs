@@ -7,7 +7,6 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 	using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 	using Cyvevia.Bureau.Data.Entities.Impl;
 	using Cyvevia.Bureau.Data.Enums;
-	using Cyvevia.Bureau.Data.Queries;
 
 	/// <summary>
 	/// Holds one display section per Norwegian role type for the current subject. Each section is a

@@ -1,5 +1,4 @@
 using System.Linq;
-using Cyvevia.Bureau.Base.Modules.RolesModule.Views.Loc;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;

@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Resources.Strings;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using System.Linq;
 using Cyvevia.Bureau.Data.Enums;
