@@ -99,10 +99,10 @@ namespace Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.ViewModels.Impl
             PersonsB.Value.Clear();
 
             // The passed objects are changed in place, and every recipient type is reset to
-            // ToAndAddress.
+            // To.
             foreach (SlimPersonSelectEmail p in persons)
             {
-                p.SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.ToAndAddress;
+                p.SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.To;
                 PersonsB.Value.Add(p);
             }
         }
@@ -128,17 +128,17 @@ namespace Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.ViewModels.Impl
             {
                 // The client's own addresses come first and share client.Id, so OtherInfo is what
                 // tells them apart. Only a null CompanyName falls back to first and last name.
-                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName+" "+client.LastName, Email = client.Email, OtherInfo = ResourcesBureauBase.EMail, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.ToAndAddress });
+                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName+" "+client.LastName, Email = client.Email, OtherInfo = ResourcesBureauBase.EMail, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.To });
             }
 
             if (!string.IsNullOrEmpty(client.Email2))
             {
-                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName + " " + client.LastName, Email = client.Email2, OtherInfo = ResourcesBureauBase.EMail2, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.ToAndAddress });
+                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName + " " + client.LastName, Email = client.Email2, OtherInfo = ResourcesBureauBase.EMail2, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.To });
             }
 
             if (!string.IsNullOrEmpty(client.EmailInvoice))
             {
-                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName + " " + client.LastName, Email = client.EmailInvoice, OtherInfo = ResourcesBureauBase.EMailInvoice, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.ToAndAddress });
+                contactPersonList.Add(new SlimPersonSelectEmail { Id = client.Id, Name = client.CompanyName ?? client.FirstName + " " + client.LastName, Email = client.EmailInvoice, OtherInfo = ResourcesBureauBase.EMailInvoice, SelectedEmailRecipientTypeEnum = EmailRecipientTypeEnum.To });
             }
 
             List<SlimPersonSelectEmail> cp = configurator.Resolve<IGetContactPersonTask>().Do(client);

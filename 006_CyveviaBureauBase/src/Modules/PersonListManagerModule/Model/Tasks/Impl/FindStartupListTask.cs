@@ -50,20 +50,20 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks.Impl
                 // lookup as is.
                 switch (listViewTypeEnum)
                 {
-                    case ListViewTypeEnum.Client:
-                        settingKey = Data.Constants.ListViewSettingKeys.LastUsedClientListView;
+                    case ListViewTypeEnum.ClientListView:
+                        settingKey = Cyvevia.Bureau.Data.Constants.ListViewSettingKeys.LastUsedClientListView;
                         break;
-                    case ListViewTypeEnum.SimpleFilterEditorClient:
-                        settingKey = Data.Constants.ListViewSettingKeys.LastUsedSimpleFilterEditorClientListView;
+                    case ListViewTypeEnum.SimpleFilterEditorClientListView:
+                        settingKey = Cyvevia.Bureau.Data.Constants.ListViewSettingKeys.LastUsedSimpleFilterEditorClientListView;
                         break;
-                    case ListViewTypeEnum.Administrator:
-                        settingKey = Data.Constants.ListViewSettingKeys.LastUsedAdministratorListView;
+                    case ListViewTypeEnum.AdminListView:
+                        settingKey = Cyvevia.Bureau.Data.Constants.ListViewSettingKeys.LastUsedAdministratorListView;
                         break;
-                    case ListViewTypeEnum.Subject:
-                        settingKey = Data.Constants.ListViewSettingKeys.LastUsedSubjectListView;
+                    case ListViewTypeEnum.PersonListView:
+                        settingKey = Cyvevia.Bureau.Data.Constants.ListViewSettingKeys.LastUsedSubjectListView;
                         break;
-                    case ListViewTypeEnum.Partner:
-                        settingKey = Data.Constants.ListViewSettingKeys.LastUsedPartnerListView;
+                    case ListViewTypeEnum.PartnerListView:
+                        settingKey = Cyvevia.Bureau.Data.Constants.ListViewSettingKeys.LastUsedPartnerListView;
                         break;
                     default:
                         break;
@@ -73,7 +73,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks.Impl
                 ListView list = null;
                 // The simple filter editor looks up its private list view by type instead of
                 // reading the last-used setting, so its setting key is not used here.
-                if (listViewTypeEnum == ListViewTypeEnum.SimpleFilterEditorClient)
+                if (listViewTypeEnum == ListViewTypeEnum.SimpleFilterEditorClientListView)
                 {
                     lastUsedListId = listViewDbFacade.GetPrivateListViewIdForSimpleFilterEditor(administratorId, listViewTypeEnum);
                 }

@@ -29,10 +29,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 
             // The type set here is fixed for the life of the list; CreateNewItem below relies on
             // each list holding exactly the type its id maps to.
-            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Ægtefæller;
-            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Samlevende;
-            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.AndenParforhold;
-            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.AndreFamilieforhold;
+            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_HusbandAndWife;
+            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_LivingTogether;
+            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_OtherPairRelation;
+            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_OtherFamilyRelation;
         }
 
         #endregion Constructors
@@ -51,7 +51,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // Only a private person has family relations here; every other person type hides the
             // whole group.
-            if ( parentOfficial.PersonTypeEnum == PersonTypeEnum.Privatperson )
+            if ( parentOfficial.PersonTypeEnum == PersonTypeEnum.DK_Privatperson )
             {
                 IsVisibleB.Value = true;
                 return;

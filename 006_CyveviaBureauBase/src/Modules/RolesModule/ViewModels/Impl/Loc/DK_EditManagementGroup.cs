@@ -27,10 +27,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             DirektoerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             TegningsberettigetListVMB = configurator.CreateFromContainer<IOfficialListVM>();
 
-            DagligLederAdministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DagligLederAdministrerendeDirektoer;
-            ViseadministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.ViseadministrerendeDirektoer;
-            DirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Direktoer;
-            TegningsberettigetListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Tegningsberettiget;
+            DagligLederAdministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer;
+            ViseadministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_ViseadministrerendeDirektoer;
+            DirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Direktoer;
+            TegningsberettigetListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Tegningsberettiget;
         }
 
         #endregion Constructors

@@ -32,18 +32,18 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             
             // The type set on each list decides which role it displays and must agree with the
             // case in CreateNewItem that feeds it.
-            KontaktpersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Kontaktperson;
-            OekonomichefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Oekonomichef;
-            RegnskabschefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Regnskabschef;
-            AndreListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Andre;
-            InvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.FakturaReferencer;
-            LawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Advokat;
-            BankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Banker;
+            KontaktpersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Kontaktperson;
+            OekonomichefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Oekonomichef;
+            RegnskabschefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Regnskabschef;
+            AndreListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Andre;
+            InvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Fakturareference;
+            LawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Lawyer;
+            BankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Banker;
 
             // The liquidator list is created apart from the others but is wired into every method
             // below like the rest; a new list needs the same four steps.
             LiquidatorListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            LiquidatorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Kurator;
+            LiquidatorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Likvidator;
         }
 
         #endregion Constructors

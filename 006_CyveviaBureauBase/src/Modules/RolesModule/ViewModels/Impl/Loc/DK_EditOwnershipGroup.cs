@@ -23,37 +23,37 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             // Downward shareholder list: the parent is the one holding shares in the related
             // person.
             ShareholderListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            ShareholderListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Aktionær;
+            ShareholderListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Shareholder;
 
             // Same type as the shareholder list, but marked upward, so it shows the reverse side
             // of the same relation.
             JointStockCompanyListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            JointStockCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Aktionær;
+            JointStockCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Shareholder;
             JointStockCompanyListVMB.Value.IsUpwardRelationB.Value = true;
 
             // Downward subsidiary list; its upward twin below shows the parent company side.
             DaughterCompanyListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            DaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Datterselskab;
+            DaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_DaughterCompany;
 
             MotherCompanyListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            MotherCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Datterselskab;
+            MotherCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_DaughterCompany;
             MotherCompanyListVMB.Value.IsUpwardRelationB.Value = true;
 
             // Downward list for a business run by the parent; the next list is its upward mirror.
             SoleProprietorshipListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            SoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.VirksomhedenDrevesAf;
+            SoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_SoleProprietorship;
 
             SoleOwnerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            SoleOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.VirksomhedenDrevesAf;
+            SoleOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_SoleProprietorship;
             SoleOwnerListVMB.Value.IsUpwardRelationB.Value = true;
             
             // Real and legal owner lists have no upward twin, so they are set up in one direction
             // only.
             RealOwnerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            RealOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.EnhedenErReelEjerAf;
+            RealOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_ReelleEjere;
 
             LegalOwnerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            LegalOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.EnhedenErLovligEjerAf;
+            LegalOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_LegaleEjere;
         }
 
         #endregion Constructors

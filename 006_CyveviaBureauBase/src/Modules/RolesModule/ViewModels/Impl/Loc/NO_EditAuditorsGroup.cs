@@ -23,9 +23,9 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 
             // The list's official type is set once here and never changed; CreateNewItem relies on
             // it to route a type id to the matching list.
-            OfficialsRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_Revisor;
-            OfficialsOppdragsansvarligRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_OppdragsansvarligRevisor;
-            OfficialsUtforendeRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_UtforendeRevisor;
+            OfficialsRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Revisor;
+            OfficialsOppdragsansvarligRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_OppdragsansvarligRevisor;
+            OfficialsUtforendeRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_UtførendeRevisor;
         }
 
         public IBoundProperty<IOfficialListVM> OfficialsRevisorListVMB { get; set; }
@@ -40,13 +40,13 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int) OfficialTypeEnum.OversiktRoller_Revisor:
+                case (int) OfficialTypeEnum.NO_Revisor:
                     OfficialsRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_OppdragsansvarligRevisor:
+                case (int) OfficialTypeEnum.NO_OppdragsansvarligRevisor:
                     OfficialsOppdragsansvarligRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_UtforendeRevisor:
+                case (int) OfficialTypeEnum.NO_UtførendeRevisor:
                     OfficialsUtforendeRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -78,7 +78,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // Any legal form other than a private person may have auditors, so the group is shown
             // even when all lists are empty.
-            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.NO_Person)
+            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.NO_PrivatePerson)
             {
                 IsVisibleB.Value = true;
                 return;

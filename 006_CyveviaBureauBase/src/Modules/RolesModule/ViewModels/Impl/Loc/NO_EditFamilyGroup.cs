@@ -21,10 +21,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             OfficialsOtherPairRelationListB = configurator.CreateFromContainer<IOfficialListVM>();
             OfficialsOtherFamilyRelationListB = configurator.CreateFromContainer<IOfficialListVM>();
 
-            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_GiftBoendePar;
-            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_SamboerVigsleMindreEnnEttAr;
-            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_AnnetParnerskap;
-            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_AnnenFamilierelasjon;
+            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_HusbandAndWife;
+            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_LivingTogether;
+            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_OtherPairRelation;
+            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_OtherFamilyRelation;
         }
 
         public IBoundProperty<IOfficialListVM> OfficialsHusbandAndWifeListB { get; set; }
@@ -38,7 +38,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // Relations apply only to a private person. For every other legal form the group is
             // hidden even when the lists hold entries, and nothing is flagged as not allowed.
-            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_Person)
+            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_PrivatePerson)
             {
                 IsVisibleB.Value = true;
                 return;
@@ -102,16 +102,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int) OfficialTypeEnum.OversiktRoller_GiftBoendePar:
+                case (int) OfficialTypeEnum.NO_HusbandAndWife:
                     OfficialsHusbandAndWifeListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_SamboerVigsleMindreEnnEttAr:
+                case (int) OfficialTypeEnum.NO_LivingTogether:
                     OfficialsLivingTogetherListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_AnnetParnerskap:
+                case (int) OfficialTypeEnum.NO_OtherPairRelation:
                     OfficialsOtherPairRelationListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_AnnenFamilierelasjon:
+                case (int) OfficialTypeEnum.NO_OtherFamilyRelation:
                     OfficialsOtherFamilyRelationListB.Value.CreateNewItem(officialTypeId);
                     break;
             }

@@ -22,10 +22,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             OfficialsSignaturinnehaverListB = configurator.CreateFromContainer<IOfficialListVM>();
             OfficialsProkurainnehaverListB = configurator.CreateFromContainer<IOfficialListVM>();
 
-            OfficialsDagligLederAdministrerendeDirektorListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_DagligLeder;
-            OfficialsViseAdministrerendeDrektorListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_ViseAdministrerendeDirektor;
-            OfficialsSignaturinnehaverListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_Signaturinnehaver;
-            OfficialsProkurainnehaverListB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_Prokuraninnehaver;
+            OfficialsDagligLederAdministrerendeDirektorListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_DagligLederAdministrerendeDirektør;
+            OfficialsViseAdministrerendeDrektorListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_ViseAdministrerendeDirektør;
+            OfficialsSignaturinnehaverListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Signaturinnehaver;
+            OfficialsProkurainnehaverListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Prokurainnehaver;
         }
 
         public IBoundProperty<IOfficialListVM> OfficialsDagligLederAdministrerendeDirektorListB { get; set; }
@@ -40,16 +40,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int) OfficialTypeEnum.OversiktRoller_DagligLeder:
+                case (int) OfficialTypeEnum.NO_DagligLederAdministrerendeDirektør:
                     OfficialsDagligLederAdministrerendeDirektorListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_ViseAdministrerendeDirektor:
+                case (int) OfficialTypeEnum.NO_ViseAdministrerendeDirektør:
                     OfficialsViseAdministrerendeDrektorListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_Signaturinnehaver:
+                case (int) OfficialTypeEnum.NO_Signaturinnehaver:
                     OfficialsSignaturinnehaverListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_Prokuraninnehaver:
+                case (int) OfficialTypeEnum.NO_Prokurainnehaver:
                     OfficialsProkurainnehaverListB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -63,7 +63,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // Management roles apply to every legal form except a private person, so the group
             // always shows for those forms.
-            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.NO_Person)
+            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.NO_PrivatePerson)
             {
                 IsVisibleB.Value = true;
                 return;

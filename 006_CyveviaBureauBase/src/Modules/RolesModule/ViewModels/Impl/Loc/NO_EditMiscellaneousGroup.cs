@@ -30,15 +30,15 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             OfficialsBankerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             // The type assigned to each list here must match the switch case that routes to it in
             // CreateNewItem; swapping one breaks where new items land.
-            OfficialsContactPersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.KontaktPerson;
-            OfficialsInvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Fakturareferanse;
-            OfficialsOkonomisjefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Okonomisjef;
-            OfficialsRegnskapssjefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Regnskapssjef;
-            OfficialsRegnskapsforerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Regnskapsforer;
-            OfficialsForretningsforerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Forretningsforer;
-            OfficialsAndreListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Andre;
-            OfficialsLawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Lawyer;
-            OfficialsBankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Banker;
+            OfficialsContactPersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Kontaktperson;
+            OfficialsInvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Fakturareferanse;
+            OfficialsOkonomisjefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Økonomisjef;
+            OfficialsRegnskapssjefListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Regnskapssjef;
+            OfficialsRegnskapsforerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Regnskapsfører;
+            OfficialsForretningsforerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Forretningsfører;
+            OfficialsAndreListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Andre;
+            OfficialsLawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Lawyer;
+            OfficialsBankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Banker;
         }
         public IBoundProperty<IOfficialListVM> OfficialsContactPersonListVMB { get; set; }
         public IBoundProperty<IOfficialListVM> OfficialsInvoiceReferenceListVMB { get; set; }
@@ -58,31 +58,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.KontaktPerson:
+                case (int)OfficialTypeEnum.NO_Kontaktperson:
                     OfficialsContactPersonListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Fakturareferanse:
+                case (int)OfficialTypeEnum.NO_Fakturareferanse:
                     OfficialsInvoiceReferenceListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Okonomisjef:
+                case (int)OfficialTypeEnum.NO_Økonomisjef:
                     OfficialsOkonomisjefListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Regnskapssjef:
+                case (int)OfficialTypeEnum.NO_Regnskapssjef:
                     OfficialsRegnskapssjefListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Regnskapsforer:
+                case (int)OfficialTypeEnum.NO_Regnskapsfører:
                     OfficialsRegnskapsforerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Forretningsforer:
+                case (int)OfficialTypeEnum.NO_Forretningsfører:
                     OfficialsForretningsforerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Andre:
+                case (int)OfficialTypeEnum.NO_Andre:
                     OfficialsAndreListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Lawyer:
+                case (int)OfficialTypeEnum.NO_Lawyer:
                     OfficialsLawyerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Banker:
+                case (int)OfficialTypeEnum.NO_Banker:
                     OfficialsBankerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }

@@ -26,10 +26,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			OfficialsOtherPairRelationListB = configurator.CreateFromContainer<IOfficialListVM>();
 			OfficialsOtherFamilyRelationListB = configurator.CreateFromContainer<IOfficialListVM>();
 
-			OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SOGIFEmka_Maka;
-			OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SOGIFEmma_Sambo;
-			OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SOGIFEmpa_AnnanParrelation;
-			OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SOGIFEmfa_AnnanFamiljerelation;
+			OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_HusbandAndWife;
+			OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_LivingTogether;
+			OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_OtherPairRelation;
+			OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_OtherFamilyRelation;
 		}
 
 		#endregion
@@ -52,7 +52,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 		/// </summary>
 		public override void SetVisibilityForGroup()
 		{
-			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.Person)
+			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_PrivatePerson)
 			{
 				IsVisibleB.Value = true;
 				return;
@@ -117,16 +117,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 		{
 			switch (officialTypeId)
 			{
-				case (int)OfficialTypeEnum.SOGIFEmka_Maka:
+				case (int)OfficialTypeEnum.SE_HusbandAndWife:
 					OfficialsHusbandAndWifeListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.SOGIFEmma_Sambo:
+				case (int)OfficialTypeEnum.SE_LivingTogether:
 					OfficialsLivingTogetherListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.SOGIFEmpa_AnnanParrelation:
+				case (int)OfficialTypeEnum.SE_OtherPairRelation:
 					OfficialsOtherPairRelationListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.SOGIFEmfa_AnnanFamiljerelation:
+				case (int)OfficialTypeEnum.SE_OtherFamilyRelation:
 					OfficialsOtherFamilyRelationListB.Value.CreateNewItem(officialTypeId);
 					break;
 			}
