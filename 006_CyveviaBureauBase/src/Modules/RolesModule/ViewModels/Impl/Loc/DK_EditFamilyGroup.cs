@@ -1,21 +1,12 @@
-using Cyvevia.Bureau.Base.Modules.OwnersModule.Properties;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.Wrappers;
-using Cyvevia.Bureau.Base.ViewModels.Impl;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Design.ViewModels.Interfaces;
-using Cyvevia.Bureau.Controls.Utils;
-using Cyvevia.Bureau.Controls.ViewModels;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Integration.Common.Enums;
-using Cyvevia.Bureau.Integration.Common.Wrappers;
-using Cyvevia.System.Commands;
-using Cyvevia.Utils.Extensions;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 {
@@ -38,10 +29,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 
             // The type set here is fixed for the life of the list; CreateNewItem below relies on
             // each list holding exactly the type its id maps to.
-            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Ægtefæller;
-            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Samlevende;
-            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.AndenParforhold;
-            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.AndreFamilieforhold;
+            OfficialsHusbandAndWifeListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_HusbandAndWife;
+            OfficialsLivingTogetherListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_LivingTogether;
+            OfficialsOtherPairRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_OtherPairRelation;
+            OfficialsOtherFamilyRelationListB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_OtherFamilyRelation;
         }
 
         #endregion Constructors
@@ -60,7 +51,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // Only a private person has family relations here; every other person type hides the
             // whole group.
-            if ( parentOfficial.PersonTypeEnum == PersonTypeEnum.Privatperson )
+            if ( parentOfficial.PersonTypeEnum == PersonTypeEnum.DK_Privatperson )
             {
                 IsVisibleB.Value = true;
                 return;

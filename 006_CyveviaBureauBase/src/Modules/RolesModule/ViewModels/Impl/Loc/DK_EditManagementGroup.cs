@@ -1,18 +1,11 @@
-using Cyvevia.Bureau.Base.Modules.OwnersModule.Properties;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.Wrappers;
-using Cyvevia.Bureau.Base.ViewModels.Impl;
 using Cyvevia.Bureau.Controls;
-using Cyvevia.Bureau.Controls.Utils;
-using Cyvevia.Bureau.Controls.ViewModels;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Integration.Common.Wrappers;
-using Cyvevia.System.Commands;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 {
@@ -34,10 +27,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             DirektoerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             TegningsberettigetListVMB = configurator.CreateFromContainer<IOfficialListVM>();
 
-            DagligLederAdministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DagligLederAdministrerendeDirektoer;
-            ViseadministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.ViseadministrerendeDirektoer;
-            DirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Direktoer;
-            TegningsberettigetListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Tegningsberettiget;
+            DagligLederAdministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer;
+            ViseadministrerendeDirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_ViseadministrerendeDirektoer;
+            DirektoerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Direktoer;
+            TegningsberettigetListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DK_Tegningsberettiget;
         }
 
         #endregion Constructors
