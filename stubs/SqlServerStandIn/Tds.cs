@@ -656,13 +656,12 @@ public sealed class TdsReader
             }
             case 0x63: case 0x23: case 0x22: // NTEXT TEXT IMAGE
             {
+                // in an RPC parameter: max length and collation, then the value's own length (-1 for NULL);
+                // no table name and no text pointer (those come only in result rows)
                 Int();
                 if (t != 0x22) Bytes(5);
-                int tablenameParts = Byte();
-                for (int i = 0; i < tablenameParts; i++) UnicodeChars(UShort());
-                byte tp = Byte();
-                byte[] raw = null;
-                if (tp != 0) { Bytes(tp); Bytes(8); int len = Int(); raw = Bytes(len); }
+                int len = Int();
+                byte[] raw = len == -1 ? null : Bytes(len);
                 if (t == 0x22) return new Variable { Value = raw, DbType = NpgsqlDbType.Bytea, PgType = "bytea" };
                 object v = raw == null ? null : t == 0x63 ? Encoding.Unicode.GetString(raw) : Encoding.Latin1.GetString(raw);
                 return new Variable { Value = v, DbType = NpgsqlDbType.Text, PgType = "text" };
