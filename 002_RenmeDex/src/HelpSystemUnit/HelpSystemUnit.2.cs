@@ -22,7 +22,7 @@ namespace HelpSystemUnit
             public static void Finalization()
             {
                 THelpSystem.HelpSystemInterface = null;
-                TUnhandledHelpRequest.GetInstance().OnUnhandledHelpRequest = null;
+                TUnhandledHelpRequest.GetInstance().set_OnUnhandledHelpRequest(null);
                 TUnhandledHelpRequest.FInstance.Free();
             }
             
@@ -32,7 +32,7 @@ namespace HelpSystemUnit
                 THelpSystem.HelpSystemInterface = null;
                 // Both the help interface and the unhandled-request handler start out null, so a
                 // handler has to be attached before any request reaches one.
-                TUnhandledHelpRequest.GetInstance().OnUnhandledHelpRequest = null;;
+                TUnhandledHelpRequest.GetInstance().set_OnUnhandledHelpRequest(null);;
             }
             
             private static class TypeReferences

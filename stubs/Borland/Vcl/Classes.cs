@@ -750,7 +750,8 @@ namespace Borland.Vcl
 
     /// <summary>The Delphi stream: a .NET stream with ReadBuffer/WriteBuffer that raise when short.
     /// A descendant overrides either the .NET members or the Delphi ones (Read with ref, Write returning
-    /// the count, Seek with TSeekOrigin, SetSize); Position and Size then come from Seek as in Delphi.</summary>
+    /// the count, Seek with TSeekOrigin, SetSize): each pair calls its other half, so one of the two must be
+    /// overridden. Position and Size come from Seek as in Delphi unless overridden.</summary>
     public abstract class TStream : TStreamWriteBridge
     {
         public long Size { get => Length; set => SetLength(value); }
@@ -772,18 +773,18 @@ namespace Borland.Vcl
             }
         }
         public override void SetLength(long value) => SetSize(value);
-        public virtual void SetSize(long newSize) => throw new NotSupportedException();
+        public virtual void SetSize(long newSize) => SetLength(newSize);
 
         internal override int WriteCount(byte[] buffer, int offset, int count) => Write(buffer, offset, count);
         public new abstract int Write(byte[] buffer, int offset, int count);
 
         public override long Seek(long offset, SeekOrigin origin) => Seek(offset, (TSeekOrigin)(int)origin);
-        public virtual long Seek(long offset, TSeekOrigin origin) => throw new NotSupportedException();
+        public virtual long Seek(long offset, TSeekOrigin origin) => Seek(offset, (SeekOrigin)(int)origin);
         public int Seek(int offset, int origin) => (int)Seek(offset, (SeekOrigin)origin);
 
         public int Read(byte[] buffer, int count) => Read(buffer, 0, count);
         public override int Read(byte[] buffer, int offset, int count) => Read(ref buffer, offset, count);
-        public virtual int Read(ref byte[] buffer, int offset, int count) => throw new NotSupportedException();
+        public virtual int Read(ref byte[] buffer, int offset, int count) => Read(buffer, offset, count);
         public int Read(ref byte[] buffer, int count) => Read(ref buffer, 0, count);
         public int Write(byte[] buffer, int count) { Write(buffer, 0, count); return count; }
 
@@ -804,6 +805,20 @@ namespace Borland.Vcl
         public void ReadBuffer(ref long value, int count) { var b = ReadBytes(count); value = BitConverter.ToInt64(Pad(b, 8), 0); }
         public void ReadBuffer(ref double value, int count) { var b = ReadBytes(count); value = BitConverter.ToDouble(Pad(b, 8), 0); }
         public void ReadBuffer(ref char value, int count) { var b = ReadBytes(count); value = count == 1 ? (char)b[0] : BitConverter.ToChar(Pad(b, 2), 0); }
+
+        // Read into a variable: fills its first count bytes (the rest stay zero) and returns how many were read.
+        public int Read(ref byte value, int count) { var b = ReadUpTo(count, out int n); if (n > 0) value = b[0]; return n; }
+        public int Read(ref ushort value, int count) { var b = ReadUpTo(count, out int n); if (n > 0) value = BitConverter.ToUInt16(Pad(b, 2), 0); return n; }
+        public int Read(ref int value, int count) { var b = ReadUpTo(count, out int n); if (n > 0) value = BitConverter.ToInt32(Pad(b, 4), 0); return n; }
+        public int Read(ref double value, int count) { var b = ReadUpTo(count, out int n); if (n > 0) value = BitConverter.ToDouble(Pad(b, 8), 0); return n; }
+        public int Read(ref char value, int count) { var b = ReadUpTo(count, out int n); if (n > 0) value = count == 1 ? (char)b[0] : BitConverter.ToChar(Pad(b, 2), 0); return n; }
+
+        private byte[] ReadUpTo(int count, out int read)
+        {
+            var b = new byte[count];
+            read = ReadFully(b, 0, count);
+            return b;
+        }
 
         private byte[] ReadBytes(int count)
         {
