@@ -436,7 +436,18 @@ namespace Borland.Vcl
     /// <summary>A list of object references.</summary>
     public class TList : IEnumerable, IDisposable
     {
-        protected readonly List<object> FList = new List<object>();
+        protected readonly ArrayList FList = new ArrayList();
+
+        /// <summary>The list's own storage, as the VCL for .NET exposes it.</summary>
+        public ArrayList List => FList;
+
+        /// <summary>Grows the capacity (by a quarter, 16 or 4 slots) when the list is full.</summary>
+        public TList Expand()
+        {
+            if (FList.Count == FList.Capacity)
+                FList.Capacity += FList.Capacity > 64 ? FList.Capacity / 4 : FList.Capacity > 8 ? 16 : 4;
+            return this;
+        }
 
         public int Count
         {
@@ -511,7 +522,7 @@ namespace Borland.Vcl
         {
             while (FList.Count > 0) Delete(FList.Count - 1);
         }
-        public void Pack() => FList.RemoveAll(o => o == null);
+        public void Pack() { for (int i = FList.Count - 1; i >= 0; i--) if (FList[i] == null) FList.RemoveAt(i); }
 
         /// <summary>Sorts with a quicksort over the compare function, as the VCL does.</summary>
         public void Sort(TListSortCompare compare)
