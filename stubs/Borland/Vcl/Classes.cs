@@ -798,6 +798,7 @@ namespace Borland.Vcl
         public virtual int Read(ref byte[] buffer, int offset, int count) => Read(buffer, offset, count);
         public int Read(ref byte[] buffer, int count) => Read(ref buffer, 0, count);
         public int Write(byte[] buffer, int count) { Write(buffer, 0, count); return count; }
+        public int Write(ushort value, int count) => Write(BitConverter.GetBytes(value), 0, count);
 
         public void ReadBuffer(byte[] buffer, int count)
         {
