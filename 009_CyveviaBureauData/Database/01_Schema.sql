@@ -715,6 +715,11 @@ CREATE TABLE [dbo].[DigitalSignatureCaseFile] (
     [StatusFk] int NOT NULL,
     [ConcurrencyTracking] rowversion NOT NULL,
     [ExternalApplicationCaseFileTypeId] int NULL,
+    [SendToRecipientAt] datetime2(7) NULL,
+    [SentToSmartSignOn] datetime2(7) NULL,
+    [ReminderDays] int NULL,
+    [SensitiveData] bit NOT NULL DEFAULT 0,
+    [EmailTemplateId] int NULL,
     CONSTRAINT [PK_DigitalSignatureCaseFile] PRIMARY KEY ([Id])
 );
 GO
@@ -728,6 +733,8 @@ CREATE TABLE [dbo].[DigitalSignatureDocument] (
     [MetaData] nvarchar(max) NULL,
     [ConcurrencyTracking] rowversion NOT NULL,
     [ExternalAppDocumentTypeId] int NULL,
+    [DocumentFk] int NULL,
+    [OriginalDocumentFk] int NULL,
     CONSTRAINT [PK_DigitalSignatureDocument] PRIMARY KEY ([Id])
 );
 GO
@@ -738,6 +745,9 @@ CREATE TABLE [dbo].[DigitalSignatureSigner] (
     [OfficialTypeFk] int NULL,
     [ExternalApplicationSignerTypeIds] nvarchar(max) NULL,
     [CaseFileFk] int NOT NULL,
+    [Name] nvarchar(max) NULL,
+    [Email] nvarchar(max) NULL,
+    [Phone] nvarchar(max) NULL,
     CONSTRAINT [PK_DigitalSignatureSigner] PRIMARY KEY ([Id])
 );
 GO

@@ -25,7 +25,7 @@ namespace Cyvevia.Base.Services
         /// Type and message of the exception and each inner exception; with withStackTrace, each
         /// one's stack trace as well.
         /// </summary>
-        public static string GetExceptionInformation(Exception exception, bool withStackTrace = false)
+        public static string GetExceptionInformation(this Exception exception, bool withStackTrace = false)
         {
             var sb = new StringBuilder();
             for (var e = exception; e != null; e = e.InnerException)

@@ -22,6 +22,11 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private int _statusFk;
         private byte[] _concurrencyTracking;
         private int? _externalApplicationCaseFileTypeId;
+        private DateTime? _sendToRecipientAt;
+        private DateTime? _sentToSmartSignOn;
+        private int? _reminderDays;
+        private bool _sensitiveData;
+        private int? _emailTemplateId;
 
         public DigitalSignatureCaseFile()
         {
@@ -167,6 +172,56 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             {
                 _externalApplicationCaseFileTypeId = value;
                 RaisePropertyChanged(() => ExternalApplicationCaseFileTypeId);
+            }
+        }
+
+        public DateTime? SendToRecipientAt
+        {
+            get { return _sendToRecipientAt; }
+            set
+            {
+                _sendToRecipientAt = value;
+                RaisePropertyChanged(() => SendToRecipientAt);
+            }
+        }
+
+        public DateTime? SentToSmartSignOn
+        {
+            get { return _sentToSmartSignOn; }
+            set
+            {
+                _sentToSmartSignOn = value;
+                RaisePropertyChanged(() => SentToSmartSignOn);
+            }
+        }
+
+        public int? ReminderDays
+        {
+            get { return _reminderDays; }
+            set
+            {
+                _reminderDays = value;
+                RaisePropertyChanged(() => ReminderDays);
+            }
+        }
+
+        public bool SensitiveData
+        {
+            get { return _sensitiveData; }
+            set
+            {
+                _sensitiveData = value;
+                RaisePropertyChanged(() => SensitiveData);
+            }
+        }
+
+        public int? EmailTemplateId
+        {
+            get { return _emailTemplateId; }
+            set
+            {
+                _emailTemplateId = value;
+                RaisePropertyChanged(() => EmailTemplateId);
             }
         }
 

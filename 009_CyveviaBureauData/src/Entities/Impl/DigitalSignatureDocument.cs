@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {
@@ -17,6 +18,8 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private string _metaData;
         private byte[] _concurrencyTracking;
         private int? _externalAppDocumentTypeId;
+        private int? _documentFk;
+        private int? _originalDocumentFk;
 
         public int Id
         {
@@ -107,6 +110,33 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
                 RaisePropertyChanged(() => ExternalAppDocumentTypeId);
             }
         }
+
+        public int? DocumentFk
+        {
+            get { return _documentFk; }
+            set
+            {
+                _documentFk = value;
+                RaisePropertyChanged(() => DocumentFk);
+            }
+        }
+
+        public int? OriginalDocumentFk
+        {
+            get { return _originalDocumentFk; }
+            set
+            {
+                _originalDocumentFk = value;
+                RaisePropertyChanged(() => OriginalDocumentFk);
+            }
+        }
+
+        /// <summary>
+        /// Not stored: the local path of the file, set when a document is added or rebuilt from
+        /// the document manager when a case file is opened.
+        /// </summary>
+        [NotMapped]
+        public string DocumentFullPath { get; set; }
 
         public virtual DigitalSignatureCaseFile DigitalSignatureCaseFile { get; set; }
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {
@@ -14,6 +16,9 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private int? _officialTypeFk;
         private string _externalApplicationSignerTypeIds;
         private int _caseFileFk;
+        private string _name;
+        private string _email;
+        private string _phone;
 
         public int Id
         {
@@ -74,6 +79,43 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
                 RaisePropertyChanged(() => CaseFileFk);
             }
         }
+
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                _name = value;
+                RaisePropertyChanged(() => Name);
+            }
+        }
+
+        public string Email
+        {
+            get { return _email; }
+            set
+            {
+                _email = value;
+                RaisePropertyChanged(() => Email);
+            }
+        }
+
+        public string Phone
+        {
+            get { return _phone; }
+            set
+            {
+                _phone = value;
+                RaisePropertyChanged(() => Phone);
+            }
+        }
+
+        /// <summary>
+        /// Not stored: the official roles the person holds for the client, filled when the
+        /// client's officials are offered as signers.
+        /// </summary>
+        [NotMapped]
+        public List<OfficialType> Roles { get; set; }
 
         public virtual Person Person { get; set; }
         public virtual OfficialType OfficialType { get; set; }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
+using DialogService = Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Properties;
 
 namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl

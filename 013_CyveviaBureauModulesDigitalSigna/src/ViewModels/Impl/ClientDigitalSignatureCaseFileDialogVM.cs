@@ -1123,7 +1123,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 {
                     if (context.DigitalSignatureCaseFiles.Any())
                     {
-                        var currenMinSavedAppId = context.DigitalSignatureCaseFiles.Select(x => x.ExternalApplicationIdentity).Min();
+                        var currenMinSavedAppId = context.DigitalSignatureCaseFiles.Select(x => x.ExternaApplicationIdentity).Min();
 
                         if (currenMinSavedAppId < 0)
                         {
@@ -1185,7 +1185,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                     this.DigitalSignatureCaseFileB.Value.DigitalSignatureSigners.Add(signer);
                 }
 
-                this.DigitalSignatureCaseFileB.Value.DigitalSignatureCopyRecipient.Clear();
+                this.DigitalSignatureCaseFileB.Value.DigitalSignatureCopyRecipients.Clear();
                 // Only recipients that are both selected and valid are stored. Validate has
                 // already rejected the save if any listed recipient was invalid.
                 var copyRecipients = this.DigitalSignatureCopyRecipientModelListB.Value.Where(x => x.IsSelectedB.Value && x.IsValidB.Value).ToList();
@@ -1200,7 +1200,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
 
                     cr.CaseFileFk = this.DigitalSignatureCaseFileB.Value.Id;
 
-                    this.DigitalSignatureCaseFileB.Value.DigitalSignatureCopyRecipient.Add(cr);
+                    this.DigitalSignatureCaseFileB.Value.DigitalSignatureCopyRecipients.Add(cr);
                 }
 
                 this.DigitalSignatureCaseFileB.Value.ClientFk = this.clientId;
@@ -1209,7 +1209,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 // Only a case file whose identity is still 0 is saved. A positive identity throws;
                 // that exception is caught below and only logged. A negative identity reaches
                 // neither branch.
-                if (this.DigitalSignatureCaseFileB.Value.ExternalApplicationIdentity > 0)
+                if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity > 0)
                 {
                     if (ThreadCurrentCulturesHelper.IsDenmark)
                     {
@@ -1217,15 +1217,15 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                     }
                     throw new Exception("Cannot save changes to a case that has been sent.");
                 }
-                else if (this.DigitalSignatureCaseFileB.Value.ExternalApplicationIdentity == 0)
+                else if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity == 0)
                 {
                     if (digitalSignatureCaseFile != null)
                     {
-                        this.DigitalSignatureCaseFileB.Value.ExternalApplicationIdentity = digitalSignatureCaseFile.Id;
+                        this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity = digitalSignatureCaseFile.Id;
                     }
                     else
                     {
-                        this.DigitalSignatureCaseFileB.Value.ExternalApplicationIdentity = newId;
+                        this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity = newId;
                     }
                     this.dataFacade.SaveNewCaseFile(this.DigitalSignatureCaseFileB.Value, this.adminId);
                 }
