@@ -117,6 +117,25 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         [NotMapped]
         public List<OfficialType> Roles { get; set; }
 
+        /// <summary>
+        /// Not stored: the address the invitation goes to when the signer is picked from the
+        /// client's officials.
+        /// </summary>
+        [NotMapped]
+        public string SignerEmail { get; set; }
+
+        /// <summary>
+        /// Not stored: whether the signer is ticked in the signer selection.
+        /// </summary>
+        [NotMapped]
+        public bool IsSelected { get; set; }
+
+        /// <summary>
+        /// Not stored: whether the signer has an address to send to; hides the base IsValid().
+        /// </summary>
+        [NotMapped]
+        public new bool IsValid { get; set; }
+
         public virtual Person Person { get; set; }
         public virtual OfficialType OfficialType { get; set; }
         public virtual DigitalSignatureCaseFile DigitalSignatureCaseFile { get; set; }

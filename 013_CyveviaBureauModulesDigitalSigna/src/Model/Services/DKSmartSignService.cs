@@ -279,7 +279,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
             }
             catch (Exception e)
             {
-                LogLog.Error(e.Message);
+                LogLog.Error(typeof(DKSmartSignService), e.Message);
 
                 Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + e.Message);
                 Log.Debug("ERROR: StackTrace : " + e.StackTrace);

@@ -293,7 +293,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
             {
                 // All failures end up here: the error is logged, the user is shown a message, and
                 // null is returned instead of the exception being raised.
-                LogLog.Error(ex.Message);
+                LogLog.Error(typeof(NOSmartSignService), ex.Message);
                 Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + ex.Message);
                 Log.Debug("ERROR: StackTrace : " + ex.StackTrace);
                 MessageBox.Show(Cyvevia.Base.Properties.Resources.An_Error_Occured_In_The_Application + "\r\n"

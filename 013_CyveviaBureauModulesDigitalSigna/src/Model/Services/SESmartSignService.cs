@@ -321,7 +321,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
 
             catch (Exception ex)
             {
-                log4net.Util.LogLog.Error(ex.Message);
+                log4net.Util.LogLog.Error(typeof(SESmartSignService), ex.Message);
                 Log.Debug("ERROR: timeViewIntegrationProxy.ServiceClient could not be closed : " + ex.Message);
                 Log.Debug("ERROR: StackTrace : " + ex.StackTrace);
                 MessageBox.Show(Cyvevia.Base.Properties.Resources.An_Error_Occured_In_The_Application

@@ -94,7 +94,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
 				// told apart from New.
 				DigitalSignatureCaseFileDialogMode dialogMode =
 					digitalSignatureCaseFile == null
-						? DigitalSignatureCaseFileDialogMode.New
+						? DigitalSignatureCaseFileDialogMode.Create
 						: DigitalSignatureCaseFileDialogMode.Edit;
 
 				var view = configurator.Resolve<IClientDigitalSignatureCaseFileDialogVM>();

@@ -66,8 +66,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             {
                 // Only the two expander targets are accepted. Any other target throws, the catch
                 // below logs it, and the method returns false.
-                if (target != ListViewTypeEnum.PenneoAdvancedExpanderState &&
-                    target != ListViewTypeEnum.PenneoCopyRecipientsExpanderState)
+                if (target != ListViewTypeEnum.SmartSignAdvancedExpanderState &&
+                    target != ListViewTypeEnum.SmartSignCopyRecipientsExpanderState)
                 {
                     throw new ArgumentOutOfRangeException("Unexpected expander state target.");
                 }
@@ -104,10 +104,10 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 IBoundProperty<bool> toSave;
                 switch (target)
                 {
-                    case ListViewTypeEnum.PenneoAdvancedExpanderState:
+                    case ListViewTypeEnum.SmartSignAdvancedExpanderState:
                         toSave = IsExpanderExpandedB;
                         break;
-                    case ListViewTypeEnum.PenneoCopyRecipientsExpanderState:
+                    case ListViewTypeEnum.SmartSignCopyRecipientsExpanderState:
                         toSave = IsCopyRecipientsExpanderExpandedB;
                         break;
                     default:
