@@ -125,6 +125,12 @@ namespace Cyvevia.Bureau.Base.Properties {
             }
         }
         
+        public static string Are_You_Sure_You_Want_to_Delete_The_List_X {
+            get {
+                return ResourceManager.GetString("Are_You_Sure_You_Want_to_Delete_The_List_X", resourceCulture);
+            }
+        }
+        
         public static string Backup_Database {
             get {
                 return ResourceManager.GetString("Backup_Database", resourceCulture);

@@ -16,10 +16,10 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
         /// <returns></returns>
         public int? GetDefaultConatactPersonFk(Communication communication)
         {
-            // Returns the first electronic contact in the list's order. The selected value is
+            // Returns the first contact person in the list's order. The selected value is
             // int?, so an empty match gives null instead of 0.
             return communication.CommunicationPerson
-                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.Electronic)
+                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.ContactPerson)
                 .Select(x => x.PersonFk).FirstOrDefault();
         }
 
@@ -33,7 +33,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
             // Entries without PersonFk, such as persons not saved yet, are skipped, so the list
             // can be shorter than CommunicationPerson.
             return communication.CommunicationPerson
-                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.Electronic)
+                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.ContactPerson)
                 .Select(x => x.PersonFk.Value).ToList();
         }
 
@@ -45,7 +45,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
         public List<int> GetContactPersonIds(List<CommunicationPerson> communicationContactPersons)
         {
             return communicationContactPersons
-                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.Electronic)
+                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.ContactPerson)
                 .Select(x => x.PersonFk.Value).ToList();
         }
 
@@ -57,7 +57,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
         public List<CommunicationPerson> GetCommunicationContactPersons(Communication communication)
         {
             return communication.CommunicationPerson
-                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.Electronic).ToList();
+                .Where(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.ContactPerson).ToList();
         }
 
         /// <summary>
@@ -96,9 +96,9 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
         /// <returns></returns>
         public bool IsCommunicationHasContactPersons(Communication communication)
         {
-            // Uses the same electronic-contact filter as GetContactPersonIds, so true here means
+            // Uses the same contact-person filter as GetContactPersonIds, so true here means
             // that list is not empty.
-            return communication.CommunicationPerson.Any(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.Electronic);
+            return communication.CommunicationPerson.Any(x => x.PersonFk.HasValue && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.ContactPerson);
         }
     }
 }

@@ -37,6 +37,6 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks
     /// </summary>
     internal interface IIncomeDeclarationDialogViewVM : IOkCommand, ICanRequestClose
     {
-        Services.SetupConfiguration.IBoundProperty<string> Message { get; set; }
+        Cyvevia.Bureau.Base.Services.SetupConfiguration.IBoundProperty<string> Message { get; set; }
     }
 }

@@ -37,7 +37,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
             switch (entityType)
             {
                 case GuidEntity.Organization:
-                    result = externalGuidService.FindGuids(ExternalGuidTypeEnum.Organization, ids).ToList();
+                    result = externalGuidService.FindGuids(ExternalGuidTypeEnum.Person, ids).ToList();
                     break;
 
                 case GuidEntity.Operation:
@@ -49,7 +49,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
                     break;
 
                 case GuidEntity.Employee:
-                    result = externalGuidService.FindGuids(ExternalGuidTypeEnum.Employee, ids).ToList();
+                    result = externalGuidService.FindGuids(ExternalGuidTypeEnum.Person, ids).ToList();
                     break;
             }
 
@@ -67,7 +67,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
             switch (entityType)
             {
                 case GuidEntity.Organization:
-                    result = externalGuidService.FindGuid(ExternalGuidTypeEnum.Organization, id);
+                    result = externalGuidService.FindGuid(ExternalGuidTypeEnum.Person, id);
                     break;
                 case GuidEntity.Operation:
                     result = GetOperationGuids(Enumerable.Repeat(id, 1)).FirstOrDefault();
@@ -76,7 +76,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
                     result = GetOperationTypeGuids(Enumerable.Repeat(id, 1)).FirstOrDefault();
                     break;
                 case GuidEntity.Employee:
-                    result = externalGuidService.FindGuid(ExternalGuidTypeEnum.Employee, id);
+                    result = externalGuidService.FindGuid(ExternalGuidTypeEnum.Person, id);
                     break;
             }
 

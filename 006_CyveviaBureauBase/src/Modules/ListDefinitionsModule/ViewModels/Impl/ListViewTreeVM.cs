@@ -62,7 +62,7 @@ namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.ViewModels.Impl
     protected bool HasValidListViewType
     {
       // None counts as no type, so the database is not prepared for it.
-      get { return ListViewType != ListViewTypeEnum.None; }
+      get { return ListViewType != ListViewTypeEnum.NotDefined; }
     }
 
     public IBoundReadOnlyCollection<IListViewTreeItemVM> RootCollectionB { get; private set; }

@@ -14,15 +14,15 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
         {
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return CheckPointEventsEnum.MaterialReceivedSwedish;
+                return CheckPointEventsEnum.SE_MaterialReceived;
             }
             if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return CheckPointEventsEnum.MaterialReceivedNorwegian;
+                return CheckPointEventsEnum.NO_MaterialReceived;
             }
             if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                return CheckPointEventsEnum.MaterialReceivedDanish;
+                return CheckPointEventsEnum.DK_MaterialReceived;
             }
             // Any culture outside the three countries throws, naming the culture in the message.
             throw new NotFiniteNumberException("GetMaterialReceivedEnum CultureName = " + ThreadCurrentCulturesHelper.CultureName);
@@ -32,15 +32,15 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
         {
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return CheckPointEventsEnum.MaterialReturnedSwedish;
+                return CheckPointEventsEnum.SE_MaterialReturned;
             }
             if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return CheckPointEventsEnum.MaterialReturnedNorwegian;
+                return CheckPointEventsEnum.NO_MaterialReturned;
             }
             if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                return CheckPointEventsEnum.MaterialReturnedDanish;
+                return CheckPointEventsEnum.DK_MaterialReturned;
             }
             throw new NotFiniteNumberException("GetMaterialReturnedEnum CultureName = " + ThreadCurrentCulturesHelper.CultureName);
         }
@@ -52,11 +52,11 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
         {
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return CheckPointEventsEnum.RespiteRequestedSwedish;
+                return CheckPointEventsEnum.SE_RespiteRequested;
             }
             if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return CheckPointEventsEnum.RespiteRequestedNorwegian;
+                return CheckPointEventsEnum.NO_RespiteRequested;
             }
 
             throw new NotFiniteNumberException("GetRespiteRequested CultureName = " + ThreadCurrentCulturesHelper.CultureName);
