@@ -5,7 +5,6 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
     using System.Linq;
     using log4net.Appender;
     using log4net.Core;
-    using Cyvevia.Bureau.Base.Helpers.Impl;
     using Cyvevia.Bureau.C5Integration.Tasks;
     using Cyvevia.Bureau.C5Integration.Tasks.Impl;
     using Cyvevia.Bureau.Data.Constants;
@@ -15,8 +14,6 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
     using Cyvevia.Bureau.Data.Services.DbFacades;
     using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
     using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
-    using Cyvevia.Bureau.Integration.Facades.Common.BureauCommon.Infrastructure;
-    using Cyvevia.Bureau.Integration.Infrastructure;
     using Microsoft.Practices.Unity;
     using Properties;
 

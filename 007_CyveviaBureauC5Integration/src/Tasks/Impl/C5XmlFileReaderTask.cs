@@ -5,18 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Cyvevia.Base.Utils;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.C5Integration.Setup;
-using Cyvevia.Bureau.C5Integration.C5;
-using Cyvevia.Bureau.Data.DataClasses;
-using Cyvevia.Bureau.C5Integration.Entities;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.C5Integration.IntegrationFacades;
-using Cyvevia.Bureau.Data.Exceptions;
 
 namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
 {
@@ -545,9 +540,9 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
             person.IsActiveClient = !ReadXmlElement(doc, "CommonCustomerIsActive", "true").ToLower().Equals("false");
 
             person.IsEstate = isEstate;
-            // The salary receiver flag exists only for physical persons and is null for every
-            // other type.
-            person.DK_IsLonmodtagerHovedaktionaer = person.PersonTypeEnum == PersonTypeEnum.DK_Privatperson?isSalaryReceiver:null;
+            // The salary receiver flag exists only for physical persons and is false for every
+            // other type (the column takes no null).
+            person.DK_IsLonmodtagerHovedaktionaer = person.PersonTypeEnum == PersonTypeEnum.DK_Privatperson?isSalaryReceiver == true:false;
             L.LogMeEnd();
         }
 

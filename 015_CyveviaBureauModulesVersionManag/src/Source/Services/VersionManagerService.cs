@@ -82,7 +82,7 @@ namespace Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl
                     case 1:
                         return PackageVersionEnum.Light;
                     case 2:
-                        return PackageVersionEnum.Medium;
+                        return PackageVersionEnum.Standard;
                     case 3:
                         return PackageVersionEnum.Premium;
                     default:
@@ -149,7 +149,7 @@ namespace Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl
                 LightVersionSettings();
             }
 
-            if (BureauGeneralVersionSettings.CurrentPackageVersionEnum == PackageVersionEnum.Medium)
+            if (BureauGeneralVersionSettings.CurrentPackageVersionEnum == PackageVersionEnum.Standard)
             {
                 MediumVersionSettings();
             }
@@ -207,7 +207,7 @@ namespace Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl
                 case 1:
                     return PackageVersionEnum.Light;
                 case 2:
-                    return PackageVersionEnum.Medium;
+                    return PackageVersionEnum.Standard;
                 case 3:
                     return PackageVersionEnum.Premium;
                 default:
