@@ -1,7 +1,5 @@
 using Cyvevia.Base.Enums;
 using Cyvevia.Base.Modules.AppFramework.Model.Services;
-using Cyvevia.Base.Modules.AppFramework.Model.Services.TypeLocators;
-using Cyvevia.Bureau.Base.TypeLocateres;
 using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl.Loc;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Data;

@@ -4,7 +4,6 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.TimeViewIntegration.Converters;
 using Cyvevia.Bureau.TimeViewIntegration.Enums;
-using Cyvevia.Bureau.TimeViewIntegration.Exceptions;
 using Cyvevia.Bureau.TimeViewIntegration.Helpers;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using System;
@@ -67,6 +66,12 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         public BureauIntegrationResultEnum AddWorkTypeToOperationType(OperationType operationType, string workTypeGuid)
         {
             OperationResult opResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.AssociateWorktypeWithTasktype(new Guid(workTypeGuid), new Guid(operationType.GuidIdentifier)));
+            return opResult.Result.ToBureauIntegrationResult();
+        }
+
+        public BureauIntegrationResultEnum RemoveWorkTypeFromOperationType(string operationTypeGuid, string workTypeGuid)
+        {
+            OperationResult opResult = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.DisassociateWorktypeWithTasktype(new Guid(workTypeGuid), new Guid(operationTypeGuid)));
             return opResult.Result.ToBureauIntegrationResult();
         }
 
