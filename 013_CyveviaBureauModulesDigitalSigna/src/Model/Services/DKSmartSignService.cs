@@ -2,8 +2,6 @@ using log4net;
 using log4net.Config;
 using log4net.Util;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Services.LogService;
-using Cyvevia.Bureau.Base.Services.Web;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Properties;
 using RestSharp;
 using System;

@@ -1,18 +1,9 @@
 using Cyvevia.Base;
 using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.DependencyInjection;
 using Cyvevia.Bureau.Base.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Base.Services.UtilityServices;
-using Cyvevia.Bureau.Data.BureauEntities;
-using Cyvevia.Bureau.Data.BureauEnums;
-using Cyvevia.Bureau.Data.BureauLookUps;
-using Cyvevia.Bureau.Data.BureauViewModels.General;
 
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Properties;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Model.DetailModels;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Model.Services;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.ViewModel;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
