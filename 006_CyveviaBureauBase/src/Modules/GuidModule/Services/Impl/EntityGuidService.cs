@@ -91,7 +91,7 @@ namespace Cyvevia.Bureau.Base.Modules.GuidModule.Services.Impl
             {
                 // Only the Operation subtype of OperationBases is searched; other operation bases
                 // never yield a GUID.
-                return bureauDbContext.OperationBases.OfType<Data.Entities.Impl.Operation>().Where(x => ids.Contains(x.Id)).Select(x => x.GuidIdentifier).ToList();
+                return bureauDbContext.OperationBases.OfType<Cyvevia.Bureau.Data.Entities.Impl.Operation>().Where(x => ids.Contains(x.Id)).Select(x => x.GuidIdentifier).ToList();
             }
         }
 

@@ -119,7 +119,7 @@ namespace Cyvevia.Bureau.Base.Modules.MoveUserResponsibilityModule.ViewModels.Im
                 }
             }
 
-            MessageBox.Ok.Show(numberOfChanges > 0 ? ResourcesBureauBase.Responsibility_Moved : ResourcesBureauBase.No_Responsibility_To_Move, iconType: numberOfChanges > 0 ? DialogServiceIconEnum.Information : DialogServiceIconEnum.Warning);
+            MessageBox.Ok.Show(numberOfChanges > 0 ? ResourcesBureauBase.Responsibility_Moved : ResourcesBureauBase.No_Responsibility_To_Move, messageBoxIconEnum: numberOfChanges > 0 ? DialogServiceIconEnum.Information : DialogServiceIconEnum.Warning);
             CloseWindow();
         }
 
