@@ -74,5 +74,14 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
                 RaisePropertyChanged(() => EndMonth);
             }
         }
+
+        /// <summary>
+        /// The first and last day of this type's year that starts in the given calendar year.
+        /// </summary>
+        public void GetDates(int year, out DateTime startDate, out DateTime endDate)
+        {
+            startDate = new DateTime(year, StartMonth, 1);
+            endDate = startDate.AddMonths(NumberOfMonths).AddDays(-1);
+        }
     }
 }

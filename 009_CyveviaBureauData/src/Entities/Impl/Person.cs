@@ -1,7 +1,9 @@
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Enums;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Cyvevia.Bureau.Data.Entities;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
@@ -933,6 +935,28 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual Person CreatedBy_Administrator { get; set; }
         public virtual ObservableCollection<Office> Offices { get; set; }
 
+        #region Integration members
+
+        /// <summary>
+        /// Not stored on the row: the integrations fill these from the external guids and officials
+        /// before a client is sent (plain auto-properties, as on Office).
+        /// </summary>
+        public string GuidIdentifier { get; set; }
+
+        public string ClientResponsibleGuidIdentifier { get; set; }
+
+        public string ManagementResponsibleGuidIdentifier { get; set; }
+
+        public string OfficeGuidIdentifier { get; set; }
+
+        public string ContactPersonFirstName { get; set; }
+
+        public string ContactPersonLastName { get; set; }
+
+        public string ClientName { get; set; }
+
+        #endregion
+
         #region Computed members
 
         public PersonTypeEnum PersonTypeEnum
@@ -1010,6 +1034,30 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public string SubjectFullName
         {
             get { return IsClient ? ClientFullName : IsAdministrator ? AdministratorFullName : PersonFullNameWithCompanyFallback; }
+        }
+
+        /// <summary>
+        /// When the person was last saved: UpdatedOn, else CreatedOn, else DateTime.MinValue.
+        /// </summary>
+        public DateTime DateModified
+        {
+            get { return UpdatedOn ?? CreatedOn ?? DateTime.MinValue; }
+        }
+
+        /// <summary>
+        /// The client's operations that belong to a fiscal year and are not children of another operation.
+        /// </summary>
+        public IEnumerable<Operation> TopOperationsBoundToFY
+        {
+            get { return Operations.Where(o => o.FiscalYearFk != null && o.OperationTemplateFk == null); }
+        }
+
+        /// <summary>
+        /// The person's address of the given type, or null when there is none.
+        /// </summary>
+        public Address GetAddress(AddressTypeEnum addressType)
+        {
+            return Addresses.FirstOrDefault(a => a.AddressTypeFk == (int)addressType);
         }
 
         #endregion

@@ -98,7 +98,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl {
 
         protected bool AddOperationType(ref string reportHtml, string operationTypeName, string operationTypeGuid) {
             // The same name is passed for both name arguments of the service call.
-            var operationTypeResult = OperationTypeDataFacadeTimeView.AddOperationTypeWithCheck(operationTypeGuid, operationTypeName, operationTypeName);
+            var operationTypeResult = OperationTypeDataFacadeTimeView.AddOperationTypeWithCheck(operationTypeGuid, operationTypeName, operationTypeName, true);
             if (operationTypeResult == BureauIntegrationResultEnum.Error) {
                 var errorText = string.Format("Error while adding {0}", operationTypeName);
 

@@ -478,10 +478,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                                                              List<ExternalGuid> allOfficeAccessGroups = null)
         {
             assignedAuthKeys = assignedAuthKeys ?? authorizationKeysService.GetUserAuthorizationKeys(admin.Id);
-            // Each ExternalGuid of type OfficeAccess is one office's access group, and its Fk is
+            // Each ExternalGuid of type OfficeAccessGroup is one office's access group, and its Fk is
             // the office id. A null list is loaded here once, so the Link methods below all work
             // on the same list.
-            allOfficeAccessGroups = allOfficeAccessGroups ?? ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccess).ToList();
+            allOfficeAccessGroups = allOfficeAccessGroups ?? ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccessGroup).ToList();
 
             // AccessLevelFk.Value throws when it is null, so this method needs a Person with an
             // access level set.
@@ -492,7 +492,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             {
                 switch (clientAccessType.Value)
                 {
-                    case SystemFilterEnum.NoFilter:
+                    case SystemFilterEnum.All:
                         if (!LinkToAllOffices(admin, allOfficeAccessGroups))
                         {
                             return BureauIntegrationResultEnum.Error;
@@ -616,7 +616,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         {
             if (accessLevel == 1)
             {
-                return SystemFilterEnum.NoFilter;
+                return SystemFilterEnum.All;
             }
 
             if (authKeys.Any(k => k == "53DCD537-D908-42BB-9F4D-EC509B8D9CF1"))
@@ -625,7 +625,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 {
                     if (authKeys.Any(k => k == "D412EBBF-C65F-4770-9CE5-45E61D0CB356"))
                     {
-                        return SystemFilterEnum.NoFilter;
+                        return SystemFilterEnum.All;
                     }
                     return SystemFilterEnum.MyOffices;
                 }
@@ -886,7 +886,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         public Person GetAdmin(string adminGuid, bool isDeleted = false)
         {
             // An unknown guid maps to -1, which is passed to the lookup in place of a real id.
-            var fk = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Administrator, adminGuid) ?? -1;
+            var fk = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Person, adminGuid) ?? -1;
 
             var facade = Container.Resolve<IAdminDataFacade>();
             var admin = facade.GetAdminById(fk,isDeleted);
@@ -899,7 +899,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // sync methods above parse these values with new Guid.
             admin.GuidIdentifier = adminGuid;
             var officeGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.Office);
-            var officeAccessGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccess);
+            var officeAccessGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccessGroup);
             if (admin.OfficeFk !=null  && admin.Office != null)
             {
                 // First throws when an office has no Office or OfficeAccess external guid, so

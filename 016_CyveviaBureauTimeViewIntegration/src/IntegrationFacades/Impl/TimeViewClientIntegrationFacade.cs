@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
-using static Cyvevia.Base.Constants.DbRelatedConstants.AddressConstants;
 
 #endregion
 
@@ -73,7 +72,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // id -1 and the lookup is expected to return null, ending in Failed.
             var clientDataFacade = Container.Resolve<IClientDataFacade>();
 
-            int clientId = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Client, clientGuid) ?? -1;
+            int clientId = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Person, clientGuid) ?? -1;
             var client = clientDataFacade.GetClientById(clientId);
 
             if (client != null)
@@ -579,6 +578,52 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         }
 
         /// <summary>
+        ///     The TimeView client whose customer name (the client name PrepareClient sets) is the given name, or null
+        /// </summary>
+        public Person GetClientByName(string name, out BureauIntegrationResultEnum result)
+        {
+            return this.GetSingleClient(x => x.ClientName == name, out result);
+        }
+
+        /// <summary>
+        ///     The TimeView client with the given client name, or null
+        /// </summary>
+        public Person GetClientByClientName(string clientName, out BureauIntegrationResultEnum result)
+        {
+            return this.GetSingleClient(x => x.ClientName == clientName, out result);
+        }
+
+        /// <summary>
+        ///     The TimeView client with the given SSN (CVR), or null
+        /// </summary>
+        public Person GetClientBySsn(string ssn, out BureauIntegrationResultEnum result)
+        {
+            return this.GetSingleClient(x => x.Ssn == ssn, out result);
+        }
+
+        /// <summary>
+        ///     Error when the clients cannot be read or more than one matches; Ok with null when none matches.
+        /// </summary>
+        private Person GetSingleClient(Func<Person, bool> match, out BureauIntegrationResultEnum result)
+        {
+            List<Person> clients;
+            result = this.GetAllClients(out clients);
+            if (result != BureauIntegrationResultEnum.Ok)
+            {
+                return null;
+            }
+
+            var found = clients.Where(match).ToList();
+            if (found.Count > 1)
+            {
+                result = BureauIntegrationResultEnum.Error;
+                return null;
+            }
+
+            return found.FirstOrDefault();
+        }
+
+        /// <summary>
         ///     Check if a client exists in TimeView
         /// </summary>
         /// <param name="clientGuid">
@@ -683,7 +728,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 Country = tvClient.AddressCountry,
                 Address2 = tvClient.AddressStreet,
                 PostalCode = tvClient.AddressZipCode,
-                AddressTypeFk = (int)AddressType.CompanyAddress
+                AddressTypeFk = (int)AddressTypeEnum.VisitingAdress
             };
 
             // Only one company address is added, so calling this on a Person that already has
@@ -749,7 +794,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             // Only the first company address is sent; without one, all address fields are sent as
             // empty strings.
-            var mainAddress = bureauClient.Addresses.FirstOrDefault(x => x.AddressTypeFk == (int)AddressType.CompanyAddress);
+            var mainAddress = bureauClient.Addresses.FirstOrDefault(x => x.AddressTypeFk == (int)AddressTypeEnum.VisitingAdress);
             var bureauGuid = new Guid(bureauClient.GuidIdentifier);
             // Only the latest fiscal year end is sent; a client with no fiscal years sends
             // DateTime's default value.
@@ -815,14 +860,14 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             savedClient.ClientName = this.GetPersonName(savedClient);
 
-            var clientGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, savedClient.Id);
+            var clientGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, savedClient.Id);
             savedClient.GuidIdentifier = clientGuid;
 
             if (savedClient.AdministratorFk != null)
             {
                 // The administrator and manager are persons, so their guids are looked up with the
-                // Client guid type as well.
-                var administratorGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, (int)savedClient.AdministratorFk);
+                // Person guid type as well.
+                var administratorGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, (int)savedClient.AdministratorFk);
                 savedClient.Administrator = savedClient.Administrator ?? new Person { Id = (int)savedClient.AdministratorFk };
                 savedClient.Administrator.GuidIdentifier = administratorGuid;
 
@@ -831,7 +876,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
             if (savedClient.ManagerFk != null)
             {
-                var managerGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, (int)savedClient.ManagerFk);
+                var managerGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, (int)savedClient.ManagerFk);
                 savedClient.Manager = savedClient.Manager ?? new Person { Id = (int)savedClient.ManagerFk };
                 savedClient.Manager.GuidIdentifier = managerGuid;
 
@@ -845,15 +890,15 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                 savedClient.Office.GuidIdentifier = officeGuid;
                 savedClient.OfficeGuidIdentifier = officeGuid;
 
-                // The office's access team guid comes from the TimeViewACL mapping keyed by office
+                // The office's access team guid comes from the OfficeAccessGroup mapping keyed by office
                 // id, separate from the office's own guid.
-                var accessGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.TimeViewACL, (int)savedClient.OfficeFk);
+                var accessGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup, (int)savedClient.OfficeFk);
                 savedClient.Office.AccessGuidIdentifier = accessGuid;
             }
         }
 
         /// <summary>
-        /// Picks the country-specific revisor relation; any culture other than Sweden, Norway or
+        /// Picks the country-specific invoice-reference relation; any culture other than Sweden, Norway or
         /// Denmark throws, and the context is disposed in either case.
         /// </summary>
         private ClientOfficial GetClientOfficial(int clientId)
@@ -863,17 +908,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             {
                 if (ThreadCurrentCulturesHelper.IsSweden)
                 {
-                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)ClientOfficialEnum.SwedenRevisionForAllSet);
+                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)OfficialTypeEnum.SE_Fakturareferens);
                 }
 
                 if (ThreadCurrentCulturesHelper.IsNorway)
                 {
-                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)ClientOfficialEnum.NorwayRevisionForAllSet);
+                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)OfficialTypeEnum.NO_Fakturareferanse);
                 }
 
                 if (ThreadCurrentCulturesHelper.IsDenmark)
                 {
-                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)ClientOfficialEnum.DenmarkRevisionForAllSet);
+                    return dataContext.ClientOfficials.FirstOrDefault(x => x.OfficialParentFk == clientId && x.OfficialTypeFk == (int)OfficialTypeEnum.DK_Fakturareference);
                 }
 
                 throw new NotImplementedException("SetInvoiceReference CultureName = " + ThreadCurrentCulturesHelper.CultureName);
@@ -889,7 +934,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var contactPersonFirstName = string.Empty;
             var contactPersonLastName = string.Empty;
 
-            // The contact person is always overwritten: with the revisor's name when there is one,
+            // The contact person is always overwritten: with the invoice reference's name when there is one,
             // otherwise with empty strings.
             var clientOfficial = GetClientOfficial(bureauClient.Id);
             if (clientOfficial != null)
@@ -900,7 +945,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
                     var official = dataContext.People.FirstOrDefault(x => x.Id == clientOfficial.OfficialFk);
                     if (official != null)
                     {
-                        // A revisor with no first or last name is a company, so its company name
+                        // An invoice reference with no first or last name is a company, so its company name
                         // goes into the last-name field.
                         if (string.IsNullOrEmpty(official.FirstName) && string.IsNullOrEmpty(official.LastName))
                         {
@@ -925,23 +970,23 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
         private string GetPersonName(Person person)
         {
-            // The company person type depends on the culture, A7NumberCompany being the default
+            // The private person type depends on the culture, the Swedish one being the default
             // when neither Norway nor Denmark applies.
-            var companyType = PersonTypeEnum.A7NumberCompany;
+            var privatePersonType = PersonTypeEnum.SE_PrivatePerson;
 
             if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                companyType = PersonTypeEnum.NorwayCompany;
+                privatePersonType = PersonTypeEnum.NO_PrivatePerson;
             }
 
             if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                companyType = PersonTypeEnum.CompanyNumber;
+                privatePersonType = PersonTypeEnum.DK_Privatperson;
             }
 
-            // Persons not of the culture's company type are named with the company helper and
-            // company-type persons with the private one; the pairing is kept exactly as written.
-            if (person.PersonTypeFk != (int)companyType)
+            // Persons not of the culture's private person type are named with the company helper,
+            // private persons with the private one.
+            if (person.PersonTypeFk != (int)privatePersonType)
             {
                 return PersonNameHelper.GetCompanyPersonNameForExternsion(person);
             }

@@ -454,11 +454,30 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			return tvTask;
 		}
 
+		/// <summary>
+		/// The TimeView task with the guid as an operation (guid, number and closed state), or null.
+		/// </summary>
+		public Operation GetClientOperationById(string guid, out BureauIntegrationResultEnum result)
+		{
+			var tvTask = GetClientOperation(guid, out result);
+			if (result != BureauIntegrationResultEnum.Ok || tvTask == null)
+			{
+				return null;
+			}
+
+			return new Operation
+			{
+				GuidIdentifier = GuidHelper.GetFormattedGuid(tvTask.TaskId),
+				Id = tvTask.TaskNumber,
+				IsClosed = tvTask.TaskStatus == TaskStatus.IsClosed
+			};
+		}
+
 		public List<string> GetClientOperationGuidsByClient(int clientId,
 			out BureauIntegrationResultEnum result)
 		{
 			var clientGuid =
-				ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, clientId);
+				ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, clientId);
 
 			var tvTasks = GetClientOperationsByClient(clientGuid, out result);
 			return tvTasks.Select(x => GuidHelper.GetFormattedGuid(x.TaskId)).ToList();
@@ -489,7 +508,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			OperationType operationType, out BureauIntegrationResultEnum result)
 		{
 			var clientGuid =
-				ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, clientId);
+				ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, clientId);
 
 			var tvTasks = GetClientOperationsByClient(clientGuid, fiscalYear?.StartDate,
 				fiscalYear?.EndDate, false, out result);
@@ -1022,7 +1041,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				string administratorGuid = bureauOperation.Administrator != null &&
 				                               bureauOperation.Administrator.GuidIdentifier != null
 					? bureauOperation.Administrator.GuidIdentifier
-					: ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client,
+					: ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person,
 						bureauOperation.AdministratorFk.Value);
 
 				if (!string.IsNullOrEmpty(administratorGuid))
@@ -1066,7 +1085,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			operation.Client = operation.Client ?? new Person();
 			operation.Client.Id = operation.ClientFk;
 			operation.Client.GuidIdentifier = string.IsNullOrEmpty(operation.Client.GuidIdentifier)
-				? ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client, operation.ClientFk)
+				? ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person, operation.ClientFk)
 				: operation.Client.GuidIdentifier;
 
 			if (operation.AdministratorFk != null)
@@ -1076,13 +1095,13 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
 				// The administrator GUID is always looked up again, replacing any loaded value.
 				operation.Administrator.GuidIdentifier = ExternalGuidService.FindGuid(
-					ExternalGuidTypeEnum.Client, operation.Administrator.Id);
+					ExternalGuidTypeEnum.Person, operation.Administrator.Id);
 			}
 
 			// Client is already set above, so this only refreshes its GUID, this time overwriting
 			// any value already present.
 			operation.Client = operation.Client ?? new Person { Id = operation.ClientFk };
-			operation.Client.GuidIdentifier = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Client,
+			operation.Client.GuidIdentifier = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Person,
 				operation.ClientFk);
 
 			if (operation.Client.OfficeFk != null)
@@ -1092,14 +1111,14 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				operation.Client.Office.GuidIdentifier =
 					ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Office, operation.Client.Office.Id);
 				operation.Client.Office.AccessGuidIdentifier =
-					ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccess,
+					ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup,
 						operation.Client.Office.Id);
 				operation.Client.OfficeGuidIdentifier = operation.Client.Office.GuidIdentifier;
 				// Only looks up the access GUID again when the lookup above returned an empty
 				// value.
 				operation.Client.Office.AccessGuidIdentifier =
 					string.IsNullOrEmpty(operation.Client.Office.AccessGuidIdentifier)
-						? ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccess,
+						? ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup,
 							operation.Client.Office.Id)
 						: operation.Client.Office.AccessGuidIdentifier;
 			}
@@ -1109,7 +1128,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				operation.Client.Administrator = operation.Client.Administrator ?? new Person
 					{ Id = operation.Client.AdministratorFk.Value };
 				operation.Client.Administrator.GuidIdentifier = ExternalGuidService.FindGuid(
-					ExternalGuidTypeEnum.Client, operation.Client.Administrator.Id);
+					ExternalGuidTypeEnum.Person, operation.Client.Administrator.Id);
 				// The client's administrator becomes the client responsible used for ACLs. Without
 				// AdministratorFk this GUID stays as loaded and may block SetAclOnClientOperation.
 				operation.Client.ClientResponsibleGuidIdentifier =
@@ -1121,7 +1140,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 				operation.Client.Manager = operation.Client.Manager ?? new Person
 					{ Id = operation.Client.ManagerFk.Value };
 				operation.Client.Manager.GuidIdentifier = ExternalGuidService.FindGuid(
-					ExternalGuidTypeEnum.Client, operation.Client.Manager.Id);
+					ExternalGuidTypeEnum.Person, operation.Client.Manager.Id);
 				// The manager becomes the management responsible, which is optional for ACLs.
 				operation.Client.ManagementResponsibleGuidIdentifier =
 					operation.Client.Manager.GuidIdentifier;

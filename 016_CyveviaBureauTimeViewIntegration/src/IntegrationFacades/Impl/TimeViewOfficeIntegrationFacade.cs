@@ -102,7 +102,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         private BureauIntegrationResultEnum AddOfficeAccessGroup(Office office)
         {
 
-            var officeCategoryGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Office_Access_Group, office.Id);
+            var officeCategoryGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup, office.Id);
 
             if (string.IsNullOrEmpty(officeCategoryGuid))
             {
@@ -172,7 +172,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         private BureauIntegrationResultEnum UpdateOfficeAccessGroup(Office office)
         {
-            var officeGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Office_Access_Group, office.Id);
+            var officeGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup, office.Id);
             if (string.IsNullOrEmpty(officeGuid))
             {
                 return BureauIntegrationResultEnum.Error;
@@ -235,7 +235,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         public BureauIntegrationResultEnum DeleteOffice(string officeGuid)
         {
             var officeId = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Office, officeGuid) ?? -1;
-            var timeViewOfficeAccessGroupGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.Office_Access_Group, officeId);
+            var timeViewOfficeAccessGroupGuid = ExternalGuidService.FindGuid(ExternalGuidTypeEnum.OfficeAccessGroup, officeId);
             if (!string.IsNullOrEmpty(timeViewOfficeAccessGroupGuid))
             {
                 const string anonymizedString = "Anonymized";

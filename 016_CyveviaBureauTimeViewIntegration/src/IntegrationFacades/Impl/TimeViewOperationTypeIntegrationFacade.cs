@@ -206,7 +206,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             // A null or empty Guid skips the service call and yields false. The "no task type"
             // error is excluded from logging, because a missing type is the expected answer here.
             if(!String.IsNullOrEmpty(operationTypeGuid))
-                CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskType(new Guid(operationTypeGuid), out tvOperationType), okErrorMessages: new List<string>{NoTaskTypeWithSuppliedIdErrorMessage}, logIfExcludedLog:false);
+                CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskType(new Guid(operationTypeGuid), out tvOperationType), okErrorMessages: new List<string>{NoTaskTypeWithSuppliedIdErrorMessage}, noEntityFoundIsAlsoError:false);
             return tvOperationType != null;
         }
 
@@ -257,12 +257,11 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
         private bool UpdateOperationTypeBureauWithTv(Cyvevia.Bureau.Data.Entities.Impl.OperationType operationType, TimeViewTaskType tvTaskType)
         {
-            // TypeId is a nullable Guid, so a type without an id is rejected before Value is read.
             if (tvTaskType == null || tvTaskType.TypeId == null || operationType == null)
                 return false;
 
             //Id and Name needed to be able to create an new OperationType
-            operationType.GuidIdentifier = tvTaskType.TypeId.Value.ToString("B").ToUpper();
+            operationType.GuidIdentifier = tvTaskType.TypeId.ToString("B").ToUpper();
             operationType.Description = tvTaskType.Description;
             operationType.IsSystemDefined = tvTaskType.IsSystemType;
             operationType.Name = tvTaskType.TypeName;

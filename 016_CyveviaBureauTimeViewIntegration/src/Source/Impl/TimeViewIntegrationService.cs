@@ -194,7 +194,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                         var officeId = ExternalGuidService.FindFk(ExternalGuidTypeEnum.Office, officeGuid);
                         if (officeId != null)
                         {
-                            var officeExternalGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.ExternalGuid).Where(x=>x.Fk == officeId.Value).ToList();
+                            var officeExternalGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccessGroup).Where(x=>x.Fk == officeId.Value).ToList();
                             if (officeExternalGuids.Any())
                             {
                                 var activeAdmins = AdminDataFacade.GetAdministrators();
@@ -2125,17 +2125,17 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return  OperationPeriodTypeEnum.DifinedStartAndEndDate;
+                return  OperationPeriodTypeEnum.SE_NoPeriod;
             }
             else if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                return OperationPeriodTypeEnum.DefinedDatesDenmark;
+                return OperationPeriodTypeEnum.DK_NoPeriod;
             }
             else if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return OperationPeriodTypeEnum.DifinedStartAndEndDateNorway;
+                return OperationPeriodTypeEnum.NO_NoPeriod;
             }
-            return OperationPeriodTypeEnum.DifinedStartAndEndDate;
+            return OperationPeriodTypeEnum.SE_NoPeriod;
         }
 
         private void SetUserAndGuid(string username)
