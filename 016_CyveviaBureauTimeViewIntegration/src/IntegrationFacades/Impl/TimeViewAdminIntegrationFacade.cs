@@ -608,8 +608,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
         /// <summary>
         /// Returns how widely the user sees offices, or null for no office access at all. Access
-        /// level 1 always gets NoFilter. Otherwise the three keys are nested: the first alone gives
-        /// MyMainOffice, the first and second give MyOffices, and all three give NoFilter. The
+        /// level 1 always gets All. Otherwise the three keys are nested: the first alone gives
+        /// MyMainOffice, the first and second give MyOffices, and all three give All. The
         /// second or third key without the first gives null.
         /// </summary>
         private SystemFilterEnum? GetClientAccessType(HashSet<string> authKeys, int accessLevel)
@@ -902,7 +902,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
             var officeAccessGuids = ExternalGuidService.GetAllGuids(ExternalGuidTypeEnum.OfficeAccessGroup);
             if (admin.OfficeFk !=null  && admin.Office != null)
             {
-                // First throws when an office has no Office or OfficeAccess external guid, so
+                // First throws when an office has no Office or OfficeAccessGroup external guid, so
                 // every linked office must have both mappings.
                 admin.OfficeGuidIdentifier = officeGuids.First(g => g.Fk == admin.OfficeFk).Guid;
                 admin.Office.GuidIdentifier = admin.OfficeGuidIdentifier;

@@ -1037,7 +1037,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 			if (bureauOperation.AdministratorFk != null)
 			{
 				// When Administrator is not loaded, its GUID is looked up by AdministratorFk under
-				// the Client GUID type. An empty result leaves TaskResponsibleId unchanged.
+				// the Person GUID type. An empty result leaves TaskResponsibleId unchanged.
 				string administratorGuid = bureauOperation.Administrator != null &&
 				                               bureauOperation.Administrator.GuidIdentifier != null
 					? bureauOperation.Administrator.GuidIdentifier
