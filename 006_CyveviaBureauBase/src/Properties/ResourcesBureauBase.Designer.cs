@@ -892,6 +892,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Select_Mother_Company", resourceCulture);
             }
         }
+
+        public static string Show_Columns {
+            get {
+                return ResourceManager.GetString("Show_Columns", resourceCulture);
+            }
+        }
         
         public static string Startdate_Enddate_012 {
             get {

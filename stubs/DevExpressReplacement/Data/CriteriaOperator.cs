@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.Data.Filtering
@@ -50,6 +51,28 @@ namespace DevExpress.Data.Filtering
         public override string ToString()
         {
             return string.Join(" And ", conditions.Select(x => x.ToString()));
+        }
+
+        /// <summary>
+        /// Reads a filter back from its text form (see ToString); an empty text gives null.
+        /// </summary>
+        public static CriteriaOperator Parse(string criteria)
+        {
+            if (string.IsNullOrWhiteSpace(criteria))
+                return null;
+            var pattern = new Regex(@"\G\s*(?:And\s+)?(\w+)\(\[([^\]]*)\], '((?:[^']|'')*)'\)\s*");
+            var parsed = new List<Condition>();
+            var position = 0;
+            while (position < criteria.Length)
+            {
+                var match = pattern.Match(criteria, position);
+                ClauseType clause;
+                if (!match.Success || match.Length == 0 || !Enum.TryParse(match.Groups[1].Value, out clause))
+                    throw new FormatException("Not a filter criteria: " + criteria);
+                parsed.Add(new Condition(match.Groups[2].Value, clause, match.Groups[3].Value.Replace("''", "'")));
+                position += match.Length;
+            }
+            return new CriteriaOperator(parsed);
         }
 
         internal class Condition

@@ -105,6 +105,15 @@ namespace DevExpress.Xpf.Grid
             return row == CollectionView.NewItemPlaceholder ? null : row;
         }
 
+        /// <summary>
+        /// The value of a field (a dotted path) in the row with the given handle; null for no row.
+        /// </summary>
+        public object GetCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : DevExpress.Data.FieldValues.Get(row, fieldName);
+        }
+
         public int GetRowHandleByVisibleIndex(int visibleIndex)
         {
             return visibleIndex >= 0 && visibleIndex < Rows.Count ? visibleIndex : InvalidRowHandle;

@@ -1,5 +1,9 @@
 // Replacement for DevExpress.Xpf.Grid.TableView (DevExpress, which no registry serves), built on the WPF DataGrid.
 using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Text;
 using System.Globalization;
 using System.Linq;
 using System.Windows;
@@ -101,6 +105,49 @@ namespace DevExpress.Xpf.Grid
         {
             foreach (var column in Columns.OfType<GridColumn>().ToList())
                 BestFitColumn(column);
+        }
+
+        /// <summary>
+        /// Removes the row with the given handle from the rows' source (a data table's row is deleted).
+        /// </summary>
+        public void DeleteRow(int rowHandle)
+        {
+            var row = RowAt(rowHandle);
+            if (row == null)
+                return;
+            var dataRow = row as DataRowView;
+            if (dataRow != null)
+            {
+                dataRow.Delete();
+                return;
+            }
+            var list = (DataControl == null ? ItemsSource : DataControl.ItemsSource) as IList;
+            if (list != null && !list.IsReadOnly && !list.IsFixedSize)
+                list.Remove(row);
+        }
+
+        /// <summary>
+        /// Writes the shown rows, with the visible columns in their order, to a CSV file (a header
+        /// line of column captions, fields separated by the culture's list separator).
+        /// </summary>
+        public void ExportToCsv(string filePath)
+        {
+            var separator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+            var columns = Columns.OfType<GridColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).ToList();
+            Func<object, string> quote = value =>
+            {
+                var text = Convert.ToString(value, CultureInfo.CurrentCulture) ?? string.Empty;
+                return text.IndexOfAny((separator + "\"\r\n").ToCharArray()) >= 0 ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
+            };
+            var csv = new StringBuilder();
+            csv.AppendLine(string.Join(separator, columns.Select(x => quote(x.Header))));
+            for (var i = 0; i < Items.Count; i++)
+            {
+                var row = RowAt(i);
+                if (row != null)
+                    csv.AppendLine(string.Join(separator, columns.Select(x => quote(FieldValues.Get(row, x.FieldName)))));
+            }
+            File.WriteAllText(filePath, csv.ToString(), Encoding.UTF8);
         }
 
         private void ApplyAutoWidth()

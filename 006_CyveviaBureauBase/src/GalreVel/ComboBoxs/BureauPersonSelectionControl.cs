@@ -12,7 +12,7 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
     using Cyvevia.Bureau.Base.Controls.SearchableComboBox.Entities;
     using Cyvevia.Bureau.Base.Controls.Themes;
     using Cyvevia.Bureau.Base.Tasks;
-    using Data.Entities.Impl;
+    using Cyvevia.Bureau.Data.Entities.Impl;
 
     public class BureauPersonSelectionControl : ComboBox
     {

@@ -22,23 +22,23 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Factories
                 case ComboBoxType.ActivityPriorities:
                     return new NjActivityPrioritiesComboVM();
 
-                case ComboBoxType.ActivityStatuses:
+                case ComboBoxType.ActivityStatus:
                     return new NjActivityStatusesComboVM();
 
-                case ComboBoxType.AddressTypes:
+                case ComboBoxType.AddressType:
                     // Null means no address types are excluded from this list.
                     return new NjAddressTypesComboVM(null);
 
                 case ComboBoxType.Administrators:
                     return new NjAdministratorsComboVM();
 
-                case ComboBoxType.AuditorTypes:
+                case ComboBoxType.AuditorType:
                     return new NjAuditorTypesComboVM();
 
-                case ComboBoxType.CategoryTypes:
+                case ComboBoxType.CategoryType:
                     return new NjCategoryTypesComboVM();
 
-                case ComboBoxType.CheckPointEvents:
+                case ComboBoxType.CheckPointEvent:
                     return new NjCheckPointEventsComboVM();
 
                 case ComboBoxType.Clients:
@@ -50,40 +50,37 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Factories
                 case ComboBoxType.CustomFieldTypes:
                     return new NjCustomFieldTypesComboVM();
 
-                case ComboBoxType.FiscalYearTypes:
+                case ComboBoxType.FiscalYearType:
                     return new NjFiscalYearTypesComboVM();
 
-                case ComboBoxType.MaterialTypes:
+                case ComboBoxType.MaterialType:
                     return new NjMaterialTypesComboVM();
 
-                case ComboBoxType.Offices:
+                case ComboBoxType.Office:
                     return new NjOfficesComboVM();
 
-                case ComboBoxType.OperationPeriodTypes:
+                case ComboBoxType.OperationPeriodType:
                     return new NjOperationPeriodTypesComboVM();
 
-                case ComboBoxType.OperationTypes:
+                // The operation types of an operation period are the same list.
+                case ComboBoxType.OperationType:
                     return new NjOperationTypesComboVM();
 
-                // Uses the same view model as OperationTypes, so both produce the same list.
-                case ComboBoxType.OperationPeriodOperationTypes:
-                    return new NjOperationTypesComboVM();
-
-                case ComboBoxType.PersonTypes:
+                case ComboBoxType.PersonType:
                     return new NjPersonTypesComboVM();
 
-                case ComboBoxType.PersonTypesForAdminChange:
+                case ComboBoxType.PersonTypeForChangePersonType:
                     return new NjPersonTypesForChangePersonTypeComboVM();
 
-                // The boolean passed here is the only difference between the two
-                // ElectronicInkTypes cases.
-                case ComboBoxType.ElectronicInkTypesSeedsOn:
+                // The boolean passed here (for physical persons or not) is the only difference
+                // between the two ElectronicInkTypes cases.
+                case ComboBoxType.ElectronicInkTypesForPhysical:
                     return new NjElectronicInkTypesComboVM(true);
 
-                case ComboBoxType.ElectronicInkTypesSeedsOff:
+                case ComboBoxType.ElectronicInkTypesForJuridical:
                     return new NjElectronicInkTypesComboVM(false);
 
-                case ComboBoxType.RespiteTypes:
+                case ComboBoxType.RespiteType:
                     return new NjRespiteTypesComboVM();
 
                 case ComboBoxType.NotSet:

@@ -12,12 +12,12 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // Sorted by Id, not by name. ToList runs the query while the context is still
                 // open.
                 return context.
-                    ActivityStatuses.Select(x => new n<int, string>(x.Id, x.Name)).OrderBy(x=>x.Id).ToList();
+                    ActivityStatuses.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Id).ToList();
             }
         }
     }

@@ -32,10 +32,10 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
             if (!isInitialized) return null;
             // A null exclusion list is treated as empty, so every address type is kept.
             if (addressTypesToExclude == null) addressTypesToExclude = new List<int>();
-            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 return context.
-                    AddressTypes.Where(x=> !addressTypesToExclude.Contains(x.Id)).Select(x => new n<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
+                    AddressTypes.Where(x=> !addressTypesToExclude.Contains(x.Id)).Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
             }
         }
     }

@@ -12,11 +12,11 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // ToList runs the query before the context is disposed.
                 return context.
-                    AuditorTypes.Select(x => new n<int, string>(x.Id, x.Name)).OrderBy(x=>x.Name).ToList();
+                    AuditorTypes.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Name).ToList();
             }
         }
     }

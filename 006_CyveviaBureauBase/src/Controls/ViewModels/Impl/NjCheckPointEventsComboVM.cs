@@ -12,12 +12,12 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // There is no OrderBy, so items come in database order. ToList runs the query
                 // before disposal.
                 return context.
-                    CheckPointEvent.Select(x => new n<int, string>(x.Id, x.Description)).ToList();
+                    CheckPointEvent.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Description)).ToList();
             }
         }
     }

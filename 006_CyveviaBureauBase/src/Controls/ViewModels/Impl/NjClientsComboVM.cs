@@ -12,12 +12,12 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var context = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // A PersonTypeFk of 1 shows the first and last name. Any other value shows
                 // CompanyName.
                 return context.
-                    Clients.Select(x => new n<int, string>(x.Id, x.PersonTypeFk == 1 ? x.FirstName +  " " + x.LastName: x.CompanyName)).OrderBy(x=>x.Name).ToList();
+                    Clients.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.PersonTypeFk == 1 ? x.FirstName +  " " + x.LastName: x.CompanyName)).OrderBy(x=>x.Name).ToList();
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // ToList runs the query while the context is still open; returning the deferred
                 // query would fail once the context is disposed.

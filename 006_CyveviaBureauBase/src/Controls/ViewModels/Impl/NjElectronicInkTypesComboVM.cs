@@ -21,7 +21,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
 
         protected override IEnumerable GetItems()
         {
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // Sorted by Id, not by name. toExclude stays 0 unless set in the constructor, so
                 // the filter then drops only an Id of 0.

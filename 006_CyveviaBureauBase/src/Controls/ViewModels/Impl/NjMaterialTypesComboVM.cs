@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // ToList pulls the rows before the context is disposed at the end of the block.
                 return dbContext.MaterialTypes.Select(x => new {x.Id, x.Name}).OrderBy(x => x.Name).ToList();

@@ -9,7 +9,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
         protected override IEnumerable GetItems()
         {
             // Always an empty list, never null, so a bound drop-down shows no entries.
-            return new List<Data.Entities.Impl.IBasicReferenceType>().ToList();
+            return new List<Cyvevia.Bureau.Data.Entities.Impl.IBasicReferenceType>().ToList();
         }
     }
 }

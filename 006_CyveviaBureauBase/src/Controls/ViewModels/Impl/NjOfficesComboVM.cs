@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // The query is materialised inside the using block because the context is disposed
                 // right after.

@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
     {
         protected override IEnumerable GetItems()
         {
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // All person types, sorted by name, materialised before the context is disposed.
                 return dbContext.PersonTypes.Select(x => new {x.Id, x.Name}).OrderBy(x => x.Name).ToList();

@@ -10,7 +10,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
         {
             // Ids listed here are left out of the list; add more to hide further types.
             var excludeIds = new[] {0};
-            using (var dbContext = UnityForData.Mgr.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var dbContext = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // Contains on a local array becomes a set filter in the query; ToList runs it
                 // before disposal.

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Cyvevia.Bureau.Base.Extensions;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.Dialogs.Model.Enums;
 using Cyvevia.Bureau.Base.Services.Dialogs.ViewModels.Impl;

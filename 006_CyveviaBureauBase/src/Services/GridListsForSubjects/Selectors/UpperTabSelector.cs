@@ -1,11 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using Cyvevia.Base.Model.UI;
 using Cyvevia.Base.Services.Impl;
 using Cyvevia.Bureau.Base.GalreVel.UserControls;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.Views;
-using Cyvevia.Bureau.Data.Utils.Resources;
 
 namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.Selectors
 {

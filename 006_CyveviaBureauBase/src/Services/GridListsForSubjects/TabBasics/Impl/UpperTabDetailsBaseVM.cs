@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using Cyvevia.Base.Modules.AppFramework.Model.Services.CultureManager;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;

@@ -15,7 +15,6 @@ using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Controls.Dx.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
-using Cyvevia.Bureau.Modules.VersionManagerModule.Source.UiVersionSpecificCustomizations.Factories;
 
 namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
 {

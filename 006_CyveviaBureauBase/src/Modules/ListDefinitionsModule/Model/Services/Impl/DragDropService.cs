@@ -100,7 +100,7 @@ namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Services.Impl
                         }
                         // Initiate the drag-and-drop operation.
                         var data = new DataObject(typeof(IListViewTreeItemVM), item);
-                        DragDrop.DoDragDrop(source, data, DragDropEffects.Copy | DragDropEffects.Move);
+                        System.Windows.DragDrop.DoDragDrop(source, data, DragDropEffects.Copy | DragDropEffects.Move);
                     }
                     finally
                     {
