@@ -1,5 +1,4 @@
 using Cyvevia.Base.Services.DialogService;
-using Cyvevia.Base.Services.Log;
 using Cyvevia.Base.Services.StructuredInfoManagement;
 using System;
 using System.Linq;

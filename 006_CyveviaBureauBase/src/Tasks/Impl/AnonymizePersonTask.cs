@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using Cyvevia.Bureau.Base.Services;
-using Cyvevia.Bureau.Base.Services.Localization;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
@@ -59,7 +58,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
 			// Only string-typed custom fields are overwritten; values of other types are kept.
 			foreach (CustomField customField in person.CustomFields)
 			{
-				if ((int)BureauBaseEnum.CustomFieldTypeEnum.String == customField.CustomFieldDefinition.CustomFieldTypeFk)
+				if ((int)Cyvevia.Bureau.Data.Enums.CustomFieldTypeEnum.Text == customField.CustomFieldDefinition.CustomFieldTypeFk)
 				{
 					customField.Value = "Value ";
 				}

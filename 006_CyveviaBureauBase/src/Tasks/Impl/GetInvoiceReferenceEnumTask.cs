@@ -13,11 +13,11 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
         /// </summary>
         public OfficialTypeEnum Do() {
             if (ThreadCurrentCulturesHelper.IsSweden) {
-                return OfficialTypeEnum.InvoiceReferenceSwedish;   
+                return OfficialTypeEnum.SE_Fakturareferens;   
             } else if (ThreadCurrentCulturesHelper.IsNorway) {
-                return OfficialTypeEnum.InvoiceReferenceNorska;
+                return OfficialTypeEnum.NO_Fakturareferanse;
             } else if (ThreadCurrentCulturesHelper.IsDenmark) {
-                return OfficialTypeEnum.InvoiceReferenceDanish;
+                return OfficialTypeEnum.DK_Fakturareference;
             } else {
                 throw new NotImplementedException($"GetInvoiceReferenceEnumTask for CultureName: {ThreadCurrentCulturesHelper.CultureName}");
             }

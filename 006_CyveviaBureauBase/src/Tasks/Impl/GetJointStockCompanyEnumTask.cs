@@ -13,11 +13,11 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
         /// </summary>
         public PersonTypeEnum Do() {
             if (ThreadCurrentCulturesHelper.IsSweden) {
-                return PersonTypeEnum.Aktiebolag;   
+                return PersonTypeEnum.SE_JointStockCompany;   
             } else if (ThreadCurrentCulturesHelper.IsNorway) {
-                return PersonTypeEnum.Aksjeselskap;
+                return PersonTypeEnum.NO_JointStockCompany;
             } else if (ThreadCurrentCulturesHelper.IsDenmark) {
-                return PersonTypeEnum.Aktieselskab;
+                return PersonTypeEnum.DK_Aktieselskab;
             } else {
                 throw new NotImplementedException($"GetJointStockCompanyEnumTask for CultureName: {ThreadCurrentCulturesHelper.CultureName}");
             }

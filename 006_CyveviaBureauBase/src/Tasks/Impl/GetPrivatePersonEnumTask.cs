@@ -15,15 +15,15 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
 			PersonTypeEnum privatePerson;
 			if (ThreadCurrentCulturesHelper.IsSweden)
 			{
-				privatePerson = PersonTypeEnum.PrivatePerson;
+				privatePerson = PersonTypeEnum.SE_PrivatePerson;
 			}
 			else if (ThreadCurrentCulturesHelper.IsNorway)
 			{
-				privatePerson = PersonTypeEnum.PrivatePerson_Norway;
+				privatePerson = PersonTypeEnum.NO_PrivatePerson;
 			}
             else if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                privatePerson = PersonTypeEnum.PrivatePerson_Denmark;
+                privatePerson = PersonTypeEnum.DK_Privatperson;
             }
             else
             {

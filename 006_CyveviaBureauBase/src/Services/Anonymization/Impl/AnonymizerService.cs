@@ -418,7 +418,7 @@ inner join CustomFieldDefinition as cdf on cdf.Id = cf.CustomFieldDefinitionFk
                 // Only non-empty text values are rewritten, so empty ones stay empty and each new
                 // value carries its row Id.
                 var customFieldTextValues = context.CustomFieldValues.Where(x =>
-                    x.CustomFieldDefinition.CustomFieldTypeFk == (int)CustomFieldTypesEnum.Text
+                    x.CustomFieldDefinition.CustomFieldTypeFk == (int)Cyvevia.Bureau.Data.Enums.CustomFieldTypeEnum.Text
                     && !string.IsNullOrEmpty(x.Value)).ToList();
 
                 foreach (var customFieldTextValue in customFieldTextValues)

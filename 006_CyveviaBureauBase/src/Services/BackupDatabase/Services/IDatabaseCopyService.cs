@@ -5,6 +5,8 @@ using Microsoft.SqlServer.Management.Smo;
 
 namespace Cyvevia.Bureau.Base.Services.BackupDatabase.Services
 {
+    using Server = Microsoft.SqlServer.Management.Smo.Server;
+
     /// <summary>
     /// Copy and drop operations on SQL Server databases through SMO.
     /// </summary>

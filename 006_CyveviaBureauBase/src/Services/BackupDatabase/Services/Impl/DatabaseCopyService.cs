@@ -17,6 +17,8 @@ using Microsoft.SqlServer.Management.Smo;
 
 namespace Cyvevia.Bureau.Base.Services.BackupDatabase.Services.Impl
 {
+    using Server = Microsoft.SqlServer.Management.Smo.Server;
+
 	/// <summary>
 	/// Backs up a database to a file. When asked, it first copies the database, anonymizes the
 	/// copy, and backs up the copy instead.
@@ -142,7 +144,7 @@ namespace Cyvevia.Bureau.Base.Services.BackupDatabase.Services.Impl
 
 		public Server CreateServerConnection(string connectionString)
 		{
-			var connection = new SqlConnection(connectionString);
+			var connection = new Microsoft.Data.SqlClient.SqlConnection(connectionString);
 			var serverConnection = new ServerConnection(connection);
 			var serverSMO = new Server(serverConnection);
 			return serverSMO;

@@ -8,10 +8,6 @@ using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Base.Properties;
-using Cyvevia.Cpr.CheckChars;
-using TGen = Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.SsnDuplicateHandlerCoordinator;
-using Cyvevia.Bureau.Base.Services.License;
-using Cyvevia.Bureau.Base.Services.ExistingSsn;
 using Cyvevia.Base.Services.DialogService;
 
 namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl

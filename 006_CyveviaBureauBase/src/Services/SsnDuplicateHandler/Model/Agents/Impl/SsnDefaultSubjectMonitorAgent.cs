@@ -6,10 +6,6 @@ using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Base.Properties;
-using Cyvevia.Cpr.CheckChars;
-using TGen = Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.SsnDuplicateHandlerCoordinator;
-using Cyvevia.Bureau.Base.Services.License;
-using Cyvevia.Bureau.Base.Services.ExistingSsn;
 using Cyvevia.Base.Services.DialogService;
 
 namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl
@@ -58,7 +54,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl
                     if (!canSaveSsnAsNewSubjectTask.Do(subject, ssn, db))
                     {
                         var message = String.Format(ResourcesBureauBase.X_Is_Already_Used_In_System, ssn);
-                        DialogService.DialogProvider.MessageBox.Ok.Show(message, ResourcesBureauBase.Information, DialogServiceIconEnum.Information, false);
+                        DialogProvider.MessageBox.Ok.Show(message, ResourcesBureauBase.Information, DialogServiceIconEnum.Information, false);
                         // The reset runs after the modal message box is closed, so the user sees
                         // which number was in use before it is cleared.
                         ResetSsnOnSubject(subject);

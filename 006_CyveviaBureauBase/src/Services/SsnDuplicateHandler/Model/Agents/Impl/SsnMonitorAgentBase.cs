@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl
         /// Validates an SSN
         /// </summary>
         /// <param name="subject"></param>
-        public abstract void Validate(Data.Entities.Impl.Person subject);
+        public abstract void Validate(Bureau.Data.Entities.Impl.Person subject);
 
         /// <summary>
         /// Validates the given ssn and formats it.
@@ -92,7 +92,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl
             }
         }
 
-        protected void ResetSsnOnSubject(Data.Entities.Impl.Person subject)
+        protected void ResetSsnOnSubject(Bureau.Data.Entities.Impl.Person subject)
         {
             // For some odd reason this cannot be done right away. Event is fired before the view is bound and subject never recieves this updated value
             var timer = new DispatcherTimer();

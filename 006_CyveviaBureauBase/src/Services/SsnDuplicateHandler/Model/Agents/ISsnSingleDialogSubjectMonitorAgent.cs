@@ -1,0 +1,6 @@
+namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents
+{
+    public interface ISsnSingleDialogSubjectMonitorAgent : ISsnMonitorAgentWithIdParamForTakeover
+    {
+    }
+}
