@@ -139,5 +139,12 @@ namespace Cyvevia.Bureau.Data.Enums
         SE_PartnerEmployee = 1000,
         NO_PartnerEmployee,
         DK_PartnerEmployee,
+
+        /// <summary>
+        /// Appended (1003 on): the partner upward relation of the DK and NO role lists, which no
+        /// member above stands for.
+        /// </summary>
+        DK_Partner,
+        NO_Partner,
     }
 }

@@ -70,5 +70,53 @@ namespace Cyvevia.Bureau.Data.Enums
         /// DK ownership holding (an owner record of the old-style integration), 53.
         /// </summary>
         Ejerforhold,
+
+        /// <summary>
+        /// Appended for the module code's names that have no member above (54 on): the SE forms the
+        /// SE role groups test for, the NO forms the NO board group tests for, and the person
+        /// categories (client, organization, administrator, official) the selection and document
+        /// code pass where no single legal form is meant.
+        /// </summary>
+        SE_ForetagPi,
+        SE_HandelsbolagAbPi,
+        SE_Utlandsagt,
+        SE_Civilforening,
+        SE_Statligmyndighet,
+        SE_Bollsgild,
+        SE_Sjalvstandigkontor,
+        SE_KonjunturInstitutet,
+        SE_KonsumtionsForening,
+        SE_DecentraliseratOrgan,
+        SE_SamverkatPreliminartOrgan,
+        SE_SamverkatOrgan,
+        SE_GemensamtFormedlingsorgan,
+        SE_COMPANYMEMBERVS,
+        SE_BANK,
+        SE_CREDITCARD,
+        SE_COMMERCIALCLIENT,
+        SE_CREDITORGANIZATION,
+        SE_COMPANYMEMBER,
+        SE_CUSTOMS,
+        SE_DOCTORORG,
+        SE_SECRETARYORG,
+        SE_LAWYERORG,
+        SE_BAILITNOTORG,
+        SE_BOARDMEMBERORG,
+        NO_AllmennAksjeselskapStatsforetak,
+        NO_AndelLagsmessigUtloserOmsetningsandel,
+        NO_AndelslagSBL,
+        NO_Andelslag,
+        NO_AksjeselskapSomMedlemOppsumering,
+        NO_AllmennAksjeselskapSomMedlemOppsumering,
+        NO_AllmennAksjeselskapStatsforetakSomMedlemOppsumering,
+        NO_AndelLagsmessigUtloserOmsetningsandelSomMedlemOppsumering,
+        NO_AndelslagSBLSomMedlemOppsumering,
+        NO_AndelslagSomMedlemOppsumering,
+        NO_ASASomMedlemOppsumering,
+        NO_Interkommunalt,
+        Client,
+        Organization,
+        Administrator,
+        Official,
     }
 }

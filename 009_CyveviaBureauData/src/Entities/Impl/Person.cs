@@ -935,6 +935,18 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         #region Computed members
 
+        private PersonValidationStateEnum validateAs;
+
+        /// <summary>
+        /// The role whose rules the editing screen checks this person by. Held in memory only.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public PersonValidationStateEnum ValidateAs
+        {
+            get { return validateAs; }
+            set { validateAs = value; }
+        }
+
         public PersonTypeEnum PersonTypeEnum
         {
             get { return (PersonTypeEnum)PersonTypeFk.GetValueOrDefault(); }

@@ -106,10 +106,10 @@ namespace Cyvevia.Bureau.Base.Modules.AuthModule.Impl
             {
                 return true;
             }
-            // In every package version except SimpleRecords these two keys pass unconditionally.
+            // In every package version except Light these two keys pass unconditionally.
             // That also makes the first two steps of CheckPermission always succeed in those
             // versions.
-            if (BureauGeneralVersionSettings.CurrentPackageVersionEnum != PackageVersionEnum.SimpleRecords)
+            if (BureauGeneralVersionSettings.CurrentPackageVersionEnum != PackageVersionEnum.Light)
             {
                 if (authKey == "D412EBBF-C65F-4770-9CE5-45E61D0CB356"
                     || authKey == "53DCD537-D908-42BB-9F4D-EC509B8D9CF1")

@@ -104,7 +104,7 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
 
             var materialTypesComboFactory = UnityForBureauBase.Mgr.Resolve<INjComboVMFactory>();
 
-            MaterialTypes = materialTypesComboFactory.GetComboBoxVM(ComboBoxType.MaterialTypes);
+            MaterialTypes = materialTypesComboFactory.GetComboBoxVM(ComboBoxType.MaterialType);
             ActiveAdministrators = materialTypesComboFactory.GetActiveAdminsComboVM(0);
 
             LoggedInAdminOfficeIdB = configurator.Create<int>();

@@ -36,7 +36,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl
                 CustomFieldsVMB.Value.CustomFields = PersonB.Value.CustomFields;
                 // Employee validation rules apply to every person shown here, including those in
                 // ClientVM.
-                PersonB.Value.ValidateAs = PersonValidationStateEnum.Employee;
+                PersonB.Value.ValidateAs = PersonValidationStateEnum.Member;
             }
 
             RaisePropertyChanged("PersonB");

@@ -182,7 +182,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 			// New partners start active and are validated as a legal person.
 			addPartnerCompanyBasicInfoVM.Subject.IsPartner = true;
 			addPartnerCompanyBasicInfoVM.Subject.IsActivePartner = true;
-			addPartnerCompanyBasicInfoVM.Subject.ValidateAs = PersonValidationStateEnum.LegalPerson;
+			addPartnerCompanyBasicInfoVM.Subject.ValidateAs = PersonValidationStateEnum.Partner;
 			DialogOptions dialogOptions = new DialogOptions
 			{
 				DialogTitle = Properties.ResourcesBureauBase.New_Partner,

@@ -281,25 +281,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidBolagsman()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
 
 
@@ -308,7 +308,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Bolagsman);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_BolagsmanDelagare);
 
             return result;
         }
@@ -316,32 +316,32 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidKomplementar()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
 
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Komplementär);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Komplementär);
 
             return result;
         }
@@ -349,32 +349,32 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidKommanditDelagare()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
 
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Kommanditdelägare);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Kommanditdelägare);
 
             return result;
         }
@@ -382,31 +382,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidLikvidator()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
 
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Likvidator);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Likvidator);
 
             return result;
         }
@@ -414,22 +414,22 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidShareHolder()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
             // The share-holder rule tests the Delägare type.
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Delägare);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_BolagsmanDelagare);
 
             return result;
         }
@@ -437,18 +437,18 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidNextOfKin()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Närstående);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_NextOfKin);
 
             return result;
         }
@@ -456,25 +456,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidViceVD()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.ViceVD);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_ViceVD);
 
             return result;
         }
@@ -482,16 +482,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidVD()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
 
 
             // Requires ParentOfficial to be set, or this throws. For a public limited company, VD
@@ -499,18 +499,18 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             // so change the two together.
             if (ParentOfficial.IsPublicLimitedLiablilityCompany)
             {
-                forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
+                forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
             }
 
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.VD);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_VD);
 
             return result;
         }
@@ -518,30 +518,30 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidExternFirmatecknare()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.EgenFirmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Firmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Extern_Firmatecknare);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_ExternFirmatecknare);
 
             return result;
         }
@@ -549,20 +549,20 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidFirmatecknare()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
 
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
             // This rule tests EgenFirmatecknare against the listed types.
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.EgenFirmatecknare);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Firmatecknare);
 
             return result;
         }
@@ -575,31 +575,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidLekmannarevisorSuppleant()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Lekmannarevisorsuppleant);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_LekmannarevisorSuppleant);
 
             return result;
         }
@@ -607,31 +607,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidLekmannarevisor()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Lekmannarevisorns);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Lekmannarevisor);
 
             return result;
         }
@@ -639,31 +639,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidRevisionsbolag()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Revisionsbolag);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Revisionsbolag);
 
             return result;
         }
@@ -671,31 +671,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidRevisorSuppleant()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Revisorssuppleant);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_RevisorSuppleant);
 
             return result;
         }
@@ -703,32 +703,32 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidMainRevisor()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
             // The main-auditor rule tests the Huvudansvarig type.
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Huvudansvarig);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Huvudrevisor);
 
             return result;
         }
@@ -736,31 +736,31 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidRevisor()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Närstående);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Delägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_NextOfKin);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Revisor);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Revisor);
 
             return result;
         }
@@ -768,25 +768,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidArbetstagarrepresentant()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.VD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.ViceVD);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceVD);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Arbetstagarrepresentant);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Arbetstagarrepresentant);
 
             return result;
         }
@@ -794,26 +794,26 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidSuppleant()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ledamot);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Suppleant);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Suppleant);
 
             return result;
         }
@@ -821,23 +821,23 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidLedamot()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Ledamot);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Ledamot);
 
             return result;
         }
@@ -845,25 +845,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidViceOrdforande()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Viceordförande);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_ViceOrdförande);
 
             return result;
         }
@@ -871,34 +871,34 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
         private bool IsValidOrdforande()
         {
             var forbiddenTypes = new List<int>();
-            forbiddenTypes.Add((int)OfficialTypeEnum.Ordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Viceordförande);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Suppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisor);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisorssuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Huvudansvarig);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Revisionsbolag);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorns);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Lekmannarevisorsuppleant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Extern_Firmatecknare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ordförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ViceOrdförande);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
 
 
             // Mirrors the public-limited-company check in IsValidVD and likewise needs
             // ParentOfficial to be set.
             if (ParentOfficial.IsPublicLimitedLiablilityCompany)
             {
-                forbiddenTypes.Add((int)OfficialTypeEnum.VD);
+                forbiddenTypes.Add((int)OfficialTypeEnum.SE_VD);
             }
 
-            forbiddenTypes.Add((int)OfficialTypeEnum.Likvidator);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Bolagsman);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Kommanditdelägare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.Komplementär);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Likvidator);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.Ordförande);
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_Ordförande);
 
             return result;
 

@@ -298,28 +298,28 @@ namespace Cyvevia.Bureau.Base.Modules.TimeBookModule.Tasks.Impl
 
 			switch (personType)
 			{
-				case PersonTypeEnum.MercantileCoOperative:
+				case PersonTypeEnum.SE_JointStockCompany:
 					personTypeText = "AB";
 					break;
-				case PersonTypeEnum.CorporateForm:
+				case PersonTypeEnum.SE_TradingCompany:
 					personTypeText = "HB";
 					break;
-				case PersonTypeEnum.EconomicAssociation:
+				case PersonTypeEnum.SE_SoleProprietorship:
 					personTypeText = "EF";
 					break;
-				case PersonTypeEnum.BusinessAssociation:
+				case PersonTypeEnum.SE_EconomicAssociation:
 					personTypeText = "EkF";
 					break;
-				case PersonTypeEnum.UnicorporeatedCompany:
+				case PersonTypeEnum.SE_VoluntaryAssociation:
 					personTypeText = "IF";
 					break;
-				case PersonTypeEnum.Co_Operative:
+				case PersonTypeEnum.SE_LimitedPartnership:
 					personTypeText = "KB";
 					break;
-				case PersonTypeEnum.Association:
+				case PersonTypeEnum.SE_PrivatePerson:
 					personTypeText = "PP";
 					break;
-				case PersonTypeEnum.Foundation:
+				case PersonTypeEnum.SE_Foundation:
 					personTypeText = "Stiftelse";
 					break;
 				default:

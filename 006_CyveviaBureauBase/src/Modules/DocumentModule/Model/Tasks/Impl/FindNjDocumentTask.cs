@@ -660,7 +660,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
             // For a private person the previous-year files are read from the skatt folder instead
             // of the bokslut folder.
             IEnumerable<Document> prevYearDocuments =
-                this.GetPrevYearAllDocuments(documentNode, personType == PersonTypeEnum.PrivatePerson ? SystemManager.SkattFolderName : SystemManager.BokslutFolderName, out prevFiscalYear, out prevYearDocNode);
+                this.GetPrevYearAllDocuments(documentNode, personType == PersonTypeEnum.DK_Privatperson ? SystemManager.SkattFolderName : SystemManager.BokslutFolderName, out prevFiscalYear, out prevYearDocNode);
 
             Nullable<int> prevYearEndMonth = null;
             // With no previous fiscal year, prevYearEndMonth stays null, so no previous-year file
@@ -692,7 +692,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
             if (!matchingDocuments.Any() && otherDocuments.Count == 1)
             {
                 // Open document from last year e.g. 201611 -> 201511
-                return personType != PersonTypeEnum.PrivatePerson ? this.ConvertFromOneFileDialog(otherDocuments[0], matchingDocuments,
+                return personType != PersonTypeEnum.DK_Privatperson ? this.ConvertFromOneFileDialog(otherDocuments[0], matchingDocuments,
                                                      ResourcesBureauBase
                                                          .No_Matching_Balancing_Of_Books_Convert_From_X +
                                                      Environment.NewLine +

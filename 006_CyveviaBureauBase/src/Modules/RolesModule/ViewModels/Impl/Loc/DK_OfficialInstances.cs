@@ -164,85 +164,85 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 						// depends on the enum value matching that row's id.
 						switch (co.OfficialType.Id)
 						{
-							case (int)OfficialTypeEnum.Bestyrelsesformand:
+							case (int)OfficialTypeEnum.DK_Bestyrelsesformand:
 								bestyrelsesformandColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Bestyrelsesnaestformand:
+							case (int)OfficialTypeEnum.DK_Bestyrelsesnaestformand:
 								bestyrelsesnaestformandColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Bestyrelsesmedlem:
+							case (int)OfficialTypeEnum.DK_Bestyrelsesmedlem:
 								bestyrelsesmedlemColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.DagligLederAdministrerendeDirektør:
+							case (int)OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer:
 								dagligLederAdministrerendeDirektoerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.ViseadministrerendeDirektoer:
+							case (int)OfficialTypeEnum.DK_ViseadministrerendeDirektoer:
 								viseadministrerendeDirektoerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Direktoer:
+							case (int)OfficialTypeEnum.DK_Direktoer:
 								direktoerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Aktionaer:
+							case (int)OfficialTypeEnum.DK_Shareholder:
 								aktionærColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Revisor:
+							case (int)OfficialTypeEnum.DK_UnderskrivendeRevisor:
 								revisorColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Medrevisor:
+							case (int)OfficialTypeEnum.DK_Medrevisor:
 								medrevisorColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.UdfoerendeRevisor:
+							case (int)OfficialTypeEnum.DK_UdfoerendeRevisor:
 								udfoerendeRevisorColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Kontaktperson:
+							case (int)OfficialTypeEnum.DK_Kontaktperson:
 								kontaktpersonColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Oekonomichef:
+							case (int)OfficialTypeEnum.DK_Oekonomichef:
 								okonomichefColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Regnskabschef: 
+							case (int)OfficialTypeEnum.DK_Regnskabschef: 
 								regnskabschefColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Andre:
+							case (int)OfficialTypeEnum.DK_Andre:
 								andreColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Lawyer:
+							case (int)OfficialTypeEnum.DK_Lawyer:
 								lawyerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Banker:
+							case (int)OfficialTypeEnum.DK_Banker:
 								bankerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Liquidator:
+							case (int)OfficialTypeEnum.DK_Likvidator:
 								liquidatorColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Fakturareference:
+							case (int)OfficialTypeEnum.DK_Fakturareference:
 								fakturarefencerColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Datterselskab:
+							case (int)OfficialTypeEnum.DK_DaughterCompany:
 								dtrCompanyColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Enkeltmandsvirksomhed:
+							case (int)OfficialTypeEnum.DK_SoleProprietorship:
 								soleProprietCompanyColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.EjesammenMedEgtefaelle:
+							case (int)OfficialTypeEnum.DK_HusbandAndWife:
 								husbandWifeColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.EjesammenMedSamlever:
+							case (int)OfficialTypeEnum.DK_LivingTogether:
 								livingTogrtherColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.EjesammenMedAndrePersonDerIkkeErFamilie:
+							case (int)OfficialTypeEnum.DK_OtherPairRelation:
 								otherPairRelColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.EjesammenMedAndrePersonDerErMedlemAfFamilien:
+							case (int)OfficialTypeEnum.DK_OtherFamilyRelation:
 								otherFamRelColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.ReelleEjer:
+							case (int)OfficialTypeEnum.DK_ReelleEjere:
 								officialsReelleEjereColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.LegaleEjer:
+							case (int)OfficialTypeEnum.DK_LegaleEjere:
 								officialsLegaleEjereColl.Add(co);
 								break;
-							case (int)OfficialTypeEnum.Tegningsberettiget:
+							case (int)OfficialTypeEnum.DK_Tegningsberettiget:
 								officialsTegningsberettigetColl.Add(co);
 								break;
 							default:
@@ -258,16 +258,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 				// The upward lists show the same link types seen from the other side, for example
 				// the company that names this client as its Datterselskab. The family relation
 				// type has no upward list.
-				GetUpwardRelation(upHusbandWifeColl, OfficialTypeEnum.EjesammenMedEgtefaelle);
-				GetUpwardRelation(upLivingTogrtherColl, OfficialTypeEnum.EjesammenMedSamlever);
-				GetUpwardRelation(upOtherPairRelColl, OfficialTypeEnum.EjesammenMedAndrePersonDerIkkeErFamilie);
+				GetUpwardRelation(upHusbandWifeColl, OfficialTypeEnum.DK_HusbandAndWife);
+				GetUpwardRelation(upLivingTogrtherColl, OfficialTypeEnum.DK_LivingTogether);
+				GetUpwardRelation(upOtherPairRelColl, OfficialTypeEnum.DK_OtherPairRelation);
 
-				GetUpwardRelation(upMotherCompanyColl, OfficialTypeEnum.Datterselskab);
-				GetUpwardRelation(upOwnerColl, OfficialTypeEnum.Enkeltmandsvirksomhed);
+				GetUpwardRelation(upMotherCompanyColl, OfficialTypeEnum.DK_DaughterCompany);
+				GetUpwardRelation(upOwnerColl, OfficialTypeEnum.DK_SoleProprietorship);
 
 				//Upward Only
-				GetUpwardRelation(upjointStockColl, OfficialTypeEnum.Aktionaer);
-				GetUpwardRelation(upPartnerColl, OfficialTypeEnum.Partner);
+				GetUpwardRelation(upjointStockColl, OfficialTypeEnum.DK_Shareholder);
+				GetUpwardRelation(upPartnerColl, OfficialTypeEnum.DK_Partner);
 				#endregion
 			}
 
@@ -329,33 +329,33 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 
 			// bReadOnly is passed to every instance, so one flag locks or unlocks editing for all
 			// lists together.
-			BestyrelsesformandB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Bestyrelsesformand, bReadOnly);
-			BestyrelsesnaestformandB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Bestyrelsesnaestformand, bReadOnly);
-			BestyrelsesmedlemB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Bestyrelsesmedlem, bReadOnly);
-			DagligLederAdministrerendeDirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DagligLederAdministrerendeDirektør, bReadOnly);
-			ViseadministrerendeDirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.ViseadministrerendeDirektoer, bReadOnly);
-			DirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Direktoer, bReadOnly);
-			AktionaerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Aktionaer, bReadOnly);
-			RevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Revisor, bReadOnly);
-			MedrevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Medrevisor, bReadOnly);
-			UdfoerendeRevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.UdfoerendeRevisor, bReadOnly);
-			KontaktpersonB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Kontaktperson, bReadOnly);
-			OekonomichefB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Oekonomichef, bReadOnly);
-			RegnskabschefB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Regnskabschef, bReadOnly);
-			AndreB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Andre, bReadOnly);
-			LawyerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Lawyer, bReadOnly);
-			BankerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Banker, bReadOnly);
-			FakturareferenceB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Fakturareference, bReadOnly);
-			OfficialsDaughterCompanyB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Datterselskab, bReadOnly);
-			OfficialsSoleProprietorshipB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Enkeltmandsvirksomhed, bReadOnly);
-			OfficialsHusbandAndWifeB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.EjesammenMedEgtefaelle, bReadOnly);
-			OfficialsLivingTogetherB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.EjesammenMedSamlever, bReadOnly);
-			OfficialsOtherPairRelationB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.EjesammenMedAndrePersonDerIkkeErFamilie, bReadOnly);
-			OfficialsOtherFamilyRelationB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.EjesammenMedAndrePersonDerErMedlemAfFamilien, bReadOnly);
-			OfficialsReelleEjereB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.ReelleEjer, bReadOnly);
-			OfficialsLegaleEjereB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.LegaleEjer, bReadOnly);
-			OfficialsTegningsberettigetB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Tegningsberettiget, bReadOnly);
-			LiquidatorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.Liquidator, bReadOnly);
+			BestyrelsesformandB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Bestyrelsesformand, bReadOnly);
+			BestyrelsesnaestformandB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Bestyrelsesnaestformand, bReadOnly);
+			BestyrelsesmedlemB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Bestyrelsesmedlem, bReadOnly);
+			DagligLederAdministrerendeDirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer, bReadOnly);
+			ViseadministrerendeDirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_ViseadministrerendeDirektoer, bReadOnly);
+			DirektoerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Direktoer, bReadOnly);
+			AktionaerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Shareholder, bReadOnly);
+			RevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_UnderskrivendeRevisor, bReadOnly);
+			MedrevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Medrevisor, bReadOnly);
+			UdfoerendeRevisorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_UdfoerendeRevisor, bReadOnly);
+			KontaktpersonB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Kontaktperson, bReadOnly);
+			OekonomichefB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Oekonomichef, bReadOnly);
+			RegnskabschefB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Regnskabschef, bReadOnly);
+			AndreB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Andre, bReadOnly);
+			LawyerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Lawyer, bReadOnly);
+			BankerB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Banker, bReadOnly);
+			FakturareferenceB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Fakturareference, bReadOnly);
+			OfficialsDaughterCompanyB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_DaughterCompany, bReadOnly);
+			OfficialsSoleProprietorshipB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_SoleProprietorship, bReadOnly);
+			OfficialsHusbandAndWifeB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_HusbandAndWife, bReadOnly);
+			OfficialsLivingTogetherB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_LivingTogether, bReadOnly);
+			OfficialsOtherPairRelationB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_OtherPairRelation, bReadOnly);
+			OfficialsOtherFamilyRelationB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_OtherFamilyRelation, bReadOnly);
+			OfficialsReelleEjereB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_ReelleEjere, bReadOnly);
+			OfficialsLegaleEjereB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_LegaleEjere, bReadOnly);
+			OfficialsTegningsberettigetB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Tegningsberettiget, bReadOnly);
+			LiquidatorB.Value = SetUpInstance(officialTypes, OfficialTypeEnum.DK_Likvidator, bReadOnly);
 
 			#endregion
 
@@ -364,15 +364,15 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			// Upward instances are built from the same official type as their downward pair. For
 			// example, Datterselskab gives both the daughter-company list and the mother-company
 			// list.
-			UpwardRelationMotherCompanyB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.Datterselskab, bReadOnly);
-			UpwardRelationOwnerB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.Enkeltmandsvirksomhed, bReadOnly);
-			UpwardRelationHusbandAndWifeB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.EjesammenMedEgtefaelle, bReadOnly);
-			UpwardRelationLivingTogetherB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.EjesammenMedSamlever, bReadOnly);
-			UpwardRelationOtherPairRelationB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.EjesammenMedAndrePersonDerIkkeErFamilie, bReadOnly);
+			UpwardRelationMotherCompanyB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_DaughterCompany, bReadOnly);
+			UpwardRelationOwnerB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_SoleProprietorship, bReadOnly);
+			UpwardRelationHusbandAndWifeB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_HusbandAndWife, bReadOnly);
+			UpwardRelationLivingTogetherB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_LivingTogether, bReadOnly);
+			UpwardRelationOtherPairRelationB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_OtherPairRelation, bReadOnly);
 			// Partner and Aktionaer are set up only as upward instances. AktionaerB above is the
 			// downward list of shareholders.
-			UpwardRelationPartnersB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.Partner, bReadOnly);
-			UpwardRelationJointStockCompanyB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.Aktionaer, bReadOnly);
+			UpwardRelationPartnersB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_Partner, bReadOnly);
+			UpwardRelationJointStockCompanyB.Value = SetUpUpwardInstance(officialTypes, OfficialTypeEnum.DK_Shareholder, bReadOnly);
 
 			#endregion
 		}

@@ -22,10 +22,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             StyremedlemListVMB          = configurator.CreateFromContainer<IOfficialListVM>();
             VaramedlemListVMB           = configurator.CreateFromContainer<IOfficialListVM>();
 
-            StyretsLederListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_StyretsLeder;
-            StyretsNestlederListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_StyretsNestleder;
-            StyremedlemListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_Styremedlem;
-            VaramedlemListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OversiktRoller_Varamemlem;
+            StyretsLederListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_StyretsLeder;
+            StyretsNestlederListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_StyretsNestleder;
+            StyremedlemListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Styremedlem;
+            VaramedlemListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Varamedlem;
         }
 
         public IBoundProperty<IOfficialListVM> StyretsLederListVMB { get; set; }
@@ -40,16 +40,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.OversiktRoller_StyretsLeder:
+                case (int)OfficialTypeEnum.NO_StyretsLeder:
                     StyretsLederListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.OversiktRoller_StyretsNestleder:
+                case (int)OfficialTypeEnum.NO_StyretsNestleder:
                     StyretsNestlederListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.OversiktRoller_Styremedlem:
+                case (int)OfficialTypeEnum.NO_Styremedlem:
                     StyremedlemListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int) OfficialTypeEnum.OversiktRoller_Varamemlem:
+                case (int) OfficialTypeEnum.NO_Varamedlem:
                     VaramedlemListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -64,8 +64,8 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             // Only these legal forms, each with its member summary variant, may have a board, so
             // the group is always shown for them. Any form left out of this list is treated like a
             // person: the group is hidden unless entries exist, and existing ones are flagged.
-            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_Aksjeselskap ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AllmennAksjeselskap ||
+            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_JointStockCompany ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_PublicLimitedCompany ||
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AllmennAksjeselskapStatsforetak ||
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AndelLagsmessigUtloserOmsetningsandel ||
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AndelslagSBL ||
@@ -77,7 +77,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AllmennAksjeselskapStatsforetakSomMedlemOppsumering ||
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AksjeselskapSomMedlemOppsumering ||
                 parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_AndelLagsmessigUtloserOmsetningsandelSomMedlemOppsumering ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_ASA)
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.NO_PublicLimitedCompany)
             {
                 IsVisibleB.Value = true;
                 return;

@@ -21,20 +21,20 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             OfficialsDeltagerListB = configurator.CreateFromContainer<IOfficialListVM>();
             OfficialsAksjonaererListB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsDeltagerListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Deltager;
-            OfficialsAksjonaererListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Aksjonaer;
+            OfficialsDeltagerListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Deltager;
+            OfficialsAksjonaererListB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_Aksjonærer;
 
             OfficialsDaughterCompanyListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsDaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DaughterCompany;
+            OfficialsDaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_DaughterCompany;
 
             OfficialsSoleProprietorshipListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsSoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SoleProprietorship;
+            OfficialsSoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_SoleProprietorship;
 
             OfficialsBeneficialOwnerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsBeneficialOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.BeneficialOwner;
+            OfficialsBeneficialOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_ReelleRettighetshavere;
 
             OfficialsLegalOwnerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsLegalOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.LegalOwner;
+            OfficialsLegalOwnerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NO_LegaleEiere;
         }
 
         public IBoundProperty<IOfficialListVM> OfficialsDeltagerListB { get; set; }
@@ -51,22 +51,22 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.Deltager:
+                case (int)OfficialTypeEnum.NO_Deltager:
                     OfficialsDeltagerListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Aksjonaer:
+                case (int)OfficialTypeEnum.NO_Aksjonærer:
                     OfficialsAksjonaererListB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.DaughterCompany:
+                case (int)OfficialTypeEnum.NO_DaughterCompany:
                     OfficialsDaughterCompanyListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.SoleProprietorship:
+                case (int)OfficialTypeEnum.NO_SoleProprietorship:
                     OfficialsSoleProprietorshipListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.BeneficialOwner:
+                case (int)OfficialTypeEnum.NO_ReelleRettighetshavere:
                     OfficialsBeneficialOwnerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.LegalOwner:
+                case (int)OfficialTypeEnum.NO_LegaleEiere:
                     OfficialsLegalOwnerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -81,7 +81,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             // Only inter-municipal parents get the conditional check below; every other person
             // type shows the group unconditionally and returns before any list is inspected or
             // flagged.
-            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.Interkommunalt)
+            if (parentOfficial.PersonTypeEnum != PersonTypeEnum.NO_Interkommunalt)
             {
                 IsVisibleB.Value = true;
                 return;

@@ -172,94 +172,94 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 					// step, or records land in the wrong section or reach the default branch.
 					switch (parent.OfficialType.Id)
 					{
-						case (int)OfficialTypeEnum.StyretsLeder:
+						case (int)OfficialTypeEnum.NO_StyretsLeder:
 							styretsLeder.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.StyretsNestleder:
+						case (int)OfficialTypeEnum.NO_StyretsNestleder:
 							styretsNestleder.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.StyreMedlem:
+						case (int)OfficialTypeEnum.NO_Styremedlem:
 							styremedlemmer.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.VaraMedlem:
+						case (int)OfficialTypeEnum.NO_Varamedlem:
 							varamedlemmer.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.DagligLederAdministrerendeDirektor:
+						case (int)OfficialTypeEnum.NO_DagligLederAdministrerendeDirektør:
 							administrerendeDirektor.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.ViseAdministrerendeDirektor:
+						case (int)OfficialTypeEnum.NO_ViseAdministrerendeDirektør:
 							viseAdministrerendeDirektor.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Revisor:
+						case (int)OfficialTypeEnum.NO_Revisor:
 							revisor.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.OppdragsansvarligRevisor:
+						case (int)OfficialTypeEnum.NO_OppdragsansvarligRevisor:
 							partnerRegnskapsrevisor.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.StatsautorisertRevisor:
+						case (int)OfficialTypeEnum.NO_UtførendeRevisor:
 							statsauktorisertRevisor.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Kontaktside:
+						case (int)OfficialTypeEnum.NO_Kontaktperson:
 							kontaktside.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Okonomiansvarlig:
+						case (int)OfficialTypeEnum.NO_Økonomisjef:
 							okonomiansvarlig.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.PostsjefOgDagligLeder:
+						case (int)OfficialTypeEnum.NO_Signaturinnehaver:
 							signaturinnehaver.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.SignaturinnehaverKunISammedrag:
+						case (int)OfficialTypeEnum.NO_Prokurainnehaver:
 							prokurist.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.SelskapsdeltakerAnsattIProkuraSomIkkeDeltarILedelsen:
+						case (int)OfficialTypeEnum.NO_Deltager:
 							deltager.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.AksjonaerMedAksjesummenOver5000Personer100AksjonaererOver10PavegneEllerMindretallAksjonar:
+						case (int)OfficialTypeEnum.NO_Aksjonærer:
 							aksjonær.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Regnskapssjef:
+						case (int)OfficialTypeEnum.NO_Regnskapssjef:
 							regnskapssjef.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Regnskapsforer:
+						case (int)OfficialTypeEnum.NO_Regnskapsfører:
 							regnskapsforer.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Forretningsforer:
+						case (int)OfficialTypeEnum.NO_Forretningsfører:
 							forretningsforer.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Andre:
+						case (int)OfficialTypeEnum.NO_Andre:
 							andre.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Lawyer:
+						case (int)OfficialTypeEnum.NO_Lawyer:
 							lawyer.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Banker:
+						case (int)OfficialTypeEnum.NO_Banker:
 							banker.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Fakturareferanse:
+						case (int)OfficialTypeEnum.NO_Fakturareferanse:
 							fakturareferanse.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.ErDatterselskapAv:
+						case (int)OfficialTypeEnum.NO_DaughterCompany:
 							datterselskap.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.SelskapHarEnkeltpersonSomEierOgHarErDatterselskapAv:
+						case (int)OfficialTypeEnum.NO_SoleProprietorship:
 							enkeltpersonfirmaEier.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.SelskapEierEnkeltpersonSomHarRollen:
+						case (int)OfficialTypeEnum.NO_HusbandAndWife:
 							eidast.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.HarSammeAdministrerendeDirektorSomMoroselskapet:
+						case (int)OfficialTypeEnum.NO_LivingTogether:
 							flertalIStyret.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.ErIkkeVarigParaMedverandreBesittesSomEierAndelIhvertFall:
+						case (int)OfficialTypeEnum.NO_OtherPairRelation:
 							pantnerIParLedelse.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.HarSammePartnereSomMorselskapet:
+						case (int)OfficialTypeEnum.NO_OtherFamilyRelation:
 							betrakteligEierandel.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.Beneficialowner:
+						case (int)OfficialTypeEnum.NO_ReelleRettighetshavere:
 							reellaRettighetshavere.Add(parent);
 							break;
-						case (int)OfficialTypeEnum.LegalOwner:
+						case (int)OfficialTypeEnum.NO_LegaleEiere:
 							juridiskeEiere.Add(parent);
 							break;
 						default:
@@ -275,18 +275,18 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 				// Upward relations are the same relation types read from the other side. They are
 				// fetched by type through GetUpwardRelation, not taken from the loop above, so the
 				// loop's selection check does not apply to them here.
-				GetUpwardRelation(parannerTil, OfficialTypeEnum.ErDatterselskapAv);
-				GetUpwardRelation(eierAv, OfficialTypeEnum.SelskapHarEnkeltpersonSomEierOgHarErDatterselskapAv);
-				GetUpwardRelation(samboerenAv, OfficialTypeEnum.SelskapEierEnkeltpersonSomHarRollen);
-				GetUpwardRelation(partnerIPar, OfficialTypeEnum.HarSammeAdministrerendeDirektorSomMoroselskapet);
-				GetUpwardRelation(tilknyttetSom, OfficialTypeEnum.ErIkkeVarigParaMedverandreBesittesSomEierAndelIhvertFall);
+				GetUpwardRelation(parannerTil, OfficialTypeEnum.NO_DaughterCompany);
+				GetUpwardRelation(eierAv, OfficialTypeEnum.NO_SoleProprietorship);
+				GetUpwardRelation(samboerenAv, OfficialTypeEnum.NO_HusbandAndWife);
+				GetUpwardRelation(partnerIPar, OfficialTypeEnum.NO_LivingTogether);
+				GetUpwardRelation(tilknyttetSom, OfficialTypeEnum.NO_OtherPairRelation);
 				// This upward section uses the same type as the shareholder section sorted above.
 				// The regular list and the upward list are filled independently from the one type.
-				GetUpwardRelation(aksjeeierAv, OfficialTypeEnum.AksjonaerMedAksjesummenOver5000Personer100AksjonaererOver10PavegneEllerMindretallAksjonar);
-				GetUpwardRelation(dattermorselskapAv, OfficialTypeEnum.SelskapsdeltakerAnsattIProkuraSomIkkeDeltarILedelsen);
+				GetUpwardRelation(aksjeeierAv, OfficialTypeEnum.NO_Aksjonærer);
+				GetUpwardRelation(dattermorselskapAv, OfficialTypeEnum.NO_Deltager);
 				// This type has no case in the switch. It is reached only through the upward
 				// lookup, and a selected regular record of this type would throw above.
-				GetUpwardRelation(tomPartners, OfficialTypeEnum.EidastKonkretPersoniInteressetunionErTfDefinIssardIKapitelAvAllmenoraden);
+				GetUpwardRelation(tomPartners, OfficialTypeEnum.NO_Partner);
 			}
 
 			// Each call hands a collection to the section whose Value SetUpInstances prepared. The
@@ -352,56 +352,56 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 
 			// Every regular section gets the same bReadOnly flag. One flag covers the whole set,
 			// so regular sections cannot be made editable one by one through this method.
-			StyretsLederB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.StyretsLeder, bReadOnly);
-			StyretsNestlederB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.StyretsNestleder, bReadOnly);
-			StyremedlemB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.StyreMedlem, bReadOnly);
-			VaramedlemB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.VaraMedlem, bReadOnly);
-			DagligLederAdministrerendeDirektorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.DagligLederAdministrerendeDirektor, bReadOnly);
-			ViseAdministrerendeDirektorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.ViseAdministrerendeDirektor, bReadOnly);
-			RevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Revisor, bReadOnly);
-			OppdragsansvarligRevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.OppdragsansvarligRevisor, bReadOnly);
+			StyretsLederB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_StyretsLeder, bReadOnly);
+			StyretsNestlederB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_StyretsNestleder, bReadOnly);
+			StyremedlemB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Styremedlem, bReadOnly);
+			VaramedlemB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Varamedlem, bReadOnly);
+			DagligLederAdministrerendeDirektorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_DagligLederAdministrerendeDirektør, bReadOnly);
+			ViseAdministrerendeDirektorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_ViseAdministrerendeDirektør, bReadOnly);
+			RevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Revisor, bReadOnly);
+			OppdragsansvarligRevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_OppdragsansvarligRevisor, bReadOnly);
 			// The property is paired with the type named in the call, not with a type named like
 			// the property. GetOfficials fills the same property from the list for that same type,
 			// and the two must stay aligned.
-			UtforendeRevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.StatsautorisertRevisor, bReadOnly);
-			KontaktpersonB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Kontaktside, bReadOnly);
-			EkonomisjefB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Okonomiansvarlig, bReadOnly);
+			UtforendeRevisorB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_UtførendeRevisor, bReadOnly);
+			KontaktpersonB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Kontaktperson, bReadOnly);
+			EkonomisjefB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Økonomisjef, bReadOnly);
 			// This pairing follows the same rule. The type passed here must equal the case in
 			// GetOfficials whose list is later set into SignaturinnehaverB.
-			SignaturinnehaverB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.PostsjefOgDagligLeder, bReadOnly);
-			ProkurainnehaverB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.SignaturinnehaverKunISammedrag, bReadOnly);
-			DeltagerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.SelskapsdeltakerAnsattIProkuraSomIkkeDeltarILedelsen, bReadOnly);
-			AksjonererB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.AksjonaerMedAksjesummenOver5000Personer100AksjonaererOver10PavegneEllerMindretallAksjonar, bReadOnly);
-			RegnskapssjefB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Regnskapssjef, bReadOnly);
-			RegnskapsforerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Regnskapsforer, bReadOnly);
-			ForretningsforerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Forretningsforer, bReadOnly);
-			AndreB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Andre, bReadOnly);
-			LawyerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Lawyer, bReadOnly);
-			BankerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Banker, bReadOnly);
-			FakturareferanseB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Fakturareferanse, bReadOnly);
+			SignaturinnehaverB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Signaturinnehaver, bReadOnly);
+			ProkurainnehaverB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Prokurainnehaver, bReadOnly);
+			DeltagerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Deltager, bReadOnly);
+			AksjonererB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Aksjonærer, bReadOnly);
+			RegnskapssjefB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Regnskapssjef, bReadOnly);
+			RegnskapsforerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Regnskapsfører, bReadOnly);
+			ForretningsforerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Forretningsfører, bReadOnly);
+			AndreB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Andre, bReadOnly);
+			LawyerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Lawyer, bReadOnly);
+			BankerB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Banker, bReadOnly);
+			FakturareferanseB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_Fakturareferanse, bReadOnly);
 			// The relation types from here down to HarSammePartnereSomMorselskapet are set up
 			// twice. They appear once as regular sections here and once as upward sections below.
-			OfficialsDaughterCompanyB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.ErDatterselskapAv, bReadOnly);
-			OfficialsSoleProprietorshipB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.SelskapHarEnkeltpersonSomEierOgHarErDatterselskapAv, bReadOnly);
-			OfficialsHusbandAndWifeB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.SelskapEierEnkeltpersonSomHarRollen, bReadOnly);
-			OfficialsLivingTogetherB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.HarSammeAdministrerendeDirektorSomMoroselskapet, bReadOnly);
-			OfficialsOtherPairRelationB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.ErIkkeVarigParaMedverandreBesittesSomEierAndelIhvertFall, bReadOnly);
-			OfficialsOtherFamilyRelationB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.HarSammePartnereSomMorselskapet, bReadOnly);
-			BeneficialOwnersB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.Beneficialowner, bReadOnly);
-			LegalOwnersB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.LegalOwner, bReadOnly);
+			OfficialsDaughterCompanyB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_DaughterCompany, bReadOnly);
+			OfficialsSoleProprietorshipB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_SoleProprietorship, bReadOnly);
+			OfficialsHusbandAndWifeB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_HusbandAndWife, bReadOnly);
+			OfficialsLivingTogetherB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_LivingTogether, bReadOnly);
+			OfficialsOtherPairRelationB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_OtherPairRelation, bReadOnly);
+			OfficialsOtherFamilyRelationB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_OtherFamilyRelation, bReadOnly);
+			BeneficialOwnersB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_ReelleRettighetshavere, bReadOnly);
+			LegalOwnersB.Value = SetUpInstance(allOfficialTypes, OfficialTypeEnum.NO_LegaleEiere, bReadOnly);
 			// Upward sections are built with SetUpUpwardInstance from the same type ids as the
 			// regular ones. This keeps two separate display objects for one type, one for each
 			// direction.
-			UpwardRelationMotherCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.ErDatterselskapAv, bReadOnly);
-			UpwardRelationOwnerB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.SelskapHarEnkeltpersonSomEierOgHarErDatterselskapAv, bReadOnly);
-			UpwardRelationHusbandAndWifeB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.SelskapEierEnkeltpersonSomHarRollen, bReadOnly);
-			UpwardRelationLivingTogetherB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.HarSammeAdministrerendeDirektorSomMoroselskapet, bReadOnly);
-			UpwardRelationOtherPairRelationB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.ErIkkeVarigParaMedverandreBesittesSomEierAndelIhvertFall, bReadOnly);
-			UpwardRelationOwnedCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.SelskapsdeltakerAnsattIProkuraSomIkkeDeltarILedelsen, bReadOnly);
-			UpwardRelationJointStockCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.AksjonaerMedAksjesummenOver5000Personer100AksjonaererOver10PavegneEllerMindretallAksjonar, bReadOnly);
+			UpwardRelationMotherCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_DaughterCompany, bReadOnly);
+			UpwardRelationOwnerB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_SoleProprietorship, bReadOnly);
+			UpwardRelationHusbandAndWifeB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_HusbandAndWife, bReadOnly);
+			UpwardRelationLivingTogetherB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_LivingTogether, bReadOnly);
+			UpwardRelationOtherPairRelationB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_OtherPairRelation, bReadOnly);
+			UpwardRelationOwnedCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_Deltager, bReadOnly);
+			UpwardRelationJointStockCompanyB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_Aksjonærer, bReadOnly);
 			// This type is set up only as an upward section and has no regular counterpart. Its
 			// contents come from SetPartnersObjectValues in GetOfficials.
-			UpwardRelationPartnersB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.EidastKonkretPersoniInteressetunionErTfDefinIssardIKapitelAvAllmenoraden, bReadOnly);
+			UpwardRelationPartnersB.Value = SetUpUpwardInstance(allOfficialTypes, OfficialTypeEnum.NO_Partner, bReadOnly);
 		}
 	}
 }

@@ -22,12 +22,12 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             OfficialsLekmannaRevisorSuppleantListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             OfficialsRevisionsbolagListVMB = configurator.CreateFromContainer<IOfficialListVM>();
 
-            OfficialsRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Revisor;
-            OfficialsRevisorsSuppleantListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.RevisorsSuppleant;
-            OfficialsMainRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.MainRevisor;
-            OfficialsLekmannaRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.LekmannaRevisor;
-            OfficialsLekmannaRevisorSuppleantListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.LekmannaRevisorSuppleant;
-            OfficialsRevisionsbolagListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Revisionsbolag;
+            OfficialsRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Revisor;
+            OfficialsRevisorsSuppleantListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_RevisorSuppleant;
+            OfficialsMainRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Huvudrevisor;
+            OfficialsLekmannaRevisorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Lekmannarevisor;
+            OfficialsLekmannaRevisorSuppleantListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_LekmannarevisorSuppleant;
+            OfficialsRevisionsbolagListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Revisionsbolag;
         }
         
         public IBoundProperty<IOfficialListVM> OfficialsRevisorListVMB { get; set; }
@@ -45,22 +45,22 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.Revisor:
+                case (int)OfficialTypeEnum.SE_Revisor:
                     OfficialsRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.RevisorsSuppleant:
+                case (int)OfficialTypeEnum.SE_RevisorSuppleant:
                     OfficialsRevisorsSuppleantListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.MainRevisor:
+                case (int)OfficialTypeEnum.SE_Huvudrevisor:
                     OfficialsMainRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.LekmannaRevisor:
+                case (int)OfficialTypeEnum.SE_Lekmannarevisor:
                     OfficialsLekmannaRevisorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.LekmannaRevisorSuppleant:
+                case (int)OfficialTypeEnum.SE_LekmannarevisorSuppleant:
                     OfficialsLekmannaRevisorSuppleantListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Revisionsbolag:
+                case (int)OfficialTypeEnum.SE_Revisionsbolag:
                     OfficialsRevisionsbolagListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -101,17 +101,17 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // For these person types the auditor group is always shown, even with every list
             // empty, and the flags below are left untouched.
-            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.ForetagPi ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.HandelsbolagAbPi ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Utlandsagt ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Civilforening ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Stiftelse ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Statligmyndighet ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.EkonomiskForening ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Bollsgild ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.Sjalvstandigkontor ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.KonjunturInstitutet ||
-                parentOfficial.PersonTypeEnum == PersonTypeEnum.KonsumtionsForening)
+            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_ForetagPi ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_HandelsbolagAbPi ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Utlandsagt ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Civilforening ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Foundation ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Statligmyndighet ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_EconomicAssociation ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Bollsgild ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Sjalvstandigkontor ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_KonjunturInstitutet ||
+                parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_KonsumtionsForening)
             {
                 IsVisibleB.Value = true;
                 return;

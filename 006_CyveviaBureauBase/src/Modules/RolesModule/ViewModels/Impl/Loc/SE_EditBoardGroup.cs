@@ -33,13 +33,13 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			OfficialsKyrkoherdeListVMB = configurator.CreateFromContainer<IOfficialListVM>();
 
 			// The role type is set once here and is never changed by this class afterwards.
-			OfficialsOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Ordforande;
-			OfficialsViceOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.ViceOrdforande;
-			OfficialsLedamotListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Ledamot;
-			OfficialsSuppleanterListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Suppleant;
-			OfficialsArbetstagareRepListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.ArbetstagareRepresentant;
-			OfficialsKyrkoradetsOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.KyrkoradetsOrdförande;
-			OfficialsKyrkoherdeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Kyrkoherde;
+			OfficialsOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Ordförande;
+			OfficialsViceOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_ViceOrdförande;
+			OfficialsLedamotListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Ledamot;
+			OfficialsSuppleanterListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Suppleant;
+			OfficialsArbetstagareRepListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Arbetstagarrepresentant;
+			OfficialsKyrkoradetsOrdforandeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_KyrkoradetsOrdforande;
+			OfficialsKyrkoherdeListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Kyrkoherde;
 		}
 
 		#endregion
@@ -66,25 +66,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 		{
 			switch (officialTypeId)
 			{
-				case (int)OfficialTypeEnum.Ordforande:
+				case (int)OfficialTypeEnum.SE_Ordförande:
 					OfficialsOrdforandeListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.ViceOrdforande:
+				case (int)OfficialTypeEnum.SE_ViceOrdförande:
 					OfficialsViceOrdforandeListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.Ledamot:
+				case (int)OfficialTypeEnum.SE_Ledamot:
 					OfficialsLedamotListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.Suppleant:
+				case (int)OfficialTypeEnum.SE_Suppleant:
 					OfficialsSuppleanterListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.ArbetstagareRepresentant:
+				case (int)OfficialTypeEnum.SE_Arbetstagarrepresentant:
 					OfficialsArbetstagareRepListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.KyrkoradetsOrdförande:
+				case (int)OfficialTypeEnum.SE_KyrkoradetsOrdforande:
 					OfficialsKyrkoradetsOrdforandeListVMB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.Kyrkoherde:
+				case (int)OfficialTypeEnum.SE_Kyrkoherde:
 					OfficialsKyrkoherdeListVMB.Value.CreateNewItem(officialTypeId);
 					break;
 			}
@@ -98,13 +98,13 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			// For these client kinds the group always shows, even with every list empty. The early
 			// return also skips the IsIllegalOfficialB updates below, so those flags keep whatever
 			// value they had before.
-			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.Fellowship ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Forening ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Stiftelse ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.DecentraliseratOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.SamverkatPreliminartOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.SamverkatOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.GemensamtFormedlingsorgan)
+			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_RegistreratTrossamfund ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_VoluntaryAssociation ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Foundation ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_DecentraliseratOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SamverkatPreliminartOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SamverkatOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_GemensamtFormedlingsorgan)
 			{
 				IsVisibleB.Value = true;
 				return;

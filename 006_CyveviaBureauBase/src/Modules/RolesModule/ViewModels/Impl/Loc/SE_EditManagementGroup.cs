@@ -28,11 +28,11 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			OfficialsExternFirmatecknareListB = configurator.CreateFromContainer<IOfficialListVM>();
 			OfficialsDelgivningsmottagareListB = configurator.CreateFromContainer<IOfficialListVM>();
 
-			OfficialsVDListB.Value.OfficialTypeB.Value = OfficialTypeEnum.VD;
-			OfficialsViceVDListB.Value.OfficialTypeB.Value = OfficialTypeEnum.ViceVD;
-			OfficialsFirmatecknareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Firmatecknare;
-			OfficialsExternFirmatecknareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.ExternFirmatecknare;
-			OfficialsDelgivningsmottagareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.Delgivningsmottagare;
+			OfficialsVDListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_VD;
+			OfficialsViceVDListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_ViceVD;
+			OfficialsFirmatecknareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Firmatecknare;
+			OfficialsExternFirmatecknareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_ExternFirmatecknare;
+			OfficialsDelgivningsmottagareListB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_SärskildDelgivningsmottagare;
 		}
 
 		#endregion
@@ -57,19 +57,19 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 		{
 			switch (officialTypeId)
 			{
-				case (int)OfficialTypeEnum.VD:
+				case (int)OfficialTypeEnum.SE_VD:
 					OfficialsVDListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.ViceVD:
+				case (int)OfficialTypeEnum.SE_ViceVD:
 					OfficialsViceVDListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.Firmatecknare:
+				case (int)OfficialTypeEnum.SE_Firmatecknare:
 					OfficialsFirmatecknareListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.ExternFirmatecknare:
+				case (int)OfficialTypeEnum.SE_ExternFirmatecknare:
 					OfficialsExternFirmatecknareListB.Value.CreateNewItem(officialTypeId);
 					break;
-				case (int)OfficialTypeEnum.Delgivningsmottagare:
+				case (int)OfficialTypeEnum.SE_SärskildDelgivningsmottagare:
                     OfficialsDelgivningsmottagareListB.Value.CreateNewItem(officialTypeId);
 					break;
 			}
@@ -84,17 +84,17 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 		{
 			// For these kinds the group always shows, and the return skips the flag updates, so
 			// IsIllegalOfficialB keeps its earlier value.
-			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.Fellowship ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Forening ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Stiftelse ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Enskild_firma ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Aktiebolag ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Ekonomisk_forning ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.Handelsbolag ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.DecentraliseratOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.SamverkatPreliminartOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.SamverkatOrgan ||
-				parentOfficial.PersonTypeEnum == PersonTypeEnum.GemensamtFormedlingsorgan)
+			if (parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_RegistreratTrossamfund ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_VoluntaryAssociation ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_Foundation ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SoleProprietorship ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_JointStockCompany ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_EconomicAssociation ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_TradingCompany ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_DecentraliseratOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SamverkatPreliminartOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SamverkatOrgan ||
+				parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_GemensamtFormedlingsorgan)
 			{
 				IsVisibleB.Value = true;
 				return;

@@ -26,13 +26,13 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             OfficialsBankerListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             // These types must match the cases in CreateNewItem, or new entries would land in a
             // list of a different type.
-            OfficialsContactPersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.CONTACTPERSON;
-            OfficialsInvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.INVOICEREF;
-            OfficialsLiquidatorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.LIQUIDATOR;
-            OfficialsNextOfKinListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.NEXTOFKIN;
-            OfficialsOtherListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.OTHERPERSONS;
-            OfficialsLawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.LAWYER;
-            OfficialsBankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.BANKER;
+            OfficialsContactPersonListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Kontaktperson;
+            OfficialsInvoiceReferenceListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Fakturareferens;
+            OfficialsLiquidatorListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Likvidator;
+            OfficialsNextOfKinListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_NextOfKin;
+            OfficialsOtherListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Other;
+            OfficialsLawyerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Lawyer;
+            OfficialsBankerListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Banker;
         }
 
         /// <summary>
@@ -56,25 +56,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.CONTACTPERSON:
+                case (int)OfficialTypeEnum.SE_Kontaktperson:
                     OfficialsContactPersonListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.INVOICEREF:
+                case (int)OfficialTypeEnum.SE_Fakturareferens:
                     OfficialsInvoiceReferenceListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.LIQUIDATOR:
+                case (int)OfficialTypeEnum.SE_Likvidator:
                     OfficialsLiquidatorListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.NEXTOFKIN:
+                case (int)OfficialTypeEnum.SE_NextOfKin:
                     OfficialsNextOfKinListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.OTHERPERSONS:
+                case (int)OfficialTypeEnum.SE_Other:
                     OfficialsOtherListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.LAWYER:
+                case (int)OfficialTypeEnum.SE_Lawyer:
                     OfficialsLawyerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.BANKER:
+                case (int)OfficialTypeEnum.SE_Banker:
                     OfficialsBankerListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }
@@ -85,18 +85,18 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             // For these parent person types the section is always shown, even with every list
             // empty, and the entry flags below are left unchanged.
-            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.COMPANYMEMBERVS ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.BANK ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.CREDITCARD ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.COMMERCIALCLIENT ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.CREDITORGANIZATION ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.COMPANYMEMBER ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.CUSTOMS ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.DOCTORORG ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.SECRETARYORG ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.LAWYERORG ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.BAILITNOTORG ||
-              parentOfficial.PersonTypeEnum == PersonTypeEnum.BOARDMEMBERORG)
+            if (parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_COMPANYMEMBERVS ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_BANK ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_CREDITCARD ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_COMMERCIALCLIENT ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_CREDITORGANIZATION ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_COMPANYMEMBER ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_CUSTOMS ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_DOCTORORG ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_SECRETARYORG ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_LAWYERORG ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_BAILITNOTORG ||
+              parentOfficial.PersonTypeEnum == PersonTypeEnum.SE_BOARDMEMBERORG)
             {
                 IsVisibleB.Value = true;
             }

@@ -15,26 +15,26 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             // Every list comes from the container and is tagged with its role type straight away;
             // CreateNewItem and the shared setters assume all seven exist.
             OfficialsShareHolderListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsShareHolderListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.ShareHolder;
+            OfficialsShareHolderListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_ShareHolder;
 
             OfficialsBolagsmanListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsBolagsmanListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Bolagsman;
+            OfficialsBolagsmanListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_BolagsmanDelagare;
 
             OfficialsKommanditDelagareListVMB = configurator.CreateFromContainer<IOfficialListVM>();
             // Both lists are created before either is tagged, so the tag order here differs from
             // the create order without effect.
             OfficialsKomplementarListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsKommanditDelagareListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.KommanditDelagare;
-            OfficialsKomplementarListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.Komplementar;
+            OfficialsKommanditDelagareListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Kommanditdelägare;
+            OfficialsKomplementarListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_Komplementär;
 
             OfficialsDaughterCompanyListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsDaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.DaughterCompany;
+            OfficialsDaughterCompanyListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_DaughterCompany;
 
             OfficialsSoleProprietorshipListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsSoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SoleProprietorship;
+            OfficialsSoleProprietorshipListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_SoleProprietorship;
 
             OfficialsVerkligHuvudmanListVMB = configurator.CreateFromContainer<IOfficialListVM>();
-            OfficialsVerkligHuvudmanListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.VerkligHuvudman;
+            OfficialsVerkligHuvudmanListVMB.Value.OfficialTypeB.Value = OfficialTypeEnum.SE_VerkligHuvudman;
         }
         
         public IBoundProperty<IOfficialListVM> OfficialsDaughterCompanyListVMB { get; set; }
@@ -53,25 +53,25 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
         {
             switch (officialTypeId)
             {
-                case (int)OfficialTypeEnum.ShareHolder:
+                case (int)OfficialTypeEnum.SE_ShareHolder:
                     OfficialsShareHolderListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.DaughterCompany:
+                case (int)OfficialTypeEnum.SE_DaughterCompany:
                     OfficialsDaughterCompanyListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.SoleProprietorship:
+                case (int)OfficialTypeEnum.SE_SoleProprietorship:
                     OfficialsSoleProprietorshipListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Bolagsman:
+                case (int)OfficialTypeEnum.SE_BolagsmanDelagare:
                     OfficialsBolagsmanListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.KommanditDelagare:
+                case (int)OfficialTypeEnum.SE_Kommanditdelägare:
                     OfficialsKommanditDelagareListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.Komplementar:
+                case (int)OfficialTypeEnum.SE_Komplementär:
                     OfficialsKomplementarListVMB.Value.CreateNewItem(officialTypeId);
                     break;
-                case (int)OfficialTypeEnum.VerkligHuvudman:
+                case (int)OfficialTypeEnum.SE_VerkligHuvudman:
                     OfficialsVerkligHuvudmanListVMB.Value.CreateNewItem(officialTypeId);
                     break;
             }

@@ -135,7 +135,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             // every group's Value for the current period.
             switch (clientOfficialCopy.OfficialTypeFk)
             {
-                case (int)OfficialTypeEnum.SE_BoardMemberOrdf:
+                case (int)OfficialTypeEnum.SE_Ordförande:
                     // The edit view model is resolved for this record and this period before it is
                     // added. A record arriving twice is added twice, because nothing here checks
                     // for duplicates.
@@ -144,79 +144,79 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                     // holds its first record.
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_BoardPersonalOrdVice:
+                case (int)OfficialTypeEnum.SE_ViceOrdförande:
                     ClientOfficialBoardGroupB.Value.OfficialsViceOrdforandeListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_BoardMemberLedamot:
+                case (int)OfficialTypeEnum.SE_Ledamot:
                     ClientOfficialBoardGroupB.Value.OfficialsLedamotListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_BoardMemberReserv:
+                case (int)OfficialTypeEnum.SE_Suppleant:
                     ClientOfficialBoardGroupB.Value.OfficialsSuppleanterListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_BoardWorkerRep:
+                case (int)OfficialTypeEnum.SE_Arbetstagarrepresentant:
                     ClientOfficialBoardGroupB.Value.OfficialsArbetstagareRepListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_ManagementManager:
+                case (int)OfficialTypeEnum.SE_VD:
                     ClientOfficialManagementGroupB.Value.OfficialsVDListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_ManagementManagerReserv:
+                case (int)OfficialTypeEnum.SE_ViceVD:
                     ClientOfficialManagementGroupB.Value.OfficialsViceVDListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_ManagementSigner:
+                case (int)OfficialTypeEnum.SE_Firmatecknare:
                     ClientOfficialManagementGroupB.Value.OfficialsFirmatecknareListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_ManagementSignerExtern:
+                case (int)OfficialTypeEnum.SE_ExternFirmatecknare:
                     ClientOfficialManagementGroupB.Value.OfficialsExternFirmatecknareListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_ManagementReceiverDelivery:
+                case (int)OfficialTypeEnum.SE_SärskildDelgivningsmottagare:
                     ClientOfficialManagementGroupB.Value.OfficialsDelgivningsmottagareListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorLedningRevisorOrdf:
+                case (int)OfficialTypeEnum.SE_Revisor:
                     ClientOfficialAuditorsGroupB.Value.OfficialsRevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorLedningRevisorReserv:
+                case (int)OfficialTypeEnum.SE_RevisorSuppleant:
                     ClientOfficialAuditorsGroupB.Value.OfficialsRevisorsSuppleantListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorLedningHuvudRevisor:
+                case (int)OfficialTypeEnum.SE_Huvudrevisor:
                     ClientOfficialAuditorsGroupB.Value.OfficialsMainRevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorLedningRevisorLekmannaRevisorer:
+                case (int)OfficialTypeEnum.SE_Lekmannarevisor:
                     ClientOfficialAuditorsGroupB.Value.OfficialsLekmannaRevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorLekmannaRevisorSuppleant:
+                case (int)OfficialTypeEnum.SE_LekmannarevisorSuppleant:
                     ClientOfficialAuditorsGroupB.Value.OfficialsLekmannaRevisorSuppleantListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_AuditorRevisionsBolag:
+                case (int)OfficialTypeEnum.SE_Revisionsbolag:
                     ClientOfficialAuditorsGroupB.Value.OfficialsRevisionsbolagListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_MiscContactPerson:
+                case (int)OfficialTypeEnum.SE_Kontaktperson:
                     ClientOfficialMiscGroupB.Value.OfficialsContactPersonListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_MiscLiquidator:
+                case (int)OfficialTypeEnum.SE_Likvidator:
                     ClientOfficialMiscGroupB.Value.OfficialsLiquidatorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case ((int)OfficialTypeEnum.SE_MiscNextOfKin):
+                case ((int)OfficialTypeEnum.SE_NextOfKin):
                     ClientOfficialMiscGroupB.Value.OfficialsNextOfKinListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_MiscOther:
+                case (int)OfficialTypeEnum.SE_Other:
                     // The other-contact, representative and banker lists are built with
                     // ResolveOfficialTypeMiscEditVM, not ResolveOfficialTypeEditVM. A new
                     // miscellaneous case should choose between the two on purpose.
@@ -225,70 +225,70 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                     break;
                 // Representative and MiscBanker carry no SE_ prefix but are still filed in the
                 // miscellaneous group beside the SE_ types.
-                case (int)OfficialTypeEnum.Representative:
+                case (int)OfficialTypeEnum.SE_Lawyer:
                     ClientOfficialMiscGroupB.Value.OfficialsLawyerListVMB.Value.AddToList(ResolveOfficialTypeMiscEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.MiscBanker:
+                case (int)OfficialTypeEnum.SE_Banker:
                     ClientOfficialMiscGroupB.Value.OfficialsBankerListVMB.Value.AddToList(ResolveOfficialTypeMiscEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
 
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipShareholder:
+                case (int)OfficialTypeEnum.SE_ShareHolder:
                     ClientOfficialOwnershipGroupB.Value.OfficialsShareHolderListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipBusinessPartner:
+                case (int)OfficialTypeEnum.SE_BolagsmanDelagare:
                     ClientOfficialOwnershipGroupB.Value.OfficialsBolagsmanListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipKommanditDelagare:
+                case (int)OfficialTypeEnum.SE_Kommanditdelägare:
                     ClientOfficialOwnershipGroupB.Value.OfficialsKommanditDelagareListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipKomplementar:
+                case (int)OfficialTypeEnum.SE_Komplementär:
                     ClientOfficialOwnershipGroupB.Value.OfficialsKomplementarListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
                 // The two Kyrkosamfund types go into the board group, not a separate group, so the
                 // board group's visibility also reflects them.
-                case (int)OfficialTypeEnum.SE_KyrkosamfundOrdforande:
+                case (int)OfficialTypeEnum.SE_KyrkoradetsOrdforande:
                     ClientOfficialBoardGroupB.Value.OfficialsKyrkoradetsOrdforandeListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_KyrkosamfundKyrkoherde:
+                case (int)OfficialTypeEnum.SE_Kyrkoherde:
                     ClientOfficialBoardGroupB.Value.OfficialsKyrkoherdeListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_MiscInvoiceReference:
+                case (int)OfficialTypeEnum.SE_Fakturareferens:
                     ClientOfficialMiscGroupB.Value.OfficialsInvoiceReferenceListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipDaughterCompany:
+                case (int)OfficialTypeEnum.SE_DaughterCompany:
                     ClientOfficialOwnershipGroupB.Value.OfficialsDaughterCompanyListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipSoleProprietorship:
+                case (int)OfficialTypeEnum.SE_SoleProprietorship:
                     ClientOfficialOwnershipGroupB.Value.OfficialsSoleProprietorshipListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_FamilyHusbandWife:
+                case (int)OfficialTypeEnum.SE_HusbandAndWife:
                     ClientOfficialFamilyGroupB.Value.OfficialsHusbandAndWifeListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_FamilyLivingTogether:
+                case (int)OfficialTypeEnum.SE_LivingTogether:
                     ClientOfficialFamilyGroupB.Value.OfficialsLivingTogetherListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_FamilyOtherPairRelation:
+                case (int)OfficialTypeEnum.SE_OtherPairRelation:
                     ClientOfficialFamilyGroupB.Value.OfficialsOtherPairRelationListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_FamilyOtherRalation:
+                case (int)OfficialTypeEnum.SE_OtherFamilyRelation:
                     ClientOfficialFamilyGroupB.Value.OfficialsOtherFamilyRelationListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
-                case (int)OfficialTypeEnum.SE_OwnershipBeneficialOwnership:
+                case (int)OfficialTypeEnum.SE_VerkligHuvudman:
                     ClientOfficialOwnershipGroupB.Value.OfficialsVerkligHuvudmanListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
