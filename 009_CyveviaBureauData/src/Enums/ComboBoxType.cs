@@ -33,6 +33,12 @@ namespace Cyvevia.Bureau.Data.Enums
         MemberTypes,
         ERPSystems,
         ElectronicInkTypesForPhysical,
-        ElectronicInkTypesForJuridical
+        ElectronicInkTypesForJuridical,
+
+        /// <summary>
+        /// Appended: the operation types offered for an operation period; it has the same list
+        /// as OperationType.
+        /// </summary>
+        OperationPeriodOperationType
     }
 }

@@ -146,5 +146,11 @@ namespace Cyvevia.Bureau.Data.Enums
         /// </summary>
         DK_Partner,
         NO_Partner,
+
+        /// <summary>
+        /// Appended: the DK register's chairman role (the meeting chairman), which no DK member
+        /// above stands for.
+        /// </summary>
+        DK_DirectorGeneraleDirigent,
     }
 }

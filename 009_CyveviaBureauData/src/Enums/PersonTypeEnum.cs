@@ -118,5 +118,15 @@ namespace Cyvevia.Bureau.Data.Enums
         Organization,
         Administrator,
         Official,
+
+        /// <summary>
+        /// Appended: CVR company forms the DK register lookup maps to that no DK member above
+        /// stands for.
+        /// </summary>
+        DK_PSI,
+        DK_OlieselskaberMv,
+        DK_Folkeoplysende,
+        DK_UNImunitet,
+        DK_Momsfonden,
     }
 }
