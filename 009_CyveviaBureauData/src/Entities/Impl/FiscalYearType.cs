@@ -74,5 +74,14 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
                 RaisePropertyChanged(() => EndMonth);
             }
         }
+
+        /// <summary>
+        /// The first and last day of the fiscal year of this type that starts in calendarYear.
+        /// </summary>
+        public void GetDates(int calendarYear, out DateTime startDate, out DateTime endDate)
+        {
+            startDate = new DateTime(calendarYear, StartMonth, 1);
+            endDate = startDate.AddMonths(NumberOfMonths).AddDays(-1);
+        }
     }
 }

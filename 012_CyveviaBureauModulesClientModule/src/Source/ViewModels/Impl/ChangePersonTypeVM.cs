@@ -461,7 +461,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             // Only the id is kept. The entity is loaded later from the active context.
             // PersonTypeFk must have a value, or .Value throws.
             clientId = client.Id;
-            this.PersonTypes = comboVmFactory.GetComboBoxVM(ComboBoxType.PersonTypeFk);
+            this.PersonTypes = comboVmFactory.GetComboBoxVM(ComboBoxType.PersonTypeForChangePersonType);
             this.OrginalPersonTypeIdB.Value = client.PersonTypeFk.Value;            
         }
 
@@ -516,7 +516,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                         ClientB.Value.PersonTypeFk = NewPersonTypeIdB.Value;
                         if (isSetFiscalYearToJanDec)
                         {
-                            ClientB.Value.FiscalYearTypeFk = (int)FiscalYearType.Jan_Dec;
+                            ClientB.Value.FiscalYearTypeFk = (int)FiscalYearTypeEnum.FiscalYearJanDec;
                         }
 
                         // The folder is moved before SaveChanges. If the move throws, the catch
@@ -528,7 +528,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                         ContextSaveResultEnum result = context.SaveChanges();
                         // The transaction completes only when the save result is Ok. Otherwise the
                         // scope ends without Complete.
-                        if (result == ContextSaveResultEnum.Ok)
+                        if (result == ContextSaveResultEnum.Successful)
                         {
                             transaction.Complete();
                         }
@@ -719,7 +719,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private void CheckFiscalYearTypeAndFiscalYears()
         {
             // A fiscal year type that is unset also counts as not Jan–Dec.
-            if(ClientB.Value.FiscalYearTypeFk != (int)FiscalYearType.Jan_Dec || ClientB.Value.FiscalYearTypeFk == null)
+            if(ClientB.Value.FiscalYearTypeFk != (int)FiscalYearTypeEnum.FiscalYearJanDec || ClientB.Value.FiscalYearTypeFk == null)
             {
                 isSetFiscalYearToJanDec = true;
             }

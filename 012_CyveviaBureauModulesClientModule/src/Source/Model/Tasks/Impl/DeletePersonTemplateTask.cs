@@ -21,7 +21,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
         /// Deletes a template, from person templates, that has the passed Id
         /// </summary>
         /// <param name="personTemplate">The template to delete.</param>
-        public void Do(Data.Entities.Impl.PersonTemplate personTemplate)
+        public void Do(Cyvevia.Bureau.Data.Entities.Impl.PersonTemplate personTemplate)
         {
             // Rights are checked before any database access; unauthorised users only get a
             // message.
@@ -32,7 +32,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
                 return;
             }
 
-            using (var db = configurator.Resolve<Data.Contexts.IBureauDbContext>())
+            using (var db = configurator.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 // The template is reloaded by Id in this context, because Remove needs an entity
                 // tracked by this context.

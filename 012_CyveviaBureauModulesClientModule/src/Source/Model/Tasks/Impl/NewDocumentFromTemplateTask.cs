@@ -23,12 +23,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
 
         /**
          * <summary>
-         *      Performs the task of creating a new document from a template for the specified <see cref="Data.Entities.Impl.Person"/> object.
+         *      Performs the task of creating a new document from a template for the specified <see cref="Cyvevia.Bureau.Data.Entities.Impl.Person"/> object.
          * </summary>
          *
          * <param name="client">The client.</param>
          */
-        public void Do(Data.Entities.Impl.Person client)
+        public void Do(Cyvevia.Bureau.Data.Entities.Impl.Person client)
         {
             var vm = _configurator.Resolve<DocumentManagerModule.Source.ViewModels.INewDocumentFromTemplateVM>();
             vm.Client = client;
@@ -47,7 +47,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
                 // Path is the document manager root, then the chosen node folder, then the file
                 // name. Path.Combine drops the parts before any rooted part, so a rooted FileName
                 // replaces the whole path.
-                var selectedFilePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Data.Services.SystemManager.RootFolderPathForDocumentManager, vm.DocumentNode.Path, vm.FileName));
+                var selectedFilePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Cyvevia.Bureau.Data.Services.SystemManager.RootFolderPathForDocumentManager, vm.DocumentNode.Path, vm.FileName));
 
                 // The client's contact person first name is swapped for the dialog's field
                 // content, so the template fills that field with it. The old value is restored
@@ -70,7 +70,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
                 vm.Client.ContactPersonFirstName = oldContactPersonFirstName;
 
                 //Save document info in the database
-                _configurator.Resolve<Data.Services.DbFacades.IDocumentDbFacade>().AddNewDocument(_configurator.Resolve<Data.Tasks.Documents.IGetNewDocumentObjectTask>().Do(vm.FileName, vm.DocumentNode.Id ,_configurator.Resolve<Base.IAppServices>().LoggedInUserId, string.Empty, null, vm.Client.Id));
+                _configurator.Resolve<Cyvevia.Bureau.Data.Services.DbFacades.IDocumentDbFacade>().AddNewDocument(_configurator.Resolve<Cyvevia.Bureau.Data.Tasks.Documents.IGetNewDocumentObjectTask>().Do(vm.FileName, vm.DocumentNode.Id ,_configurator.Resolve<Base.IAppServices>().LoggedInUserId, string.Empty, null, vm.Client.Id));
             }
         }
     }

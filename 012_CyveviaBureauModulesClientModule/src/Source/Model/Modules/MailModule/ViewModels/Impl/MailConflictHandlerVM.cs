@@ -1,14 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using System.Windows.Input;
 using Cyvevia.Base.Services.DialogService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.Outlook.Tasks;
-using Cyvevia.Bureau.Base.MVVM;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Constants;
+using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
@@ -61,7 +62,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
             .Where(
               x => x.Conflict != null &&
                    x.AdministratorFk == appServices.ActiveAdministratorId.Value &&
-                   x.CommunicationTypeFk == (int)CommunicationTypeEnum.ReceivedEmail)
+                   x.CommunicationTypeFk == (int)CommunicationTypeEnum.EMail)
             .ToList();
 
         foreach (var communication in conflicts)
@@ -102,7 +103,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
 
     private bool IsSent(Communication communication)
     {
-      var communicationPerson = communication.CommunicationPerson.FirstOrDefault(x => string.Compare(x.EmailAddress, appServices.LoggedInUserEmailId, System.StringComparison.InvariantCultureIgnoreCase) == 0 && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.User);
+      var communicationPerson = communication.CommunicationPerson.FirstOrDefault(x => string.Compare(x.EmailAddress, appServices.LoggedInUserEmailId, System.StringComparison.InvariantCultureIgnoreCase) == 0 && x.EmailAddressTypeFk == (int)EmailAddressTypeEnum.From);
       return communicationPerson != null;
     }
 

@@ -3,27 +3,23 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Data.Entity;
 using System.Windows.Input;
-using Cyvevia.Base.Services.DialogService.DialogWindow;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Views;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
-using Cyvevia.Bureau.Base.Modules.DocumentModule.Views;
-using Cyvevia.Bureau.Base.MVVM;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Impl;
-using Cyvevia.Bureau.Utilities;
-using Cyvevia.Bureau.Utilities.Validation;
 using Cyvevia.Bureau.Base.Services.Outlook.Tasks;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Data.Constants;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Services.Interfaces;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Views;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels.Impl
@@ -92,7 +88,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
       bool valueOut;
       // A missing or unparsable setting leaves valueOut false, so tags stay off unless the setting
       // parses as true and the version allows tags.
-      bool.TryParse(appServices.GetSetting(settingsKey: SettingKeys.IsTagsBeingUsed), out valueOut);
+      bool.TryParse(appServices.GetSetting(null, SettingKeys.IsTagsBeingUsed), out valueOut);
       valueOut = valueOut && BureauGeneralVersionSettings.AreTagsAvailable;
       if (valueOut)
       {

@@ -7,8 +7,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Business
     using Base.Services.Impl;
     using Base.Services.SetupConfiguration;
 
-    using Data.Entities.Impl;
-    using Data.Services.DbFacades;
+    using Cyvevia.Bureau.Data.Entities.Impl;
+    using Cyvevia.Bureau.Data.Services.DbFacades;
 
     /// <summary>
     /// ViewModel for Fiscal ear in Client Business tab.

@@ -9,7 +9,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Business
     using Base.Entities.Impl;
     using Base.Services.SetupConfiguration;
 
-    using Data.Services.DbFacades.Infrastructure;
+    using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 
     using static Cyvevia.Base.Services.DialogService.DialogProvider;
 

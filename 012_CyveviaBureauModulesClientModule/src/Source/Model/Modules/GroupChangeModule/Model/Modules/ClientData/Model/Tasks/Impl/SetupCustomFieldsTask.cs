@@ -112,7 +112,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
     private IEnumerable<ICustomFieldEditorVM> GetCustomFieldsFromDb()
     {
-      using (Data.Contexts.IBureauDbContext dbContext = container.Resolve<Data.Contexts.IBureauDbContext>())
+      using (Cyvevia.Bureau.Data.Contexts.IBureauDbContext dbContext = container.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
       {
         // Materialised with ToList before the context is disposed, so later enumerations hit no
         // closed context and return the same editor objects.
@@ -120,7 +120,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
       }
     }
 
-    private ICustomFieldEditorVM Map(Data.Entities.Impl.CustomFieldDefinition definition)
+    private ICustomFieldEditorVM Map(Cyvevia.Bureau.Data.Entities.Impl.CustomFieldDefinition definition)
     {
       ICustomFieldEditorVM res = container.Resolve<ICustomFieldEditorVM>(new ParameterOverride("editorType", EditorType.General));
 
@@ -128,7 +128,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
       res.ComboBoxItems = definition.Values.OrderBy(x => x.SortIndex).ThenBy(x => x.Value).Select(x => x.Value).ToList();
 
-      res.Type = (Data.Enums.CustomFieldTypeEnum)definition.CustomFieldTypeFk;
+      res.Type = (Cyvevia.Bureau.Data.Enums.CustomFieldTypeEnum)definition.CustomFieldTypeFk;
 
       res.TextB.Value = definition.Name;
 
