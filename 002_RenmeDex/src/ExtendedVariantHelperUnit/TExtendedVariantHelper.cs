@@ -1874,16 +1874,16 @@ namespace ExtendedVariantHelperUnit
 			// which EqualAs chain runs.
 			switch (FindSimpleType(ALeft, ARight, out LLeftType, out LRightType))
 			{
-				case TSimpleType.None:
+				case TSimpleType.stNone:
 					VarInvalidOpError("Equal", LLeftType, LRightType);
 					result = false;
 					break;
-				case TSimpleType.Empty:
+				case TSimpleType.stEmpty:
 					// True only when both sides are empty. An empty value paired with any other
 					// kind compares unequal.
 					result = LLeftType == Borland.Vcl.Units.Variants.varEmpty && LRightType == Borland.Vcl.Units.Variants.varEmpty;
 					break;
-				case TSimpleType.Null:
+				case TSimpleType.stNull:
 					result = false;
 					// The null rule applies to any pair that coerces to Null. Error raises an
 					// exception, BothNulls is true only when both sides are null, and any other
@@ -1898,37 +1898,37 @@ namespace ExtendedVariantHelperUnit
 							break;
 					}
 					break;
-				case TSimpleType.Boolean:
+				case TSimpleType.stBoolean:
 					result = EqualAsBoolean(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.Integer:
+				case TSimpleType.stInteger:
 					result = EqualAsInt32(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.Cardinal:
+				case TSimpleType.stCardinal:
 					result = EqualAsUInt32(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.Int64:
+				case TSimpleType.stInt64:
 					result = EqualAsInt64(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.UInt64:
+				case TSimpleType.stUInt64:
 					result = EqualAsUInt64(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.Float:
+				case TSimpleType.stCurrency:
+				case TSimpleType.stReal:
 					// Float values are compared as Decimal to avoid binary rounding. For example,
 					// 0.1 and 0.1000000000000000055 are distinct as Decimal but map to the same
 					// double.
 					result = EqualAsDecimal(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.DateTime:
+				case TSimpleType.stDate:
 					result = EqualAsDateTime(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.OString:
-				case TSimpleType.WString:
+				case TSimpleType.stString:
 					// Strings are compared as numbers first and as text only if numeric conversion
 					// fails. For example, "1.0" equals "1" because both convert to 1.0.
 					result = EqualAsDouble(ALeft, ARight, ref Failure);
 					break;
-				case TSimpleType.Object:
+				case TSimpleType.stClassType:
 					TVariantRelationship LLeftToRight;
 					// Object values are tried in order: a unified-type comparison, then an
 					// op_Equality operator, then Object.Equals. The first route that applies gives

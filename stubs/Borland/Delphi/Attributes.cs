@@ -60,6 +60,11 @@ namespace Borland.Delphi
         public TShortStringAttribute(int size) { Size = size; }
     }
 
+}
+
+namespace Borland.Vcl.Windows
+{
+    /// <summary>Marks a result as a COM HRESULT.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class HRESULTAttribute : Attribute { }
 }

@@ -42,6 +42,8 @@ namespace Borland.Vcl
     {
         private int FLeft, FTop, FWidth, FHeight;
         private bool FVisible;
+        public TWinControl Parent;
+        public TColor Color = TColor.clWindow;
         public TControl() { }
         public TControl(TComponent AOwner) : base(AOwner) { }
 
@@ -113,6 +115,7 @@ namespace Borland.Vcl
                 : Position == TPosition.poScreenCenter || Position == TPosition.poDesktopCenter ? System.Windows.Forms.FormStartPosition.CenterScreen
                 : System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             f.Shown += (s, e) => OnShow?.Invoke(this);
+            Units.Forms.Application.Watch(this, f);
             return f;
         }
 
@@ -193,8 +196,9 @@ namespace Borland.Vcl
         public int DesktopWidth => DesktopRect.Right - DesktopRect.Left;
         public int DesktopHeight => DesktopRect.Bottom - DesktopRect.Top;
 
+        private int FPixelsPerInch = 96;
         /// <summary>Logical pixels per inch of the screen (96 at 100 %).</summary>
-        public int PixelsPerInch = 96;
+        public int PixelsPerInch => FPixelsPerInch;
 
         public TCursor Cursor
         {
@@ -219,6 +223,44 @@ namespace Borland.Vcl
         public string ExeName => Borland.Delphi.Units.System.ParamStr(0);
         public IntPtr MainFormHandle => MainForm != null ? MainForm.Handle : IntPtr.Zero;
         public void ProcessMessages() => System.Windows.Forms.Application.DoEvents();
+
+        private readonly List<TApplicationEvents> FEvents = new List<TApplicationEvents>();
+        internal void AddEvents(TApplicationEvents e) { lock (FEvents) FEvents.Add(e); }
+        internal void RemoveEvents(TApplicationEvents e) { lock (FEvents) FEvents.Remove(e); }
+
+        /// <summary>Hands one application event to every TApplicationEvents component.</summary>
+        internal void Raise(Func<TApplicationEvents, TNotifyEvent> handler)
+        {
+            TApplicationEvents[] all;
+            lock (FEvents) all = FEvents.ToArray();
+            foreach (var e in all) handler(e)?.Invoke(e);
+        }
+
+        /// <summary>The main form's window tells the application when it is activated, deactivated, minimized or restored.</summary>
+        internal void Watch(TCustomForm form, System.Windows.Forms.Form native)
+        {
+            var last = native.WindowState;
+            native.Activated += (s, e) => { if (MainForm == form) Raise(x => x.OnActivate); };
+            native.Deactivate += (s, e) => { if (MainForm == form) Raise(x => x.OnDeactivate); };
+            native.Resize += (s, e) =>
+            {
+                var now = native.WindowState;
+                if (MainForm == form && now != last)
+                {
+                    if (now == System.Windows.Forms.FormWindowState.Minimized) Raise(x => x.OnMinimize);
+                    else if (last == System.Windows.Forms.FormWindowState.Minimized) Raise(x => x.OnRestore);
+                }
+                last = now;
+            };
+        }
+    }
+
+    /// <summary>Application events (activate, deactivate, minimize, restore) for the component's owner.</summary>
+    public class TApplicationEvents : TComponent
+    {
+        public TNotifyEvent OnActivate, OnDeactivate, OnMinimize, OnRestore;
+        public TApplicationEvents(TComponent AOwner) : base(AOwner) { Units.Forms.Application.AddEvents(this); }
+        public override void Dispose() => Units.Forms.Application.RemoveEvents(this);
     }
 }
 
@@ -236,6 +278,7 @@ namespace Borland.Vcl.Units
         public const TCursor crHourGlass = TCursor.crHourGlass;
     }
     public static class StdCtrls { }
+    public static class AppEvnts { }
 
     public static class Dialogs
     {

@@ -155,6 +155,9 @@ namespace Borland.Vcl.Units
         public static byte GetRValue(int rgb) => (byte)(rgb & 0xFF);
         public static byte GetGValue(int rgb) => (byte)((rgb >> 8) & 0xFF);
         public static byte GetBValue(int rgb) => (byte)((rgb >> 16) & 0xFF);
+        public static byte GetRValue(uint rgb) => (byte)(rgb & 0xFF);
+        public static byte GetGValue(uint rgb) => (byte)((rgb >> 8) & 0xFF);
+        public static byte GetBValue(uint rgb) => (byte)((rgb >> 16) & 0xFF);
         public static int RGB(byte r, byte g, byte b) => r | (g << 8) | (b << 16);
 
         public static uint GetTempPath(uint size, StringBuilder buffer)
@@ -284,6 +287,25 @@ namespace Borland.Vcl.Units
             if (repaint) c.Invalidate();
             return true;
         }
+        // Windows of other programs: the user32 calls on Windows; elsewhere there are none.
+        public const int SW_SHOWNOACTIVATE = 4, SW_MINIMIZE = 6, SW_SHOWMINNOACTIVE = 7, SW_RESTORE = 9;
+        public const uint SWP_NOSIZE = 0x0001, SWP_NOMOVE = 0x0002, SWP_NOACTIVATE = 0x0010;
+        public static IntPtr FindWindow(string className, string windowName) => IsWindows ? NativeMethods.FindWindow(className, windowName) : IntPtr.Zero;
+        public static LongBool ShowWindow(IntPtr handle, int cmdShow) => IsWindows && NativeMethods.ShowWindow(handle, cmdShow);
+        public static LongBool IsIconic(IntPtr handle) => IsWindows && NativeMethods.IsIconic(handle);
+        public static LongBool PostMessage(IntPtr handle, uint msg, IntPtr wParam, IntPtr lParam) => IsWindows && NativeMethods.PostMessage(handle, msg, wParam, lParam);
+        public static LongBool SetWindowPos(IntPtr handle, IntPtr insertAfter, int x, int y, int cx, int cy, uint flags) =>
+            IsWindows && NativeMethods.SetWindowPos(handle, insertAfter, x, y, cx, cy, flags);
+
+        private static class NativeMethods
+        {
+            [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern IntPtr FindWindow(string className, string windowName);
+            [DllImport("user32.dll")] public static extern bool ShowWindow(IntPtr handle, int cmdShow);
+            [DllImport("user32.dll")] public static extern bool IsIconic(IntPtr handle);
+            [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern bool PostMessage(IntPtr handle, uint msg, IntPtr wParam, IntPtr lParam);
+            [DllImport("user32.dll")] public static extern bool SetWindowPos(IntPtr handle, IntPtr insertAfter, int x, int y, int cx, int cy, uint flags);
+        }
+
         public static IntPtr GetDC(IntPtr handle) => handle;
         public static int ReleaseDC(IntPtr handle, IntPtr dc) => 1;
         /// <summary>Device capabilities of the screen: BITSPIXEL (12), LOGPIXELSX/Y (88/90).</summary>
@@ -377,7 +399,10 @@ namespace Borland.Vcl.Units
 
     public static class WinUtils { }
     public static class SHFolder { }
-    public static class Messages { }
+    public static class Messages
+    {
+        public const uint WM_CLOSE = 0x0010;
+    }
     public static class Types
     {
         public static TRect Rect(int left, int top, int right, int bottom) => new TRect(left, top, right, bottom);

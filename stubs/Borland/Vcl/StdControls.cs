@@ -47,11 +47,58 @@ namespace Borland.Vcl
         public TToolButton(TComponent AOwner) : base(AOwner) { }
     }
 
-    /// <summary>A list of images shared by controls (the images themselves are not kept here).</summary>
+    public enum TDrawingStyle { dsFocus, dsSelected, dsNormal, dsTransparent }
+
+    /// <summary>A list of images shared by controls: each image is kept as a copy of the bitmap added.</summary>
     public class TImageList : TComponent
     {
+        private readonly System.Collections.Generic.List<TBitmap> FImages = new System.Collections.Generic.List<TBitmap>();
         public int Width = 16, Height = 16;
+        public TDrawingStyle DrawingStyle = TDrawingStyle.dsNormal;
         public TImageList(TComponent AOwner) : base(AOwner) { }
+        public TImageList(System.ComponentModel.Component AOwner) : base(AOwner as TComponent) { }
+
+        public int Count => FImages.Count;
+
+        /// <summary>Adds a copy of Image (the mask is not kept) and returns its index.</summary>
+        public int Add(TBitmap Image, TBitmap Mask)
+        {
+            var copy = new TBitmap();
+            copy.Assign(Image);
+            FImages.Add(copy);
+            return FImages.Count - 1;
+        }
+
+        /// <summary>Copies the image at Index into Image; false when there is no such image.</summary>
+        public bool GetBitmap(int Index, TBitmap Image)
+        {
+            if (Index < 0 || Index >= FImages.Count || Image == null) return false;
+            Image.Assign(FImages[Index]);
+            return true;
+        }
+    }
+
+    /// <summary>A control that shows a picture.</summary>
+    public class TImage : TControl
+    {
+        public readonly TPicture Picture = new TPicture();
+        public TImage(TComponent AOwner) : base(AOwner) { }
+    }
+
+    /// <summary>A flat button with a glyph; setting Glyph copies the bitmap.</summary>
+    public class TSpeedButton : TControl
+    {
+        private readonly TBitmap FGlyph = new TBitmap();
+        public TSpeedButton(TComponent AOwner) : base(AOwner) { }
+        public TBitmap Glyph { get => FGlyph; set => FGlyph.Assign(value); }
+    }
+
+    /// <summary>A push button with a glyph; setting Glyph copies the bitmap.</summary>
+    public class TBitBtn : TButton
+    {
+        private readonly TBitmap FGlyph = new TBitmap();
+        public TBitBtn(TComponent AOwner) : base(AOwner) { }
+        public TBitmap Glyph { get => FGlyph; set => FGlyph.Assign(value); }
     }
 
     /// <summary>A command that buttons and menu items run.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the Borland VCL for .NET TypInfo and Variants units: run-time type information over .NET reflection, and variant helpers.
+// Stand-in for the Borland VCL for .NET TypInfo unit: run-time type information over .NET reflection.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -179,17 +179,6 @@ namespace Borland.Vcl.Units
         /// <summary>Whether the property's value is stored: a false DesignerSerializationVisibility(Hidden) marks it as not stored.</summary>
         public static bool IsStoredProp(object instance, MemberInfo p) =>
             p.GetCustomAttribute<DesignerSerializationVisibilityAttribute>(true)?.Visibility != DesignerSerializationVisibility.Hidden;
-    }
-
-    /// <summary>The Variants unit: a variant is any boxed value; null is Unassigned (empty).</summary>
-    public static class Variants
-    {
-        public static readonly object Unassigned = null;
-        public static readonly object Null = DBNull.Value;
-
-        public static bool VarIsEmpty(object v) => v == null;
-        public static bool VarIsNull(object v) => v is DBNull;
-        public static string VarToStr(object v) => v == null || v is DBNull ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
     }
 }
 
