@@ -28,7 +28,11 @@ namespace System.Windows
     public class FrameworkTemplate { }
     public enum HorizontalAlignment { }
     public class LogicalTreeHelper { }
-    public class MessageBox { }
+    public class MessageBox
+    {
+        // Named by code that reports an error in a box; there is no screen under the stand-in.
+        public static MessageBoxResult Show(string messageBoxText) { throw new NotSupportedException(messageBoxText); }
+    }
     public enum MessageBoxButton { }
     public enum MessageBoxImage { }
     public enum MessageBoxResult { }
