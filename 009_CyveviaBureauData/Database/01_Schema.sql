@@ -740,7 +740,7 @@ CREATE TABLE [dbo].[DigitalSignatureDocument] (
 GO
 CREATE TABLE [dbo].[DigitalSignatureSigner] (
     [Id] int IDENTITY(1, 1) NOT NULL,
-    [PersonFk] int NOT NULL,
+    [PersonFk] int NULL,
     [ConcurrencyTracking] rowversion NOT NULL,
     [OfficialTypeFk] int NULL,
     [ExternalApplicationSignerTypeIds] nvarchar(max) NULL,

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {
@@ -224,6 +225,12 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
                 RaisePropertyChanged(() => EmailTemplateId);
             }
         }
+
+        /// <summary>
+        /// Not stored: the status text that the case-file lists and the signing dialog show.
+        /// </summary>
+        [NotMapped]
+        public string StatusName { get; set; }
 
         public virtual Person Client { get; set; }
         public virtual Person PersonCreated { get; set; }

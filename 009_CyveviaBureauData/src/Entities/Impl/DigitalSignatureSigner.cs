@@ -11,7 +11,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
     public class DigitalSignatureSigner : BusinessObjectBase
     {
         private int _id;
-        private int _personFk;
+        private int? _personFk;
         private byte[] _concurrencyTracking;
         private int? _officialTypeFk;
         private string _externalApplicationSignerTypeIds;
@@ -30,7 +30,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             }
         }
 
-        public int PersonFk
+        public int? PersonFk
         {
             get { return _personFk; }
             set

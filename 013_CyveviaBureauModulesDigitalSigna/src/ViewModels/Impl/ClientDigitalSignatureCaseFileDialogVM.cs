@@ -31,7 +31,6 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
     using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Views;
     using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels;
     using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.Views;
-    using SsnModel.Domain;
     using Microsoft.Practices.Unity;
     using RestSharp.Extensions;
     using Wktaasc.Common.SmartSign.Model.v1.Domain;
@@ -248,8 +247,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 bool response = await this.SendSmartSignCaseFile();
                 if (response)
                 {
-                    this.SaveExpanderState(ListViewTypeEnum.SENSITIVE_DATA);
-                    this.SaveExpanderState(ListViewTypeEnum.COPY_RECIPIENTS);
+                    this.SaveExpanderState(ListViewTypeEnum.SmartSignAdvancedExpanderState);
+                    this.SaveExpanderState(ListViewTypeEnum.SmartSignCopyRecipientsExpanderState);
                     this.CloseWindow();
                 }
             }
@@ -324,8 +323,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             // kept either way.
             this.OkClicked = false;
 
-            this.SaveExpanderState(ListViewTypeEnum.SENSITIVE_DATA);
-            this.SaveExpanderState(ListViewTypeEnum.COPY_RECIPIENTS);
+            this.SaveExpanderState(ListViewTypeEnum.SmartSignAdvancedExpanderState);
+            this.SaveExpanderState(ListViewTypeEnum.SmartSignCopyRecipientsExpanderState);
 
             this.CloseWindow();
         }
@@ -470,7 +469,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             var smartSignDocumentTypes = _smartSignDocumentFactory.GetSmartSignDocumentTypes();
 
             this.SetCaseFileAndMessageTemplates(smartSignDocumentTypes, messageTemplates);
-            this.SetCaseFileTypesAndSelect(digitalSignatureCaseFile.ExternalApplicationCaseFileTypeId);
+            this.SetCaseFileTypesAndSelect(digitalSignatureCaseFile.ExternalApplicationCaseFileTypeId.GetValueOrDefault());
             // The type id passed here is the message template Id that SaveCaseFile stored on the
             // case file, so it is matched against template Ids, not document types.
             this.SetMessageTemplatesAndSelect(digitalSignatureCaseFile.ExternalApplicationCaseFileTypeId);
@@ -1127,7 +1126,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
 
                         if (currenMinSavedAppId < 0)
                         {
-                            newId = currenMinSavedAppId - 1;
+                            newId = currenMinSavedAppId.Value - 1;
                         }
                     }
                 }
