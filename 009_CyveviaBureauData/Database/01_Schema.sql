@@ -1255,11 +1255,11 @@ ALTER TABLE [dbo].[CommunicationPerson] ADD CONSTRAINT [FK_CommunicationPerson_E
 ALTER TABLE [dbo].[DigitalSignatureCaseFile] ADD CONSTRAINT [FK_DigitalSignatureCaseFile_ClientFk_People] FOREIGN KEY ([ClientFk]) REFERENCES [dbo].[People] ([Id]);
 ALTER TABLE [dbo].[DigitalSignatureCaseFile] ADD CONSTRAINT [FK_DigitalSignatureCaseFile_CreatedBy_People] FOREIGN KEY ([CreatedBy]) REFERENCES [dbo].[People] ([Id]);
 ALTER TABLE [dbo].[DigitalSignatureCaseFile] ADD CONSTRAINT [FK_DigitalSignatureCaseFile_UpdatedBy_People] FOREIGN KEY ([UpdatedBy]) REFERENCES [dbo].[People] ([Id]);
-ALTER TABLE [dbo].[DigitalSignatureDocument] ADD CONSTRAINT [FK_DigitalSignatureDocument_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]);
+ALTER TABLE [dbo].[DigitalSignatureDocument] ADD CONSTRAINT [FK_DigitalSignatureDocument_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]) ON DELETE CASCADE;
 ALTER TABLE [dbo].[DigitalSignatureSigner] ADD CONSTRAINT [FK_DigitalSignatureSigner_PersonFk_People] FOREIGN KEY ([PersonFk]) REFERENCES [dbo].[People] ([Id]);
 ALTER TABLE [dbo].[DigitalSignatureSigner] ADD CONSTRAINT [FK_DigitalSignatureSigner_OfficialTypeFk_OfficialType] FOREIGN KEY ([OfficialTypeFk]) REFERENCES [dbo].[OfficialType] ([Id]);
-ALTER TABLE [dbo].[DigitalSignatureSigner] ADD CONSTRAINT [FK_DigitalSignatureSigner_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]);
-ALTER TABLE [dbo].[DigitalSignatureCopyRecipient] ADD CONSTRAINT [FK_DigitalSignatureCopyRecipient_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]);
+ALTER TABLE [dbo].[DigitalSignatureSigner] ADD CONSTRAINT [FK_DigitalSignatureSigner_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]) ON DELETE CASCADE;
+ALTER TABLE [dbo].[DigitalSignatureCopyRecipient] ADD CONSTRAINT [FK_DigitalSignatureCopyRecipient_CaseFileFk_DigitalSignatureCaseFile] FOREIGN KEY ([CaseFileFk]) REFERENCES [dbo].[DigitalSignatureCaseFile] ([Id]) ON DELETE CASCADE;
 ALTER TABLE [dbo].[DigitalSignatureCopyRecipient] ADD CONSTRAINT [FK_DigitalSignatureCopyRecipient_PersonFk_People] FOREIGN KEY ([PersonFk]) REFERENCES [dbo].[People] ([Id]);
 ALTER TABLE [dbo].[ExternalCredential] ADD CONSTRAINT [FK_ExternalCredential_AdminFk_People] FOREIGN KEY ([AdminFk]) REFERENCES [dbo].[People] ([Id]);
 ALTER TABLE [dbo].[ExternalCredential] ADD CONSTRAINT [FK_ExternalCredential_ExternalProviderFk_ExternalProvider] FOREIGN KEY ([ExternalProviderFk]) REFERENCES [dbo].[ExternalProvider] ([Id]);
