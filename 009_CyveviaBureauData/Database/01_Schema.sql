@@ -1161,7 +1161,7 @@ CREATE TABLE [dbo].[OfficePerson] (
 GO
 
 ALTER TABLE [dbo].[Addresses] ADD CONSTRAINT [FK_Addresses_AddressTypeFk_AddressTypes] FOREIGN KEY ([AddressTypeFk]) REFERENCES [dbo].[AddressTypes] ([Id]);
-ALTER TABLE [dbo].[Addresses] ADD CONSTRAINT [FK_Addresses_PersonFk_People] FOREIGN KEY ([PersonFk]) REFERENCES [dbo].[People] ([Id]);
+ALTER TABLE [dbo].[Addresses] ADD CONSTRAINT [FK_Addresses_PersonFk_People] FOREIGN KEY ([PersonFk]) REFERENCES [dbo].[People] ([Id]) ON DELETE CASCADE;
 ALTER TABLE [dbo].[Addresses] ADD CONSTRAINT [FK_Addresses_ParentAddressFk_Addresses] FOREIGN KEY ([ParentAddressFk]) REFERENCES [dbo].[Addresses] ([Id]);
 ALTER TABLE [dbo].[CustomFieldValue] ADD CONSTRAINT [FK_CustomFieldValue_CustomFieldDefinitionFk_CustomFieldDefinition] FOREIGN KEY ([CustomFieldDefinitionFk]) REFERENCES [dbo].[CustomFieldDefinition] ([Id]);
 ALTER TABLE [dbo].[CustomFields] ADD CONSTRAINT [FK_CustomFields_PersonFk_People] FOREIGN KEY ([PersonFk]) REFERENCES [dbo].[People] ([Id]);

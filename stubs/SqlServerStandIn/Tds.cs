@@ -318,6 +318,7 @@ public sealed class TdsConnection
         int off = SkipHeaders(msg);
         ushort req = BitConverter.ToUInt16(msg, off);
         off += 2;
+        if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("TM> " + req + " (5 begin, 7 commit, 8 rollback, 9 save)");
         items.AddRange(Guard(() =>
         {
             switch (req)

@@ -6,8 +6,10 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
+using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Contexts.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
@@ -65,7 +67,7 @@ namespace Cyvevia.Tests
 
     /// <summary>
     /// The data layer as the service and the desktop client join it (UnityForData, BureauDbContext from the
-    /// config's connection, VersionTracker) against the stand-in.
+    /// config's connection, VersionTracker, PersonDbFacade) against the stand-in.
     /// </summary>
     [Collection("BureauDb")]
     public class DataPersonDbTests
@@ -79,6 +81,60 @@ namespace Cyvevia.Tests
 
             Assert.Equal(tracker.CurrentModelVersionInCode, tracker.CurrentModelVersionInDb);
             Assert.True(tracker.IsMatching);
+        }
+
+        [Fact]
+        public void PersonWithAnAddressIsSavedReadBackWithIncludeUpdatedAndDeleted()
+        {
+            // the culture the service sets (da-DK): it picks the country's person, address and auditor types
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var container = Container();
+            var facade = container.Resolve<IPersonDbFacade>();
+            int id;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var person = facade.CreatePerson(context, PersonTypeEnum.DK_Privatperson, true, false, false, false, false);
+                person.FirstName = "Anna";
+                person.LastName = "Hansen";
+                person.ClientNumber = "SQL-1";
+                var address = facade.AddEmptyMailingAddress(person);
+                address.Address1 = "Vestergade 1";
+                address.City = "Aarhus";
+                Assert.True(facade.SavePerson(context, person));
+                id = person.Id;
+                Assert.True(id > 0);
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var person = context.People.Include(p => p.Addresses).First(p => p.Id == id);
+                Assert.Equal("Hansen", person.LastName);
+                var mailing = person.Addresses.Single(a => a.AddressTypeFk == (int)AddressTypeEnum.MailingAddress);
+                Assert.Equal("Aarhus", mailing.City);
+                // SavePerson adds the visiting and, for a client, the invoice address the person lacked.
+                Assert.Equal(3, person.Addresses.Count);
+
+                person.LastName = "Jensen";
+                mailing.City = "Odense";
+                Assert.True(facade.SavePerson(context, person));
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var person = context.People.Include(p => p.Addresses).First(p => p.Id == id);
+                Assert.Equal("Jensen", person.LastName);
+                Assert.Equal("Odense", person.Addresses.Single(a => a.AddressTypeFk == (int)AddressTypeEnum.MailingAddress).City);
+
+                Assert.True(facade.DeletePerson(context, person, container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id));
+                context.SaveChanges();
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                Assert.False(facade.CheckIfPersonExists(context, id));
+                Assert.Empty(context.Addresses.Where(a => a.PersonFk == id));
+            }
         }
 
         [Fact]
