@@ -14,6 +14,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Microsoft.Practices.Unity;
 using Xunit;
 
@@ -70,9 +71,17 @@ namespace Cyvevia.Tests
     /// config's connection, VersionTracker, PersonDbFacade) against the stand-in.
     /// </summary>
     [Collection("BureauDb")]
-    public class DataPersonDbTests
+    public class DataPersonDbTests : IDisposable
     {
+        /// <summary>The document manager's root folder for the tests that make a client's folders.</summary>
+        private readonly string documents = Path.Combine(Path.GetTempPath(), "cyvevia-documents-" + Guid.NewGuid().ToString("N"));
+
         private static IUnityContainer Container() => UnityForData.Mgr.GetDecoratedContainer();
+
+        public void Dispose()
+        {
+            if (Directory.Exists(documents)) Directory.Delete(documents, true);
+        }
 
         [Fact]
         public void VersionTrackerReadsTheDatabasesModelVersionAndItMatchesTheCode()
@@ -149,6 +158,79 @@ namespace Cyvevia.Tests
                 while (inner != null && !(inner is SqlException)) inner = inner.InnerException;
                 Assert.NotNull(inner);
                 Assert.Equal(2627, ((SqlException)inner).Number);
+            }
+        }
+
+        /// <summary>Saves a new client (Danish private person) with the given fiscal-year type; returns its id.</summary>
+        private static int SaveClient(string lastName, int fiscalYearTypeFk)
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var facade = Container().Resolve<IPersonDbFacade>();
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var client = facade.CreatePerson(context, PersonTypeEnum.DK_Privatperson, true, false, false, false, false);
+                client.LastName = lastName;
+                client.ClientNumber = lastName;
+                client.FiscalYearTypeFk = fiscalYearTypeFk;
+                Assert.True(facade.SavePerson(context, client));
+                return client.Id;
+            }
+        }
+
+        private static Person LoadClient(IBureauDbContext context, int id) =>
+            context.People.Include(p => p.FiscalYearType).Include(p => p.FiscalYears).First(p => p.Id == id);
+
+        [Fact]
+        public void FiscalYearsAreCreatedUpToTheDateAskedForWithTheLeapDayAsEndAndStored()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            int id = SaveClient("FY-March", 3); // fiscal year March to February
+            var task = Container().Resolve<IGetFiscalYearAndCreateIfNotExistsTask>();
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var client = LoadClient(context, id);
+                var first = task.Do(context, client, new DateTime(2023, 5, 10), true);
+                Assert.Equal(new DateTime(2023, 3, 1), first.StartDate);
+                Assert.Equal(new DateTime(2024, 2, 29), first.EndDate);
+
+                var later = task.Do(context, client, new DateTime(2027, 6, 1), true);
+                Assert.Equal(new DateTime(2027, 3, 1), later.StartDate);
+                Assert.Equal(new DateTime(2028, 2, 29), later.EndDate);
+
+                Assert.Same(first, task.Do(context, client, new DateTime(2024, 1, 15), true));
+            }
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var ends = LoadClient(context, id).FiscalYears.OrderBy(y => y.StartDate).Select(y => y.EndDate).ToList();
+                Assert.Equal(new[] { new DateTime(2024, 2, 29), new DateTime(2025, 2, 28), new DateTime(2026, 2, 28), new DateTime(2027, 2, 28), new DateTime(2028, 2, 29) }, ends);
+            }
+        }
+
+        [Fact]
+        public void FiscalYearsBeforeTheEarliestAreCreatedBackToTheDateAskedFor()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            int id = SaveClient("FY-July", 7); // fiscal year July to June
+            var task = Container().Resolve<IGetFiscalYearAndCreateIfNotExistsTask>();
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var client = LoadClient(context, id);
+                var first = task.Do(context, client, new DateTime(2023, 3, 10), true);
+                Assert.Equal(new DateTime(2022, 7, 1), first.StartDate);
+                Assert.Equal(new DateTime(2023, 6, 30), first.EndDate);
+
+                var earlier = task.Do(context, client, new DateTime(2020, 8, 1), true);
+                Assert.Equal(new DateTime(2020, 7, 1), earlier.StartDate);
+                Assert.Equal(new DateTime(2021, 6, 30), earlier.EndDate);
+            }
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                Assert.Equal(3, LoadClient(context, id).FiscalYears.Count);
             }
         }
     }
