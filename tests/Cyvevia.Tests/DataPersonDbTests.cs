@@ -15,6 +15,7 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
+using Cyvevia.Bureau.Data.Services.SystemFilter;
 using Microsoft.Practices.Unity;
 using Xunit;
 
@@ -161,8 +162,8 @@ namespace Cyvevia.Tests
             }
         }
 
-        /// <summary>Saves a new client (Danish private person) with the given fiscal-year type; returns its id.</summary>
-        private static int SaveClient(string lastName, int fiscalYearTypeFk)
+        /// <summary>Saves a new client (Danish private person) with the given fiscal-year type and settings; returns its id.</summary>
+        private static int SaveClient(string lastName, int fiscalYearTypeFk, Action<Person> set = null)
         {
             ThreadCurrentCulturesHelper.SetCultures("da-DK");
             BureauDbContext.CultureName = "da-DK";
@@ -173,6 +174,7 @@ namespace Cyvevia.Tests
                 client.LastName = lastName;
                 client.ClientNumber = lastName;
                 client.FiscalYearTypeFk = fiscalYearTypeFk;
+                set?.Invoke(client);
                 Assert.True(facade.SavePerson(context, client));
                 return client.Id;
             }
@@ -231,6 +233,40 @@ namespace Cyvevia.Tests
             using (var context = Container().Resolve<IBureauDbContext>())
             {
                 Assert.Equal(3, LoadClient(context, id).FiscalYears.Count);
+            }
+        }
+
+        [Fact]
+        public void SystemFilterGivesTheClientsAnAdministratorReachesOnceEachSortedAndOnlyOfficialsWhenAsked()
+        {
+            int admin = Container().Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
+            int administered = SaveClient("SF-Administered", 1, c => { c.AdministratorFk = admin; c.IsOfficial = true; });
+            int managed = SaveClient("SF-Managed", 1, c => c.ManagerFk = admin);
+            int favourite = SaveClient("SF-Favourite", 1, c => c.AdministratorFk = admin);
+            int other = SaveClient("SF-Other", 1);
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                context.AdminFavorites.Add(new AdminFavorite { AdminFk = admin, ClientFk = favourite });
+                context.SaveChanges();
+            }
+            var filter = Container().Resolve<ISystemFilterDataProvider>();
+
+            var ids = filter.GetClientIds(admin).ToList();
+            Assert.Contains(administered, ids);
+            Assert.Contains(managed, ids);
+            Assert.Contains(favourite, ids);
+            Assert.DoesNotContain(other, ids);
+            Assert.Equal(ids.Distinct().OrderBy(x => x), ids);
+
+            Assert.Contains(favourite, filter.GetFavoriteClientIds(admin));
+            Assert.DoesNotContain(administered, filter.GetFavoriteClientIds(admin));
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var officials = filter.GetClientOfficialIds(context, admin).ToList();
+                Assert.Contains(administered, officials);
+                Assert.DoesNotContain(managed, officials);
+                Assert.DoesNotContain(favourite, officials);
             }
         }
     }
