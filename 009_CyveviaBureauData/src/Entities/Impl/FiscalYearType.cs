@@ -76,11 +76,11 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         }
 
         /// <summary>
-        /// The first and last day of this type's year that starts in the given calendar year.
+        /// The first and last day of the fiscal year of this type that starts in calendarYear.
         /// </summary>
-        public void GetDates(int year, out DateTime startDate, out DateTime endDate)
+        public void GetDates(int calendarYear, out DateTime startDate, out DateTime endDate)
         {
-            startDate = new DateTime(year, StartMonth, 1);
+            startDate = new DateTime(calendarYear, StartMonth, 1);
             endDate = startDate.AddMonths(NumberOfMonths).AddDays(-1);
         }
     }
