@@ -11,11 +11,11 @@ namespace ExtendedVariantHelperUnit
 	public partial class TExtendedVariantHelper
 	{
 		/// <summary>Index of the last registered custom variant type.</summary>
-		internal static int LastCustomVarType;
+		internal static int LastCustomVarType = -1;
 		/// <summary>Types registered as custom variant types, indexed from 0 to LastCustomVarType.</summary>
-		internal static Type[] CustomVarTypes;
+		internal static Type[] CustomVarTypes = new Type[0];
 		/// <summary>Thread protection for the CustomVarTypes and LastCustomVarType variables.</summary>
-		internal static TMultiReadExclusiveWriteSynchronizer CustomVarTypeLocker;
+		internal static TMultiReadExclusiveWriteSynchronizer CustomVarTypeLocker = new TMultiReadExclusiveWriteSynchronizer();
 		/// <summary>Retrieves the TypeCode of AValue, as Delphi does not natively support the TypeCode enumeration, returns Empty if AValue is empty.</summary>
 		internal static System.TypeCode FindTypeCode([In][Variant] Object AValue)
 		{
