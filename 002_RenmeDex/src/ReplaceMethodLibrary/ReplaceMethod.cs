@@ -20,7 +20,7 @@ namespace Cyvevia.Kernal.ReplaceMethodLibrary
             RuntimeHelpers.PrepareMethod(AReplacement.MethodHandle);
             RuntimeHelpers.PrepareMethod(AReplaced.MethodHandle);
             IntPtr LReplacementCode = AReplacement.MethodHandle.GetFunctionPointer();
-            IntPtr LReplacedCode = AReplaced.MethodHandle.GetFunctionPointer();
+            IntPtr LReplacedCode = BodyOf(AReplaced.MethodHandle.GetFunctionPointer());
             if (LReplacementCode == LReplacedCode)
                 return;
 
@@ -42,6 +42,29 @@ namespace Cyvevia.Kernal.ReplaceMethodLibrary
             }
             MakeWritable(LReplacedCode, LJump.Length);
             Marshal.Copy(LJump, 0, LReplacedCode, LJump.Length);
+        }
+
+        /// <summary>
+        /// The start of the compiled body: the runtime may hand out the address of a stub that only
+        /// jumps on to it (jmp rel32, or jmp through a pointer), which is too small to overwrite.
+        /// </summary>
+        private static IntPtr BodyOf(IntPtr ACode)
+        {
+            for (int LHops = 0; LHops < 4; LHops++)
+            {
+                byte LFirst = Marshal.ReadByte(ACode);
+                if (LFirst == 0xE9)
+                    ACode = new IntPtr(ACode.ToInt64() + 5 + Marshal.ReadInt32(ACode, 1));
+                else if (LFirst == 0xFF && Marshal.ReadByte(ACode, 1) == 0x25)
+                {
+                    int LDisplacement = Marshal.ReadInt32(ACode, 2);
+                    IntPtr LSlot = IntPtr.Size == 8 ? new IntPtr(ACode.ToInt64() + 6 + LDisplacement) : new IntPtr(LDisplacement);
+                    ACode = Marshal.ReadIntPtr(LSlot);
+                }
+                else
+                    break;
+            }
+            return ACode;
         }
 
         private static void MakeWritable(IntPtr AAddress, int ALength)

@@ -1,4 +1,4 @@
-// Stand-in for the VCL forms layer (Forms, Controls, Dialogs, StdCtrls): a plain layer over Windows Forms, with the members 002 and 020 use.
+// Stand-in for the VCL forms layer (Forms, Controls, Dialogs, StdCtrls, AppEvnts): a plain layer over Windows Forms, with the members 002 and 020 use.
 using System;
 using System.Collections.Generic;
 using Borland.Delphi;
