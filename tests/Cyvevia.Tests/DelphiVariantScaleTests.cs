@@ -53,7 +53,8 @@ namespace Cyvevia.Tests
             {
                 VariantHelper.NullEqualityRule = TNullCompareRule.Error;
                 bool failed = false;
-                Assert.Throws<EVariantInvalidNullOpError>(() => TExtendedVariantHelper.Equal(DBNull.Value, 1, ref failed));
+                var e = Assert.Throws<EVariantInvalidNullOpError>(() => TExtendedVariantHelper.Equal(DBNull.Value, 1, ref failed));
+                Assert.Contains("Equal", e.Message);
             }
             finally { VariantHelper.NullEqualityRule = rule; }
         }

@@ -101,7 +101,7 @@ namespace Borland.Vcl
                 using (var image = System.Drawing.Image.FromStream(ms))
                     return new System.Drawing.Bitmap(image);
             }
-            catch (ArgumentException) { return null; }
+            catch (Exception e) when (e is ArgumentException || e is OutOfMemoryException || e is System.Runtime.InteropServices.ExternalException) { return null; }
         }
     }
 
@@ -112,7 +112,7 @@ namespace Borland.Vcl
         {
             if (FData.Length == 0) return null;
             try { return new System.Drawing.Imaging.Metafile(new MemoryStream(FData)); }
-            catch (ArgumentException) { return null; }
+            catch (Exception e) when (e is ArgumentException || e is OutOfMemoryException || e is System.Runtime.InteropServices.ExternalException) { return null; }
         }
     }
 
