@@ -130,7 +130,7 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>The two credential members of IAppServices the SmartSign services read; any other call fails.</summary>
-        private sealed class SmartSignCredentials : RealProxy
+        internal sealed class SmartSignCredentials : RealProxy
         {
             private readonly string _key;
             private readonly string _password;
