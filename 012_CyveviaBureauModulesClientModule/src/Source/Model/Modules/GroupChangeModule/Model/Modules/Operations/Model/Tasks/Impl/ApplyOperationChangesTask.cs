@@ -13,6 +13,7 @@ using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Common.CurrentOperationStatusSelector.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Tasks.Impl
@@ -114,7 +115,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                         // Checked after each action, because the action may change the view
                         // model's status; a single non-default value blocks the save for the whole
                         // client.
-                        if (selectedClientVM.MultiChangeStatusB.Value != default(ChangeStatusType))
+                        if (selectedClientVM.MultiChangeStatusB.Value != default(ClientMultiChangeStatusEnum))
                         {
                             originalStatus = false;
                         }
@@ -141,7 +142,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
         /// <summary>
         /// Only the first selected month is used; the rest of the list is ignored. Example: year
-        /// 2023 with March first gives 202303. An empty list or None gives null, which means no
+        /// 2023 with March first gives 202303. An empty list or All gives null, which means no
         /// month filter.
         /// </summary>
         private int? GetEndMonth(int year, List<MonthEnum> selectedOperationPeriodTypeNames)
@@ -152,7 +153,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             }
 
             var firstOrDefault = selectedOperationPeriodTypeNames.First();
-            if (firstOrDefault == MonthEnum.None)
+            if (firstOrDefault == MonthEnum.All)
                 return null;
             if (firstOrDefault == MonthEnum.January)
                 return year * 100 + 1;

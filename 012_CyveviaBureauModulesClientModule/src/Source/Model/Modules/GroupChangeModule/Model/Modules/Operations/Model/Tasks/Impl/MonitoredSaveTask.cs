@@ -13,7 +13,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             // reported as a value instead of being thrown.
             var result = dbContext.SaveChanges();
 
-            if (result == ContextSaveResultEnum.OptimisticConcurrencyException)
+            if (result == ContextSaveResultEnum.ConcurrencyError)
             {
                 // The message is hard-coded, unlike the resource strings used elsewhere.
                 selectedClient.TagAsFailed("Konflikt mellan nyblivna förändringar i databasen och de som skulle göras. Försök igen.");

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.CopyTimes.View;
+using Cyvevia.Base.Services.DialogService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Base.Entities;
 using Cyvevia.Bureau.Base;
