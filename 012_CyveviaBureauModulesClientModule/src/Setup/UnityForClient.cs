@@ -104,6 +104,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         private static void PrepareClientAsTemplate(IUnityContainer uc)
         {
             uc.RegisterType<IDeletePersonTemplateTask, DeletePersonTemplateTask>();
+            uc.RegisterType<IAddPropertiesFromTemplateToClientTask, AddPropertiesFromTemplateToClientTask>();
+            uc.RegisterType<ISaveClientAsTemplateVM, SaveClientAsTemplateVM>();
+            uc.RegisterType<IApplyClientTemplateVM, ApplyClientTemplateVM>();
+            uc.RegisterType<IClientTemplateJuridicalEditorVM, ClientTemplateJuridicalEditorVM>();
+            uc.RegisterType<IClientTemplatePhysicalEditorVM, ClientTemplatePhysicalEditorVM>();
         }
 
         private static void PrepareClientCard(IUnityContainer uc)
