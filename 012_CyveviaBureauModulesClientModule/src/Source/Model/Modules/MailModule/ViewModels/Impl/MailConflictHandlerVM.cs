@@ -86,7 +86,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
           // a failure here leaves the folder for a later attempt.
           saveMailItemInNjBureauDb.SaveAttachmentsFromConflictFolderToMailAttachmentsFolder(context,
             (int)model.CommunicationObject.PersonFk, model.CommunicationObject.Id, model.CommunicationObject.AdministratorFk);
-          // A mail counts as sent when one of its User addresses matches the logged-in user's
+          // A mail counts as sent when one of its From addresses matches the logged-in user's
           // address, ignoring case.
           model.CommunicationObject.IsSent = IsSent(model.CommunicationObject);
           context.SaveChanges(); //Save to db
