@@ -19,9 +19,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
       {
         // Rewrites the key to January only when a fiscal-year type is present and differs; a null
         // FiscalYearType leaves the key alone.
-        if (Client.FiscalYearTypeFk != (int) FiscalYearTypeEnum.January && Client.FiscalYearType != null)
+        if (Client.FiscalYearTypeFk != (int) FiscalYearTypeEnum.FiscalYearJanDec && Client.FiscalYearType != null)
         {
-          Client.FiscalYearTypeFk = (int) FiscalYearTypeEnum.January;
+          Client.FiscalYearTypeFk = (int) FiscalYearTypeEnum.FiscalYearJanDec;
         }
 
         // Other person types leave this flag unchanged.
