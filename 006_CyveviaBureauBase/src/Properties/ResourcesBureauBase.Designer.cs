@@ -622,6 +622,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Municipal_Tax_Rates", resourceCulture);
             }
         }
+
+        public static string My_Lists {
+            get {
+                return ResourceManager.GetString("My_Lists", resourceCulture);
+            }
+        }
         
         public static string Name {
             get {
@@ -632,6 +638,12 @@ namespace Cyvevia.Bureau.Base.Properties {
         public static string New {
             get {
                 return ResourceManager.GetString("New", resourceCulture);
+            }
+        }
+
+        public static string New_List {
+            get {
+                return ResourceManager.GetString("New_List", resourceCulture);
             }
         }
         

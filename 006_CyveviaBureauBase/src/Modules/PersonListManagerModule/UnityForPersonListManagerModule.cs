@@ -1,5 +1,7 @@
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Entities.Impl;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Services.Impl;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks;
@@ -25,6 +27,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule
             uc.RegisterType<IFindStartupListTask, FindStartupListTask>();
             uc.RegisterType<IUpdateLastUsedListViewSettingTask, UpdateLastUsedListViewSettingTask>();
             uc.RegisterType<IListInfoConverter, ListInfoConverter>();
+            uc.RegisterType<IListInfo, ListInfo>();
             uc.RegisterType<ICompareListDefinitionsTask, CompareListDefinitionsTask>();
         }
     }
