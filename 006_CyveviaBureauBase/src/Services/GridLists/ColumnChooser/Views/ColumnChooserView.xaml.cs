@@ -5,7 +5,7 @@ namespace Cyvevia.Bureau.Base.Services.GridLists.ColumnChooser.Views
     public partial class ColumnChooserView : UserControl
     {
         /// <summary>
-        /// The markup declares no content, so this control shows nothing.
+        /// Lists the column groups of the list it is given; ticking a column shows it in the grid.
         /// </summary>
         public ColumnChooserView()
         {

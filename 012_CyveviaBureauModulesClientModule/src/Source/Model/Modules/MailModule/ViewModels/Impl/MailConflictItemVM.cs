@@ -101,7 +101,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
       }
       //End tags
 
-      ShowDialogDefault.ShowDialog<MailConflictPersonView>(vm,
+      ShowDialogDefault.ShowDialog<Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Views.MailConflictPersonView>(vm,
         new DialogOptions
         {
           DialogTitle = ResourcesClientModule.Choose_Client,
