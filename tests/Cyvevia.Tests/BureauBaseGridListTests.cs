@@ -4,7 +4,15 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Data.DbFacades;
+using System.Collections.Generic;
+using System.Windows.Input;
+using Cyvevia.Bureau.Base.Interfaces;
+using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Exceptions;
+using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Interfaces;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels;
+using Cyvevia.Bureau.Base.Tasks;
+using DevExpress.Data.Filtering;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -39,6 +47,8 @@ namespace Cyvevia.Tests
             uc.RegisterType(typeof(IListViewDbFacade), assembly.GetType("Cyvevia.Bureau.Base.Data.DbFacades.Impl.ListViewDbFacade"));
             uc.RegisterType(typeof(ICreateNewViewTask), assembly.GetType("Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks.Impl.CreateNewViewTask"));
             uc.RegisterType(typeof(IPrepareDatabaseTask), assembly.GetType("Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Tasks.Impl.PrepareDatabaseTask"));
+            uc.RegisterType(typeof(Cyvevia.Bureau.Base.Services.XmlDiff.IXmlDiffService), assembly.GetType("Cyvevia.Bureau.Base.Services.XmlDiff.Impl.XmlDiffService"));
+            uc.RegisterType(typeof(IUpdateLastListViewRunTask), assembly.GetType("Cyvevia.Bureau.Base.Tasks.Impl.UpdateLastListViewRunTask"));
             uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
             uc.RegisterInstance<IAppServices>(AppServicesDouble.For(administratorId));
             return uc;
@@ -132,8 +142,98 @@ namespace Cyvevia.Tests
             Assert.Single(roots, x => x.PersonFk == admin);
         }
 
+        [Fact]
+        public void TheListManagerOpensTheLastUsedListsGridLayoutAndFilterAndSavesTheChangedStateBack()
+        {
+            int admin = AdministratorId();
+            var uc = Container(admin);
+            uc.Resolve<IPrepareDatabaseTask>().Do(ListViewTypeEnum.PersonListView);
+            var privateFolder = RootFolders(ListViewTypeEnum.PersonListView).Single(x => x.PersonFk == admin);
+            int listId;
+            using (var context = uc.Resolve<IBureauDbContext>())
+            {
+                var list = new ListView
+                {
+                    Name = "Board members",
+                    ParentFk = privateFolder.Id,
+                    Definition = "<ListDefinition><DxDefinition>grid: Name, Ssn</DxDefinition><FilterPersistInfo>filter: officials</FilterPersistInfo></ListDefinition>"
+                };
+                context.ListViews.Add(list);
+                context.SaveChanges();
+                listId = list.Id;
+            }
+            uc.Resolve<IListViewSettingDbFacade>().Set(admin, ListViewSettingKeys.LastUsedSubjectListView, listId.ToString(), ListViewTypeEnum.PersonListView);
+            var view = new TableViewDouble();
+            var filterEditor = new FilterEditorDouble();
+
+            var manager = uc.Resolve<IPersonListManagerVM>();
+            manager.Init(ListViewTypeEnum.PersonListView, view, filterEditor, new[] { "Name" });
+
+            Assert.Equal(listId, manager.CurrentDefinitionB.Value.Id);
+            Assert.Equal(new[] { "apply grid: Name, Ssn" }, view.Calls);
+            Assert.Equal("filter: officials", filterEditor.Definition);
+
+            view.Definition = "grid: Name, Ssn, Email";
+            filterEditor.Definition = "filter: officials in Lund";
+            var save = (ICommand)manager.GetType().GetProperty("SaveCommand").GetValue(manager);
+            Assert.True(save.CanExecute(null));
+            save.Execute(null);
+
+            var reopenedView = new TableViewDouble();
+            var reopenedFilter = new FilterEditorDouble();
+            uc.Resolve<IPersonListManagerVM>().Init(ListViewTypeEnum.PersonListView, reopenedView, reopenedFilter, new[] { "Name" });
+            Assert.Equal(new[] { "apply grid: Name, Ssn, Email" }, reopenedView.Calls);
+            Assert.Equal("filter: officials in Lund", reopenedFilter.Definition);
+        }
+
+        [Fact]
+        public void ANewListGetsTheNewListLayoutAndAListThatIsNoListDefinitionIsRefused()
+        {
+            int admin = AdministratorId();
+            var uc = Container(admin);
+            var view = new TableViewDouble();
+            var filterEditor = new FilterEditorDouble { Definition = "left over" };
+            var manager = uc.Resolve<IPersonListManagerVM>();
+
+            manager.Init(ListViewTypeEnum.ToDoListView, view, filterEditor, new[] { "Name", "DueDate" });
+
+            Assert.Equal(new[] { "reset Name,DueDate" }, view.Calls);
+            Assert.Null(filterEditor.Definition);
+
+            int brokenId;
+            using (var context = uc.Resolve<IBureauDbContext>())
+            {
+                var broken = new ListView { Name = "Broken", ParentFk = RootFolders(ListViewTypeEnum.ToDoListView).Single(x => x.PersonFk == admin).Id, Definition = "Name;DueDate" };
+                context.ListViews.Add(broken);
+                context.SaveChanges();
+                brokenId = broken.Id;
+            }
+            Assert.Throws<ListDefinitionParseException>(() => manager.ShowList(brokenId));
+        }
+
+        /// <summary>The grid view a list manager drives: records what it is told and gives back its definition.</summary>
+        private sealed class TableViewDouble : IRestorableTableView
+        {
+            public readonly List<string> Calls = new List<string>();
+            public string Definition = "";
+            public CriteriaOperator FilterCriteria { get; set; }
+            public string GetViewDefinition() { return Definition; }
+            public void ApplyViewDefinition(string definition) { Calls.Add("apply " + definition); Definition = definition; }
+            public void BestFitColumns() { }
+            public void ResetLayout(string[] columnsToShowInNewList) { Calls.Add("reset " + string.Join(",", columnsToShowInNewList)); Definition = ""; }
+        }
+
+        private sealed class FilterEditorDouble : IListDefinitionCompatible
+        {
+            public string Definition;
+            public void RestoreFromDefinition(string definition) { Definition = definition; }
+            public string GetDefinition() { return Definition; }
+            public string ResetDefinition() { Definition = null; return null; }
+        }
+
         /// <summary>
-        /// IAppServices answering only the active administrator; any other member throws.
+        /// IAppServices answering the active administrator and writing list view settings through the
+        /// data layer's facade; any other member throws.
         /// </summary>
         private sealed class AppServicesDouble : RealProxy
         {
@@ -154,6 +254,16 @@ namespace Cyvevia.Tests
                 var call = (IMethodCallMessage)msg;
                 if (call.MethodName == "get_ActiveAdministratorId")
                     return new ReturnMessage((int?)administratorId, null, 0, call.LogicalCallContext, call);
+                if (call.MethodName == "SetListViewSetting")
+                {
+                    var facade = UnityForData.Mgr.GetDecoratedContainer().Resolve<IListViewSettingDbFacade>();
+                    var a = call.Args;
+                    var context = (IBureauDbContext)a[4];
+                    bool stored = context == null
+                        ? facade.Set((int?)a[0], (string)a[1], (string)a[2], (ListViewTypeEnum)a[3])
+                        : facade.Set((int?)a[0], (string)a[1], (string)a[2], (ListViewTypeEnum)a[3], context);
+                    return new ReturnMessage(stored, null, 0, call.LogicalCallContext, call);
+                }
                 return new ReturnMessage(new NotSupportedException(call.MethodName), call);
             }
         }

@@ -346,6 +346,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Create_New_Official", resourceCulture);
             }
         }
+
+        public static string Current_List_Has_Changed_Do_You_Want_To_Save {
+            get {
+                return ResourceManager.GetString("Current_List_Has_Changed_Do_You_Want_To_Save", resourceCulture);
+            }
+        }
         
         public static string Custom_Field_Date_Error {
             get {
@@ -572,6 +578,12 @@ namespace Cyvevia.Bureau.Base.Properties {
         public static string List_Could_Not_Be_Opened_Due_To_Wrong_Format {
             get {
                 return ResourceManager.GetString("List_Could_Not_Be_Opened_Due_To_Wrong_Format", resourceCulture);
+            }
+        }
+
+        public static string List_Name {
+            get {
+                return ResourceManager.GetString("List_Name", resourceCulture);
             }
         }
         
@@ -866,6 +878,12 @@ namespace Cyvevia.Bureau.Base.Properties {
         public static string Save {
             get {
                 return ResourceManager.GetString("Save", resourceCulture);
+            }
+        }
+
+        public static string Save_As {
+            get {
+                return ResourceManager.GetString("Save_As", resourceCulture);
             }
         }
         

@@ -6,6 +6,8 @@ using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Services.Impl;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels.Impl;
 
 namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule
 {
@@ -29,6 +31,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule
             uc.RegisterType<IListInfoConverter, ListInfoConverter>();
             uc.RegisterType<IListInfo, ListInfo>();
             uc.RegisterType<ICompareListDefinitionsTask, CompareListDefinitionsTask>();
+            uc.RegisterType<IPersonListManagerVM, PersonListManagerVM>();
         }
     }
 }

@@ -60,10 +60,15 @@ namespace Cyvevia.Bureau.Base.Data.DbFacades.Impl
 
         /// <summary>
         /// The id stored under the key in the administrator's list view settings; null when none is
-        /// stored or it is not a number.
+        /// stored or it is not a number. List types without a key of their own have none (no setting
+        /// is ever stored under an empty key).
         /// </summary>
         public int? GetLastUsedListViewId(IBureauDbContext context, int administratorId, string key, ListViewTypeEnum listViewTypeEnum)
         {
+            if (string.IsNullOrEmpty(key))
+            {
+                return null;
+            }
             var value = configurator.Resolve<IListViewSettingDbFacade>().Get(administratorId, key, listViewTypeEnum, context);
             int id;
             return int.TryParse(value, out id) ? id : (int?)null;
