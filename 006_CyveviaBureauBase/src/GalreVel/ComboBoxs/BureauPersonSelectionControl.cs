@@ -10,7 +10,6 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
     using Enums;
     using Cyvevia.Base.Commands.Impl;
     using Cyvevia.Bureau.Base.Controls.SearchableComboBox.Entities;
-    using Cyvevia.Bureau.Base.Controls.Themes;
     using Cyvevia.Bureau.Base.Tasks;
     using Cyvevia.Bureau.Data.Entities.Impl;
 
