@@ -100,7 +100,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Vi
       }
       //End tags
 
-      ShowDialogDefault.ShowDialog<Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Views.MailConflictPersonView>(vm,
+      ShowDialogDefault.ShowDialog<MailConflictPersonView>(vm,
         new DialogOptions
         {
           DialogTitle = ResourcesClientModule.Choose_Client,
