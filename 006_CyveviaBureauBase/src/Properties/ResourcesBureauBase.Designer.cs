@@ -953,6 +953,72 @@ namespace Cyvevia.Bureau.Base.Properties {
             }
         }
         
+        public static string UpwardRelation_HusbandAndWife {
+            get {
+                return ResourceManager.GetString("UpwardRelation_HusbandAndWife", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_JointStockCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_JointStockCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_LivingTogether {
+            get {
+                return ResourceManager.GetString("UpwardRelation_LivingTogether", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_MotherCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_MotherCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OtherFamilyRelation {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OtherFamilyRelation", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OtherPairRelation {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OtherPairRelation", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Bolagsman {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Bolagsman", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Kommanditdelägare {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Kommanditdelägare", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Komplementär {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Komplementär", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_Owner {
+            get {
+                return ResourceManager.GetString("UpwardRelation_Owner", resourceCulture);
+            }
+        }
+        
         public static string Url {
             get {
                 return ResourceManager.GetString("Url", resourceCulture);

@@ -1,12 +1,12 @@
 namespace Cyvevia.Bureau.Data.Helpers
 {
-	public class SqlSafeHelper
+	public static class SqlSafeHelper
 	{
 		/// <summary>
 		/// Each single quote is doubled, so it's becomes it''s. Null and empty values are returned
 		/// unchanged.
 		/// </summary>
-		public static string MakeSqlSafe(string value)
+		public static string MakeSqlSafe(this string value)
 		{
 			if(!string.IsNullOrEmpty(value))
 			{

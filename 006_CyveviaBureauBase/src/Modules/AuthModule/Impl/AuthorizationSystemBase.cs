@@ -49,7 +49,7 @@ namespace Cyvevia.Bureau.Base.Modules.AuthModule.Impl
             get
             {
                 if (LoggedInUser != null && LoggedInUser.AccessLevelTypes != null
-                    && LoggedInUser.AccessLevelTypes.Id == (int)AccessLevelTypeEnum.SystemAdministrator )
+                    && LoggedInUser.AccessLevelTypes.Id == (int)AccessLevelTypesEnum.Systemadministrator )
                 {
                     return true;
                 }

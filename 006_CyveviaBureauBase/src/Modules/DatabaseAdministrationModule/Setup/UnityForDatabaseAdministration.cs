@@ -1,7 +1,7 @@
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services.Impl;
-using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.ViewModel;
-using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.ViewModel.Impl;
+using Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels;
+using Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Microsoft.Practices.Unity;
 

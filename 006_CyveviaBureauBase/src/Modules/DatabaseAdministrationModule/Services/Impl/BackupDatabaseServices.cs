@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Setup;
-using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.ViewModel;
-using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Views;
+using Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels;
+using Cyvevia.Bureau.Base.Services.BackupDatabase.Views;
 using Cyvevia.Bureau.Base.Services.Authorization;
 using Microsoft.Practices.Unity;
 

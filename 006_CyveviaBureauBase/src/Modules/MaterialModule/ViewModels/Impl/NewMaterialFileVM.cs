@@ -329,7 +329,7 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
             // only after SaveChanges, when Entity Framework fills in a store-generated key.
             resultRecieved = MessageBox.YesNo.Show(ResourcesBureauBase.Do_You_Want_To_Print_Confirmation_Returned_Material, ResourcesBureauBase.Printout_Confirmation);
 
-            if (resultRecieved == MessageBox.YesNoDialogResult.Ok)
+            if (resultRecieved == MessageBox.YesNoDialogResult.Yes)
                 PrintReceiptTask.PrintReceipt(configurator, Client.Id, materialFileReceipt.Id);
 
             // Raised with a new object as sender, not this model.

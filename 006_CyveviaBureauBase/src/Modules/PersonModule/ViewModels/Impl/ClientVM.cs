@@ -24,7 +24,7 @@ namespace Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl
             // fixed value.
             IsAuthorizedChangeAdministratorOnClientB =
                 setupConfigurator.Create(
-                    () => appService.CheckAuthorization(Constants.ConstantsForClient.AuthModifyAdministratorOnClient));
+                    () => appService.CheckAuthorization(Cyvevia.Bureau.Base.Services.Authorization.Constants.ConstantsForClient.AuthModifyAdministratorOnClient));
 
             OfficeVisibleB = configurator.Create<Visibility>();
             // The office selector stays hidden unless the version settings turn on offices and

@@ -160,7 +160,7 @@ namespace Cyvevia.Bureau.Base.Modules.DebugModule.ChangeBureauVersion.ViewModel.
                     .Select(x => new
                     {
                         Enum = x,
-                        ResDescription = x.GetDescriptionFromResource()
+                        ResDescription = EnumHelper.GetDescriptionFromResource(x)
                     })
                     .ToList();
             // Defaults the target to All, so the file, the database and the multi-office setting

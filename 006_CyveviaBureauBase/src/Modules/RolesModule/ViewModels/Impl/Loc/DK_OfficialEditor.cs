@@ -2,6 +2,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 {
     using Cyvevia.Bureau.Data;
     using Cyvevia.Bureau.Data.Entities.Impl;
+    using Cyvevia.Bureau.Data.Enums;
     using global::Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
     using System;
     using Services.SetupConfiguration;
@@ -162,41 +163,41 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
             switch (clientOfficialCopy.OfficialTypeFk)
             {
                     // Board group
-                case OfficialType.Formand:
+                case (int)OfficialTypeEnum.DK_Bestyrelsesformand:
                     ClientOfficialBoardGroupB.Value.BestyrelsesformandListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     // Visibility is recomputed after every single add, so loading n officials of a
                     // group calls it n times.
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Naestformand:
+                case (int)OfficialTypeEnum.DK_Bestyrelsesnaestformand:
                     ClientOfficialBoardGroupB.Value.BestyrelsesnaestformandListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Medlem:
+                case (int)OfficialTypeEnum.DK_Bestyrelsesmedlem:
                     ClientOfficialBoardGroupB.Value.BestyrelsesmedlemListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialBoardGroupB.Value.SetVisibilityForGroup();
                     break;
 
                     // Management group
-                case OfficialType.DagligDirektoer:
+                case (int)OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer:
                     ClientOfficialManagementGroupB.Value.DagligLederAdministrerendeDirektoerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.ViceDikrektoer:
+                case (int)OfficialTypeEnum.DK_ViseadministrerendeDirektoer:
                     ClientOfficialManagementGroupB.Value.ViseadministrerendeDirektoerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Direktoer:
+                case (int)OfficialTypeEnum.DK_Direktoer:
                     ClientOfficialManagementGroupB.Value.DirektoerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
 
                     // Ownership group
-                case OfficialType.Anpartshaver:
+                case (int)OfficialTypeEnum.DK_Shareholder:
 
                     // Two ownership lists share this type. The entry goes to the list whose parent
                     // Id equals OfficialParentFk, and the shareholder list is checked first. If
@@ -213,54 +214,54 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                     break;
 
                     // Auditors group
-                case OfficialType.StatsAutoriseretRevisor:
+                case (int)OfficialTypeEnum.DK_UnderskrivendeRevisor:
                     ClientOfficialAuditorsGroupB.Value.RevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Medrevisor:
+                case (int)OfficialTypeEnum.DK_Medrevisor:
                     ClientOfficialAuditorsGroupB.Value.MedrevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.UdfoerendeRevisor:
+                case (int)OfficialTypeEnum.DK_UdfoerendeRevisor:
                     ClientOfficialAuditorsGroupB.Value.UdfoerendeRevisorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialAuditorsGroupB.Value.SetVisibilityForGroup();
                     break;
 
                     // Miscellaneous group
-                case OfficialType.KontaktPerson:
+                case (int)OfficialTypeEnum.DK_Kontaktperson:
                     ClientOfficialMiscGroupB.Value.KontaktpersonListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.OekonomiChef:
+                case (int)OfficialTypeEnum.DK_Oekonomichef:
                     ClientOfficialMiscGroupB.Value.OekonomichefListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.RegnskabsAnsvarlig:
+                case (int)OfficialTypeEnum.DK_Regnskabschef:
                     ClientOfficialMiscGroupB.Value.RegnskabschefListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Andre:
+                case (int)OfficialTypeEnum.DK_Andre:
                     ClientOfficialMiscGroupB.Value.AndreListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Lawyer :
+                case (int)OfficialTypeEnum.DK_Lawyer :
                     ClientOfficialMiscGroupB.Value.LawyerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Banker:
+                case (int)OfficialTypeEnum.DK_Banker:
                     ClientOfficialMiscGroupB.Value.BankerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
                 // This case sits among the miscellaneous cases but fills the ownership group.
-                case OfficialType.Datterselskab:
+                case (int)OfficialTypeEnum.DK_DaughterCompany:
                     // The daughter list wins if both parents match. If neither matches, the entry
                     // is dropped.
                     if (ClientOfficialOwnershipGroupB.Value.DaughterCompanyListVMB.Value.ParentOfficialB.Value.Id == clientOfficialCopy.OfficialParentFk)
@@ -275,7 +276,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                     break;
 
                 // This case also fills the ownership group, not the miscellaneous one.
-                case OfficialType.ApS:
+                case (int)OfficialTypeEnum.DK_SoleProprietorship:
                     // The sole proprietorship list is checked before the sole owner list. If
                     // neither parent Id matches, the entry is dropped.
                     if (ClientOfficialOwnershipGroupB.Value.SoleProprietorshipListVMB.Value.ParentOfficialB.Value.Id == clientOfficialCopy.OfficialParentFk)
@@ -290,48 +291,48 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
                     break;
 
                 // This goes to the invoice reference list in the miscellaneous group.
-                case OfficialType.HfTil:
+                case (int)OfficialTypeEnum.DK_Fakturareference:
                     ClientOfficialMiscGroupB.Value.InvoiceReferenceListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.GifteLedelse:
+                case (int)OfficialTypeEnum.DK_HusbandAndWife:
                     ClientOfficialFamilyGroupB.Value.OfficialsHusbandAndWifeListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.LeverIkkeGiftIPartnerskab:
+                case (int)OfficialTypeEnum.DK_LivingTogether:
                     ClientOfficialFamilyGroupB.Value.OfficialsLivingTogetherListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.RegistreretPartnerskab:
+                case (int)OfficialTypeEnum.DK_OtherPairRelation:
                     ClientOfficialFamilyGroupB.Value.OfficialsOtherPairRelationListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.AndenFamilieMæssigRelation:
+                case (int)OfficialTypeEnum.DK_OtherFamilyRelation:
                     ClientOfficialFamilyGroupB.Value.OfficialsOtherFamilyRelationListB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialFamilyGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.RealDriftsherreEllerBestemmendeIndflydelse:
+                case (int)OfficialTypeEnum.DK_ReelleEjere:
                     ClientOfficialOwnershipGroupB.Value.RealOwnerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break; 
 
-                case OfficialType.RetmaessigEjerEllerReelEjer:
+                case (int)OfficialTypeEnum.DK_LegaleEjere:
                     ClientOfficialOwnershipGroupB.Value.LegalOwnerListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialOwnershipGroupB.Value.SetVisibilityForGroup();
                     break;
 
                 // This case sits after the ownership cases but fills the management group.
-                case OfficialType.Tegningsberettiget:
+                case (int)OfficialTypeEnum.DK_Tegningsberettiget:
                     ClientOfficialManagementGroupB.Value.TegningsberettigetListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialManagementGroupB.Value.SetVisibilityForGroup();
                     break;
 
-                case OfficialType.Liquidator:
+                case (int)OfficialTypeEnum.DK_Likvidator:
                     ClientOfficialMiscGroupB.Value.LiquidatorListVMB.Value.AddToList(ResolveOfficialTypeEditVM(clientOfficialCopy, periodStartDate, periodEndDate));
                     ClientOfficialMiscGroupB.Value.SetVisibilityForGroup();
                     break;

@@ -12,6 +12,11 @@ using Cyvevia.Bureau.Data.Tasks.Registry;
 
 namespace Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModels.Impl.ConnUsers
 {
+    // Cyvevia.Bureau.Server is a namespace too; inside Cyvevia.Bureau.* the plain name finds that first.
+    using Server = Microsoft.SqlServer.Management.Smo.Server;
+    // The SMO package in use connects through Microsoft.Data.SqlClient.
+    using SqlConnection = Microsoft.Data.SqlClient.SqlConnection;
+
     /// <summary>
     /// One row of the grouped connection query: one database, one login and its connection count.
     /// </summary>
