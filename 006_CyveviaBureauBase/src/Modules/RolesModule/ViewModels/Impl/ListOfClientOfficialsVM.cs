@@ -4,6 +4,8 @@ using Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.PartnerModule.Views;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Common;
 using Cyvevia.Bureau.Base.Services.Dialogs.Model;
+// The partner dialog is shown by ShowDialogDefault, which takes the dialog provider's options.
+using DialogOptions = Cyvevia.Base.Services.DialogService.DialogProvider.DialogOptions;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;

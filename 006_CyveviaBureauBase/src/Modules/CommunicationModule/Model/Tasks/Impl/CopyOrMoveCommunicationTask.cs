@@ -169,7 +169,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.Impl
                     documentNode, sourceOldPath, adminId, personId,
                     operationEndMonth, true);
                 // A copy is flagged as the original email file only when the source document
-                // already had that flag; otherwise the flag stays null rather than false.
+                // already had that flag; otherwise it is stored as false (the column takes no null).
                 if (document.Documents_Communications != null
                     && document.Documents_Communications.Any(x => x.DocumentFk == document.Id && x.IsOriginalEmailFile == true))
                 {
@@ -184,7 +184,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.Impl
                             new Documents_Communications
                             {
                                 DocumentFk = newDocument.Id,
-                                IsOriginalEmailFile = isAttachement
+                                IsOriginalEmailFile = isAttachement ?? false
                             });
                 }
             }

@@ -1,3 +1,4 @@
+using Cyvevia.Base.Services.DialogService;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Views;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;
@@ -65,7 +66,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
 
                     // Material registration is handled entirely by the dialog and returns before
                     // the closed-period check and the command runner.
-                    if (command != null && command.CommandType != null && command.CommandType.GuidIdentifier == Data.Services.CommandTypes.Impl.CommandTypesRefData.MaterialInlamningCommandTypeGuid)
+                    if (command != null && command.CommandType != null && command.CommandType.GuidIdentifier == Cyvevia.Bureau.Data.Services.CommandTypes.Impl.CommandTypesRefData.MaterialInlamningCommandTypeGuid)
                     {
                         INewMaterialFileVM newFileVM = this.configurator.Resolve<INewMaterialFileVM>();
                         newFileVM.Client = client;
