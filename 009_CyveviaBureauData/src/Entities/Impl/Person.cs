@@ -971,13 +971,6 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             set { validateAs = value; }
         }
 
-        /// <summary>
-        /// The person's external GUID once it has been looked up; the lookup keeps it here so it
-        /// is fetched once. Held in memory only.
-        /// </summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
-        public string GuidIdentifier { get; set; }
-
         public PersonTypeEnum PersonTypeEnum
         {
             get { return (PersonTypeEnum)PersonTypeFk.GetValueOrDefault(); }
