@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using Cyvevia.Bureau.Base.Modules.AuthModule.Impl;
+using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Services.Authorization.Constants;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts.Impl;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>
+    /// 006's module jobs below the views: the role-overlap rules of the SE role editor on the seeded
+    /// official types, and the authorization checks of the signed-in user.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class BureauBaseModuleJobsTests : IDisposable
+    {
+        private const string EditAllClientsOfOffice = "D412EBBF-C65F-4770-9CE5-45E61D0CB356";
+        private readonly string savedCultureName = BureauDbContext.CultureName;
+
+        public BureauBaseModuleJobsTests(BureauDbFixture fixture)
+        {
+            // The SE role rules read the official types of the Swedish culture.
+            BureauDbContext.CultureName = "sv-SE";
+        }
+
+        public void Dispose()
+        {
+            BureauDbContext.CultureName = savedCultureName;
+        }
+
+        private static IUnityContainer Container()
+        {
+            var uc = UnityForData.Mgr.GetDecoratedContainer();
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            return uc;
+        }
+
+        private static OfficialTypeRuleEngine RuleEngine(bool parentIsPublicCompany)
+        {
+            var engine = new OfficialTypeRuleEngine(Container().Resolve<ISetupConfigurator>());
+            engine.ParentOfficial = new Person { IsPublicLimitedLiablilityCompany = parentIsPublicCompany };
+            return engine;
+        }
+
+        private static RoleItemData Role(int id, OfficialTypeEnum type, DateTime? from, DateTime? to)
+        {
+            return new RoleItemData(id, (int)type, from, to);
+        }
+
+        [Fact]
+        public void ChairmanAndManagingDirectorMayOverlapOnlyOutsideAPublicCompany()
+        {
+            var engine = RuleEngine(false);
+            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_Ordförande, new DateTime(2020, 1, 1), new DateTime(2020, 12, 31)));
+            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_VD, new DateTime(2020, 6, 1), null));
+            Assert.True(engine.ValidateRules());
+            Assert.Empty(engine.AllDateClashes);
+
+            engine.ParentOfficial.IsPublicLimitedLiablilityCompany = true;
+            Assert.False(engine.ValidateRules());
+            // The pair is listed once, though the chairman and the director rules both find it.
+            var clash = Assert.Single(engine.AllDateClashes);
+            Assert.Equal(1, clash.FirstItem.Id);
+            Assert.Equal(2, clash.SecondItem.Id);
+            Assert.Equal("Ordförande", clash.FirstItem.TypeName);
+        }
+
+        [Fact]
+        public void RolesThatMayNotOverlapClashOnASharedDayAndNotWithADayBetween()
+        {
+            var engine = RuleEngine(false);
+            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_Ordförande, new DateTime(2020, 1, 1), new DateTime(2020, 12, 31)));
+            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 12, 31), null));
+            Assert.False(engine.ValidateRules());
+            Assert.Single(engine.AllDateClashes);
+
+            engine.AllRolesForOfficial[1] = Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2021, 1, 1), null);
+            Assert.True(engine.ValidateRules());
+            Assert.Empty(engine.AllDateClashes);
+
+            // An open start reaches back over every earlier role.
+            engine.AllRolesForOfficial[1] = Role(2, OfficialTypeEnum.SE_Revisor, null, new DateTime(2019, 1, 1));
+            Assert.True(engine.ValidateRules());
+            engine.AllRolesForOfficial[0] = Role(1, OfficialTypeEnum.SE_Ordförande, null, new DateTime(2020, 12, 31));
+            Assert.False(engine.ValidateRules());
+        }
+
+        [Fact]
+        public void OfficeKeysPassForEveryoneExceptInTheLightPackageAndASystemAdministratorPassesAnyKey()
+        {
+            var saved = BureauGeneralVersionSettings.CurrentPackageVersionEnum;
+            try
+            {
+                var auth = new AuthorizationSystemBase(Container());
+                Assert.True(auth.CheckAuthorization(ConstantsForClient.AuthEditAllClients));
+                // Without a user every other key is refused.
+                BureauGeneralVersionSettings.CurrentPackageVersionEnum = PackageVersionEnum.Light;
+                Assert.False(auth.CheckAuthorization(EditAllClientsOfOffice));
+
+                auth.LoggedInUser = new Person { Id = 7, AccessLevelTypes = new AccessLevelTypes { Id = (int)AccessLevelTypesEnum.Administrator } };
+                Assert.False(auth.IsSystemAdministrator);
+                Assert.False(auth.CheckAuthorization(EditAllClientsOfOffice));
+                Assert.False(auth.CheckAuthorization(ConstantsForClient.AuthModifyAdministratorOnClient));
+
+                BureauGeneralVersionSettings.CurrentPackageVersionEnum = PackageVersionEnum.Standard;
+                Assert.True(auth.CheckAuthorization(EditAllClientsOfOffice));
+                Assert.False(auth.CheckAuthorization(ConstantsForClient.AuthModifyAdministratorOnClient));
+
+                BureauGeneralVersionSettings.CurrentPackageVersionEnum = PackageVersionEnum.Light;
+                auth.LoggedInUser.AccessLevelTypes.Id = (int)AccessLevelTypesEnum.Systemadministrator;
+                Assert.True(auth.IsSystemAdministrator);
+                Assert.True(auth.CheckAuthorization(ConstantsForClient.AuthModifyAdministratorOnClient));
+                Assert.True(auth.CheckAuthorization(EditAllClientsOfOffice));
+            }
+            finally
+            {
+                BureauGeneralVersionSettings.CurrentPackageVersionEnum = saved;
+            }
+        }
+    }
+}
