@@ -39,6 +39,9 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ActivitiesModule.Setup;
+using Cyvevia.Bureau.Modules.ClientOperationModule.Setup;
+using Cyvevia.Bureau.Modules.FilterEditorModule.Setup;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Setup
 {
@@ -59,6 +62,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
                 PrepareClientAsTemplate(uc);
                 PrepareClientCard(uc);
                 UnityForClientGroup.Mgr.Decorate(uc);
+                UnityForActivitiesModule.Mgr.Decorate(uc);
+                UnityForClientOperation.Mgr.Decorate(uc);
+                UnityForFilterEditor.Mgr.Decorate(uc);
             }
         );
 
