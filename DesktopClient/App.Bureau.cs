@@ -2,6 +2,7 @@ using Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.C5Integration.Setup;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Setup;
+using Cyvevia.Bureau.Modules.DocumentManagerModule.Setup;
 using Cyvevia.Bureau.TimeViewIntegration;
 using Microsoft.Practices.Unity;
 
@@ -14,13 +15,15 @@ namespace Cyvevia.Bureau.Client
         /// <summary>
         /// The root container as the C5 import service builds its own: UnityForC5Integration
         /// decorates with UnityForBureauBase, UnityForData and UnityForBureauIntegration, then the
-        /// TimeView integration; the client adds the digital-signature module's registrations.
+        /// TimeView integration; the client adds the digital-signature and document manager modules'
+        /// registrations.
         /// </summary>
         partial void RegisterBureauSetups(IUnityContainer container)
         {
             UnityForC5Integration.Mgr.Decorate(container);
             UnityForTimeViewIntegration.Mgr.Decorate(container);
             UnityForDigitalSignature.Mgr.Decorate(container);
+            UnityForDocumentManager.Mgr.Decorate(container);
         }
 
         partial void PublishAppServices(IUnityContainer container, IApplicationWindowMgr win)

@@ -947,6 +947,12 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             set { validateAs = value; }
         }
 
+        /// <summary>
+        /// The contact person's first name that a document template fills in. Held in memory only.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string ContactPersonFirstName { get; set; }
+
         public PersonTypeEnum PersonTypeEnum
         {
             get { return (PersonTypeEnum)PersonTypeFk.GetValueOrDefault(); }
