@@ -19,7 +19,6 @@ using Cyvevia.Bureau.Base.Services.Outlook.Tasks;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Enums;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Views;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels.Impl

@@ -18,8 +18,6 @@ using Microsoft.Practices.Unity;
 using Person = Cyvevia.Bureau.Data.Entities.Impl.Person;
 using MessageBox = Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base.Services.Authorization.Constants;
-using Cyvevia.Bureau.Data.Contexts.DbContextImpl.Impl;
-using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure.Impl;
 using Cyvevia.Bureau.Data;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels.Impl
