@@ -17,6 +17,7 @@ namespace Cyvevia.Bureau.Data.Enums
         SubjectCommunicationGridLayout = 13,
         AdminCommunicationGridLayout = 14,
         SmartSignAdvancedExpanderState = 15,
-        SmartSignCopyRecipientsExpanderState = 16
+        SmartSignCopyRecipientsExpanderState = 16,
+        DocumentGrid_Documents = 17
     }
 }

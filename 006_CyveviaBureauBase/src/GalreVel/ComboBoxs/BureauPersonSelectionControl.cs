@@ -187,20 +187,20 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
                 btnSearch.CommandParameter = SystemFilterEnum.MyMainOffice;
             }
 
-            var NjButtonSearchAll = Template.FindName("PART_SearchAllLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchAll = Template.FindName("PART_SearchAllLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchAll != null)
             {
                 NjButtonSearchAll.Click += new RoutedEventHandler(lnkBtnSearchAll_Click);
             }
 
-            var NjButtonSearchOffice = Template.FindName("PART_SearchOfficeLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchOffice = Template.FindName("PART_SearchOfficeLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchOffice != null)
             {
                 NjButtonSearchOffice.Click += new RoutedEventHandler(lnkBtnSearchOffice_Click);
                 NjButtonSearchOffice.CommandParameter = SystemFilterEnum.MyMainOffice;
             }
 
-            var NjButtonSearchMine = Template.FindName("PART_SearchMineLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchMine = Template.FindName("PART_SearchMineLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchMine != null)
             {
                 NjButtonSearchMine.Click += new RoutedEventHandler(lnkBtnSearchMine_Click);
@@ -242,19 +242,19 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
         private void SetEnablepropertiesOnLinkButtons(bool isEnableLnkBtnSearchAll,
             bool isEnableLnkBtnSearchMyOffice, bool isEnableLnkBtnSearchMyClients)
         {
-            var NjButtonSearchAll = Template.FindName("PART_SearchAllLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchAll = Template.FindName("PART_SearchAllLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchAll != null)
             {
                 NjButtonSearchAll.IsEnabled = isEnableLnkBtnSearchAll;
             }
 
-            var NjButtonSearchOffice = Template.FindName("PART_SearchOfficeLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchOffice = Template.FindName("PART_SearchOfficeLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchOffice != null)
             {
                 NjButtonSearchOffice.IsEnabled = isEnableLnkBtnSearchMyOffice;
             }
 
-            var NjButtonSearchMine = Template.FindName("PART_SearchMineLinkBtn", this) as Cyvevia.Bureau.Base.GalreVel.Buttons.NjButtonLink;
+            var NjButtonSearchMine = Template.FindName("PART_SearchMineLinkBtn", this) as Cyvevia.Base.GalreVel.Buttons.NjButtonLink;
             if (NjButtonSearchMine != null)
             {
                 NjButtonSearchMine.IsEnabled = isEnableLnkBtnSearchMyClients;

@@ -445,9 +445,9 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
 					subjectName = this.Subject.AdministratorFullName;
 					break;
 
-				case PersonValidationStateEnum.Anvandare:
-				case PersonValidationStateEnum.Contact:
-				case PersonValidationStateEnum.MethodOfMatching:
+				case PersonValidationStateEnum.Member:
+				case PersonValidationStateEnum.Partner:
+				case PersonValidationStateEnum.Neutral:
 				case PersonValidationStateEnum.Person:
 					subjectName = this.Subject.PersonFullNameWithCompanyFallback;
 					break;

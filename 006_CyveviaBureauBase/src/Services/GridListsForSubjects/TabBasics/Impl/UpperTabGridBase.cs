@@ -242,10 +242,10 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
                 case PersonValidationStateEnum.Administrator:
                     name = detailVM.Subject.AdministratorFullName;
                     break;
-                case PersonValidationStateEnum.None:
-                case PersonValidationStateEnum.ContactPerson:
-                case PersonValidationStateEnum.NotMentionedAtAll:
-                case PersonValidationStateEnum.CompanyOrOrganisation:
+                case PersonValidationStateEnum.Neutral:
+                case PersonValidationStateEnum.Person:
+                case PersonValidationStateEnum.Member:
+                case PersonValidationStateEnum.Partner:
                     name = detailVM.Subject.PersonFullNameWithCompanyFallback;
                     break;
                 default:
