@@ -363,6 +363,7 @@ namespace Cyvevia.Bureau.Base {
             uc.RegisterType<ISsnSingleDialogSubjectMonitorAgent, SsnSingleDialogSubjectMonitorAgent>();
             uc.RegisterType<ICanSaveSsnAsNewSubjectTask, CanSaveSsnAsNewSubjectTask>();
             uc.RegisterType<ICanChangeIsLiquidatedTask, CanChangeIsLiquidatedTask>();
+            uc.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
         }
 
         /// <summary>

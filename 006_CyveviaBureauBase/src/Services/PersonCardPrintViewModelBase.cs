@@ -129,7 +129,7 @@ namespace Cyvevia.Bureau.Base.Services
 
 				// Date values are stored as yyyyMMdd text, so 20240315 is shown as the current
 				// culture's short date.
-				if ( (int) CustomFieldType.DATE == data.CustomFieldDefinition.CustomFieldTypeFk
+				if ( (int) Cyvevia.Bureau.Data.Enums.CustomFieldTypeEnum.Date == data.CustomFieldDefinition.CustomFieldTypeFk
 				     && !string.IsNullOrWhiteSpace( data.Value ) )
 				{
 					DateTime valueAsDateTime;

@@ -2,6 +2,7 @@ using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using static Cyvevia.Bureau.Data.UnityForData;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 
 namespace Cyvevia.Bureau.Base.Services

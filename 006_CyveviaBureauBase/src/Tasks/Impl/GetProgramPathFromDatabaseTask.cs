@@ -18,8 +18,8 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
         }
 
         /// <summary>
-        /// A path registered for the given administrator comes first. Otherwise the entry with no
-        /// administrator is used, and null means neither exists.
+        /// A path registered for the given administrator comes first. Otherwise a path registered by
+        /// any administrator is used, and null means neither exists.
         /// </summary>
         public string DoGetProgramPath(int? adminId, string programName ,IBureauDbContext context)
         {

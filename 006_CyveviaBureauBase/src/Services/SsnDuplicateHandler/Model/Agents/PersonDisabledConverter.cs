@@ -16,7 +16,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents
             try
             {
                 // Any other object, including null or an unset binding value, yields Collapsed.
-                var person = values[0] as Data.Entities.Impl.Person;
+                var person = values[0] as Bureau.Data.Entities.Impl.Person;
                 if (person != null)
                 {
                     // The cast throws if values[1] is not this enum, for example while the binding
