@@ -42,7 +42,12 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                     return;
                 }
 
-                var erpSystem = client.ProgramPath.AppName;
+                // ERPSystemFk is the id of the chosen ERP program among the program paths.
+                string erpSystem;
+                using (var context = container.Resolve<IBureauDbContext>())
+                {
+                    erpSystem = context.ProgramPaths.Single(x => x.Id == client.ERPSystemFk.Value).AppName;
+                }
                 programName = erpSystem;
             }
             else
@@ -93,19 +98,19 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                 {
                     DialogProvider.MessageBox.Ok.Show(
                         String.Format(ResourcesBureauBase.File_X_Not_Found, applicationPath),
-                        ResourcesBureauBase.Error, icon: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
+                        ResourcesBureauBase.Error, messageBoxIconEnum: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
                 }
                 catch (Exception ex)
                 {
                     DialogProvider.MessageBox.Ok.Show(
-                        ex.Message, ResourcesBureauBase.Error, icon: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
+                        ex.Message, ResourcesBureauBase.Error, messageBoxIconEnum: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
                 }
 
             }
             else
             {
                 DialogProvider.MessageBox.Ok.Show(ResourcesBureauBase.Cannot_Find_Application_Path,
-                                                  ResourcesBureauBase.Error, icon: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
+                                                  ResourcesBureauBase.Error, messageBoxIconEnum: Cyvevia.Base.Services.DialogService.DialogServiceIconEnum.Error);
             }
         }
 
