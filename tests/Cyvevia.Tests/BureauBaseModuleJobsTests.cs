@@ -1,14 +1,20 @@
 using System;
+using System.IO;
 using System.Linq;
 using Cyvevia.Bureau.Base.Modules.AuthModule.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Entities;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Services.Authorization.Constants;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -123,6 +129,43 @@ namespace Cyvevia.Tests
             finally
             {
                 BureauGeneralVersionSettings.CurrentPackageVersionEnum = saved;
+            }
+        }
+        private class BuildVersion : IGetBuildVersionTask
+        {
+            public string Do()
+            {
+                return "9.0.5.0";
+            }
+        }
+
+        [Fact]
+        public void NewVersionCheckReadsTheFileTheSettingNamesAndReportsOnlyAHigherVersion()
+        {
+            var uc = Container();
+            uc.RegisterInstance<IGetBuildVersionTask>(new BuildVersion());
+            var settings = uc.Resolve<ISettingDbFacade>();
+            string file = Path.GetTempFileName();
+            try
+            {
+                settings.Set(null, SettingKeys.UpdateXmlFilePath, file);
+                File.WriteAllText(file, "<BureauVersion><Version>9.1.0.0</Version><ReleaseDate>2021-03-01</ReleaseDate>"
+                    + "<Features><Feature>New list</Feature><Feature>Faster import</Feature></Features>"
+                    + "<UpdatePath>setup.exe</UpdatePath></BureauVersion>");
+                BureauVersion found;
+                Assert.True(new CheckIfNewVersionExistsTask().Do(uc, out found));
+                Assert.Equal(new Version(9, 1, 0, 0), found.Version);
+                Assert.Equal(new DateTime(2021, 3, 1), found.ReleaseDate);
+                Assert.Equal(new[] { "New list", "Faster import" }, found.FeaturesList);
+                Assert.Equal("setup.exe", found.UpdatePath);
+
+                File.WriteAllText(file, "<BureauVersion><Version>9.0.5.0</Version><ReleaseDate>2021-03-01</ReleaseDate></BureauVersion>");
+                Assert.False(new CheckIfNewVersionExistsTask().Do(uc, out found));
+            }
+            finally
+            {
+                settings.Remove(null, SettingKeys.UpdateXmlFilePath);
+                File.Delete(file);
             }
         }
     }
