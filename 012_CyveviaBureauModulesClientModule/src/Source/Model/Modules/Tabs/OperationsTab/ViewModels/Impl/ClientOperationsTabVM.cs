@@ -12,10 +12,8 @@ using Cyvevia.Bureau.Modules.ClientOperationModule.Source.ViewModels;
 using Microsoft.Practices.Unity;
 using WK.Analytics;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Contexts;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors.Settings;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels.Impl
 {
