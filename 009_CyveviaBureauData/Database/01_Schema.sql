@@ -1004,6 +1004,7 @@ CREATE TABLE [dbo].[OperationType] (
     [IsTimeTracked] bit NOT NULL,
     [IsTimeviewNameWithDates] bit NOT NULL,
     [LastCopyTimesBy] int NULL,
+    [IsForOffice] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_OperationType] PRIMARY KEY ([Id])
 );
 GO

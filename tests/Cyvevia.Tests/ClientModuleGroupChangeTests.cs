@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Cyvevia.Base.Entities;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Integrations;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Services.Documents;
+using Cyvevia.Bureau.Data.Services.Operations.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetEndDate.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStartDate.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStatus.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Common.CurrentOperationStatusSelector.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels.Impl;
+using Microsoft.Practices.Unity;
+using Moq;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>
+    /// The group change's operation tasks (012) over the bureau database: add and remove an
+    /// operation type, close operations, set start and end dates on the selected clients. The
+    /// tasks are joined as UnityForClientGroup registers them; the host's application services,
+    /// the document repository and the TimeView helper are test doubles.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class ClientModuleGroupChangeTests
+    {
+        private static readonly EndYear Year2024 = new EndYear { DisplayText = "2024", StartDate = new DateTime(2024, 1, 1), EndDate = new DateTime(2024, 12, 31) };
+
+        private int adminId, clientId, operationTypeId;
+
+        private ISetupConfigurator Setup(params bool[] operationsClosed)
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                var admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Group", LastName = "Admin" };
+                var client = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, FirstName = "Group", LastName = "Client" };
+                context.People.Add(admin);
+                context.People.Add(client);
+                var type = new OperationType { Name = "Bokslut " + Guid.NewGuid(), IsActive = true, Order = 1, OperationPeriodTypeFk = 1 };
+                context.OperationTypes.Add(type);
+                var year = new FiscalYear { FiscalYearTypeFk = 1, StartDate = Year2024.StartDate, EndDate = Year2024.EndDate, Client = client };
+                client.FiscalYears.Add(year);
+                foreach (var closed in operationsClosed)
+                    context.OperationBases.Add(new Operation { OperationType = type, FiscalYear = year, Client = client, IsClosed = closed, StartDate = new DateTime(2024, 1, 1) });
+                context.SaveChanges();
+                adminId = admin.Id;
+                clientId = client.Id;
+                operationTypeId = type.Id;
+            }
+
+            var container = root.CreateChildContainer();
+            var configurator = new SetupConfigurator(container);
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(adminId);
+            var folders = new Mock<IDocumentFolderFacade>();
+            folders.Setup(x => x.CheckRepositoryIsAccessible(It.IsAny<IBureauDbContext>(), It.IsAny<string>())).Returns(true);
+            var integration = new Mock<IOperationIntegrationHelper>();
+            string none;
+            integration.Setup(x => x.CanChangeIsClosedForOperationBase(It.IsAny<OperationBase>(), out none)).Returns(true);
+            container.RegisterInstance<ISetupConfigurator>(configurator);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterInstance(folders.Object);
+            container.RegisterInstance(integration.Object);
+            container.RegisterInstance(new Mock<IIsAuthorizedToModifyOperationsTask>().Object);
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IMonitoredSaveTask, MonitoredSaveTask>();
+            container.RegisterType<IGetOperationBaseTypeTask, GetOperationBaseTypeTask>();
+            container.RegisterType<IGetMatchesForChangeTask, GetMatchesForChangeTask>();
+            container.RegisterType<IGetYearIfExistsTask, GetYearIfExistsTask>();
+            Register<IAuthorizationForClientModificationTask>(container, "AuthorizationForClientModificationTask");
+            Register<IApplyOperationChangesTask>(container, "ApplyOperationChangesTask");
+            Register<IAddNewOperationTask>(container, "AddNewOperationTask");
+            Register<IRemoveOperationTask>(container, "RemoveOperationTask");
+            Register<ISetStatusTask>(container, "SetStatusTask");
+            Register<ISetStartDateTask>(container, "SetStartDateTask");
+            Register<ISetEndDateTask>(container, "SetEndDateTask");
+            return configurator;
+        }
+
+        /// <summary>The module's tasks are internal; they are mapped by name as its registration does.</summary>
+        private static void Register<TFrom>(IUnityContainer container, string name)
+        {
+            var type = typeof(TFrom).Assembly.GetType(typeof(TFrom).Namespace + ".Impl." + name, true);
+            container.RegisterType(typeof(TFrom), type);
+        }
+
+        private ISelectedClientVM Selected(ISetupConfigurator configurator)
+        {
+            var vm = new SelectedClientVM(configurator);
+            vm.ClientIdB.Value = clientId;
+            return vm;
+        }
+
+        private OperationBaseTypeWrapper Wrapper()
+        {
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                return new OperationBaseTypeWrapper(context.OperationTypes.Single(x => x.Id == operationTypeId));
+        }
+
+        private List<Operation> Operations()
+        {
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                return context.OperationBases.OfType<Operation>().Where(x => x.ClientFk == clientId).ToList();
+        }
+
+        private static void Tagged(ClientMultiChangeStatusEnum expected, ISelectedClientVM selected)
+        {
+            Assert.True(selected.MultiChangeStatusB.Value == expected, selected.MultiChangeStatusB.Value + ": " + selected.CommentB.Value);
+        }
+
+        private static T InSweden<T>(Func<T> action)
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            try { return action(); }
+            finally { ThreadCurrentCulturesHelper.SetCultures(culture); }
+        }
+
+        [Fact]
+        public void AddingAnOperationTypeCreatesItInTheClientsYearOnceAndIgnoresTheClientTheSecondTime()
+        {
+            var configurator = Setup();
+            var task = configurator.Resolve<IAddNewOperationTask>();
+            var first = Selected(configurator);
+            var second = Selected(configurator);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                task.Do(Year2024, first, operationTypeId, out guids);
+                task.Do(Year2024, second, operationTypeId, out guids);
+                return 0;
+            });
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, first);
+            Tagged(ClientMultiChangeStatusEnum.Ignored, second);
+            var operation = Assert.Single(Operations(), x => x.OperationTemplateFk == null);
+            Assert.Equal(operationTypeId, operation.OperationTypeFk);
+            Assert.NotNull(operation.FiscalYearFk);
+        }
+
+        [Fact]
+        public void RemovingOpenOperationsLeavesTheClosedOneOfTheType()
+        {
+            var configurator = Setup(false, true);
+            var selected = Selected(configurator);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                configurator.Resolve<IRemoveOperationTask>().Do(Year2024, selected, operationTypeId, CurrentOperationStatusEnum.Open, out guids);
+                return 0;
+            });
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            Assert.True(Assert.Single(Operations()).IsClosed);
+        }
+
+        [Fact]
+        public void ClosingOperationsClosesTheOpenOneInTheNameOfTheActiveAdministrator()
+        {
+            var configurator = Setup(false);
+            var selected = Selected(configurator);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                configurator.Resolve<ISetStatusTask>().Do(Year2024, selected, Wrapper(), true, out guids);
+                return 0;
+            });
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            var operation = Assert.Single(Operations());
+            Assert.True(operation.IsClosed);
+            Assert.Equal(adminId, operation.ClosedBy);
+        }
+
+        [Fact]
+        public void DatesAreSetOnTheMatchingOperationsAndAnEndDateBeforeTheStartFailsTheClientUnsaved()
+        {
+            var configurator = Setup(false);
+            var start = Selected(configurator);
+            var badEnd = Selected(configurator);
+            var end = Selected(configurator);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                configurator.Resolve<ISetStartDateTask>().Do(Year2024, start, Wrapper(), CurrentOperationStatusEnum.All, new DateTime(2024, 3, 1), out guids);
+                configurator.Resolve<ISetEndDateTask>().Do(Year2024, badEnd, Wrapper(), CurrentOperationStatusEnum.All, new DateTime(2024, 2, 1), new List<MonthEnum>(), out guids);
+                return 0;
+            });
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, start);
+            Tagged(ClientMultiChangeStatusEnum.Failed, badEnd);
+            Assert.Null(Assert.Single(Operations()).EndDate);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                configurator.Resolve<ISetEndDateTask>().Do(Year2024, end, Wrapper(), CurrentOperationStatusEnum.All, new DateTime(2024, 6, 30), new List<MonthEnum>(), out guids);
+                return 0;
+            });
+            var operation = Assert.Single(Operations());
+            Assert.Equal(new DateTime(2024, 3, 1), operation.StartDate);
+            Assert.Equal(new DateTime(2024, 6, 30), operation.EndDate);
+        }
+    }
+}
