@@ -346,6 +346,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Create_New_Official", resourceCulture);
             }
         }
+
+        public static string Current_List_Has_Changed_Do_You_Want_To_Save {
+            get {
+                return ResourceManager.GetString("Current_List_Has_Changed_Do_You_Want_To_Save", resourceCulture);
+            }
+        }
         
         public static string Custom_Field_Date_Error {
             get {
@@ -574,6 +580,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("List_Could_Not_Be_Opened_Due_To_Wrong_Format", resourceCulture);
             }
         }
+
+        public static string List_Name {
+            get {
+                return ResourceManager.GetString("List_Name", resourceCulture);
+            }
+        }
         
         public static string Lists {
             get {
@@ -622,6 +634,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Municipal_Tax_Rates", resourceCulture);
             }
         }
+
+        public static string My_Lists {
+            get {
+                return ResourceManager.GetString("My_Lists", resourceCulture);
+            }
+        }
         
         public static string Name {
             get {
@@ -632,6 +650,12 @@ namespace Cyvevia.Bureau.Base.Properties {
         public static string New {
             get {
                 return ResourceManager.GetString("New", resourceCulture);
+            }
+        }
+
+        public static string New_List {
+            get {
+                return ResourceManager.GetString("New_List", resourceCulture);
             }
         }
         
@@ -856,6 +880,12 @@ namespace Cyvevia.Bureau.Base.Properties {
                 return ResourceManager.GetString("Save", resourceCulture);
             }
         }
+
+        public static string Save_As {
+            get {
+                return ResourceManager.GetString("Save_As", resourceCulture);
+            }
+        }
         
         public static string Select {
             get {
@@ -956,6 +986,72 @@ namespace Cyvevia.Bureau.Base.Properties {
         public static string TimeView_Database_Backup_App {
             get {
                 return ResourceManager.GetString("TimeView_Database_Backup_App", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_HusbandAndWife {
+            get {
+                return ResourceManager.GetString("UpwardRelation_HusbandAndWife", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_JointStockCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_JointStockCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_LivingTogether {
+            get {
+                return ResourceManager.GetString("UpwardRelation_LivingTogether", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_MotherCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_MotherCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OtherFamilyRelation {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OtherFamilyRelation", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OtherPairRelation {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OtherPairRelation", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Bolagsman {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Bolagsman", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Kommanditdelägare {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Kommanditdelägare", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_OwnedCompany_Komplementär {
+            get {
+                return ResourceManager.GetString("UpwardRelation_OwnedCompany_Komplementär", resourceCulture);
+            }
+        }
+        
+        public static string UpwardRelation_Owner {
+            get {
+                return ResourceManager.GetString("UpwardRelation_Owner", resourceCulture);
             }
         }
         
