@@ -659,6 +659,24 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Set_End_Date {
+            get {
+                return ResourceManager.GetString("Set_End_Date", resourceCulture);
+            }
+        }
+        
+        public static string Set_Start_Date {
+            get {
+                return ResourceManager.GetString("Set_Start_Date", resourceCulture);
+            }
+        }
+        
+        public static string Set_Status {
+            get {
+                return ResourceManager.GetString("Set_Status", resourceCulture);
+            }
+        }
+        
         public static string Delete_Operation {
             get {
                 return ResourceManager.GetString("Delete_Operation", resourceCulture);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Services.Operations;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
@@ -30,7 +31,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
                 if (operationType != null)
                 {
-                    if (operationType.OperationPeriodTypeFk == (int)PeriodTypeEnum.Free)
+                    if (operationType.OperationPeriodTypeFk == (int)configurator.Resolve<IGetOperationPeriodTypeEnumTask>().GetPeriodTypeNoPeriodEnum())
                     {
                         return false;
                     }
@@ -45,8 +46,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             {
                // The checkpoint case takes the period type from its parent operation type, so a
                // checkpoint has no period type of its own.
-               case OperationBaseTypeEnum.Operation: return operationTypeWrapper.OperationType.OperationPeriodTypeFk != (int) PeriodTypeEnum.Free;
-               case OperationBaseTypeEnum.CheckPoint: return operationTypeWrapper.CheckPointType.OperationType.OperationPeriodTypeFk != (int)PeriodTypeEnum.Free;
+               case OperationBaseTypeEnum.Operation: return operationTypeWrapper.OperationType.OperationPeriodTypeFk != (int)configurator.Resolve<IGetOperationPeriodTypeEnumTask>().GetPeriodTypeNoPeriodEnum();
+               case OperationBaseTypeEnum.CheckPoint: return operationTypeWrapper.CheckPointType.OperationType.OperationPeriodTypeFk != (int)configurator.Resolve<IGetOperationPeriodTypeEnumTask>().GetPeriodTypeNoPeriodEnum();
 
                 default: throw new ArgumentOutOfRangeException();
             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Data.Services.Operations;
 using Cyvevia.Base.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
@@ -7,7 +8,6 @@ using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Common.ChangeOperationHandler.Model.Entities;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
@@ -82,7 +82,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             using (var operationFacade = configurator.Resolve<IOperationDataFacade>())
             {
                 var operation = operationFacade.GetOperationTypeById(SelectedOperationTypeB.Value);
-                if (operation != null && operation.OperationPeriodTypeFk != (int)PeriodTypeEnum.Free)
+                if (operation != null && operation.OperationPeriodTypeFk != (int)configurator.Resolve<IGetOperationPeriodTypeEnumTask>().GetPeriodTypeNoPeriodEnum())
                 {
                     if (endYear == null)
                         return false;
