@@ -18,6 +18,7 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ChangeResponsibleAdministrator.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetEndDate.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStartDate.Model.Tasks;
@@ -93,6 +94,7 @@ namespace Cyvevia.Tests
             Register<ISetStatusTask>(container, "SetStatusTask");
             Register<ISetStartDateTask>(container, "SetStartDateTask");
             Register<ISetEndDateTask>(container, "SetEndDateTask");
+            Register<IChangeResponsibleAdministratorTask>(container, "ChangeResponsibleAdministratorTask");
             return configurator;
         }
 
@@ -222,6 +224,25 @@ namespace Cyvevia.Tests
             var operation = Assert.Single(Operations());
             Assert.Equal(new DateTime(2024, 3, 1), operation.StartDate);
             Assert.Equal(new DateTime(2024, 6, 30), operation.EndDate);
+        }
+
+        [Fact]
+        public void TheResponsibleAdministratorIsSetOnTheOpenOperationsOnly()
+        {
+            var configurator = Setup(false, true);
+            var selected = Selected(configurator);
+
+            InSweden(() =>
+            {
+                List<IntegrationCheckingResultEntity> guids;
+                configurator.Resolve<IChangeResponsibleAdministratorTask>().Do(Year2024, selected, Wrapper(), CurrentOperationStatusEnum.Open, adminId, out guids);
+                return 0;
+            });
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            var operations = Operations();
+            Assert.Equal(adminId, operations.Single(x => !x.IsClosed).AdministratorFk);
+            Assert.Null(operations.Single(x => x.IsClosed).AdministratorFk);
         }
     }
 }
