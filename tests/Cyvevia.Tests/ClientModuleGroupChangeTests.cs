@@ -20,6 +20,8 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ChangeResponsibleAdministrator.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.RemoveOperation.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetCoworker.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetCoworker.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetEndDate.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStartDate.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.SetStatus.Model.Tasks;
@@ -95,6 +97,7 @@ namespace Cyvevia.Tests
             Register<ISetStartDateTask>(container, "SetStartDateTask");
             Register<ISetEndDateTask>(container, "SetEndDateTask");
             Register<IChangeResponsibleAdministratorTask>(container, "ChangeResponsibleAdministratorTask");
+            Register<ISetCoWorkerTask>(container, "SetCoWorkerTask");
             return configurator;
         }
 
@@ -243,6 +246,34 @@ namespace Cyvevia.Tests
             var operations = Operations();
             Assert.Equal(adminId, operations.Single(x => !x.IsClosed).AdministratorFk);
             Assert.Null(operations.Single(x => x.IsClosed).AdministratorFk);
+        }
+
+        [Fact]
+        public void ACoWorkerIsAddedOnceAndRemovedAgain()
+        {
+            var configurator = Setup(false);
+            var task = configurator.Resolve<ISetCoWorkerTask>();
+            var operationId = Assert.Single(Operations()).Id;
+            Func<int> coWorkers = () =>
+            {
+                using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                    return context.CoWorkers.Count(x => x.AdministratorFk == adminId && x.OperationBaseFk == operationId);
+            };
+
+            InSweden(() =>
+            {
+                task.Do(Year2024, Selected(configurator), Wrapper(), CurrentOperationStatusEnum.All, CoWorkerTaskActionEnum.Add, new List<int> { adminId });
+                task.Do(Year2024, Selected(configurator), Wrapper(), CurrentOperationStatusEnum.All, CoWorkerTaskActionEnum.Add, new List<int> { adminId });
+                return 0;
+            });
+            Assert.Equal(1, coWorkers());
+
+            InSweden(() =>
+            {
+                task.Do(Year2024, Selected(configurator), Wrapper(), CurrentOperationStatusEnum.All, CoWorkerTaskActionEnum.Remove, new List<int> { adminId });
+                return 0;
+            });
+            Assert.Equal(0, coWorkers());
         }
     }
 }
