@@ -4,6 +4,9 @@ using Cyvevia.Bureau.Base.Services.Anonymization.Impl;
 
 namespace Cyvevia.Bureau.Base.Services.Anonymization
 {
+    // The SMO package in use connects through Microsoft.Data.SqlClient.
+    using SqlConnection = Microsoft.Data.SqlClient.SqlConnection;
+
     /// <summary>
     /// Some steps are synchronous and others return a Task or a Task array, which callers must
     /// await or wait on.

@@ -14,6 +14,10 @@ using Microsoft.Practices.Unity;
 
 namespace Cyvevia.Bureau.Base.Services.Anonymization.Impl
 {
+    // The SMO package in use connects through Microsoft.Data.SqlClient.
+    using SqlConnection = Microsoft.Data.SqlClient.SqlConnection;
+    using SqlCommand = Microsoft.Data.SqlClient.SqlCommand;
+
     /// <summary>
     /// Overwrites personal and free-text data in place across many tables; each Change method opens
     /// its own context, and the Task-returning ones run on the thread pool, so callers must await
