@@ -100,6 +100,26 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void ClashListShowsTheEngineClashesEarliestFirst()
+        {
+            var engine = RuleEngine(false);
+            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_Ordförande, new DateTime(2020, 1, 1), new DateTime(2020, 12, 31)));
+            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 9, 1), null));
+            engine.AllRolesForOfficial.Add(Role(3, OfficialTypeEnum.SE_Lekmannarevisor, new DateTime(2020, 3, 1), new DateTime(2020, 4, 30)));
+            Assert.False(engine.ValidateRules());
+
+            var list = new RoleClashListVM(Container().Resolve<ISetupConfigurator>());
+            list.BuildClashList(engine);
+            Assert.Equal(new[] { 3, 2 }, list.Clashes.Select(x => x.SecondItem.Id));
+            Assert.Contains("Lekmannarevisor", list.ClashString);
+
+            // The list keeps what it was given when the engine runs again.
+            engine.AllRolesForOfficial.RemoveAt(2);
+            engine.ValidateRules();
+            Assert.Equal(2, list.Clashes.Count());
+        }
+
+        [Fact]
         public void OfficeKeysPassForEveryoneExceptInTheLightPackageAndASystemAdministratorPassesAnyKey()
         {
             var saved = BureauGeneralVersionSettings.CurrentPackageVersionEnum;
