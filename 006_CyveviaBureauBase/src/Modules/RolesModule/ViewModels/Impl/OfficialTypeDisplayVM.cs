@@ -14,7 +14,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 {
     /// <summary>
     /// Shows the officials of one official type for a person (downward client officials and upward
-    /// person roles), and opens the official editor to add or change them.
+    /// person roles), and opens the official editor for one of them.
     /// </summary>
     public class OfficialTypeDisplayVM : IOfficialTypeDisplayVM
     {
@@ -26,7 +26,6 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             this.configurator = configurator;
             editOfficialInfoTask = configurator.Resolve<IEditOfficialInfoTask>();
 
-            AddOfficial = configurator.CreateCommand<object>(ExecuteAddOfficial, AddOfficialCanExecute);
             ShowOfficialInfo = configurator.CreateCommand<ClientOfficial>(ExecuteShowOfficialInfo);
 
             ClientOfficialsB = configurator.Create<ObservableCollection<ClientOfficial>>();
@@ -50,7 +49,6 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             IsPanelVisible = configurator.Create<bool>(false);
         }
 
-        public ICommand AddOfficial { get; set; }
         public ICommand ShowOfficialInfo { get; set; }
 
         public IBoundProperty<ObservableCollection<ClientOfficial>> ClientOfficialsB { get; set; }
@@ -107,26 +105,6 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             if (ThreadCurrentCulturesHelper.IsDenmark)
                 return configurator.Resolve<IDK_OfficialTypeDisplay>().SetControlVisibility(parentPersonType, officialType);
             throw new NotImplementedException("SetControlVisibility not implemented for:" + ThreadCurrentCulturesHelper.CultureName);
-        }
-
-        private bool AddOfficialCanExecute(object parameter)
-        {
-            return IsEditMode && Facade != null && ParentOfficialB.Value != null && OfficialTypeObjectB.Value != null;
-        }
-
-        private void ExecuteAddOfficial(object parameter)
-        {
-            ShowNewClientOfficialEditView();
-        }
-
-        /// <summary>
-        /// Opens the official editor for a new official of this type on the parent.
-        /// </summary>
-        private void ShowNewClientOfficialEditView()
-        {
-            var editor = editOfficialInfoTask.Do(ParentOfficialB.Value, null, OfficialTypeObjectB.Value.Id,
-                CurrentPeriodStartDateB.Value, CurrentPeriodEndDateB.Value, Facade);
-            RefreshView(editor);
         }
 
         /// <summary>
