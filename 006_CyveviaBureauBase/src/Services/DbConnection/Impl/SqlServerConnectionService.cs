@@ -1,5 +1,6 @@
 using System.Data.SqlClient;
 using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Services.Backups.Impl;
 using Cyvevia.Bureau.Data.Tasks.Registry;
 
 namespace Cyvevia.Bureau.Base.Services.DbConnection.Impl
@@ -10,11 +11,6 @@ namespace Cyvevia.Bureau.Base.Services.DbConnection.Impl
     /// </summary>
     public static class SqlServerConnectionService
     {
-        /// <summary>
-        /// Same shape as the one DatabaseService builds from an instance and a database name.
-        /// </summary>
-        private const string ConnectionStringTemplate = "Data Source={0};Initial Catalog={1};Integrated Security=SSPI;MultipleActiveResultSets=True";
-
         public static SqlConnectionStringBuilder BureauDb { get; private set; }
 
         public static SqlConnectionStringBuilder BureauTimeDbBackupAndRestore { get; private set; }
@@ -51,7 +47,7 @@ namespace Cyvevia.Bureau.Base.Services.DbConnection.Impl
         public static void InitBureauTimeBackupRestore(BureauTimeParametersObj bureauTimeParams)
         {
             BureauTimeDbBackupAndRestore = new SqlConnectionStringBuilder(
-                string.Format(ConnectionStringTemplate, bureauTimeParams.InstanceName, bureauTimeParams.DatabaseName));
+                string.Format(DatabaseService.ConnectionStringTemplate, bureauTimeParams.InstanceName, bureauTimeParams.DatabaseName));
         }
     }
 }

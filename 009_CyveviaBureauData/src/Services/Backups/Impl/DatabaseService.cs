@@ -22,7 +22,7 @@ namespace Cyvevia.Bureau.Data.Services.Backups.Impl
         /// Integrated Security means the current Windows identity logs in. Placeholder {0} is the
         /// instance and {1} the database.
         /// </summary>
-        private const string ConnectionStringTemplate = "Data Source={0};Initial Catalog={1};Integrated Security=SSPI;MultipleActiveResultSets=True";
+        public const string ConnectionStringTemplate = "Data Source={0};Initial Catalog={1};Integrated Security=SSPI;MultipleActiveResultSets=True";
         private Server SingleUserModeSqlServerConnection;
 
         public bool IsInitialized { get; private set; }
