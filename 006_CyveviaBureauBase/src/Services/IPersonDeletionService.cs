@@ -23,7 +23,11 @@ namespace Cyvevia.Bureau.Base.Services
 		FuncPartner = 8,
 		AllFunctions = FuncClient | FuncUser | FuncRole | FuncPartner,
 		Documents = 16,
-		ActionLog = 32
+		ActionLog = 32,
+		/// <summary>
+		/// The client function, which every deletion from the client list includes.
+		/// </summary>
+		Based = FuncClient
 	}
 	
 	/// <summary>

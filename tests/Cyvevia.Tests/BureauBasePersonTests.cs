@@ -1,0 +1,118 @@
+using System.Linq;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials;
+using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials.Impl;
+using Cyvevia.Bureau.Base.Services;
+using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Contexts.Impl;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Microsoft.Practices.Unity;
+using Moq;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>
+    /// Person jobs of 006: deleting a person's functions or the person, and the official-type
+    /// relations, over the bureau database, joined as UnityForBureauBase registers them; the
+    /// host's application services are a test double.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class BureauBasePersonTests
+    {
+        private static ISetupConfigurator Setup(int adminId)
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer().CreateChildContainer();
+            var configurator = new SetupConfigurator(container);
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(adminId);
+            container.RegisterInstance<ISetupConfigurator>(configurator);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<IDeleteClientTask, DeleteClientTask>();
+            container.RegisterType<IDeleteAdminTask, DeleteAdminTask>();
+            container.RegisterType<IDeleteOfficialTask, DeleteOfficialTask>();
+            container.RegisterType<IDeletePartnerTask, DeletePartnerTask>();
+            container.RegisterType<IGetInvoiceReferenceEnumTask, GetInvoiceReferenceEnumTask>();
+            container.RegisterType<IPersonDeletionService, PersonDeletionService>();
+            container.RegisterType<IOfficialTypeRelationsService, OfficialTypeRelationsService>();
+            return configurator;
+        }
+
+        [Fact]
+        public void DeletingOneOfTwoFunctionsKeepsThePersonAndDeletingTheLastDeletesIt()
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            try
+            {
+                int adminId, id;
+                using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+                {
+                    var admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Del", LastName = "Admin" };
+                    var person = new Person { IsClient = true, IsOfficial = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, FirstName = "Del", LastName = "Client" };
+                    context.People.Add(admin);
+                    context.People.Add(person);
+                    context.SaveChanges();
+                    adminId = admin.Id;
+                    id = person.Id;
+                }
+                var service = Setup(adminId).Resolve<IPersonDeletionService>();
+                string details;
+
+                using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+                {
+                    var person = context.People.Single(x => x.Id == id);
+                    Assert.True(service.Delete(person, PersonDeletionOptions.FuncRole, context, out details));
+                    context.SaveChanges();
+                }
+                using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+                {
+                    var person = context.People.Single(x => x.Id == id);
+                    Assert.True(person.IsClient);
+                    Assert.False(person.IsOfficial);
+                    // the client list's deletion: Based is the client function, the person's last one
+                    Assert.True(service.Delete(person, PersonDeletionOptions.Based, context, out details));
+                    context.SaveChanges();
+                }
+                using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+                {
+                    Assert.False(context.People.Any(x => x.Id == id));
+                }
+            }
+            finally { ThreadCurrentCulturesHelper.SetCultures(culture); }
+        }
+
+        [Fact]
+        public void OfficialTypeRelationsGiveTheCountrysUpwardTypesAndThePairRelationsAsEqual()
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            var dbCulture = BureauDbContext.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            BureauDbContext.CultureName = "sv-SE";
+            try
+            {
+                var service = Setup(0).Resolve<IOfficialTypeRelationsService>();
+
+                var upward = service.GetUpwardRelationOfficialTypes().Select(x => x.Id).ToList();
+                Assert.Contains((int)OfficialTypeEnum.SE_DaughterCompany, upward);
+                Assert.Contains((int)OfficialTypeEnum.SE_ShareHolder, upward);
+                Assert.DoesNotContain((int)OfficialTypeEnum.DK_DaughterCompany, upward);
+                Assert.Equal(new[] { (int)OfficialTypeEnum.SE_HusbandAndWife, (int)OfficialTypeEnum.SE_LivingTogether, (int)OfficialTypeEnum.SE_OtherPairRelation },
+                             service.GetEqualRelationOfficialTypeIds().OrderBy(x => x));
+            }
+            finally
+            {
+                ThreadCurrentCulturesHelper.SetCultures(culture);
+                BureauDbContext.CultureName = dbCulture;
+            }
+        }
+    }
+}
