@@ -1,9 +1,13 @@
+using System;
 using System.Linq;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials;
 using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials.Impl;
 using Cyvevia.Bureau.Base.Services;
+using Cyvevia.Bureau.Base.Services.AkReg;
+using Cyvevia.Bureau.Base.Services.AkReg.Impl;
+using Cyvevia.Bureau.Base.Services.Dto;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -43,6 +47,10 @@ namespace Cyvevia.Tests
             container.RegisterType<IGetInvoiceReferenceEnumTask, GetInvoiceReferenceEnumTask>();
             container.RegisterType<IPersonDeletionService, PersonDeletionService>();
             container.RegisterType<IOfficialTypeRelationsService, OfficialTypeRelationsService>();
+            // the register queries are internal to the bureau base; UnityForBureauBase maps them
+            var assembly = typeof(DK_PersonSsnQuery).Assembly;
+            container.RegisterType(typeof(IDK_SsnQuery), assembly.GetType("Cyvevia.Bureau.Base.Services.AkReg.Impl.DK_SsnServiceQuery"));
+            container.RegisterType(typeof(ISE_BVInfoSsnQuery), assembly.GetType("Cyvevia.Bureau.Base.Services.AkReg.Impl.SE_SsnServiceQuery"));
             return configurator;
         }
 
@@ -113,6 +121,39 @@ namespace Cyvevia.Tests
                 ThreadCurrentCulturesHelper.SetCultures(culture);
                 BureauDbContext.CultureName = dbCulture;
             }
+        }
+    
+        [Fact]
+        public void RegisterNumbersAreCheckedByTheCountrysRule()
+        {
+            var configurator = Setup(0);
+            var dk = new DK_PersonSsnQuery(configurator);
+            Assert.True(dk.IsValidSsnForQuery("1234 5678"));
+            Assert.False(dk.IsValidSsnForQuery("1234567"));
+            Assert.False(dk.IsValidSsnForQuery("1234567a"));
+
+            var se = new SE_PersonSsnQuery(configurator);
+            Assert.True(se.IsValidSsnForQuery("556036-0793"));
+            Assert.False(se.IsValidSsnForQuery("556036-0794"));
+            Assert.False(se.IsValidSsnForQuery("55603607"));
+        }
+
+        [Fact]
+        public void RegisterDataThatDiffersFromThePersonIsPendingAndEmptyRegisterValuesAreNot()
+        {
+            var query = new DK_PersonSsnQuery(Setup(0));
+            var person = new Person { CompanyName = "Gammel ApS", Email = "post@firma.dk", CompanyRegistrationDate = new DateTime(2001, 5, 1) };
+            var register = new DK_RegInfo(new CVRInfo
+            {
+                Name = "Ny ApS", Email = "post@firma.dk", FoundingDate = new DateTime(2001, 5, 1), WebSite = null,
+                Chairman = new CvrRole[0], BoardChairman = new CvrRole[0], Board = new CvrRole[0]
+            });
+
+            Assert.True(query.CheckPendingUpdates(register, person));
+            Assert.True(query.PendingUpdates.HasFlag(PendingUpdatesEnum.CompanyName));
+            Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.Email));
+            Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.FoundingDate));
+            Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.WebAddress));
         }
     }
 }

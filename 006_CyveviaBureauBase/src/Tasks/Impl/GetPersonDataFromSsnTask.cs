@@ -30,7 +30,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
             }
             else if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                personFromSsnQuery = configurator.Resolve<IDAN_SsnQuery>();
+                personFromSsnQuery = configurator.Resolve<IDK_SsnQuery>();
             }
         }
 
@@ -44,7 +44,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
             catch (Exception e)
             {
                MessageBox.Ok.Show(e.Message);
-                Log.Error($"Exception: {e.ShowAllExceptionMessages()}");
+                Log.Error($"Exception: {ExceptionHelper.ShowAllExceptionMessages(e)}");
             }
         }
 

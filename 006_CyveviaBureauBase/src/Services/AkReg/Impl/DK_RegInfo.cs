@@ -203,27 +203,27 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
         {
             // The DK types differ from the NO ones for the same property, e.g.
             // ChairmanOfficialType is Chairman in NO but DirectorGeneraleDirigent here.
-            get { return OfficialTypeEnum.DirectorGeneraleDirigent; }
+            get { return OfficialTypeEnum.DK_DirectorGeneraleDirigent; }
         }
 
         public OfficialTypeEnum? CEOOfficialType
         {
-            get { return OfficialTypeEnum.KoncernDirektoerOrdinaer; }
+            get { return OfficialTypeEnum.DK_DagligLederAdministrerendeDirektoer; }
         }
 
         public OfficialTypeEnum? BoardChairmanOfficialType
         {
-            get { return OfficialTypeEnum.Bestyrelsesformand; }
+            get { return OfficialTypeEnum.DK_Bestyrelsesformand; }
         }
 
         public OfficialTypeEnum? BoardViceChairmanOfficialType
         {
-            get { return OfficialTypeEnum.BastyrelsesNestformand; }
+            get { return OfficialTypeEnum.DK_Bestyrelsesnaestformand; }
         }
 
         public OfficialTypeEnum? BoardOfficialType
         {
-            get { return OfficialTypeEnum.BestyrelsesMedlem; }
+            get { return OfficialTypeEnum.DK_Bestyrelsesmedlem; }
         }
 
         /// <summary>
@@ -253,12 +253,12 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
 
         public OfficialTypeEnum? BeneficialOwnerType
         {
-            get { return OfficialTypeEnum.BeneficialOwner; }
+            get { return OfficialTypeEnum.DK_ReelleEjere; }
         }
 
         public OfficialTypeEnum? LegalOwnerType
         {
-            get { return OfficialTypeEnum.LegalOwner; }
+            get { return OfficialTypeEnum.DK_LegaleEjere; }
         }
 
         /// <summary>
@@ -276,71 +276,71 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
             {
                 case 10:
                     {
-                        return PersonTypeEnum.APS;
+                        return PersonTypeEnum.DK_Anpartsselskab;
                     }
                 case 30:
                     {
-                        return PersonTypeEnum.Enkeltmandsvirksomheder;
+                        return PersonTypeEnum.DK_Enkeltmandsvirksomhed;
                     }
                 case 40:
                     {
-                        return PersonTypeEnum.Interessentskab;
+                        return PersonTypeEnum.DK_Interessentskab;
                     }
                 case 45:
                     {
-                        return PersonTypeEnum.IS;
+                        return PersonTypeEnum.DK_Interessentskab;
                     }
                 case 60:
                     {
-                        return PersonTypeEnum.ANPart;
+                        return PersonTypeEnum.DK_Anpartsselskab;
                     }
                 case 70:
                     {
-                        return PersonTypeEnum.PSI;
+                        return PersonTypeEnum.DK_PSI;
                     }
                 case 80:
                     {
-                        return PersonTypeEnum.Aktieselskab;
+                        return PersonTypeEnum.DK_Aktieselskab;
                     }
                 case 81:
                     {
-                        return PersonTypeEnum.OlieselskaberMv;
+                        return PersonTypeEnum.DK_OlieselskaberMv;
                     }
                 case 90:
                     {
-                        return PersonTypeEnum.Foreninger;
+                        return PersonTypeEnum.DK_AndenForening;
                     }
                 case 100:
                     {
-                        return PersonTypeEnum.Folkeoplysende;
+                        return PersonTypeEnum.DK_Folkeoplysende;
                     }
                 case 110:
                     {
-                        return PersonTypeEnum.Statsinstitutioner;
+                        return PersonTypeEnum.DK_OffentligEjetVirksomhed;
                     }
                 case 115:
                     {
-                        return PersonTypeEnum.UNImunitet;
+                        return PersonTypeEnum.DK_UNImunitet;
                     }
                 case 130:
                     {
-                        return PersonTypeEnum.Fonde;
+                        return PersonTypeEnum.DK_FondSelvejendeInstitution;
                     }
                 case 140:
                     {
-                        return PersonTypeEnum.Momsfonden;
+                        return PersonTypeEnum.DK_Momsfonden;
                     }
                 case 150:
                     {
-                        return PersonTypeEnum.Kooperativ;
+                        return PersonTypeEnum.DK_Andelsselskab;
                     }
                 case 151:
                     {
-                        return PersonTypeEnum.Kooperativ;
+                        return PersonTypeEnum.DK_Andelsselskab;
                     }
                 case 152:
                     {
-                        return PersonTypeEnum.IVS;
+                        return PersonTypeEnum.DK_Ivaerksaetterselskab;
                     }
                 default:
                     {

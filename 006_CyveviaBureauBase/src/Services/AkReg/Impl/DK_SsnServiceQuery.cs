@@ -73,6 +73,19 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
             return isNumeric && ssn.Length == 8;
         }
 
+        /// <summary>
+        /// Fills the person from the register through the Danish person query.
+        /// </summary>
+        public void Do(Bureau.Data.Entities.Impl.Person client, Bureau.Data.Contexts.IBureauDbContext context)
+        {
+            new DK_PersonSsnQuery(_config).Do(client, context);
+        }
+
+        public bool IsValidSsnForQuery(Bureau.Data.Entities.Impl.Person client)
+        {
+            return IsValidSsnForQuery(client.Ssn);
+        }
+
         protected override string SsnValidation_Error => "Der kan kun hentes informationer på gyldigt cpr-nr. (8-cifret)";
 
         /// <summary>

@@ -15,6 +15,26 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
     /// </summary>
     class NO_SsnServiceQuery : SsnServiceQueryBase<Dto.AkReg>, INO_AkRegSsnQuery
     {
+        private readonly SetupConfiguration.ISetupConfigurator _config;
+
+        public NO_SsnServiceQuery(SetupConfiguration.ISetupConfigurator config)
+        {
+            _config = config;
+        }
+
+        /// <summary>
+        /// Fills the person from the register through the Norwegian person query.
+        /// </summary>
+        public void Do(Bureau.Data.Entities.Impl.Person client, Bureau.Data.Contexts.IBureauDbContext context)
+        {
+            new NO_PersonSsnQuery(_config).Do(client, context);
+        }
+
+        public bool IsValidSsnForQuery(Bureau.Data.Entities.Impl.Person client)
+        {
+            return IsValidSsnForQuery(client.Ssn);
+        }
+
         protected override Dto.AkReg GetDataBySsn(string ssn)
         {
                 var binding = new BasicHttpsBinding();

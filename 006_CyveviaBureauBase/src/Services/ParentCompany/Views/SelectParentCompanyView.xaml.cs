@@ -1,5 +1,4 @@
 using Cyvevia.Bureau.Base.Services.ParentCompany.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Templates;
 using System.Windows;
 using System.Windows.Input;
 using System.Linq;

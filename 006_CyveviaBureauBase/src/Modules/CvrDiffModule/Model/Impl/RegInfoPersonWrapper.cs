@@ -4,15 +4,10 @@ using Cyvevia.Bureau.Data.Enums;
 using System;
 using System.Collections.Generic;
 using Cyvevia.Bureau.Base.Services.Dto;
-using Cyvevia.Bureau.Services.Business;
-using Cyvevia.Bureau.Base.Modules.Helpers;
 using Cyvevia.Bureau.Base.Services.AkReg;
 
 namespace Cyvevia.Bureau.Base.Modules.CvrDiffModule.Model.Impl
 {
-    using static Cyvevia.Bureau.Data.Constants.TypeNameConstants;
-    using static Cyvevia.Bureau.Data.Constants.AddressType;
-
     /// <summary>
     /// Presents a stored Person in the IRegInfo shape so it can be compared with registry data;
     /// role and official-type members always return null here.
