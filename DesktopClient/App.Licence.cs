@@ -5,7 +5,7 @@ using Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl;
 using Cyvevia.Bureau.Integration.Common.Interfaces;
 using Cyvevia.Bureau.Base.Modules.BureauInformationModule.Model.Tasks;
 using Cyvevia.Bureau.C5Integration.Source;
-using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Microsoft.Practices.Unity;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup.Impl;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services;
@@ -8,7 +7,6 @@ using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services.Impl;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services.Impl;
-using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Setup;
 using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
@@ -92,12 +90,6 @@ namespace Cyvevia.Bureau.Client
         public object OpenNewVersionView(BureauVersion bureauVersion)
         {
             return UpdateModule.ReturnDefaultView(bureauVersion);
-        }
-
-        /// <summary>The system filter stored for the active administrator.</summary>
-        public SystemFilterEnum GetCurrentSystemFilter()
-        {
-            return (SystemFilterEnum)container.Resolve<IGetStoredSystemFilterTask>().Do(ActiveAdministratorId.Value);
         }
 
         /// <summary>The client module answers null when the client or subject is not found (and has said so).</summary>

@@ -1,0 +1,81 @@
+using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl;
+using Cyvevia.Bureau.Client.Views;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Microsoft.Practices.Unity;
+
+namespace Cyvevia.Bureau.Client
+{
+    /// <summary>
+    /// The person, partner and administrator registers (bureau administration). A client opens in
+    /// the client module's detail tab; any other person, administrators included, in the person
+    /// module's edit view (EditPersonVM). The registers' lists, the partner and new-administrator
+    /// views are declared nowhere in the parts, so those members say so.
+    /// </summary>
+    public partial class AppServices
+    {
+        /// <summary>
+        /// A client the signed-in user may manage opens in the client detail tab; any other person
+        /// opens in the person edit view.
+        /// </summary>
+        public void OpenPersonDetailTabByPermission(Person person)
+        {
+            if (person.IsClient && AuthorizationSystem.CheckPermission(person.Id))
+            {
+                OpenClientDetailTab(person.Id);
+            }
+            else
+            {
+                OpenPersonFromId(person.Id);
+            }
+        }
+
+        public object OpenPersonList()
+        {
+            throw ViewDeclaredNowhere("person register list");
+        }
+
+        public object OpenPartnerList()
+        {
+            throw ViewDeclaredNowhere("partner register list");
+        }
+
+        public object OpenAdministratorList()
+        {
+            throw ViewDeclaredNowhere("administrator register list");
+        }
+
+        /// <summary>The person edit view loads the person by id and says so when none has it.</summary>
+        public void OpenPersonFromId(int id)
+        {
+            var viewModel = container.Resolve<EditPersonVM>();
+            viewModel.PersonId = id;
+            ShowAsMainContent(new EditPersonView { DataContext = viewModel });
+        }
+
+        public void OpenPartnerFromId(int id)
+        {
+            throw ViewDeclaredNowhere("partner detail tab");
+        }
+
+        /// <summary>An administrator is a person row: the person edit view.</summary>
+        public void OpenAdministratorFromId(int id)
+        {
+            OpenPersonFromId(id);
+        }
+
+        public void OpenNewAdministratorFromSubjectId(int id)
+        {
+            throw ViewDeclaredNowhere("new administrator detail tab");
+        }
+
+        public void ShowAdminList(int id)
+        {
+            throw ViewDeclaredNowhere("administrator register list");
+        }
+
+        public void ShowSubjectList(int id)
+        {
+            throw ViewDeclaredNowhere("person register list");
+        }
+    }
+}
