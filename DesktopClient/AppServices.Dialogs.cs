@@ -1,11 +1,15 @@
 using System;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Services.StructuredInfo.LkfDialog;
 using Cyvevia.Bureau.Base.Services.StructuredInfo.Municipality;
 using Cyvevia.Bureau.Base.Services.StructuredInfo.Setup;
 using Cyvevia.Bureau.Base.Services.StructuredInfo.SniDialog;
 using Cyvevia.Bureau.Base.Services.StructuredInfo.TaxOfficeDialog;
+using Cyvevia.Bureau.Client.Views;
+using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Microsoft.Practices.Unity;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Client
 {
@@ -51,12 +55,16 @@ namespace Cyvevia.Bureau.Client
         }
 
         /// <summary>
-        /// The simplified status list of one client's operation type and fiscal year. Its view and
-        /// view model are declared nowhere in the parts, so there is nothing to show.
+        /// The simplified status list of one client's operations of one type (the caller passes the
+        /// operation type) in one fiscal year, or in all years for 0; answers whether it was saved.
         /// </summary>
         public object ShowIKryssDialog(int clientId, int periodTypeId, int fiscalYearId = 0)
         {
-            throw ViewDeclaredNowhere("IKryss (simplified status list) dialog");
+            using (var viewModel = new IKryssVM(container.Resolve<IBureauDbContext>(), clientId, periodTypeId, fiscalYearId))
+            {
+                ShowDialogDefault.ShowDialog<IKryssView>(viewModel, new DialogProvider.DialogOptions { AllowResize = true });
+                return viewModel.ReturnedOnClose;
+            }
         }
 
         /// <summary>The exception of a member whose view no part declares.</summary>

@@ -8,8 +8,8 @@ namespace Cyvevia.Bureau.Client
     /// <summary>
     /// The person, partner and administrator registers (bureau administration). A client opens in
     /// the client module's detail tab; any other person, administrators included, in the person
-    /// module's edit view (EditPersonVM). The registers' lists, the partner and new-administrator
-    /// views are declared nowhere in the parts, so those members say so.
+    /// module's edit view (EditPersonVM). The registers' lists and the partner view are declared
+    /// nowhere in the parts, so those members say so.
     /// </summary>
     public partial class AppServices
     {
@@ -63,9 +63,25 @@ namespace Cyvevia.Bureau.Client
             OpenPersonFromId(id);
         }
 
+        /// <summary>
+        /// An existing subject taken over as a new administrator: the person edit view with the
+        /// subject marked as administrator (of the active administrator's office when it has none),
+        /// which saving stores.
+        /// </summary>
         public void OpenNewAdministratorFromSubjectId(int id)
         {
-            throw ViewDeclaredNowhere("new administrator detail tab");
+            var viewModel = container.Resolve<EditPersonVM>();
+            viewModel.PersonId = id;
+            Person subject = viewModel.PersonVMB.Value.PersonB.Value;
+            if (subject != null)
+            {
+                subject.IsAdministrator = true;
+                if (subject.OfficeFk == null)
+                {
+                    subject.OfficeFk = ActiveAdministratorOfficeId;
+                }
+            }
+            ShowAsMainContent(new EditPersonView { DataContext = viewModel });
         }
 
         public void ShowAdminList(int id)
