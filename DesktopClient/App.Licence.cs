@@ -45,6 +45,8 @@ namespace Cyvevia.Bureau.Client
                 return;
             }
             appServices.SaveLoggedInUser(administrator);
+            // The suite's other programs on this machine read the active administrator from here.
+            appServices.InitializeSharedMemory();
 
             JoinIntegrationExtensions();
 
