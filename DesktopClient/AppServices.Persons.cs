@@ -7,9 +7,9 @@ namespace Cyvevia.Bureau.Client
 {
     /// <summary>
     /// The person, partner and administrator registers (bureau administration). A client opens in
-    /// the client module's detail tab; any other person, administrators included, in the person
-    /// module's edit view (EditPersonVM). The registers' lists and the partner view are declared
-    /// nowhere in the parts, so those members say so.
+    /// the client module's detail tab; any other person, administrators and partners included, in the
+    /// person module's edit view (EditPersonVM). The registers' lists are declared nowhere in the
+    /// parts, so those members say so.
     /// </summary>
     public partial class AppServices
     {
@@ -52,9 +52,13 @@ namespace Cyvevia.Bureau.Client
             ShowAsMainContent(new EditPersonView { DataContext = viewModel });
         }
 
+        /// <summary>
+        /// A partner is a person row too: the person edit view (the partner module's PartnerView has
+        /// no IPartnerVM implementation to bind).
+        /// </summary>
         public void OpenPartnerFromId(int id)
         {
-            throw ViewDeclaredNowhere("partner detail tab");
+            OpenPersonFromId(id);
         }
 
         /// <summary>An administrator is a person row: the person edit view.</summary>
