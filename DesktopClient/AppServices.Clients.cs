@@ -1,8 +1,8 @@
-using System;
 using System.Linq;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades;
 
 namespace Cyvevia.Bureau.Client
 {
@@ -19,8 +19,8 @@ namespace Cyvevia.Bureau.Client
         }
 
         /// <summary>
-        /// The fiscal year the client's operations open on, as the client operations view picks it:
-        /// the one that holds today, else the latest; null for no client or no fiscal years.
+        /// The client's current fiscal year as the data part's fiscal-year facade picks it (the
+        /// one that holds today, else the one that ends last); null for no client or no fiscal years.
         /// </summary>
         public int? GetSelectedClientFiscalYear(Person selectedClient, ISetupConfigurator configurator)
         {
@@ -28,10 +28,8 @@ namespace Cyvevia.Bureau.Client
             {
                 return null;
             }
-            var fiscalYears = selectedClient.FiscalYears.OrderBy(f => f.StartDate).ToList();
-            var today = DateTime.Today;
-            var selected = fiscalYears.FirstOrDefault(f => f.StartDate <= today && today <= f.EndDate) ?? fiscalYears.LastOrDefault();
-            return selected == null ? (int?)null : selected.Id;
+            FiscalYear current = configurator.Resolve<IFiscalYearDbFacade>().GetCurrentFiscalYear(selectedClient.FiscalYears.ToList());
+            return current == null ? (int?)null : current.Id;
         }
     }
 }
