@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Modules.MergeModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.MergeModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials;
 using Cyvevia.Bureau.Base.Modules.RolesModule.Model.Officials.Impl;
 using Cyvevia.Bureau.Base.Services;
@@ -47,6 +49,7 @@ namespace Cyvevia.Tests
             container.RegisterType<IGetInvoiceReferenceEnumTask, GetInvoiceReferenceEnumTask>();
             container.RegisterType<IPersonDeletionService, PersonDeletionService>();
             container.RegisterType<IOfficialTypeRelationsService, OfficialTypeRelationsService>();
+            container.RegisterType<IMergePersonVM, MergePersonVM>();
             // the register queries are internal to the bureau base; UnityForBureauBase maps them
             var assembly = typeof(DK_PersonSsnQuery).Assembly;
             container.RegisterType(typeof(IDK_SsnQuery), assembly.GetType("Cyvevia.Bureau.Base.Services.AkReg.Impl.DK_SsnServiceQuery"));
@@ -154,6 +157,42 @@ namespace Cyvevia.Tests
             Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.Email));
             Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.FoundingDate));
             Assert.False(query.PendingUpdates.HasFlag(PendingUpdatesEnum.WebAddress));
+        }
+    
+        [Fact]
+        public void MergingMovesTheSlavesRolesToTheMasterFillsItsEmptyDataAndDeletesTheSlave()
+        {
+            int adminId, clientId, slaveId, masterId;
+            using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+            {
+                var admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Merge", LastName = "Admin" };
+                var client = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, LastName = "Merge Client" };
+                var slave = new Person { IsOfficial = true, FirstName = "Eva", LastName = "Berg", Email = "eva@berg.se" };
+                var master = new Person { IsOfficial = true, FirstName = "Eva", LastName = "Berg" };
+                context.People.Add(admin);
+                context.People.Add(client);
+                context.People.Add(slave);
+                context.People.Add(master);
+                context.SaveChanges();
+                context.ClientOfficials.Add(new ClientOfficial { OfficialParentFk = client.Id, OfficialFk = slave.Id, OfficialTypeFk = 3 });
+                context.SaveChanges();
+                adminId = admin.Id; clientId = client.Id; slaveId = slave.Id; masterId = master.Id;
+            }
+
+            var vm = Setup(adminId).Resolve<IMergePersonVM>();
+            using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+            {
+                vm.Init(context.People.Single(x => x.Id == slaveId), true, false);
+                vm.MasterPersonB.Value = context.People.Single(x => x.Id == masterId);
+            }
+            vm.OkCommand.Execute(null);
+
+            using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+            {
+                Assert.False(context.People.Any(x => x.Id == slaveId));
+                Assert.Equal("eva@berg.se", context.People.Single(x => x.Id == masterId).Email);
+                Assert.Equal(masterId, context.ClientOfficials.Single(x => x.OfficialParentFk == clientId).OfficialFk);
+            }
         }
     }
 }
