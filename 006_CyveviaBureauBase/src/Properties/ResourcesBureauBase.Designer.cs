@@ -1132,5 +1132,35 @@ namespace Cyvevia.Bureau.Base.Properties {
             }
         }
         
+        public static string Support_Information {
+            get {
+                return ResourceManager.GetString("Support_Information", resourceCulture);
+            }
+        }
+        
+        public static string Name_Of_Log_Zip_File {
+            get {
+                return ResourceManager.GetString("Name_Of_Log_Zip_File", resourceCulture);
+            }
+        }
+        
+        public static string Customer_Number {
+            get {
+                return ResourceManager.GetString("Customer_Number", resourceCulture);
+            }
+        }
+        
+        public static string Bureau_Information {
+            get {
+                return ResourceManager.GetString("Bureau_Information", resourceCulture);
+            }
+        }
+        
+        public static string Log_Files {
+            get {
+                return ResourceManager.GetString("Log_Files", resourceCulture);
+            }
+        }
+        
     }
 }

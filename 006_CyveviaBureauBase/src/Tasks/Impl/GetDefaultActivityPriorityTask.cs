@@ -18,17 +18,17 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
         {
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                return (int)Bureau.Data.Constants.Enums.BureauActivityPriority.MediumAssignment;
+                return (int)Bureau.Data.Enums.ActivityPrioEnum.SE_Normal;
             }
 
             if (ThreadCurrentCulturesHelper.IsNorway)
             {
-                return (int)Bureau.Data.Constants.Enums.BureauActivityPriority.MediumUrgence;
+                return (int)Bureau.Data.Enums.ActivityPrioEnum.NO_Normal;
             }
 
             if (ThreadCurrentCulturesHelper.IsDenmark)
             {
-                return (int)Bureau.Data.Constants.Enums.BureauActivityPriority.MediumImportance;
+                return (int)Bureau.Data.Enums.ActivityPrioEnum.DK_Normal;
             }
 
             throw new NotImplementedException("GetDefaultActivityPriorityTask GetDefaultActivityPriority for culture: "+ThreadCurrentCulturesHelper.CultureName);

@@ -19,7 +19,7 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
 
         public string AdminEmailId { get; set; }
 
-        public int ClientId { get; set; }
+        public string ClientId { get; set; }
 
         public bool IsSelected { get; set; }
     }
