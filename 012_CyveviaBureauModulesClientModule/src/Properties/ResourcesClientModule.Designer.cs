@@ -1738,5 +1738,53 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
                 return ResourceManager.GetString("Your_Choice_Means_The_FiscalYear_Breaks_Months_Rule", resourceCulture);
             }
         }
+        
+        public static string Basic_Information {
+            get {
+                return ResourceManager.GetString("Basic_Information", resourceCulture);
+            }
+        }
+        
+        public static string Contact_Details {
+            get {
+                return ResourceManager.GetString("Contact_Details", resourceCulture);
+            }
+        }
+        
+        public static string Visiting_Address {
+            get {
+                return ResourceManager.GetString("Visiting_Address", resourceCulture);
+            }
+        }
+        
+        public static string Postal_Address {
+            get {
+                return ResourceManager.GetString("Postal_Address", resourceCulture);
+            }
+        }
+        
+        public static string Invoice_Address {
+            get {
+                return ResourceManager.GetString("Invoice_Address", resourceCulture);
+            }
+        }
+        
+        public static string Business {
+            get {
+                return ResourceManager.GetString("Business", resourceCulture);
+            }
+        }
+        
+        public static string AssignmentAgreement {
+            get {
+                return ResourceManager.GetString("AssignmentAgreement", resourceCulture);
+            }
+        }
+        
+        public static string GroupName_CopyTimeToPlanning {
+            get {
+                return ResourceManager.GetString("GroupName_CopyTimeToPlanning", resourceCulture);
+            }
+        }
     }
 }

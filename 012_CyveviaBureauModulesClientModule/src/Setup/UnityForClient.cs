@@ -86,6 +86,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         private static void PrepareListDefinition(IUnityContainer uc)
         {
             uc.RegisterType<IClientListDefinitionManager, ClientListDefinitionManager>();
+            uc.RegisterType<IClientListDefinition, ClientListDefinition>();
+            uc.RegisterType<IClientListColumnChooserGroupDefinition, ClientListColumnChooserGroupDefinition>();
         }
 
         private static void PrepareClientList(IUnityContainer uc)

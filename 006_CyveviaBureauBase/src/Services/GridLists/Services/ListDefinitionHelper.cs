@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Services.GridLists.Services
     public static class ListDefinitionHelper
     {
         public static void AppendUnsortedColumns(
-            ICollection<BureauGridColumn> columns,
+            this ICollection<BureauGridColumn> columns,
             ColumnChooserGroup group,
             IList<string[]> strings,
             BureauGridDbObjectEnum? databaseObject = null

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using Cyvevia.Bureau.Base.Behaviors;
 using Cyvevia.Bureau.Base.Controls.Dx.Impl;
-using Cyvevia.Bureau.Base.Controls.Dx.NjGridLayout;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Interfaces;
 using Cyvevia.Bureau.Base.Services.GridLists;
 using Cyvevia.Bureau.Base.Services.GridLists.Columns;

@@ -1,11 +1,15 @@
 namespace Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums
 {
     /// <summary>
-    /// Result of an operation step: go on or stop.
+    /// Result of an operation step: go on or stop; opening a list item tells whether it was done
+    /// or the item was not found.
     /// </summary>
     public enum OperationResult
     {
         Continue,
-        Abort
+        Abort,
+        Success,
+        NoDataFound,
+        ItemNotFoundInListOfLoadedItems
     }
 }

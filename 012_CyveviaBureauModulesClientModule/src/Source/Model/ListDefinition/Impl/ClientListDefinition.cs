@@ -79,7 +79,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
                     "PostalAddress.Country", ResourcesClientModule.Postal_Address_Country,
                     ResourcesClientModule.Country
                 }
-            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.PostalAddress);
+            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.PostalAddressView);
 
             // Same five-field layout as the postal address, with the VisitAddress binding prefix
             // and the visit address group.
@@ -102,7 +102,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
                     "VisitAddress.Country", ResourcesClientModule.Visit_Address_Country,
                     ResourcesClientModule.Country
                 }
-            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.VisitAddress);
+            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.VisitAddressView);
 
             // Same five-field layout again for the invoice address. The three address groups must
             // keep distinct binding prefixes so that their columns stay separate.
@@ -125,7 +125,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
                     "InvoiceAddress.Country", ResourcesClientModule.Invoice_Address_Country,
                     ResourcesClientModule.Country
                 }
-            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.InvoiceAddress);
+            }, Cyvevia.Bureau.Data.Enums.BureauGridDbObjectEnum.InvoiceAddressView);
 
             // The final list is sorted by Header, so the order in which columns are added above
             // never reaches the grid; moving a column between blocks changes only which chooser
@@ -151,88 +151,88 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
             // The columns marked ShowInitially make up the default view: client number, person or
             // organisation number, client name and the responsible administrator. All other
             // columns start hidden until they are chosen.
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ClientNumber", ResourcesClientModule.Client_Number, BureauGridDbObjectEnum.Client).ShowInitially());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ClientNumber", ResourcesClientModule.Client_Number, BureauGridDbObjectEnum.ClientListView).ShowInitially());
             // A contains auto-filter lets users match part of a value typed in the filter row. The
             // text columns searched most often use it; the rest keep the grid's default filter
             // condition.
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "Ssn", ResourcesClientModule.Person_Org_nr, BureauGridDbObjectEnum.Client).ShowInitially().SetAutoFilterConditionToContains());
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ClientName", ResourcesClientModule.Client_Name, BureauGridDbObjectEnum.Client).ShowInitially().SetAutoFilterConditionToContains());
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AdministratorName", ResourcesClientModule.Client_Responsible_Administrator, BureauGridDbObjectEnum.Administrator).ShowInitially().SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "Ssn", ResourcesClientModule.Person_Org_nr, BureauGridDbObjectEnum.ClientListView).ShowInitially().SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ClientName", ResourcesClientModule.Client_Name, BureauGridDbObjectEnum.ClientListView).ShowInitially().SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AdministratorName", ResourcesClientModule.Client_Responsible_Administrator, BureauGridDbObjectEnum.AdminListView).ShowInitially().SetAutoFilterConditionToContains());
 
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "DbKey", ResourcesClientModule.Database_Id, BureauGridDbObjectEnum.Client));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "DbKey", ResourcesClientModule.Database_Id, BureauGridDbObjectEnum.ClientListView));
             bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "PersonType", ResourcesClientModule.Company_Type, BureauGridDbObjectEnum.PersonType));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "FirstName", ResourcesClientModule.First_Name, BureauGridDbObjectEnum.Client).SetAutoFilterConditionToContains());
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "LastName", ResourcesClientModule.Last_Name, BureauGridDbObjectEnum.Client).SetAutoFilterConditionToContains());
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CompanyName", ResourcesClientModule.Company_Name, BureauGridDbObjectEnum.Client).SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "FirstName", ResourcesClientModule.First_Name, BureauGridDbObjectEnum.ClientListView).SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "LastName", ResourcesClientModule.Last_Name, BureauGridDbObjectEnum.ClientListView).SetAutoFilterConditionToContains());
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CompanyName", ResourcesClientModule.Company_Name, BureauGridDbObjectEnum.ClientListView).SetAutoFilterConditionToContains());
             bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "Office", ResourcesClientModule.Office, BureauGridDbObjectEnum.Office));
 
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsActiveClient", ResourcesClientModule.Active, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "EmploymentNumber", ResourcesClientModule.Employment_Number, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "FolderStructure", ResourcesClientModule.Folder_Structure, BureauGridDbObjectEnum.FolderStructure));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsLiquidated", ResourcesClientModule.Liquidated, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CreatedOn", ResourcesClientModule.CreatedOn, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CreatedManagerName", ResourcesClientModule.CreatedBy, BureauGridDbObjectEnum.CreatedManager));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "UpdatedOn", ResourcesClientModule.Last_Updated, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "UpdatedManagerName", ResourcesClientModule.Last_UpdatedBy, BureauGridDbObjectEnum.UpdatedManager));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsClientActiveChangedOn", ResourcesClientModule.Active_Changed_On, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsClientActiveChangedManagerName", ResourcesClientModule.Active_Changed_By, BureauGridDbObjectEnum.IsClientActiveChangedManager));
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ManagerName", ResourcesClientModule.Manager, BureauGridDbObjectEnum.EmployeeManager));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsActiveClient", ResourcesClientModule.Active, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "EmploymentNumber", ResourcesClientModule.Employment_Number, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "FolderStructure", ResourcesClientModule.Folder_Structure, BureauGridDbObjectEnum.FolderTemplate));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsLiquidated", ResourcesClientModule.Liquidated, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CreatedOn", ResourcesClientModule.CreatedOn, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CreatedManagerName", ResourcesClientModule.CreatedBy, BureauGridDbObjectEnum.CreatedManagerView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "UpdatedOn", ResourcesClientModule.Last_Updated, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "UpdatedManagerName", ResourcesClientModule.Last_UpdatedBy, BureauGridDbObjectEnum.UpdatedManagerView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsClientActiveChangedOn", ResourcesClientModule.Active_Changed_On, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsClientActiveChangedManagerName", ResourcesClientModule.Active_Changed_By, BureauGridDbObjectEnum.IsClientActiveChangedManagerView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "ManagerName", ResourcesClientModule.Manager, BureauGridDbObjectEnum.ManagerView));
 
-            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsPEP", ResourcesClientModule.IsPEP, BureauGridDbObjectEnum.Client));
+            bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsPEP", ResourcesClientModule.IsPEP, BureauGridDbObjectEnum.ClientListView));
 
             // The category (token) column exists only while tokens are enabled. The static flag is
             // read once, when the definition is built, so turning tokens on or off later does not
             // change an existing column set.
             if (TokenStaticService.AreTokensEnabled)
-                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AttachedTokens", ResourcesClientModule.Category, BureauGridDbObjectEnum.Token).SetAutoFilterConditionToContains());
+                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AttachedTokens", ResourcesClientModule.Category, BureauGridDbObjectEnum.TokenManagerView).SetAutoFilterConditionToContains());
 
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Email", ResourcesClientModule.Email, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Email2", ResourcesClientModule.Email2, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "EmailInvoice", ResourcesClientModule.EmailInvoice, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone3", ResourcesClientModule.Mobile, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone1", ResourcesClientModule.Telephone1, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone2", ResourcesClientModule.Telephone2, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Url", ResourcesClientModule.Home_Page, BureauGridDbObjectEnum.Client));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Email", ResourcesClientModule.Email, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Email2", ResourcesClientModule.Email2, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "EmailInvoice", ResourcesClientModule.EmailInvoice, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone3", ResourcesClientModule.Mobile, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone1", ResourcesClientModule.Telephone1, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Phone2", ResourcesClientModule.Telephone2, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(contactInfoGroup, "Url", ResourcesClientModule.Home_Page, BureauGridDbObjectEnum.ClientListView));
 
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ParentClient", ResourcesClientModule.Parent_Client, BureauGridDbObjectEnum.ParentClient));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ParentClient", ResourcesClientModule.Parent_Client, BureauGridDbObjectEnum.ParentClientView));
             bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "FiscalYearType", ResourcesClientModule.FiscalYear_Type, BureauGridDbObjectEnum.FiscalYearType));
             bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "FiscalYearEndMonth", ResourcesClientModule.FiscalYear_End_Month, BureauGridDbObjectEnum.FiscalYearType));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "BranchOfTradeCode", ResourcesClientModule.Branch_Of_Trade_Code, BureauGridDbObjectEnum.BranchOfTradeCode));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "TaxOffice", ResourcesClientModule.Tax_Office, BureauGridDbObjectEnum.TaxOffice));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "HeadQuarter", ResourcesClientModule.HeadQuarter, BureauGridDbObjectEnum.Client));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "BranchOfTradeCode", ResourcesClientModule.Branch_Of_Trade_Code, BureauGridDbObjectEnum.BranchOfTrade));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "TaxOffice", ResourcesClientModule.Tax_Office, BureauGridDbObjectEnum.TaxOffices));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "HeadQuarter", ResourcesClientModule.HeadQuarter, BureauGridDbObjectEnum.ClientListView));
 
             // Sweden gets two separate blocks, this one and the one further down, with shared
             // columns in between. Because the result is sorted by header, merging the blocks would
             // change nothing visible.
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "LkfCode", ResourcesClientModule.LKF_Code, BureauGridDbObjectEnum.LkfCode));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfAStocks", ResourcesClientModule.Number_Of_A_Stocks, BureauGridDbObjectEnum.Client));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfAStockVotes", ResourcesClientModule.Number_Of_A_Stock_Votes, BureauGridDbObjectEnum.Client));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "LkfCode", ResourcesClientModule.LKF_Code, BureauGridDbObjectEnum.Lkfs));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfAStocks", ResourcesClientModule.Number_Of_A_Stocks, BureauGridDbObjectEnum.ClientListView));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfAStockVotes", ResourcesClientModule.Number_Of_A_Stock_Votes, BureauGridDbObjectEnum.ClientListView));
             }
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CompanyRegistrationDate", ResourcesClientModule.Registration_Date, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "Turnover", ResourcesClientModule.Turnover, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "BalanceSheetTotal", ResourcesClientModule.Balance_Sheet_Total, BureauGridDbObjectEnum.Client));
-            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CategoryType", ResourcesClientModule.Category_Type, BureauGridDbObjectEnum.CategoryType));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CompanyRegistrationDate", ResourcesClientModule.Registration_Date, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "Turnover", ResourcesClientModule.Turnover, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "BalanceSheetTotal", ResourcesClientModule.Balance_Sheet_Total, BureauGridDbObjectEnum.ClientListView));
+            bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CategoryType", ResourcesClientModule.Category_Type, BureauGridDbObjectEnum.CategoryTypes));
 
             // These six columns are left out only for Denmark, so every other culture, Sweden
             // included, gets them. CityOfResidence is linked to the LkfCode database object, the
             // same one the Sweden-only LkfCode column uses. It is still added outside Sweden.
             if (!ThreadCurrentCulturesHelper.IsDenmark)
             {
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesTotal", ResourcesClientModule.Number_Of_Employees, BureauGridDbObjectEnum.Client));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesMale", ResourcesClientModule.Number_Of_Employees_Male, BureauGridDbObjectEnum.Client));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesFemale", ResourcesClientModule.Number_Of_Employees_Female, BureauGridDbObjectEnum.Client));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesTotal", ResourcesClientModule.Number_Of_Employees, BureauGridDbObjectEnum.ClientListView));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesMale", ResourcesClientModule.Number_Of_Employees_Male, BureauGridDbObjectEnum.ClientListView));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "NumberOfEmployeesFemale", ResourcesClientModule.Number_Of_Employees_Female, BureauGridDbObjectEnum.ClientListView));
                 bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "TaxPeriodType", ResourcesClientModule.Tax_Period_Type, BureauGridDbObjectEnum.TaxPeriodType));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CityOfResidence", ResourcesClientModule.Home_Town, BureauGridDbObjectEnum.LkfCode));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "RespiteType", ResourcesClientModule.Respite_Type, BureauGridDbObjectEnum.RespiteType));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "CityOfResidence", ResourcesClientModule.Home_Town, BureauGridDbObjectEnum.Lkfs));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "RespiteType", ResourcesClientModule.Respite_Type, BureauGridDbObjectEnum.RespiteTypes));
             }
 
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "IsPublicLimitedLiablilityCompany", ResourcesClientModule.Public_Limited_Liablility_Company, BureauGridDbObjectEnum.Client));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ElectronicTaxReturn", ResourcesClientModule.Electronic_Tax_Return_Description, BureauGridDbObjectEnum.Client));
-                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ElectronicInkTypeName", ResourcesClientModule.Column_Chooser_eINK, BureauGridDbObjectEnum.ElectronicInkType));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "IsPublicLimitedLiablilityCompany", ResourcesClientModule.Public_Limited_Liablility_Company, BureauGridDbObjectEnum.ClientListView));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ElectronicTaxReturn", ResourcesClientModule.Electronic_Tax_Return_Description, BureauGridDbObjectEnum.ClientListView));
+                bureauKeyColumns.Add(BureauGridColumn.Create(businessInfoGroup, "ElectronicInkTypeName", ResourcesClientModule.Column_Chooser_eINK, BureauGridDbObjectEnum.ElectronicInkTypeManagerView));
             }
 
             // Danish-only columns are placed in the basic info group, not the business group, even
@@ -242,17 +242,17 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
             {
                 bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AccountingClass", ResourcesClientModule.AccountingClass, BureauGridDbObjectEnum.AccountingClass));
                 bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "AccountingType", ResourcesClientModule.AccountingType, BureauGridDbObjectEnum.AccountingType));
-                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CVRPNumber", ResourcesClientModule.CVRPNumber, BureauGridDbObjectEnum.Client));
+                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "CVRPNumber", ResourcesClientModule.CVRPNumber, BureauGridDbObjectEnum.ClientListView));
             }
 
             // Evaluated once in the constructor, through DefineColumns. If the time view setting
             // changes afterwards, a new definition must be created to add or remove this column.
             if (appServices.IsTimeViewBeingUsed)
-                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsTimeTracked", ResourcesClientModule.IsTimeTracked, BureauGridDbObjectEnum.Client));
+                bureauKeyColumns.Add(BureauGridColumn.Create(basicInfoGroup, "IsTimeTracked", ResourcesClientModule.IsTimeTracked, BureauGridDbObjectEnum.ClientListView));
 
             // The chooser shows the shorter Enddate label, because the group name already gives
             // the agreement context. The grid header keeps the full label.
-            var assignmentDate = BureauGridColumn.Create(assignmentAgreementGroup, "AssignmentAgreementEndDate", ResourcesClientModule.AssignmentAgreement_EndDate, BureauGridDbObjectEnum.TimeAgreement).SetColumnChooserHeader(ResourcesClientModule.Enddate);
+            var assignmentDate = BureauGridColumn.Create(assignmentAgreementGroup, "AssignmentAgreementEndDate", ResourcesClientModule.AssignmentAgreement_EndDate, BureauGridDbObjectEnum.AssignmentAgreement).SetColumnChooserHeader(ResourcesClientModule.Enddate);
             bureauKeyColumns.Add(assignmentDate);
 
             // This gate reads the static version setting, while IsTimeTracked above reads
@@ -262,10 +262,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
             {
                 // Each planning column has two labels: the grid header from the Planning_*
                 // resource, and a chooser header from its _NoParethesis variant.
-                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyDate", ResourcesClientModule.Planning_LatestCopyDate, BureauGridDbObjectEnum.ActiveTimePlan).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyDate_NoParethesis));
-                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyStartDate", ResourcesClientModule.Planning_LatestCopyStartDate, BureauGridDbObjectEnum.ActiveTimePlan).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyStartDate_NoParethesis));
-                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyEndDate", ResourcesClientModule.Planning_LatestCopyEndDate, BureauGridDbObjectEnum.ActiveTimePlan).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyEndDate_NoParethesis));
-                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyTotalHours", ResourcesClientModule.Planning_LatestCopyTotalHours, BureauGridDbObjectEnum.ActiveTimePlan).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyTotalHours_NoParethesis));
+                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyDate", ResourcesClientModule.Planning_LatestCopyDate, BureauGridDbObjectEnum.CopyTimesView).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyDate_NoParethesis));
+                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyStartDate", ResourcesClientModule.Planning_LatestCopyStartDate, BureauGridDbObjectEnum.CopyTimesView).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyStartDate_NoParethesis));
+                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyEndDate", ResourcesClientModule.Planning_LatestCopyEndDate, BureauGridDbObjectEnum.CopyTimesView).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyEndDate_NoParethesis));
+                bureauKeyColumns.Add(BureauGridColumn.Create(bureauTimeGroupGroup, "LatestCopyTotalHours", ResourcesClientModule.Planning_LatestCopyTotalHours, BureauGridDbObjectEnum.CopyTimesView).SetColumnChooserHeader(ResourcesClientModule.Planning_LatestCopyTotalHours_NoParethesis));
             }
 
 

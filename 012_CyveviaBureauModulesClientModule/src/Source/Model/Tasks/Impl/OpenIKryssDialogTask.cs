@@ -3,10 +3,8 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
-using Cyvevia.Bureau.Modules.ClientModule.Join;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
-using Cyvevia.Bureau.Modules.ClientModule.Webpage;
 using Cyvevia.Base.Services.DialogService;
 using System.Linq;
 

@@ -1,5 +1,4 @@
 using Microsoft.Practices.Unity;
-using Cyvevia.Bureau.Base.Modules.ClientModule.Views;
 
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels;
@@ -9,10 +8,8 @@ using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.DbFacades.Impl;
-using Cyvevia.Bureau.Data.Validations.Services;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Views;
-using Cyvevia.Bureau.Modules.ClientModule.Webpage;
 using Cyvevia.Base.Services;
 
 using Microsoft.Win32;

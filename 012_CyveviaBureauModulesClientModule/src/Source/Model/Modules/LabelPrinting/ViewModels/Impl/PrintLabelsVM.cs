@@ -8,6 +8,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.LabelPrinting
     using Cyvevia.Bureau.Base.Services.Impl;
     using Cyvevia.Bureau.Base.Services.SetupConfiguration;
     using static Cyvevia.Base.Services.DialogService.DialogProvider;
+    using Cyvevia.Base.Services.DialogService;
     using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
     using Model;
     using Cyvevia.Bureau.Modules.ClientModule.Properties;

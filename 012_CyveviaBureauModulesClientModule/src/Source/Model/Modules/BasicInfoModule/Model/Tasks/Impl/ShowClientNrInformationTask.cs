@@ -1,5 +1,6 @@
 using System.Windows;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
