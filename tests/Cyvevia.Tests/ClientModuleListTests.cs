@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
 using Microsoft.Practices.Unity;
 using Moq;
 using Xunit;
@@ -14,8 +15,9 @@ using Xunit;
 namespace Cyvevia.Tests
 {
     /// <summary>
-    /// The client list of 012: opening a client's detail tab from an id (OpenClientTabFromIdTask), and
-    /// the client-number information's suggestion of the next free number (ClientNrInformationVM).
+    /// The client list of 012: opening a client's detail tab from an id (ClientListVM through
+    /// OpenClientTabFromIdTask), and the client-number information's suggestion of the next free
+    /// number (ClientNrInformationVM).
     /// </summary>
     public class ClientModuleListTests
     {
@@ -38,11 +40,13 @@ namespace Cyvevia.Tests
         {
             var configurator = new Mock<ISetupConfigurator>();
             configurator.Setup(x => x.Resolve<IClientListUpperTabClientDetailsVM>()).Returns(detail.Object);
-            return OpenTabTask(configurator.Object).Show(list.Object, id);
+            configurator.Setup(x => x.Resolve<IClientListUpperTabGridVM>()).Returns(list.Object);
+            configurator.Setup(x => x.Resolve<IOpenClientTabFromIdTask>()).Returns(OpenTabTask(configurator.Object));
+            return new ClientListVM(configurator.Object).OpenClientDetailTab(id);
         }
 
         [Fact]
-        public void OpeningAClientByIdLoadsANewTabAndOpensIt_AnUnknownIdOpensNothing()
+        public void OpeningAClientByIdLoadsANewTabAndOpensIt_AnUnknownIdOpensNothingAndIsReportedNotFound()
         {
             var list = new Mock<IClientListUpperTabGridVM>();
             var found = DetailTab(12);
@@ -53,7 +57,7 @@ namespace Cyvevia.Tests
             found.Verify(x => x.OpenAsTab(), Times.Once);
 
             var missing = DetailTab(12);
-            Assert.Equal(OperationResult.NoDataFound, Open(list, missing, 99));
+            Assert.Equal(OperationResult.ItemNotFoundInListOfLoadedItems, Open(list, missing, 99));
             missing.Verify(x => x.OpenAsTab(), Times.Never);
         }
 

@@ -18,6 +18,8 @@ namespace Cyvevia.Bureau.Data.Enums
         AdminCommunicationGridLayout = 14,
         SmartSignAdvancedExpanderState = 15,
         SmartSignCopyRecipientsExpanderState = 16,
-        DocumentGrid_Documents = 17
+        DocumentGrid_Documents = 17,
+        Communication = 18,
+        DocumentManager = 19
     }
 }

@@ -93,6 +93,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         private static void PrepareClientList(IUnityContainer uc)
         {
             uc.RegisterType<IClientDataFacade, ClientDataFacade>();
+            uc.RegisterType<IClientListVM, ClientListVM>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
         }

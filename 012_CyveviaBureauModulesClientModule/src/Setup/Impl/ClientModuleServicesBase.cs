@@ -61,7 +61,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             // changes mid-call.
             bool isMyOfficesActive = this.IsMyOfficesActive;
             IAuthorizationObject authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Application;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Administration;
             authorizationObject.Name = ResourcesClientModule.Do_Bulk_Update_Of_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Right_To_Change_Multiple_Clients_Simultaneously_In_Client_List;
             authorizationObject.Key = ConstantsForClient.AuthClientListMultiChange;
@@ -71,105 +71,105 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             // call GetAuthorizationObject again, because reusing the previous instance would
             // overwrite an object already in the list.
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Change_Client_Responsible_Adnministrator_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Rights_To_Administrate_Client_Responsible_Administrator_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthModifyAdministratorOnClient;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Change_Client_Manager_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Rights_To_Administrate_Client_Manager_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthModifyManagerOnClient;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_FiscalYear_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_FiscalYear_On_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthFiscalYearAdministrationOnAllClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_FiscalYear_For_Own_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_FiscalYear_On_Own_Clients;
             authorizationObject.Key = ConstantsForClient.AuthFiscalYearAdministrationOnMyClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Activate_Or_InActivate_Client_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Activate_Or_Inactivate_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthActivateOrDeActivateClientOnAllClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Activate_Or_InActivate_Client_For_Own_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Activate_Or_Inactivate_Ownl_Clients;
             authorizationObject.Key = ConstantsForClient.AuthActivateOrDeActivateClientOnMyClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Activate_Or_InActivate_TimeTracked_On_Client;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Activate_Or_Inactivate_TimeTracked_On_Client;
             authorizationObject.Key = ConstantsForClient.AuthActivateOrDeActivateTimeTrackedOnClient;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Agreement_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_Agreement_On_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthAgreementAdministrationOnAllClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Agreement_For_Own_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_Agreement_On_Own_Clients;
             authorizationObject.Key = ConstantsForClient.AuthAgreementAdministrationOnMyClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Client_Templates;
             authorizationObject.Description = ResourcesClientModule.Administrator_Can_Administrate_Client_Templates;
             authorizationObject.Key = ConstantsForClient.AuthAdministrateTemplateCompanies;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Folder_Templates_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_Folder_Template_On_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthAdministrateFolderTemplateOnAllClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Folder_Templates_For_Own_Clients;
             authorizationObject.Description = ResourcesClientModule.Administrator_Has_Access_To_Administration_Of_Folder_Template_On_Own_Clients;
             authorizationObject.Key = ConstantsForClient.AuthAdministrateFolderTemplateOnOwnClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Change_PersonType_For_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Administering_Change_PersonType_For_All_Clients;
             authorizationObject.Key = ConstantsForClient.AuthToChangePersonTypeOnAllClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Administering_Change_PersonType_For_Own_Clients;
             authorizationObject.Description = ResourcesClientModule.Administering_Change_PersonType_For_Own_Clients;
             authorizationObject.Key = ConstantsForClient.AuthToChangePersonTypeOnOwnClients;
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             // Registered under the client module's name and group, even though its texts come from
             // the digital signature module's resources.
             authorizationObject.Name = Cyvevia.Bureau.Modules.DigitalSignatureModule.Properties.ResourcesDigitalSignature.Access_to_All_Users_SmartSign_Cases;
@@ -180,7 +180,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Access_All_Clients;
             authorizationObject.Description = ResourcesClientModule.Access_All_Clients;
             authorizationObject.Key = "D412EBBF-C65F-4770-9CE5-45E61D0CB356";
@@ -191,7 +191,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             if (isMyOfficesActive)
             {
                 authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-                authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+                authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
                 authorizationObject.Name = ResourcesClientModule.Access_My_Offices;
                 authorizationObject.Description = ResourcesClientModule.Access_My_Offices;
                 authorizationObject.Key = "1C8C7A32-D9E2-4CA1-ADE2-7D606EAB9260";
@@ -199,14 +199,14 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             }
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = ResourcesClientModule.Access_Office_Clients;
             authorizationObject.Description = ResourcesClientModule.Access_Office_Clients;
             authorizationObject.Key = "53DCD537-D908-42BB-9F4D-EC509B8D9CF1";
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             // The search-scope rights come from the speed search module's resources but are listed
             // under the Client group.
             authorizationObject.Name = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Bureau_Search_All_Offices;
@@ -218,7 +218,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             if (isMyOfficesActive)
             {
                 authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-                authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+                authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
                 authorizationObject.Name = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Bureau_Search_My_Offices;
                 authorizationObject.Description = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Bureau_Search_My_Offices;
                 authorizationObject.Key = "026ECEFA-73C7-4B23-8FF9-D2F56B1FCBA4";
@@ -226,14 +226,14 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             }
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Bureau_Search_My_Main_Office;
             authorizationObject.Description = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Bureau_Search_My_Main_Office;
             authorizationObject.Key = "C67031FC-97B8-4DF5-B089-B6CB62B2E691";
             autorizationObjects.Add(authorizationObject);
 
             authorizationObject = AuthorizationUtil.GetAuthorizationObject(ConstantsForClient.Name);
-            authorizationObject.GroupName = AuthorizationGroupsEnum.Client;
+            authorizationObject.GroupName = AuthorizationGroupsEnum.Klienter;
             authorizationObject.Name = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Navigation_From_Bureausearch_Always_Possible_For_Clients;
             authorizationObject.Description = Bureau.Modules.SpeedSearchModule.Properties.ResourcesSpeedSearch.Navigation_From_Bureausearch_Always_Possible_For_Clients_Description;
             authorizationObject.Key = "75714C5B-9295-4C4F-ACBD-E329E0491A14";
@@ -252,7 +252,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             {
                 bool isMyOfficesActive;
 
-                string isMyOfficesActiveStr = this._settingDbFacade.SafeGet(settingKey: SettingKeys.IsMyOfficesActive);
+                string isMyOfficesActiveStr = this._settingDbFacade.SafeGet(null, SettingKeys.IsMyOfficesActive);
                 if (!string.IsNullOrWhiteSpace(isMyOfficesActiveStr) && bool.TryParse(isMyOfficesActiveStr, out isMyOfficesActive))
                 {
                     return isMyOfficesActive;

@@ -330,8 +330,8 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
           ContactPersonsText += person.ClientFullNameNoClientNumber + "; ";
         }
         communicationModel.ContactPersonsNames = ContactPersonsText;
-        communicationModel.ToEmailAddresses = communicationHelper.GetCommunicationPersonEmailAddressesAsString( communication, (int)CommunicationEmailAddressTypeEnum.To);
-        communicationModel.FromEmailAddresses = communicationHelper.GetCommunicationPersonEmailAddressesAsString( communication, (int)CommunicationEmailAddressTypeEnum.From);
+        communicationModel.ToEmailAddresses = communicationHelper.GetCommunicationPersonEmailAddressesAsString( communication, (int)EmailAddressTypeEnum.To);
+        communicationModel.FromEmailAddresses = communicationHelper.GetCommunicationPersonEmailAddressesAsString( communication, (int)EmailAddressTypeEnum.From);
         // Each rebuild subscribes the fresh models. The previous models are no longer in the list,
         // so their handlers no longer matter to the grid.
         communicationModel.DeleteCommunicationEvent += new EventHandler<EventArgs>(communicationModel_DeleteCommunicationEvent);
@@ -441,7 +441,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
 
           communicationDialogViewModel = container.Resolve<ICommunicationDialogVM>();
           communicationDialogViewModel.CreateActivityCommand 
-            = CreateNewCommunicationTask.GetCreateActivityCommand(container.Resolve<Data.Contexts.Impl.BureauDbContext>(), container, this.Subject, communicationDialogViewModel);
+            = CreateNewCommunicationTask.GetCreateActivityCommand(container.Resolve<Cyvevia.Bureau.Data.Contexts.Impl.BureauDbContext>(), container, this.Subject, communicationDialogViewModel);
           communicationDialogViewModel.Init_Edit(Subject, communicationModel);
 
           DialogOptions dialogOptions = new DialogOptions
