@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Modules.RespiteModule.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -154,6 +155,12 @@ namespace Cyvevia.Tests
                 settings.Remove(null, SettingKeys.UpdateXmlFilePath);
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void TheDatabaseOwnerLacksNoneOfTheRightsTheUpdateNeeds()
+        {
+            Assert.Empty(new GetSqlMissingRoles().Do(BureauDbFixture.ProviderConnectionString));
         }
     }
 }
