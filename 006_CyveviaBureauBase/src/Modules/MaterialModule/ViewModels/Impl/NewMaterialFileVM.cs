@@ -302,12 +302,12 @@ namespace Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl
                 // a receipt with no files, so such receipts are counted too. The count runs before
                 // the new receipt is added.
                 materialFileReceipt.ReceiptId = dataContext.MaterialFileReceipt
-                    .Where(x => x.ReceiptTypeFk == 1 && x.MaterialFile1.All(y => y.ClientFk == Client.Id))
+                    .Where(x => x.ReceiptTypeFk == 1 && x.MaterialFile.All(y => y.ClientFk == Client.Id))
                     .Select(x => x).Distinct().Count() + 1;
 
                 foreach (var materialFile in MaterialFilesB.Value)
                 {
-                    materialFileReceipt.MaterialFile1.Add(materialFile);
+                    materialFileReceipt.MaterialFile.Add(materialFile);
 
                     var fileReceivedbyAdministratorId = 0;
 
