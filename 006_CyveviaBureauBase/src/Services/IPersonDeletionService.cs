@@ -23,7 +23,11 @@ namespace Cyvevia.Bureau.Base.Services
 		FuncPartner = 8,
 		AllFunctions = FuncClient | FuncUser | FuncRole | FuncPartner,
 		Documents = 16,
-		ActionLog = 32
+		ActionLog = 32,
+		/// <summary>
+		/// The person itself only, no further option; checked options are OR-ed onto it.
+		/// </summary>
+		Based = 0
 	}
 	
 	/// <summary>

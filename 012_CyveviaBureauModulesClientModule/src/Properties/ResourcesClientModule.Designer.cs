@@ -1738,5 +1738,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
                 return ResourceManager.GetString("Your_Choice_Means_The_FiscalYear_Breaks_Months_Rule", resourceCulture);
             }
         }
+        
+        public static string Do_You_Want_To_Delete_Field_From_List {
+            get {
+                return ResourceManager.GetString("Do_You_Want_To_Delete_Field_From_List", resourceCulture);
+            }
+        }
     }
 }

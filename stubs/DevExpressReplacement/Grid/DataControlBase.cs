@@ -50,6 +50,14 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(SelectedItemProperty, value); }
         }
 
+        /// <summary>
+        /// The rows selected in the view; empty while there is no view.
+        /// </summary>
+        public IList SelectedItems
+        {
+            get { return View != null ? View.SelectedItems : (IList)new object[0]; }
+        }
+
         public MultiSelectMode SelectionMode
         {
             get { return (MultiSelectMode)GetValue(SelectionModeProperty); }

@@ -54,6 +54,8 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         private bool _isClient;
         private bool _isActiveAdministrator;
         private bool _isActiveClient;
+        private DateTime? _isClientActiveChangedOn;
+        private int? _isClientActiveChangedBy;
         private decimal? _shareCapitalA;
         private decimal? _shareCapitalB;
         private bool _isOfficial;
@@ -545,6 +547,26 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             {
                 _isActiveClient = value;
                 RaisePropertyChanged(() => IsActiveClient);
+            }
+        }
+
+        public DateTime? IsClientActiveChangedOn
+        {
+            get { return _isClientActiveChangedOn; }
+            set
+            {
+                _isClientActiveChangedOn = value;
+                RaisePropertyChanged(() => IsClientActiveChangedOn);
+            }
+        }
+
+        public int? IsClientActiveChangedBy
+        {
+            get { return _isClientActiveChangedBy; }
+            set
+            {
+                _isClientActiveChangedBy = value;
+                RaisePropertyChanged(() => IsClientActiveChangedBy);
             }
         }
 

@@ -13,8 +13,6 @@ using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
-using Cyvevia.Bureau.Data.Services.DbFacades.Admin;
-using Cyvevia.Bureau.Data.Services.DbFacades.Common;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
-using Cyvevia.Base.CommandHandlers.Impl;
 using Cyvevia.Base.Commands.Impl;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base;
@@ -11,7 +10,6 @@ using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks;
-using Cyvevia.Bureau.Modules.DocumentManagerModule.Source.OutlookInteraction.Model;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl;
 using Cyvevia.Bureau.Data.Enums;

@@ -96,7 +96,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             UsedEditors.Remove( editor );
         }
 
-        public void ApplyChange( ISelectedClientVM selectedClientVM, bool isTestRun, out List<Base.Entities.IntegrationCheckingResultEntity> guids )
+        public void ApplyChange( ISelectedClientVM selectedClientVM, bool isTestRun, out List<Cyvevia.Base.Entities.IntegrationCheckingResultEntity> guids )
         {
             applyChangesTask.Do( selectedClientVM, UsedEditors, isTestRun,out guids );
         }

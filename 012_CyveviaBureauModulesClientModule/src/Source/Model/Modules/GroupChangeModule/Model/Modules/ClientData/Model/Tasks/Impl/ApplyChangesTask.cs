@@ -76,7 +76,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                     if (person != null) {
                         List<IntegrationCheckingEntity> checkingResults;
                         if (!integrationDataFacade.CanCreateOrUpdateClient(person, out checkingResults)) {
-                            clientVM.TagAsFailed(checkingResults.GetIntegrationCheckingResult());
+                            clientVM.TagAsFailed(ResultMessageHelper.GetIntegrationCheckingResult(checkingResults));
                             return;
                         }
 

@@ -44,7 +44,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
                     GetSimpleValuesEditorForJointStockCompany(ResourcesClientModule.A_Shares, new List<object> { string.Empty }, (p, o) =>
                     {
-                        p.NumberOfAStocks = ToNullableConverter.ToNullable<decimal>(o[0]);
+                        p.NumberOfAStocks = ToNullableConverter.ToNullable<int>(o[0]);
                     });
                 //A-aktie röstetal
                 yield return
@@ -56,7 +56,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 yield return
                 GetSimpleValuesEditorForJointStockCompany(ResourcesClientModule.Number_Of_A_Stock_Votes_Per_Share, new List<object> { string.Empty }, (p, o) =>
                  {
-                     p.NumberOfAStockVotes = ToNullableConverter.ToNullable<decimal>(o[0]);
+                     p.NumberOfAStockVotes = ToNullableConverter.ToNullable<int>(o[0]);
                  });
             }
 
@@ -80,7 +80,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 {
                     // For juridical persons, choosing value 1 is ignored and their current value
                     // is kept. Any other choice, including null, is applied.
-                    if (p.ClientMainTypeEnum == ClientMainTypeEnum.JuridicalPerson && ToNullableConverter.ToNullable<int>(o) == 1)
+                    if (p.ClientMainTypeEnum == ClientMainTypeEnum.Juridical && ToNullableConverter.ToNullable<int>(o) == 1)
                     {
                         return;
                     }
@@ -109,7 +109,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 yield return
                 GetSimpleValuesEditorForJointStockCompany(ResourcesClientModule.Stock_B_Count, new List<object> { string.Empty }, (p, o) =>
                 {
-                    p.NumberOfBStocks = ToNullableConverter.ToNullable<decimal>(o[0]);
+                    p.NumberOfBStocks = ToNullableConverter.ToNullable<int>(o[0]);
                 });
                 //B-aktie röstetal
                 yield return
@@ -121,7 +121,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 yield return
                 GetSimpleValuesEditorForJointStockCompany(ResourcesClientModule.Stock_B_Votes, new List<object> { string.Empty }, (p, o) =>
                 {
-                    p.NumberOfAStockVotes = ToNullableConverter.ToNullable<decimal>(o[0]);
+                    p.NumberOfBStockVotes = ToNullableConverter.ToNullable<int>(o[0]);
                 });
             }
 
@@ -131,7 +131,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             if (ThreadCurrentCulturesHelper.IsSweden)
             {
                 yield return
-                    GetNjReferenceComboEditor(ResourcesClientModule.Column_Chooser_eINK, ComboBoxType.ElectronicInkType, (p, o) =>
+                    GetNjReferenceComboEditor(ResourcesClientModule.Column_Chooser_eINK, ComboBoxType.ElectronicInkTypesForPhysical, (p, o) =>
                     {
                         // Only int selections are applied. Anything else, such as null, leaves the
                         // field unchanged rather than clearing it.
@@ -141,9 +141,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                             if ((i == 1
                                 || i == 2
                                 || i == 3
-                                && p.ClientMainTypeEnum == ClientMainTypeEnum.PhysicalPerson))
+                                && p.ClientMainTypeEnum == ClientMainTypeEnum.Physical))
                             {
-                                p.ElectronicInkTypeFk = i;
+                                p.ElectronicInk = i;
                             }
                         }
                     });
@@ -246,7 +246,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             }
 
             yield return
-                GetNjReferenceComboEditor(ResourcesClientModule.ERPSystem, ComboBoxType.ERPSystem, (p, o) =>
+                GetNjReferenceComboEditor(ResourcesClientModule.ERPSystem, ComboBoxType.ERPSystems, (p, o) =>
                 {
                     p.ERPSystemFk = ToNullableConverter.ToNullable<int>(o);
                 });
@@ -333,7 +333,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             // mixed selection changes only joint stock companies.
             Action<Person, IList<object>> personValuesAccion = (p, data) =>
             {
-                if (p.PersonTypeEnum == PersonTypeEnum.JointStockCompany)
+                if (p.PersonTypeEnum == PersonTypeEnum.SE_JointStockCompany)
                 {
                     action(p, data);
                 }
@@ -352,7 +352,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             // they are.
             Action<Person, IList<object>> personValuesAccion = (p, data) =>
             {
-                if (p.ClientMainTypeEnum == ClientMainTypeEnum.JuridicalPerson)
+                if (p.ClientMainTypeEnum == ClientMainTypeEnum.Juridical)
                 {
                     action(p, data);
                 }

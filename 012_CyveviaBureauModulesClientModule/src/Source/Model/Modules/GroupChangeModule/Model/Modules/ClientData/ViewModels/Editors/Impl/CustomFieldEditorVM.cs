@@ -116,10 +116,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                         NewValueB.Value = value.Value;
                     }
 
-                    if (Type == CustomFieldTypeEnum.Number ||
-                        Type == CustomFieldTypeEnum.Decimal)
+                    if (Type == CustomFieldTypeEnum.Numeric ||
+                        Type == CustomFieldTypeEnum.Currency)
                     {
-                        // Number and Decimal both use the decimal check, so a message about
+                        // Numeric and Currency both use the decimal check, so a message about
                         // integers also covers decimal input.
                         NewValueB.ValidationFunc = o => Validate(o);
                     }

@@ -1,3 +1,4 @@
+using Cyvevia.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 
@@ -6,7 +7,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
     /// <summary>
     /// Base of the group change editors. An editor is valid until it says otherwise.
     /// </summary>
-    public abstract class EditorVM : IEditorVM
+    public abstract class EditorVM : NotificationObject, IEditorVM
     {
         protected EditorVM(EditorType editorType)
         {

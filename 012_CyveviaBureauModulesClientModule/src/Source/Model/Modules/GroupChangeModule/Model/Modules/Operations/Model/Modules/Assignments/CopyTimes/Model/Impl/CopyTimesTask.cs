@@ -2,7 +2,6 @@ using log4net;
 using log4net.Repository.Hierarchy;
 using Cyvevia.Base.Entities;
 using Cyvevia.Base.Enums;
-using Cyvevia.Base.Helpers;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Integrations;
@@ -121,8 +120,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                     }
 
                     ActionLogChangedEntity actionLog = new ActionLogChangedEntity(appServices.ActiveAdministratorId, appServices.ActiveAdministratorFullName,
-                        SystemTypeEnum.Web, "CopyTimes",
-                                    ActionTypeEnum.Synced, null);
+                        SystemTypeEnum.WebAPI, "CopyTimes",
+                                    ActionTypeEnum.CopyTimesForPlanning, null);
 
                     // Only time-tracked assignments that the integration returned times for are
                     // copied, oldest fiscal year first, so later years are processed after the
@@ -248,7 +247,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                     {
                         actionLog.PropertyChanges.Add(new ActionLogDataPropertyChanges("TotalHours", string.Empty, totalHours.ToString("0.#")));
                         var changedPropertyLogger = new ChangedPropertiesLogger();
-                        changedPropertyLogger.SaveLogToDatabase(actionLog, context.ObjectContext, EntityTypeEnum.Person, null, currClient.Id, false);
+                        changedPropertyLogger.SaveLogToDatabase(actionLog, context.ObjectContext, EntityTypeEnum.People, null, currClient.Id, false);
                         // The time registration cache is refreshed after saving so the copied
                         // planned hours show up without a restart.
                         appServices.RefreshTimeRegistrationCache();
