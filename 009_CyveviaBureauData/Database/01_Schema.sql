@@ -1050,6 +1050,8 @@ CREATE TABLE [dbo].[People] (
     [IsClient] bit NOT NULL,
     [IsActiveAdministrator] bit NOT NULL,
     [IsActiveClient] bit NOT NULL,
+    [IsClientActiveChangedOn] datetime2(7) NULL,
+    [IsClientActiveChangedBy] int NULL,
     [ShareCapitalA] decimal(18, 2) NULL,
     [ShareCapitalB] decimal(18, 2) NULL,
     [IsOfficial] bit NOT NULL,

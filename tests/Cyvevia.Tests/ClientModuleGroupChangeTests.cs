@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Base.Entities;
+using Cyvevia.Base.Enums;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Integrations;
@@ -15,7 +16,17 @@ using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
+using Cyvevia.Bureau.Base.Modules.GuidModule.Services;
+using Cyvevia.Bureau.Base.Services.Impl;
+using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Services.Operations;
+using Cyvevia.Bureau.Integration.Common.Entities;
+using Cyvevia.Bureau.Integration.Data.DataFacades;
+using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.ViewModels.Editors;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.CopyTimes.Model;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ChangeResponsibleAdministrator.Model.Tasks;
@@ -274,6 +285,81 @@ namespace Cyvevia.Tests
                 return 0;
             });
             Assert.Equal(0, coWorkers());
+        }
+
+        [Fact]
+        public void ApplyingTheActiveFieldDeactivatesTheClientAndRecordsWhenAndByWhom()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            var integration = new Mock<IIntegrationDataFacade>();
+            var checking = new List<IntegrationCheckingEntity>();
+            integration.Setup(x => x.CanCreateOrUpdateClient(It.IsAny<Person>(), out checking)).Returns(true);
+            container.RegisterInstance(integration.Object);
+            var guidService = new Mock<IEntityGuidService>();
+            guidService.Setup(x => x.Get(GuidEntity.Person, clientId)).Returns("client-guid");
+            container.RegisterInstance(guidService.Object);
+            Register<ISetupFieldEditorsTask>(container, "SetupFieldEditorsTask");
+            Register<IApplyChangesTask>(container, "ApplyChangesTask");
+            Register<ISimpleValuesEditorVM>(container, "SimpleValuesEditorVM");
+
+            var active = configurator.Resolve<ISetupFieldEditorsTask>().GetInitialValues().OfType<ISimpleValuesEditorVM>().First(x => x.TextB.Value == ResourcesClientModule.Active);
+            active.Values[1] = new DateTime(2024, 5, 1);
+            var selected = Selected(configurator);
+            List<IntegrationCheckingResultEntity> guids;
+            configurator.Resolve<IApplyChangesTask>().Do(selected, new List<IEditorVM> { active }, false, out guids);
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            Assert.Equal("client-guid", Assert.Single(guids).Guid);
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.Single(x => x.Id == clientId);
+                Assert.False(client.IsActiveClient);
+                Assert.Equal(new DateTime(2024, 5, 1), client.IsClientActiveChangedOn);
+                Assert.Equal(adminId, client.IsClientActiveChangedBy);
+            }
+        }
+
+        [Fact]
+        public void CopyingTimesCopiesEachTimeTrackedAssignmentIntoTheSameTypeOfTheFollowingYear()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            string fromGuid = Guid.NewGuid().ToString(), toGuid = Guid.NewGuid().ToString();
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.Single(x => x.Id == clientId);
+                client.IsTimeTracked = true;
+                var type = context.OperationTypes.Single(x => x.Id == operationTypeId);
+                type.IsTimeTracked = true;
+                var year = client.FiscalYears.Single();
+                var next = new FiscalYear { FiscalYearTypeFk = 1, StartDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), Client = client };
+                client.FiscalYears.Add(next);
+                context.OperationBases.Add(new Operation { OperationType = type, FiscalYear = year, Client = client, GuidIdentifier = fromGuid, StartDate = new DateTime(2024, 1, 1) });
+                context.OperationBases.Add(new Operation { OperationType = type, FiscalYear = next, Client = client, GuidIdentifier = toGuid, StartDate = new DateTime(2025, 1, 1) });
+                context.SaveChanges();
+            }
+            var integration = new Mock<IIntegrationDataFacade>();
+            var times = new List<OperationTimesInfo> { new OperationTimesInfo { GuidIdentifier = fromGuid, OperationName = "2024", EstimatedHours = 8 } };
+            integration.Setup(x => x.GetAllClientOperationsWithTimes(It.IsAny<string>(), new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), out times)).Returns(new IntegrationActionResultEntities());
+            integration.Setup(x => x.CopyTimesForPlanning(It.IsAny<Guid>(), It.IsAny<Guid>(), It.IsAny<DateTime>(), It.IsAny<DateTime>(), true)).Returns(new IntegrationActionResultEntities());
+            var planned = new List<OperationTimesInfo> { new OperationTimesInfo { GuidIdentifier = toGuid, OperationName = "2025", EstimatedHours = 8 } };
+            integration.Setup(x => x.GetClientOperationTimes(It.IsAny<string>(), It.IsAny<DateTime?>(), It.IsAny<DateTime?>(), out planned)).Returns(new IntegrationActionResultEntities());
+            container.RegisterInstance(integration.Object);
+            container.RegisterInstance(new Mock<IEntityGuidService>().Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.ITimeViewOfficeIntegrationFacade>().Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.ITimeViewClientOperationIntegrationFacade>().Object);
+            container.RegisterInstance(new Mock<IOperationBaseClosedInfoService>().Object);
+            Register<ICopyTimesTask>(container, "CopyTimesTask");
+
+            var selected = Selected(configurator);
+            List<IntegrationCheckingResultEntity> guids;
+            configurator.Resolve<ICopyTimesTask>().Do(integration.Object, selected, false, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31), true, adminId, false, out guids);
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            integration.Verify(x => x.CopyTimesForPlanning(new Guid(fromGuid), new Guid(toGuid), new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), true), Times.Once());
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                Assert.Equal(adminId, context.OperationTypes.Single(x => x.Id == operationTypeId).LastCopyTimesBy);
         }
     }
 }
