@@ -5,7 +5,7 @@ using Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl;
 using Cyvevia.Bureau.Integration.Common.Interfaces;
 using Cyvevia.Bureau.Base.Modules.BureauInformationModule.Model.Tasks;
 using Cyvevia.Bureau.C5Integration.Source;
-using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Microsoft.Practices.Unity;
 
@@ -45,6 +45,8 @@ namespace Cyvevia.Bureau.Client
                 return;
             }
             appServices.SaveLoggedInUser(administrator);
+            // The suite's other programs on this machine read the active administrator from here.
+            appServices.InitializeSharedMemory();
 
             JoinIntegrationExtensions();
 
