@@ -24,6 +24,9 @@ using Cyvevia.Bureau.Integration.Common.Entities;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.ViewModels.Editors;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.CopyTimes.Model;
@@ -360,6 +363,34 @@ namespace Cyvevia.Tests
             integration.Verify(x => x.CopyTimesForPlanning(new Guid(fromGuid), new Guid(toGuid), new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), true), Times.Once());
             using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
                 Assert.Equal(adminId, context.OperationTypes.Single(x => x.Id == operationTypeId).LastCopyTimesBy);
+        }
+
+        [Fact]
+        public void TheAgreementsTabListsTheClientsCurrentAgreementsAndTheExpiredOnesOnRequest()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                foreach (var end in new DateTime?[] { null, new DateTime(2020, 12, 31) })
+                    context.ClientAgreements.Add(new ClientAgreement { ClientFk = clientId, AdminFk = adminId, AgreementFk = 1, StartDate = new DateTime(2020, 1, 1), EndDate = end, CreatedOn = DateTime.Now, UpdatedOn = DateTime.Now, CreatedBy = adminId, UpdatedBy = adminId });
+                context.SaveChanges();
+            }
+            container.RegisterType<IClientDataFacade, ClientDataFacade>("ClientDetailVM.ClientWorkspaceContext");
+            Register<IClientAgreementTabVM>(container, "ClientAgreementTabVM");
+            var tab = (InnerTabTabBaseVM)configurator.Resolve<IClientAgreementTabVM>();
+            var listed = (IBoundCollection<ClientAgreementModel>)tab.GetType().GetProperty("ClientAgreementsListB").GetValue(tab);
+
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                tab.Subject = context.People.Single(x => x.Id == clientId);
+
+            var current = Assert.Single(listed.Value);
+            Assert.Equal("Deklarationsombud", current.AgreementName);
+            Assert.Equal("Group Admin", current.AdminName);
+            Assert.Null(current.ClientAgreement.EndDate);
+
+            tab.GetType().GetProperty("IsShowExpired").SetValue(tab, true);
+            Assert.Equal(2, listed.Value.Count);
         }
     }
 }

@@ -28,6 +28,14 @@ namespace Cyvevia.Bureau.Data.Enums
         DK_Audit = 18,
         DK_Document = 19,
         DK_PreliminaryIncomeTaxReturn = 20,
-        DK_PersonligtRegnskab = 21
+        DK_PersonligtRegnskab = 21,
+        /// <summary>
+        /// The agreement document made in the local "Dokument" program (Sweden).
+        /// </summary>
+        DokumentAgreementDokhandl,
+        /// <summary>
+        /// The agreement document made in the local "Dokument" program (Norway).
+        /// </summary>
+        DokumentAgreementAvtale
     }
 }

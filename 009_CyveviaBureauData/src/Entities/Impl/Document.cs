@@ -191,6 +191,21 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         public virtual ObservableCollection<Documents_Communications> Documents_Communications { get; set; }
         public virtual ObservableCollection<ClientAgreement> ClientAgreement { get; set; }
 
+        private DateTime lastModifiedOn;
+
+        /// <summary>
+        /// When the file was last changed, as the caller found it (not stored).
+        /// </summary>
+        public DateTime LastModifiedOn
+        {
+            get { return lastModifiedOn; }
+            set
+            {
+                lastModifiedOn = value;
+                RaisePropertyChanged(() => LastModifiedOn);
+            }
+        }
+
         /// <summary>
         /// The file name's extension with its dot, lower case; empty when there is none.
         /// </summary>

@@ -255,7 +255,7 @@ public class AgreementDokumentFileHelper : IAgreementDokumentFileHelper
         var dokumentRecentToConvert = GetConvertableDokumentFile(clientId, agreementId, agreementStartDate);
         if (dokumentRecentToConvert != null)
         {
-            var documentFullName = Path.Combine(dokumentRecentToConvert.DocumentNode.RelativePathWithoutClientId,
+            var documentFullName = Path.Combine(documentFolderFacade.GetRelativePathWithOutClientId(dokumentRecentToConvert.DocumentNode.Path),
                 dokumentRecentToConvert.FileName);
             var message = string.Format(ResourcesClientModule.Convert_Previous_Agreement_Or_Create_New_Agreement, documentFullName, agreementName);
 

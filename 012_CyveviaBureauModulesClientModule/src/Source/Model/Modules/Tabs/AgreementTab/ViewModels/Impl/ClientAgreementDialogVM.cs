@@ -161,7 +161,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Agreemen
             }
 
             // The id returned here must be passed to Finished to release the high-level lock.
-            Guid Id = WaitCursor.Instance.StartTracking(HighLevelLock: true); // Lås musen med WaitCursor
+            Guid Id = WaitCursor.Instance.StartTracking(); // Lås musen med WaitCursor
             OkClicked = true;
             WaitCursor.Instance.Finished(Id);
             // This only raises CloseRequest. With no subscriber, OkClicked is set but the dialog
