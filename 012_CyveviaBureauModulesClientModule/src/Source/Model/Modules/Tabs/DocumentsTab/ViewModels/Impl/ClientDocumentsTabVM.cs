@@ -60,7 +60,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Document
             // The watcher stores both widths as one string "col1;col2", e.g. widths 250 and 600
             // give "250;600".
             this.columnsWidthWatcher.Init(
-                ListViewSettingKeys.LastUsedDocumentTableColumnsWidth, ListViewTypeEnum.Document, () => this.Column1WidthB.Value + ";" + this.Column2WidthB.Value);
+                ListViewSettingKeys.LastUsedDocumentTableColumnsWidth, ListViewTypeEnum.DocumentGrid_Documents, () => this.Column1WidthB.Value + ";" + this.Column2WidthB.Value, 0);
             // An empty or whitespace saved value becomes an empty string, whose split yields one
             // element and so falls back to the defaults below.
             var savedColumnsWidth = string.IsNullOrWhiteSpace(this.columnsWidthWatcher.SavedValue)
@@ -144,7 +144,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Document
                     var folderFacade = configurator.Resolve<IDocumentFolderFacade>();
                     // After the check above, the list holds at least one node, so First() cannot
                     // throw; its Id is taken as the folder to check against the database.
-                    folderFacade.GetOperationFolderWithCheckInDb(this.Subject.Id.ToString(), documentNodesList.First().Id);
+                    folderFacade.GetOperationFolderWithCheckInDb(this.Subject.Id.ToString(), documentNodesList.First().Id, null, null, null);
 
                     this.documentNodes = new ObservableCollection<DocumentNode>(documentNodesList);
                     // Fresh tree and document manager instances are resolved on every subject
@@ -159,7 +159,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Document
                     this.DocumentFolderTreeViewVMB.Value.IsAuthorizedToEditDocumentFolders = authorized;
 
                     this.DocumentManagerVMB.Value = this.configurator.Resolve<IDocumentManagerVM>();
-                    this.DocumentManagerVMB.Value.ListViewType = ListViewTypeEnum.Document;
+                    this.DocumentManagerVMB.Value.ListViewType = ListViewTypeEnum.DocumentGrid_Documents;
                     this.DocumentManagerVMB.Value.UniqueClientIdentifierB.Value = this.Subject.Id.ToString();
                     this.DocumentManagerVMB.Value.Client = this.Subject;
                     this.DocumentManagerVMB.Value.IsButtonAttachManyDocsVisibleB.Value = true;
@@ -277,7 +277,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Document
 
             IGetNewDocumentNodeObjectTask getNewDocumentNodeObjectTask = this.configurator.Resolve<IGetNewDocumentNodeObjectTask>();
             documentNode =
-                getNewDocumentNodeObjectTask.Do(folderName, clientFk: clientId, folderPath: folderPath, isSystemDefined: isSystemDefined);
+                getNewDocumentNodeObjectTask.Do(folderName, null, clientId, folderPath, null, isSystemDefined, false);
 
             return documentNode;
         }

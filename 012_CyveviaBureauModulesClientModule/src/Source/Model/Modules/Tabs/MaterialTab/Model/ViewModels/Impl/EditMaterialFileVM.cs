@@ -8,7 +8,6 @@ using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.MessageBox;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Controls.ViewModels;
-using Cyvevia.Bureau.Base.Modules.Infrastructure;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.Model.Utils;
