@@ -1786,5 +1786,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
                 return ResourceManager.GetString("GroupName_CopyTimeToPlanning", resourceCulture);
             }
         }
+        
+        public static string Do_You_Want_To_Delete_Field_From_List {
+            get {
+                return ResourceManager.GetString("Do_You_Want_To_Delete_Field_From_List", resourceCulture);
+            }
+        }
     }
 }
