@@ -11,7 +11,7 @@ namespace Cyvevia.Bureau.Base.Commands
     /// </summary>
     public interface ISendMailCommand : ICommand
     {
-        bool SendEmailFromClientExecute(int personId, List<SlimPersonSelectEmail> persons, string adminEmailId, List<KeyValuePair<string, string>> templateData,int[] tagIds, List<Document> documents, IDocumentFacade documentFacade);
+        void SendEmailFromClientExecute(int personId, List<SlimPersonSelectEmail> persons, string adminEmailId, List<Document> documents, IDocumentFacade documentFacade);
         bool CanExecute(List<string> emailIds, string adminEmailId);
     }
 }

@@ -89,7 +89,7 @@ namespace Cyvevia.Base.Services.DialogService
         /// Creates a T view bound to the view model and shows it modally; blocks until closed and
         /// returns the view model's ReturnedOnClose.
         /// </summary>
-        public static object ShowDialog<T>(ICanRequestClose viewModelThatCanRequestClose, DialogOptions dialogOptions = null, bool topmost = false) where T : FrameworkElement, new()
+        public static object ShowDialog<T>(this ICanRequestClose viewModelThatCanRequestClose, DialogOptions dialogOptions = null, bool topmost = false) where T : FrameworkElement, new()
         {
             T view = new T();
             view.DataContext = viewModelThatCanRequestClose;

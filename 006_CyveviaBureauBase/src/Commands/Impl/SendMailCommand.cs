@@ -273,7 +273,7 @@ namespace Cyvevia.Bureau.Base.Commands.Impl
         public static UnityManager Mgr = new UnityManager(container =>
         {
             UnityForBureauBase.Mgr.Decorate(container);
-            Data.UnityForData.Mgr.Decorate(container);
+            Cyvevia.Bureau.Data.UnityForData.Mgr.Decorate(container);
         });
     }
 }
