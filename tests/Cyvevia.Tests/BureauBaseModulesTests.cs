@@ -1,7 +1,12 @@
 using System;
 using System.IO;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl;
+using System.Linq;
+using Cyvevia.Bureau.Base.Modules.RespiteModule.Model;
 using Cyvevia.Bureau.Base.Modules.RespiteModule.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Modules.RespiteModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.RespiteModule.ViewModels.Impl;
+using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -161,6 +166,33 @@ namespace Cyvevia.Tests
         public void TheDatabaseOwnerLacksNoneOfTheRightsTheUpdateNeeds()
         {
             Assert.Empty(new GetSqlMissingRoles().Do(BureauDbFixture.ProviderConnectionString));
+        }
+
+        [Fact]
+        public void AnOfficeWithoutADeliveryPlanGetsOneWithZeroTargetsForThisYearAndOkStoresTheEditedTargets()
+        {
+            var uc = UnityForData.Mgr.GetDecoratedContainer();
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            UnityForRespiteModule.Mgr.Decorate(uc);
+            int officeId;
+            using (var context = uc.Resolve<IBureauDbContext>())
+                officeId = context.Offices.First().Id;
+
+            var vm = uc.Resolve<IRespiteDeliveryPlanVM>();
+            vm.Init(officeId);
+            Assert.Equal(DateTime.Now.Year, vm.CurrentTaxYear.Year);
+            var plan = uc.Resolve<IRespiteDbFacade>().GetRespiteDeliveryPlan(vm.CurrentTaxYear, officeId);
+            Assert.Equal(0, plan.Percentage1);
+            Assert.Equal(new DateTime(DateTime.Now.Year, 5, 2), plan.Date1);
+
+            // A second opening edits the stored plan.
+            var second = (RespiteDeliveryPlanVM)uc.Resolve<IRespiteDeliveryPlanVM>();
+            second.Init(officeId);
+            Assert.Equal(plan.Id, second.RespiteDeliveryPlanB.Value.Id);
+            second.RespiteDeliveryPlanB.Value.Percentage1 = 40;
+            second.OkCommand.Execute(null);
+            Assert.True(second.OkClicked);
+            Assert.Equal(40, uc.Resolve<IRespiteDbFacade>().GetRespiteDeliveryPlan(vm.CurrentTaxYear, officeId).Percentage1);
         }
     }
 }
