@@ -86,11 +86,14 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         private static void PrepareListDefinition(IUnityContainer uc)
         {
             uc.RegisterType<IClientListDefinitionManager, ClientListDefinitionManager>();
+            uc.RegisterType<IClientListDefinition, ClientListDefinition>();
+            uc.RegisterType<IClientListColumnChooserGroupDefinition, ClientListColumnChooserGroupDefinition>();
         }
 
         private static void PrepareClientList(IUnityContainer uc)
         {
             uc.RegisterType<IClientDataFacade, ClientDataFacade>();
+            uc.RegisterType<IClientListVM, ClientListVM>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
         }
