@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Tasks
         /// <summary>
         /// officeId, adminId and excludePersonId are nullable; personTypeId must always be given.
         /// </summary>
-        List<SlimPerson> Do(bool isInMyOffice, int? officeId, int personTypeId, int? adminId, bool isSearchMine, int? excludePersonId);
+        List<SlimPerson> Do(bool isInMyOffice, int? officeId, int personTypeId, int? adminId = null, bool isSearchMine = false, int? excludePersonId = null);
 
         List<SlimPerson> GetAllPersons();
 

@@ -8,6 +8,7 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
     using System.Collections.Generic;
 
     using Enums;
+    using Cyvevia.Bureau.Data.Enums;
     using Cyvevia.Base.Commands.Impl;
     using Cyvevia.Bureau.Base.Controls.SearchableComboBox.Entities;
     using Cyvevia.Bureau.Base.Tasks;

@@ -33,9 +33,9 @@ namespace Cyvevia.Bureau.Base.Services.ParentCompany.Views
 
             if (vm != null)
             {
-                // Preselects the client's current parent company. A null ParentCompanyFk matches
+                // Preselects the client's current parent company. A null ParentClientFk matches
                 // no row. SingleOrDefault throws if two entries share that Id.
-                Expression<Func<Company, bool>> predicate = x => x.Id == vm.Client.ParentCompanyFk;
+                Expression<Func<Company, bool>> predicate = x => x.Id == vm.Client.ParentClientFk;
                 var indexToFocusOn = vm.ListOfCompanies.Value.SingleOrDefault(predicate.Compile());
 
                 if (indexToFocusOn != null)

@@ -13,7 +13,7 @@ namespace Cyvevia.Bureau.Base.Services.ParentCompany.ViewModels.Impl
 {
     /// <summary>
     /// Lists non-private clients as companies. OK writes the chosen company's Id into
-    /// Client.ParentCompanyFk.
+    /// Client.ParentClientFk.
     /// </summary>
     public class SelectParentCompanyVM : ViewModelBase, ISelectParentCompanyVM, ShowDialogDefault.IOkCancelCommands, ICanRequestClose
     {
@@ -117,7 +117,7 @@ namespace Cyvevia.Bureau.Base.Services.ParentCompany.ViewModels.Impl
         {
             if (SelectedCompany != null && Client != null)
             {
-                Client.ParentCompanyFk = SelectedCompany.Id;
+                Client.ParentClientFk = SelectedCompany.Id;
                 ClientFacade.Context.DetectChanges();
             }
             CloseDialog();
