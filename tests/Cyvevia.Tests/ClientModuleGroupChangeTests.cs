@@ -378,6 +378,9 @@ namespace Cyvevia.Tests
             }
             container.RegisterType<IClientDataFacade, ClientDataFacade>("ClientDetailVM.ClientWorkspaceContext");
             Register<IClientAgreementTabVM>(container, "ClientAgreementTabVM");
+            var tracker = new UnityContainer();
+            Activator.CreateInstance(Type.GetType("Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Setup.Impl.ProgressTrackerModuleServices, Cyvevia.Base", true), tracker);
+            Cyvevia.Base.Services.WaitCursor.Instance = tracker.Resolve<Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source.IProgressTrackerService>();
             var tab = (InnerTabTabBaseVM)configurator.Resolve<IClientAgreementTabVM>();
             var listed = (IBoundCollection<ClientAgreementModel>)tab.GetType().GetProperty("ClientAgreementsListB").GetValue(tab);
 
