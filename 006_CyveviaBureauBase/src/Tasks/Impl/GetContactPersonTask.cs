@@ -17,6 +17,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl {
         /// by this instance.
         /// </summary>
         private readonly Cyvevia.Bureau.Data.Enums.OfficialTypeEnum contactPersonTypeEnum;
+        private readonly Cyvevia.Bureau.Data.Enums.OfficialTypeEnum otherTypeEnum;
 
         #endregion
 
@@ -25,6 +26,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl {
         public GetContactPersonTask(ISetupConfigurator configurator)
         {
             contactPersonTypeEnum = configurator.Resolve<IGetContactPersonOfficialTypeEnumTask>().Do();
+            otherTypeEnum = configurator.Resolve<Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.IGetOfficialTypeEnumTask>().Other();
         }
 
         #endregion
@@ -119,7 +121,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl {
             {
                 // For the "other" official type the free CustomText stands in place of the type
                 // name.
-                stringBuilder.Append(official.OfficialTypeFk == (int)Cyvevia.Bureau.Data.Enums.OfficialTypeEnum.OfficialNameOther ? official.CustomText : official.OfficialType.Name);
+                stringBuilder.Append(official.OfficialTypeFk == (int)otherTypeEnum ? official.CustomText : official.OfficialType.Name);
                 stringBuilder.Append(',');
             }
 
@@ -137,7 +139,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl {
             var stringBuilder = new StringBuilder();
             foreach (var official in clientOfficials)
             {
-                stringBuilder.Append(official.OfficialTypeFk == (int)Cyvevia.Bureau.Data.Enums.OfficialTypeEnum.OfficialNameOther ? official.CustomText : official.OfficialType.Name);
+                stringBuilder.Append(official.OfficialTypeFk == (int)otherTypeEnum ? official.CustomText : official.OfficialType.Name);
                 stringBuilder.Append(',');
             }
 

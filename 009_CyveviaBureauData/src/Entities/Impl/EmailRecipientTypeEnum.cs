@@ -8,5 +8,10 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         To = 1,
         CC,
         BCC,
+        /// <summary>
+        /// Appended: a client's contact person offered as a recipient, which no member above
+        /// stands for.
+        /// </summary>
+        ContactPerson,
     }
 }

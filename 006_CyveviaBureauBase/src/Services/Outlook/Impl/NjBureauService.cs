@@ -14,7 +14,6 @@ using Cyvevia.Bureau.Base.Services.Outlook.Views;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Data.Entities.Interfaces;
 
 #endregion
 
