@@ -66,6 +66,7 @@ namespace Cyvevia.Tests
                 definition.Values.Add(monthly);
                 definition.Values.Add(quarterly);
                 definition.DefaultValueFk = quarterly.Id;
+                context.SaveChanges();
 
                 var client = new Person { PersonTypeFk = 1 };
                 var offered = FieldOf(client, definition);
