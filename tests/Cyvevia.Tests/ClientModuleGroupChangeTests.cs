@@ -378,6 +378,9 @@ namespace Cyvevia.Tests
             }
             container.RegisterType<IClientDataFacade, ClientDataFacade>("ClientDetailVM.ClientWorkspaceContext");
             Register<IClientAgreementTabVM>(container, "ClientAgreementTabVM");
+            // The host hands in the wait cursor's tracker.
+            if (WaitCursor.Instance == null)
+                WaitCursor.Instance = new Mock<Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source.IProgressTrackerService>().Object;
             var tab = (InnerTabTabBaseVM)configurator.Resolve<IClientAgreementTabVM>();
             var listed = (IBoundCollection<ClientAgreementModel>)tab.GetType().GetProperty("ClientAgreementsListB").GetValue(tab);
 

@@ -25,9 +25,9 @@ namespace Cyvevia.Bureau.Base.Services
 		Documents = 16,
 		ActionLog = 32,
 		/// <summary>
-		/// The person itself only, no further option; checked options are OR-ed onto it.
+		/// The client function, which every deletion from the client list includes.
 		/// </summary>
-		Based = 0
+		Based = FuncClient
 	}
 	
 	/// <summary>

@@ -4,22 +4,44 @@ using System.Linq;
 namespace Cyvevia.Base.Services.DialogService.Resources.ViewModels.Impl
 {
     /// <summary>
-    /// One option of a check-option list; its Tag is a flag value.
+    /// One named, tagged choice of a check-option list; a fixed option keeps its check.
     /// </summary>
     public class CheckOption : ICheckOption
     {
-        public string Name { get; set; }
-        public int Tag { get; set; }
-        public bool IsChecked { get; set; }
+        private bool isChecked;
+
+        public CheckOption(string name, int tag, bool isChecked = false, bool isAvailable = true, bool isFixed = false)
+        {
+            Name = name;
+            Tag = tag;
+            IsFixed = isFixed;
+            this.isChecked = isChecked;
+            IsAvailable = isAvailable;
+        }
+
+        public string Name { get; }
+        public int Tag { get; }
+        public bool IsFixed { get; }
         public bool IsAvailable { get; set; }
-        public bool IsFixed { get; set; }
+
+        public bool IsChecked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (!IsFixed)
+                {
+                    isChecked = value;
+                }
+            }
+        }
 
         /// <summary>
-        /// The tags of the checked options OR-ed together; 0 when none is checked.
+        /// The tags of the checked options OR-ed together.
         /// </summary>
         public static int CollectTagsAsFlags(IEnumerable<ICheckOption> options)
         {
-            return options.Where(x => x.IsChecked).Aggregate(0, (flags, x) => flags | x.Tag);
+            return options == null ? 0 : options.Where(x => x.IsChecked).Aggregate(0, (flags, x) => flags | x.Tag);
         }
     }
 }
