@@ -160,10 +160,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
 				var distinctOpenCheckPoints = configurator.Resolve<IDistinctOpenCheckPoints>();
 
 				receipt = configurator.Resolve<MaterialFileReceipt>();
-				receipt.ReceiptTypeFk = (int)MaterialFileReceiptType.Return;
+				receipt.ReceiptTypeFk = (int)Cyvevia.Bureau.Data.Enums.MaterialFileReceiptTypeEnum.Returned;
 				// Numbered as one more than the count of matching receipts for this client; with 3
 				// found, this receipt becomes number 4.
-				receipt.ReceiptId = context.MaterialFileReceipt.Where(x => x.ReceiptTypeFk == (int)MaterialFileReceiptType.Received &&
+				receipt.ReceiptId = context.MaterialFileReceipt.Where(x => x.ReceiptTypeFk == (int)Cyvevia.Bureau.Data.Enums.MaterialFileReceiptTypeEnum.Received &&
 					x.MaterialFile.All(y => y.ClientFk == Client.Id))
 					.Select(x => x).Distinct().Count() + 1;
 				receipt.Comment = CommentB.Value;
