@@ -677,6 +677,30 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Set_CoWorker {
+            get {
+                return ResourceManager.GetString("Set_CoWorker", resourceCulture);
+            }
+        }
+        
+        public static string Add_CoWorker {
+            get {
+                return ResourceManager.GetString("Add_CoWorker", resourceCulture);
+            }
+        }
+        
+        public static string Remove_CoWorker {
+            get {
+                return ResourceManager.GetString("Remove_CoWorker", resourceCulture);
+            }
+        }
+        
+        public static string Run {
+            get {
+                return ResourceManager.GetString("Run", resourceCulture);
+            }
+        }
+        
         public static string Delete_Operation {
             get {
                 return ResourceManager.GetString("Delete_Operation", resourceCulture);

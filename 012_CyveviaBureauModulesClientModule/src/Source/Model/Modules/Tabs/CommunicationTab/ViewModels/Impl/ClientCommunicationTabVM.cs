@@ -6,6 +6,7 @@ using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
+using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
@@ -110,7 +111,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
             // keeps only the most recent one, which is read just below.
             createNewCommunicationTask = container.Resolve<ICreateNewCommunicationTask>();
 
-            createNewCommunicationTask.Do((int)communicationType, appServices.ActiveAdministratorId.Value, Subject);
+            createNewCommunicationTask.Do((int)communicationType, appServices.ActiveAdministratorId.Value, Subject, null, string.Empty, string.Empty, true);
 
             // The list reloads only when the dialog was confirmed with OK, so a cancelled dialog
             // costs no round trip.
@@ -157,7 +158,6 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
                     Subject,
                     appServices.LoggedInUserEmailId,
                     ResourcesClientModule.Choose_Client,
-                    true,
                     true
                     );
             }

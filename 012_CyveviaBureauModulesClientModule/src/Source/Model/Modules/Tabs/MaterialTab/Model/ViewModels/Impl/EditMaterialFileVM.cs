@@ -118,7 +118,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
             SaveMaterialFilesCommand = configurator.CreateCommand(SaveMaterialFile, () => CanSaveMaterialFile);
 
             var comboBoxVmFactory = UnityForBureauBase.Mgr.Resolve<INjComboVMFactory>();
-            MaterialTypes = comboBoxVmFactory.GetComboBoxVM(ComboBoxType.MaterialTypes);
+            MaterialTypes = comboBoxVmFactory.GetComboBoxVM(ComboBoxType.MaterialType);
 
             LoggedInAdminOfficeIdB = configurator.Create<int>();
             LoggedInAdminIdB = configurator.Create<int?>();
@@ -499,13 +499,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
         {
             using (var db = configurator.Resolve<IBureauDbContext>())
             {
-                var clientsOperationsList = new List<Data.Entities.Impl.Operation>();
+                var clientsOperationsList = new List<Bureau.Data.Entities.Impl.Operation>();
                 if (FiscalYearB.Value != null)
                 {
                     // Only operations with no OperationTemplateFk, in the selected fiscal year,
                     // are listed; with no year selected the list is emptied.
                     clientsOperationsList =
-                        db.OperationBases.OfType<Data.Entities.Impl.Operation>().Where(
+                        db.OperationBases.OfType<Bureau.Data.Entities.Impl.Operation>().Where(
                             x =>
                                 x.ClientFk == MaterialFile.ClientFk && x.OperationTemplateFk == null &&
                                 x.FiscalYearFk == FiscalYearB.Value.Id).ToList();
