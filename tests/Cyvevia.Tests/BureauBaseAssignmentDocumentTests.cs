@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab;
+using Microsoft.Practices.Unity;
+using Moq;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>
+    /// 006's assignment-task list and document lookup below the views. The assignment list is joined
+    /// as AssignmentTaskService joins it (UnityForAssignmentTask over the data layer's container)
+    /// against the bureau database (SQL Server stand-in); the shell's IAppServices is a test double.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class BureauBaseAssignmentDocumentTests
+    {
+        private static ClientAssignmentTaskType Task(Person client, Person admin, ClientAssignmentTaskTypesEnum type, DateTime? appliedOn)
+        {
+            return new ClientAssignmentTaskType
+            {
+                Client = client, AssignmentTaskTypeFk = (int)type, IsSubmit = true, AppliedOn = appliedOn, ResponsibleAdminFk = admin.Id,
+                CreatedBy = admin.Id, UpdatedBy = admin.Id, CreatedOn = DateTime.Now, UpdatedOn = DateTime.Now
+            };
+        }
+
+        [Fact]
+        public void TheAssignmentListShowsTheAdministratorsClientsWithTasksStillToSubmitAndAllOfThemOnRequest()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, toSend, sent;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                foreach (ClientAssignmentTaskTypesEnum type in Enum.GetValues(typeof(ClientAssignmentTaskTypesEnum)))
+                {
+                    if (!context.EdbAssignmentTaskTypes.Any(x => x.Id == (int)type))
+                        ((System.Data.Entity.DbContext)context).Database.ExecuteSqlCommand("INSERT INTO [dbo].[AssignmentTaskType] ([Id], [Name], [CultureName]) VALUES (@p0, @p1, @p2)", (int)type, type.ToString(), "sv-SE");
+                }
+                admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Task", LastName = "Admin" };
+                toSend = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, CompanyName = "Aaa Moms AB", ClientNumber = "A1", Ssn = "556036-0793" };
+                sent = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, CompanyName = "Bbb Skatt AB", ClientNumber = "B1", Ssn = "556036-0793" };
+                context.People.Add(admin);
+                context.People.Add(toSend);
+                context.People.Add(sent);
+                context.SaveChanges();
+                toSend.AdministratorFk = admin.Id;
+                context.ClientAssignmentTaskTypes.Add(Task(toSend, admin, ClientAssignmentTaskTypesEnum.Moms, null));
+                context.ClientAssignmentTaskTypes.Add(Task(toSend, admin, ClientAssignmentTaskTypesEnum.Kontrolluppgifter, new DateTime(2024, 3, 1)));
+                context.ClientAssignmentTaskTypes.Add(Task(sent, admin, ClientAssignmentTaskTypesEnum.Inkomstskatt, new DateTime(2024, 3, 1)));
+                context.SaveChanges();
+            }
+
+            var uc = UnityForAssignmentTask.Mgr.Decorate(root.CreateChildContainer());
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            uc.RegisterInstance(appServices.Object);
+            var list = uc.Resolve<IClientAssignmentTaskListVM>();
+            var vm = (ClientAssignmentTaskListVM)list;
+
+            list.IsCurrentlyShowing = true;
+
+            // Only the client with a ticked task not yet applied is to be submitted.
+            var row = Assert.Single(vm.ClientAssignmentTaskListRowsB.Value);
+            Assert.Equal(toSend.Id, row.ClientId);
+            Assert.Equal("A1", row.ClientNumber);
+            Assert.True(row.IsSubmit);
+            Assert.True(row.IsVat && row.IsControlData);
+            Assert.False(row.IsIncomeTax || row.IsUnsubscribe);
+            Assert.True(row.VatCattId > 0);
+            Assert.Equal(admin.Id, row.ClientResponsibleAdminId);
+            Assert.Equal(1, vm.RowsRead.Value);
+
+            vm.IsShowAllB.Value = true;
+
+            var rows = vm.ClientAssignmentTaskListRowsB.Value.ToList();
+            Assert.Equal(new[] { toSend.Id, sent.Id }, rows.Select(x => x.ClientId));
+            Assert.False(rows[1].IsSubmit);
+            Assert.True(rows[1].IsIncomeTax);
+            Assert.False(vm.IsShowTasksOkToHandinB.Value);
+        }
+    }
+}
