@@ -36,6 +36,30 @@ namespace Cyvevia.Bureau.Data.Enums
         /// <summary>
         /// The agreement document made in the local "Dokument" program (Norway).
         /// </summary>
-        DokumentAgreementAvtale
+        DokumentAgreementAvtale,
+        /// <summary>
+        /// The kinds of program document an operation's command asks to open (FindNjDocumentTask).
+        /// </summary>
+        OpenDocument,
+        OpenNormalBokslut,
+        OpenPreliminaryBokslut,
+        OpenIncomeTaxDeclaration,
+        OpenRevision,
+        OpenTransactionAnalysis,
+        OpenConsolidationFs,
+        OpenDkBusinessTaxReturn,
+        OpenDkBusinessADPersonIncomeTaxDeclaration,
+        OpenDkPersonIncomeTaxDeclaration,
+        OpenConsolidation,
+        OpenDkPersonIncomeBalanceReport,
+        OpenDkBusinessPersonIncomeMovementReport,
+        OpenDkBusinessPersonIncomeUMMonthly,
+        OpenDkBusinessPersonIncomePreliminaryTaxDeclaration,
+        OpenDkBusinessPersonIncome,
+        OpenDkBusinessHZLEVIncomeTaxDeclaration,
+        OpenDkBusinessUCIncomeTaxDeclaration,
+        OpenDkBusinessUCKIncomeTaxDeclaration,
+        OpenKeyFigures,
+        OpenDkPersonIncome
     }
 }

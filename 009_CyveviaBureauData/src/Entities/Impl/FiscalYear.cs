@@ -130,6 +130,14 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             }
         }
 
+        /// <summary>
+        /// The year's end month as operations and documents hold it: yyyyMM of EndDate.
+        /// </summary>
+        public int GetEndMonthFromDate()
+        {
+            return EndDate.Year * 100 + EndDate.Month;
+        }
+
         #endregion
     }
 }

@@ -892,7 +892,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                     DialogProvider.MessageBox.YesNoCancel
                               .Show(convertableMessage, openMessage,
                                     defaultResult: DialogProvider.MessageBox.YesNoCancelDialogResult.Yes,
-                                    iconType: DialogServiceIconEnum.Question);
+                                    messageBoxIconEnum: DialogServiceIconEnum.Question);
 
                 if (convertableDialogResult == DialogProvider.MessageBox.YesNoCancelDialogResult.Yes)
                 {
@@ -911,7 +911,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                     DialogProvider.MessageBox.OkCancel
                               .Show(convertableMessage, openMessage,
                                     defaultResult: DialogProvider.MessageBox.OkCancelDialogResult.Ok,
-                                    iconType: DialogServiceIconEnum.Question);
+                                    messageBoxIconEnum: DialogServiceIconEnum.Question);
 
                 if (convertableDialogResult == DialogProvider.MessageBox.OkCancelDialogResult.Ok)
                 {
