@@ -4,11 +4,16 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services.Impl;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab;
 using Microsoft.Practices.Unity;
 using Moq;
@@ -87,6 +92,46 @@ namespace Cyvevia.Tests
             Assert.False(rows[1].IsSubmit);
             Assert.True(rows[1].IsIncomeTax);
             Assert.False(vm.IsShowTasksOkToHandinB.Value);
+        }
+
+        [Fact]
+        public void TheYearEndAccountsOfTheOperationsEndMonthAreFoundInTheClientsFolder()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person client;
+            Document wanted;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, CompanyName = "Bokslut AB" };
+                context.People.Add(client);
+                context.SaveChanges();
+                var node = new DocumentNode { ClientFk = client.Id, NodeName = "Bokslut", Path = "c" + client.Id + "\\Bokslut" };
+                context.DocumentNodes.Add(node);
+                context.SaveChanges();
+                wanted = new Document { FileName = "Bokslut 2024.bks", DocumentNodeFk = node.Id, ClientFk = client.Id, OperationEndMonth = 202412, UpdatedOn = new DateTime(2025, 2, 1) };
+                context.Documents.Add(wanted);
+                context.Documents.Add(new Document { FileName = "Bokslut 2023.bks", DocumentNodeFk = node.Id, ClientFk = client.Id, OperationEndMonth = 202312, UpdatedOn = new DateTime(2024, 2, 1) });
+                context.Documents.Add(new Document { FileName = "Notes 2024.txt", DocumentNodeFk = node.Id, ClientFk = client.Id, OperationEndMonth = 202412, UpdatedOn = new DateTime(2025, 3, 1) });
+                context.SaveChanges();
+            }
+
+            var uc = root.CreateChildContainer();
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            uc.RegisterType<INjFileService, NjFileService>();
+            var task = new FindNjDocumentTask(uc.Resolve<ISetupConfigurator>(), uc);
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager("docs");
+            try
+            {
+                var found = task.GetDocuments("docs\\c" + client.Id + "\\Bokslut", client, DocumentTypeEnum.OpenNormalBokslut, 202412, false);
+
+                Assert.Equal(wanted.Id, Assert.Single(found).Id);
+                Assert.Empty(task.GetDocuments("docs\\c" + client.Id + "\\Bokslut", client, DocumentTypeEnum.OpenRevision, 202412, false));
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+            }
         }
     }
 }
