@@ -58,9 +58,10 @@ namespace Cyvevia.Bureau.Client
             return DocumentSavingFilter.All;
         }
 
+        /// <summary>The document search of the menu pane as the main content (the document search service within the system filter).</summary>
         public object OpenSearchForDocuments()
         {
-            throw ViewDeclaredNowhere("document search view (the search-for-documents module has only its constants' metadata)");
+            return GetDocumentSearchControl();
         }
 
         public object OpenDocumentsSaveViewHandler()

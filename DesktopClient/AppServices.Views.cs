@@ -1,10 +1,18 @@
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Modules.BureauInformationModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.BureauInformationModule.Views;
+using Cyvevia.Bureau.Base.Modules.RespiteModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.RespiteModule.Views;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Modules.ProgramPathsModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.Services;
 using Microsoft.Practices.Unity;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Client
 {
@@ -85,9 +93,16 @@ namespace Cyvevia.Bureau.Client
             throw ViewDeclaredNowhere("text file import view");
         }
 
+        /// <summary>
+        /// The respite module's delivery plan of the active administrator's office for the current
+        /// tax year, in its dialog (OK stores it). The main window keeps its content.
+        /// </summary>
         public object OpenRespite()
         {
-            throw ViewDeclaredNowhere("respite client list");
+            var viewModel = container.Resolve<ISetupConfigurator>().Resolve<IRespiteDeliveryPlanVM>();
+            viewModel.Init(ActiveAdministratorOfficeId ?? 0);
+            ShowDialogDefault.ShowDialog<RespiteDeliveryPlanView>((ShowDialogDefault.IOkCancelCommands)viewModel, new DialogOptions { AllowResize = true });
+            return null;
         }
 
         public object OpenDublicateManager()
@@ -131,10 +146,27 @@ namespace Cyvevia.Bureau.Client
             throw ViewDeclaredNowhere("SRU wizard");
         }
 
-        /// <summary>The TimeView client is a separate program whose path no part holds.</summary>
+        /// <summary>
+        /// Starts the TimeView client at the exe path its key in the programs' registry names, each
+        /// argument as a switch: "/" and the argument's name, then ":" and the value when it has
+        /// one; nothing starts when no TimeView client is installed. The client is a window of its
+        /// own, so the main window keeps its content. While it runs, IsTimeViewClientAlreadyClosed
+        /// is false; its exit sets it.
+        /// </summary>
         public object OpenTimeViewExplicitly(Dictionary<TimeViewArgumentEnum, string> arguments = null)
         {
-            throw ViewDeclaredNowhere("TimeView client");
+            INjAppInfo timeView = container.Resolve<ISetupConfigurator>().Resolve<IReadWkProgramsFromRegistryTask>().GetTimeViewAppInfo();
+            if (timeView == null || !File.Exists(timeView.ExePath))
+            {
+                return null;
+            }
+            string switches = arguments == null ? string.Empty : string.Join(" ", arguments.Select(argument =>
+                "/" + argument.Key + (string.IsNullOrEmpty(argument.Value) ? string.Empty : ":\"" + argument.Value + "\"")));
+            var timeViewClient = new Process { StartInfo = new ProcessStartInfo(timeView.ExePath, switches), EnableRaisingEvents = true };
+            timeViewClient.Exited += (sender, e) => IsTimeViewClientAlreadyClosed = true;
+            timeViewClient.Start();
+            IsTimeViewClientAlreadyClosed = false;
+            return null;
         }
 
         public void OpenTimeView(Dictionary<TimeViewArgumentEnum, string> arguments = null)
