@@ -128,5 +128,12 @@ namespace Cyvevia.Bureau.Data.Enums
         DK_Folkeoplysende,
         DK_UNImunitet,
         DK_Momsfonden,
+
+        /// <summary>
+        /// Appended: the two DK kinds the client's basic info gives no deferral and no e-filing
+        /// flag; no member above stands for them.
+        /// </summary>
+        MuseumsOgKunstsamlinger,
+        ArbejdsområdeBygger,
     }
 }

@@ -1087,6 +1087,27 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
         }
 
         /// <summary>
+        /// Employees in all: female plus male, a missing count taken as 0; null when neither is set.
+        /// </summary>
+        public int? NumberOfEmployeesTotal
+        {
+            get
+            {
+                if (NumberOfEmployeesFemale == null && NumberOfEmployeesMale == null)
+                    return null;
+                return (NumberOfEmployeesFemale ?? 0) + (NumberOfEmployeesMale ?? 0);
+            }
+        }
+
+        /// <summary>
+        /// The fiscal year that holds today's date, else the one that ends last; null without fiscal years.
+        /// </summary>
+        public FiscalYear CurrentFiscalYear
+        {
+            get { return new Services.Operations.Tasks.Impl.GetCurrentFiscalYearTask().Do(FiscalYears, null, true); }
+        }
+
+        /// <summary>
         /// The person's address of the given type, or null when there is none.
         /// </summary>
         public Address GetAddress(AddressTypeEnum addressType)

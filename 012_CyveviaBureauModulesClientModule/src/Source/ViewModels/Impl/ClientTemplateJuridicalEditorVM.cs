@@ -12,8 +12,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
     {
       // Turns the fiscal-year choice off for these two entity types and on for all others, each
       // time a client is set.
-      IsFiscalYearEnabled = Client.PersonTypeEnum != PersonTypeEnum.JuridicalPersonInParticipation &&
-                            Client.PersonTypeEnum != PersonTypeEnum.RegularCompanyGeneralPartnership;
+      IsFiscalYearEnabled = Client.PersonTypeEnum != PersonTypeEnum.SE_EnkeltBolag &&
+                            Client.PersonTypeEnum != PersonTypeEnum.SE_TradingCompany;
     }
   }
 }

@@ -16,9 +16,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModu
         {
             var comboVMFactory = UnityForBureauBase.Mgr.Resolve<INjComboVMFactory> ();
 
-            this.PersonTypes = comboVMFactory.GetComboBoxVM(ComboBoxType.ClientType);
-            this.CategoryTypes = comboVMFactory.GetComboBoxVM(ComboBoxType.ClientCategory);
-            this.Offices = comboVMFactory.GetComboBoxVM(ComboBoxType.Offices);
+            this.PersonTypes = comboVMFactory.GetComboBoxVM(ComboBoxType.PersonType);
+            this.CategoryTypes = comboVMFactory.GetComboBoxVM(ComboBoxType.CategoryType);
+            this.Offices = comboVMFactory.GetComboBoxVM(ComboBoxType.Office);
 
             ClientNumberMaxLength = 50;
             ClientNumberReadonly = false;

@@ -121,7 +121,7 @@ namespace Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl
 				}
 				TaxPeriodType = data.TaxPeriodType != null ? data.TaxPeriodType.Name : null;
 				ElectronicTaxReturn = (data.ElectronicTaxReturn == true) ? "[✔]" : "-";
-				ElectronicInk = data.ElectronicInkType == null ? null : data.ElectronicInkType.Name;
+				ElectronicInk = data.ElectronicInk == null ? null : GetElectronicInkName(data.ElectronicInk.Value);
 			}
 			//CustomField
 			if (data.CustomFields != null)
@@ -130,6 +130,14 @@ namespace Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl
 																														  list.First().FiscalYear.EndDate,
 																														  list)).OrderBy(x => x.StartDate).ToList();
 
+		}
+
+		private string GetElectronicInkName(int id)
+		{
+			var electronicInkType = DbContext.ElectronicInkTypes.Where(x => id == x.Id).FirstOrDefault();
+			if (electronicInkType == null)
+				return null;
+			return electronicInkType.Name;
 		}
 
 		private string GetErpSystemName(int id)
