@@ -1,4 +1,11 @@
 using System;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -78,6 +85,71 @@ namespace Cyvevia.Tests
 
             Assert.Equal("46", client.ClientNumber);
             Assert.True(closed);
+        }
+            [Fact]
+        public void TheSimplifiedStatusListOpensForTheClientsLatestOperationTypeInTheFiscalYearHoldingToday()
+        {
+            var today = DateTime.Today;
+            FiscalYear Year(int id, int fromYearsAgo) => new FiscalYear { Id = id, StartDate = today.AddYears(-fromYearsAgo).AddMonths(-6), EndDate = today.AddYears(-fromYearsAgo).AddMonths(6) };
+            var lastYear = Year(4, 1);
+            var thisYear = Year(5, 0);
+            var subject = new Person { Id = 12, IsActiveClient = true };
+            subject.FiscalYears.Add(lastYear);
+            subject.FiscalYears.Add(thisYear);
+            subject.Operations.Add(new Operation { OperationTypeFk = 3 });
+            var stored = new Person { Id = 12 };
+            var storedYear = new FiscalYear { Id = 5, StartDate = thisYear.StartDate, EndDate = thisYear.EndDate };
+            storedYear.Operations.Add(new Operation { OperationTypeFk = 3 });
+            stored.FiscalYears.Add(storedYear);
+
+            var appServices = new Mock<IAppServices>();
+            var clients = new Mock<IClientDataFacade>();
+            clients.Setup(x => x.GetClientById(12)).Returns(stored);
+            var configurator = new Mock<ISetupConfigurator>();
+            configurator.Setup(x => x.Resolve<IAppServices>()).Returns(appServices.Object);
+            configurator.Setup(x => x.Resolve<IClientDataFacade>()).Returns(clients.Object);
+            Type type = typeof(IOpenIKryssDialogTask).Assembly.GetType("Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl.OpenIKryssDialogTask", true);
+            var task = (IOpenIKryssDialogTask)Activator.CreateInstance(type, configurator.Object);
+            task.Subject = subject;
+
+            task.Execute();
+
+            appServices.Verify(x => x.ShowIKryssDialog(12, 3, 5), Times.Once);
+        }
+    }
+
+    /// <summary>
+    /// The printed client card (PrintClientCardVM) of a Swedish private client, over the bureau
+    /// database's reference rows.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class ClientModuleCardTests
+    {
+        [Fact]
+        public void APrivateSwedishClientsCardShowsTaxDetailsWithTheInkTypesNameAndTheEmployeeTotal()
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            try
+            {
+                var container = UnityForData.Mgr.GetDecoratedContainer();
+                container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+                var client = new Person { PersonTypeFk = 1, ClientNumber = "K1", ElectronicInk = 1, ElectronicTaxReturn = true, NumberOfEmployeesFemale = 2, NumberOfEmployeesMale = 3 };
+                var card = new PrintClientCardVM(new SetupConfigurator(container));
+
+                card.SetData(client);
+
+                Assert.True(card.IsPrivatePerson);
+                Assert.True(card.IsTaxInfoAvailable);
+                Assert.False(card.IsCompanyMoneyAvailable);
+                Assert.Equal("Electronic", card.ElectronicInk);
+                Assert.Equal("[✔]", card.ElectronicTaxReturn);
+                Assert.EndsWith(" 2/3 5", card.NumberOfEmployees);
+            }
+            finally
+            {
+                ThreadCurrentCulturesHelper.SetCultures(culture);
+            }
         }
     }
 }
