@@ -87,6 +87,28 @@ namespace Cyvevia.Tests
             Assert.True(closed);
         }
             [Fact]
+        public void SelectingAClientPreviewsItLoadedByItsId_SelectingNoneClearsThePreview()
+        {
+            var container = new UnityContainer();
+            var detail = DetailTab(12);
+            container.RegisterInstance(detail.Object);
+            var list = new Mock<IClientListUpperTabGridVM>();
+            list.SetupProperty(x => x.CurrentDetailVM);
+            Type type = typeof(IShowPreviewTask).Assembly.GetType("Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl.ShowPreviewTask", true);
+            var task = (IShowPreviewTask)Activator.CreateInstance(type, container);
+
+            task.Do(12, list.Object);
+
+            Assert.Same(detail.Object, list.Object.CurrentDetailVM);
+            Assert.Equal(12, list.Object.CurrentDetailVM.Subject.Id);
+            detail.VerifySet(x => x.ListVM = list.Object);
+
+            task.Do(null, list.Object);
+
+            Assert.Null(list.Object.CurrentDetailVM);
+        }
+
+        [Fact]
         public void TheSimplifiedStatusListOpensForTheClientsLatestOperationTypeInTheFiscalYearHoldingToday()
         {
             var today = DateTime.Today;

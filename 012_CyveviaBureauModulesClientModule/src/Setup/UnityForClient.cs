@@ -96,6 +96,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientListVM, ClientListVM>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
+            uc.RegisterType<IShowDetailTabTask, ShowDetailTabTask>();
+            uc.RegisterType<IShowPreviewTask, ShowPreviewTask>();
         }
 
         private static void PrepareDocumentManager(IUnityContainer uc)
