@@ -24,6 +24,7 @@ using Cyvevia.Bureau.Integration.Common.Entities;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
@@ -394,6 +395,58 @@ namespace Cyvevia.Tests
 
             tab.GetType().GetProperty("IsShowExpired").SetValue(tab, true);
             Assert.Equal(2, listed.Value.Count);
+        }
+
+        private delegate void ApplyChangeCallback(ISelectedClientVM client, bool isTestRun, out List<IntegrationCheckingResultEntity> guids);
+
+        /// <summary>
+        /// The group change host applies the change to the ticked clients only, in its background
+        /// worker, counts the failed ones, and hands no change to the integration on a test run.
+        /// </summary>
+        [Fact]
+        public void TheGroupChangeAppliesTheChangeToTheTickedClientsAndCountsTheFailedOnes()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            var manager = new Mock<IGroupChangeManager>();
+            manager.Setup(x => x.CanApplyChange()).Returns(true);
+            List<IntegrationCheckingResultEntity> none = new List<IntegrationCheckingResultEntity>();
+            manager.Setup(x => x.ApplyChange(It.IsAny<ISelectedClientVM>(), true, out none))
+                .Callback(new ApplyChangeCallback((ISelectedClientVM c, bool t, out List<IntegrationCheckingResultEntity> g) => { g = new List<IntegrationCheckingResultEntity>(); c.TagAsFailed("no"); }));
+            var integration = new Mock<IIntegrationDataFacade>();
+            container.RegisterInstance(integration.Object);
+            container.RegisterInstance(new Mock<IShowDialogTask>().Object);
+            var type = typeof(SelectedClientVM).Assembly.GetType(typeof(SelectedClientVM).Namespace + ".ChangeClientGroupVM", true);
+            var vm = Activator.CreateInstance(type, configurator);
+            var ticked = Selected(configurator);
+            ticked.IsSelectedB.Value = true;
+            var unticked = Selected(configurator);
+            unticked.IsSelectedB.Value = false;
+            // As ShowDialog fills it (its dialog options are WPF types, which do not load under Mono).
+            var clients = (IBoundCollection<ISelectedClientVM>)type.GetProperty("ClientsB").GetValue(vm);
+            clients.Value.Add(ticked);
+            clients.Value.Add(unticked);
+            ((IBoundProperty<IGroupChangeManager>)type.GetProperty("ChangeManagerVMB").GetValue(vm)).Value = manager.Object;
+
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                ((System.Windows.Input.ICommand)type.GetProperty("TestRunCommand").GetValue(vm)).Execute(null);
+                var waited = System.Diagnostics.Stopwatch.StartNew();
+                while (!(bool)type.GetProperty("CanRun").GetValue(vm) && waited.ElapsedMilliseconds < 20000)
+                    System.Threading.Thread.Sleep(20);
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+
+            manager.Verify(x => x.ApplyChange(ticked, true, out none), Times.Once());
+            manager.Verify(x => x.ApplyChange(unticked, It.IsAny<bool>(), out none), Times.Never());
+            Tagged(ClientMultiChangeStatusEnum.Failed, ticked);
+            Assert.Equal(1, ((IBoundProperty<int>)type.GetProperty("ErrorCountB").GetValue(vm)).Value);
+            integration.Verify(x => x.HasExtensions(), Times.Never());
         }
     }
 }
