@@ -143,13 +143,17 @@ namespace Cyvevia.Bureau.Base.Modules.LicenseManagerModule.Model.Services.Impl
         {
             isRunServerConverter = false;
             bureauVersionInLicenseFile = 0;
-            string licensedMaterialNr = GetMaterialNumberFromLicenseFile();
-            if (licensedMaterialNr == null)
+            if (GetMaterialNumberFromLicenseFile() == null)
             {
                 return;
             }
             Init();
-            activationDone = true;
+            // Reads the new licence into the licence info; it holds one, so no dialog opens.
+            activationDone = LicenseInfo2011.CheckLicense();
+            if (!activationDone)
+            {
+                return;
+            }
             isRunServerConverter = GetIsRunServerConverter(out bureauVersionInLicenseFile);
             if (licenseManagerMainVM != null)
             {
