@@ -586,6 +586,10 @@ INSERT INTO [dbo].[People] ([FirstName], [LastName], [Signature], [PersonTypeFk]
     VALUES (N'System', N'Administrator', N'ADM', 1, @OfficeId, 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, SYSDATETIME());
 SET @AdminId = SCOPE_IDENTITY();
 INSERT INTO [dbo].[OfficePerson] ([OfficeFk], [PersonFk]) VALUES (@OfficeId, @AdminId);
+-- The office's and the administrator's external GUIDs, which the program gives every office and person it saves
+-- (ExternalGuidService); the TimeView integration sends a client's office and responsible administrator by them.
+INSERT INTO [dbo].[ExternalGuid] ([Guid], [Fk], [ExternalGuidTypeFk]) VALUES (N'{' + UPPER(CONVERT(nvarchar(36), NEWID())) + N'}', @OfficeId, 1);
+INSERT INTO [dbo].[ExternalGuid] ([Guid], [Fk], [ExternalGuidTypeFk]) VALUES (N'{' + UPPER(CONVERT(nvarchar(36), NEWID())) + N'}', @AdminId, 2);
 GO
 
 -- Global settings (AdministratorFk NULL). RootFolderPath is the document root SystemManager requires.
