@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.C5Integration.Source
     /// The C5 integration service: writes the export file when a client is saved and checks the
     /// client number C5 needs.
     /// </summary>
-    public interface IC5IntegrationService : IIntegrationService
+    public interface IC5IntegrationService : IClientIntegrationService
     {
         BureauIntegrationResultEnum InitSave(string adminSignature);
 

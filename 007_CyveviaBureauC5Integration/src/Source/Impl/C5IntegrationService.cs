@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.C5Integration.IntegrationFacades;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
@@ -167,6 +169,40 @@ namespace Cyvevia.Bureau.C5Integration.Source.Impl
             // CreateOrUpdateClient call.
             bureauToC5Facade.AdminSignature = adminSignature;
             return BureauIntegrationResultEnum.Ok;
+        }
+
+        /// <summary>
+        /// C5 keeps no personal data of the bureau's to anonymize, so nothing is written.
+        /// </summary>
+        public BureauIntegrationResultEnum AnonymizeClient(string clientGuid)
+        {
+            return BureauIntegrationResultEnum.Ok;
+        }
+
+        /// <summary>
+        /// Writes the export file of each of the clients again, as a client save does.
+        /// </summary>
+        public BureauIntegrationResultEnum UpdateClients(IEnumerable<int> clientIds, bool updateOperations = false)
+        {
+            var result = BureauIntegrationResultEnum.Ok;
+            foreach (var clientId in clientIds)
+            {
+                if (CreateOrUpdateClient(null, this.container.Resolve<ILoadEntityService>().LoadPersonForIntegration(clientId), false) != BureauIntegrationResultEnum.Ok)
+                {
+                    result = BureauIntegrationResultEnum.Error;
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// C5 reads the files it is given and has no client list to ask, so every client counts as there.
+        /// </summary>
+        public bool IsClientExists(int clientId, out string checkingResult)
+        {
+            checkingResult = string.Empty;
+            return true;
         }
     }
 }
