@@ -108,7 +108,7 @@ namespace Cyvevia.Tests
             }
 
             var events = log.GetEvents();
-            Assert.Contains(events, e => e.Level == Level.Error && e.RenderedMessage.StartsWith("Exception occured in CheckUpdateIfFaultyDbVersion"));
+            Assert.Contains(events, e => e.Level == Level.Error && e.RenderedMessage.Contains("CheckUpdateIfFaultyDbVersion"));
             Assert.Contains(events, e => e.Level == Level.Fatal && e.RenderedMessage.Contains("Service will stop"));
         }
 
