@@ -13,6 +13,7 @@ using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
@@ -447,6 +448,34 @@ namespace Cyvevia.Tests
             Tagged(ClientMultiChangeStatusEnum.Failed, ticked);
             Assert.Equal(1, ((IBoundProperty<int>)type.GetProperty("ErrorCountB").GetValue(vm)).Value);
             integration.Verify(x => x.HasExtensions(), Times.Never());
+        }
+
+        /// <summary>
+        /// A new agreement document is created by opening the Dokument program on the agreement's
+        /// file with the command directive of its agreement (33 gives UA002).
+        /// </summary>
+        [Fact]
+        public void ANewAgreementDocumentOpensTheDokumentProgramWithTheAgreementsCommandDirective()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer().CreateChildContainer();
+            var configurator = new SetupConfigurator(container);
+            var command = new Command();
+            var files = new Mock<Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services.INjFileService>();
+            files.Setup(x => x.GetBasicSystemCommand("Dokument", DocumentTypeEnum.DokumentAgreementDokhandl)).Returns(command);
+            var program = new Mock<Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.IOpenNewNjDokumentProgramTask>();
+            container.RegisterInstance(files.Object);
+            container.RegisterInstance(program.Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels.IDocumentManagerHelper>().Object);
+            container.RegisterInstance(new Mock<IDocumentFacade>().Object);
+            container.RegisterInstance(new Mock<IDocumentFolderFacade>().Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.Data.Services.DbFacades.IDocumentDbFacade>().Object);
+            container.RegisterInstance(new Mock<IGetNjFileMetaData>().Object);
+            var helper = new Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Helpers.AgreementDokumentFileHelper(configurator, new Mock<IAppServices>().Object);
+            var document = new Document { FileName = "Uppdragsavtal.njd", DocumentNode = new DocumentNode { Path = System.IO.Path.Combine("Klienter", "7") } };
+
+            helper.OpenDokumentToCreateNewOrOpenConvertedFile(33, document, null, DocumentTypeEnum.DokumentAgreementDokhandl, 7, 3);
+
+            program.Verify(x => x.Do(command, 7, null, 3, System.IO.Path.Combine("Klienter", "7", "Uppdragsavtal.njd"), null, "ClientCard.Agreement", "UA002"), Times.Once());
         }
     }
 }
