@@ -14,7 +14,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
 {
   public partial class ClientCommunicationListView : UserControl
   {
-    private readonly ListViewTypeEnum listViewTypeEnum = ListViewTypeEnum.ClientCommunications;
+    private readonly ListViewTypeEnum listViewTypeEnum = ListViewTypeEnum.ClientCommunicationGridLayout;
     
     private CommunicationListVM vm;
     private ILayoutChangeMonitor layoutChangeMonitor;
