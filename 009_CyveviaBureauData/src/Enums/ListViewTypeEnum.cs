@@ -20,6 +20,7 @@ namespace Cyvevia.Bureau.Data.Enums
         SmartSignCopyRecipientsExpanderState = 16,
         DocumentGrid_Documents = 17,
         Communication = 18,
-        DocumentManager = 19
+        DocumentManager = 19,
+        ListView = 20
     }
 }
