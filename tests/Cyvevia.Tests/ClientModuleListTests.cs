@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
@@ -17,6 +20,15 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
 using Microsoft.Practices.Unity;
 using Moq;
+using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.ViewModels;
+using Cyvevia.Bureau.Base.Services.GridLists.ColumnChooser.Model.Tasks;
+using Microsoft.Practices.Unity.Utility;
+using Cyvevia.Bureau.Base.Services.GridLists.Services;
+using Cyvevia.Bureau.Data.Contexts.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -172,6 +184,70 @@ namespace Cyvevia.Tests
             {
                 ThreadCurrentCulturesHelper.SetCultures(culture);
             }
+        }
+    }
+
+    /// <summary>
+    /// The client list's data source (ClientListDataSource) over the bureau database, as the client list
+    /// grid loads its rows through it.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class ClientModuleListDbTests
+    {
+        private static void RegisterInternal(IUnityContainer container, Type from, string typeName)
+        {
+            // The tasks and SQL builders are internal to their modules; their containers build them the same way.
+            container.RegisterType(from, from.Assembly.GetType(typeName, true));
+        }
+
+        private static int SaveClient(IUnityContainer container, string number, Action<Person> set)
+        {
+            var facade = container.Resolve<IPersonDbFacade>();
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var client = facade.CreatePerson(context, PersonTypeEnum.DK_Privatperson, true, false, false, false, false);
+                client.LastName = number;
+                client.ClientNumber = number;
+                client.FiscalYearTypeFk = 1;
+                set(client);
+                Assert.True(facade.SavePerson(context, client));
+                return client.Id;
+            }
+        }
+
+        [Fact]
+        public void TheClientListReadsTheClientsOfTheStatementThatTheActiveAdministratorReachesWithTheVisibleColumns()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            int admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
+            int active = SaveClient(container, "CL-Active", c => c.AdministratorFk = admin);
+            int inactive = SaveClient(container, "CL-Inactive", c => { c.AdministratorFk = admin; c.IsActiveClient = false; });
+            int other = SaveClient(container, "CL-Other", c => { });
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin);
+            container.RegisterInstance(appServices.Object);
+            RegisterInternal(container, typeof(IClientListSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.ClientListSqlBuilder");
+            RegisterInternal(container, typeof(ICustomFieldSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.CustomFieldSqlBuilder");
+            // The grid (ClientListUpperTabGridVM, whose WPF members do not load here) asks through its
+            // list definition manager with the statement of its active clients and the visible columns' objects.
+            var visible = new List<Pair<BureauGridDbObjectEnum, string>>
+            {
+                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientNumber"),
+                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.Office, "Office")
+            };
+
+            var table = new ClientListDataSource(container).GetData("SELECT Id FROM dbo.People WHERE IsClient = 1 AND IsActiveClient = 1",
+                ListViewSubTypeEnum.Active, null, visible);
+
+            var rows = table.Rows.Cast<DataRow>().ToList();
+            var ids = rows.Select(r => Convert.ToInt32(r["Id"])).ToList();
+            Assert.Contains(active, ids);
+            Assert.DoesNotContain(inactive, ids);
+            Assert.DoesNotContain(other, ids);
+            Assert.Equal("CL-Active", rows.Single(r => Convert.ToInt32(r["Id"]) == active)["ClientNumber"]);
         }
     }
 }

@@ -87,6 +87,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         {
             uc.RegisterType<IClientListDefinitionManager, ClientListDefinitionManager>();
             uc.RegisterType<IClientListDefinition, ClientListDefinition>();
+            uc.RegisterType<IClientListDataSource, ClientListDataSource>();
             uc.RegisterType<IClientListColumnChooserGroupDefinition, ClientListColumnChooserGroupDefinition>();
         }
 
@@ -94,6 +95,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         {
             uc.RegisterType<IClientDataFacade, ClientDataFacade>();
             uc.RegisterType<IClientListVM, ClientListVM>();
+            uc.RegisterType<IClientListUpperTabGridVM, ClientListUpperTabGridVM>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
             uc.RegisterType<IShowDetailTabTask, ShowDetailTabTask>();
