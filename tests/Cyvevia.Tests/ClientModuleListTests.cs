@@ -29,6 +29,11 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl;
+using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
+using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -248,6 +253,46 @@ namespace Cyvevia.Tests
             Assert.DoesNotContain(inactive, ids);
             Assert.DoesNotContain(other, ids);
             Assert.Equal("CL-Active", rows.Single(r => Convert.ToInt32(r["Id"]) == active)["ClientNumber"]);
+        }
+
+        [Fact]
+        public void TheCardShowsTheClientOfTheIdMarkedAsFavouriteOnlyWhenItIsTheActiveAdministratorsFavourite()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            int admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
+            int favourite = SaveClient(container, "CC-Favourite", c => c.AdministratorFk = admin);
+            int plain = SaveClient(container, "CC-Plain", c => c.AdministratorFk = admin);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                context.AdminFavorites.Add(new AdminFavorite { AdminFk = admin, ClientFk = favourite });
+                context.SaveChanges();
+            }
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
+            container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
+            container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
+            // The card's first tab is built with the card; the tab itself is not under test here.
+            container.RegisterInstance(new Mock<IClientOfficialsTabVM>().Object);
+            RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
+            if (WaitCursor.Instance == null)
+                WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
+            var card = new ClientListUpperTabClientDetailsVM(new SetupConfigurator(container));
+
+            card.ShowAdminById(favourite);
+            Assert.Equal(favourite, card.Subject.Id);
+            Assert.Equal("CC-Favourite", card.Subject.ClientNumber);
+            Assert.True(card.IsFavorite);
+
+            card.ShowAdminById(plain);
+            Assert.Equal("CC-Plain", card.Subject.ClientNumber);
+            Assert.False(card.IsFavorite);
         }
     }
 }

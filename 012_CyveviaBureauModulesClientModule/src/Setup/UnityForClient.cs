@@ -96,6 +96,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientDataFacade, ClientDataFacade>();
             uc.RegisterType<IClientListVM, ClientListVM>();
             uc.RegisterType<IClientListUpperTabGridVM, ClientListUpperTabGridVM>();
+            uc.RegisterType<IClientListUpperTabClientDetailsVM, ClientListUpperTabClientDetailsVM>();
             uc.RegisterType<IPreventNavigatingFromDirtyRowTask, PreventNavigatingFromDirtyRowTask>();
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
             uc.RegisterType<IShowDetailTabTask, ShowDetailTabTask>();

@@ -1,0 +1,359 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Microsoft.Practices.Unity;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Enums;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
+
+namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
+{
+    /// <summary>
+    /// The client card: one client with its inner tabs, shown as the list's preview or as a detail
+    /// tab of its own. The client and its tabs share one client data facade, registered in the
+    /// card's container under the workspace context name.
+    /// </summary>
+    public class ClientListUpperTabClientDetailsVM : UpperTabDetailsBaseVM, IClientListUpperTabClientDetailsVM
+    {
+        /// <summary>
+        /// The name under which the tabs resolve the card's client data facade.
+        /// </summary>
+        private const string sharedKey = "ClientDetailVM.ClientWorkspaceContext";
+
+        private readonly IAppServices appServices;
+        private readonly IClientDataFacade clientFacade;
+        private readonly ISetupConfigurator configurator;
+        private readonly IOpenIKryssDialogTask openIKryssDialogTask;
+        private readonly int privatePersonEnum;
+
+        private bool isFavorite;
+        private bool isActiveClient;
+        private IClientListUpperTabGridVM listVM;
+
+        public ClientListUpperTabClientDetailsVM(ISetupConfigurator configurator)
+            : base(configurator, null, sharedKey, PersonValidationStateEnum.Client, CreateTabs(configurator))
+        {
+            this.configurator = configurator;
+            appServices = configurator.Resolve<IAppServices>();
+            clientFacade = Container.Resolve<IClientDataFacade>(sharedKey);
+            Facade = clientFacade;
+            openIKryssDialogTask = configurator.Resolve<IOpenIKryssDialogTask>();
+            privatePersonEnum = (int)configurator.Resolve<IGetPrivatePersonEnumTask>().Do();
+
+            TabHeaderTextB = configurator.Create(() => Subject == null ? string.Empty : Subject.ClientFullName);
+            IsNonActiveClientB = configurator.Create<bool>();
+            IsLiquidatedB = configurator.Create<bool>();
+
+            KeyTContolPressedCmd = configurator.CreateCommand(KeyTContolPressedCmdExecute);
+            KeyGContolPressedCmd = configurator.CreateCommand(OpenAsTab, () => Subject != null);
+            OpenTimeViewCmd = configurator.CreateCommand(OpenTimeViewCmdExecute, OpenTimeViewCommandCanExecute);
+            FavoriteCommand = configurator.CreateCommand(() => IsFavorite = !IsFavorite, () => Subject != null && Subject.Id > 0);
+            OpenIKryssDialogCmd = configurator.CreateCommand(openIKryssDialogTask.Execute, openIKryssDialogTask.CanExecute);
+            JumpToPersonCommand = configurator.CreateCommand<int>(JumpToPersonExecute);
+        }
+
+        /// <summary>
+        /// The tabs of the card, created on first use. The card's client data facade is registered
+        /// first, in a container of the card's own, so that every tab works on the card's client.
+        /// </summary>
+        private static Dictionary<string, ILazyLoadSpecification> CreateTabs(ISetupConfigurator configurator)
+        {
+            IUnityContainer container = configurator.UseChildContainer();
+            container.RegisterInstance(sharedKey, container.Resolve<IClientDataFacade>());
+
+            return new LazyLoadManager(container)
+                .AddSpecification<IClientOfficialsTabVM>(ConstantsForBureauInnerTabNames.OfficialTabName)
+                .AddSpecification<IClientOperationsTabVM>(ConstantsForBureauInnerTabNames.OperationTabName)
+                .AddSpecification<IClientMaterialFileTabVM>(ConstantsForBureauInnerTabNames.MaterialTabName)
+                .AddSpecification<IClientCommunicationTabVM>(ConstantsForBureauInnerTabNames.ClientCommunicationTabName)
+                .AddSpecification<IClientDocumentsTabVM>(ConstantsForBureauInnerTabNames.DocumentsTabName)
+                .AddSpecification<IClientAgreementTabVM>(ConstantsForBureauInnerTabNames.Agreement);
+        }
+
+        #region Properties
+
+        public IClientListUpperTabGridVM ListVM
+        {
+            get { return listVM; }
+            set { listVM = value; }
+        }
+
+        public ICommand KeyTContolPressedCmd { get; set; }
+
+        public ICommand KeyGContolPressedCmd { get; set; }
+
+        public ICommand OpenTimeViewCmd { get; set; }
+
+        public ICommand AdminFiscalYearsCommand { get; set; }
+
+        public ICommand FavoriteCommand { get; private set; }
+
+        public ICommand OpenIKryssDialogCmd { get; private set; }
+
+        public ICommand JumpToPersonCommand { get; private set; }
+
+        public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
+
+        public IBoundProperty<bool> IsLiquidatedB { get; private set; }
+
+        public bool IsPrivatePerson
+        {
+            get { return Subject != null && Subject.PersonTypeFk == privatePersonEnum; }
+        }
+
+        /// <summary>
+        /// A private client's social security number, when given, must be a valid one.
+        /// </summary>
+        public override bool IsSubjectValid
+        {
+            get { return Subject != null && (!IsPrivatePerson || string.IsNullOrEmpty(Subject.Ssn) || SsnUtil.IsValidSsn(Subject.Ssn)); }
+        }
+
+        /// <summary>
+        /// Whether the client is one of the active administrator's favourites; setting it adds or
+        /// removes the favourite at once.
+        /// </summary>
+        public bool IsFavorite
+        {
+            get { return isFavorite; }
+            set
+            {
+                if (isFavorite == value)
+                    return;
+                isFavorite = value;
+                if (value)
+                    AddToFavorite();
+                else
+                    RemoveAsFavorite();
+                RaisePropertyChanged("IsFavorite");
+            }
+        }
+
+        public bool IsActiveClient
+        {
+            get { return isActiveClient; }
+            set
+            {
+                isActiveClient = value;
+                if (Subject != null)
+                    Subject.IsActiveClient = value;
+                IsNonActiveClientB.Value = !value;
+                RaisePropertyChanged("IsActiveClient");
+            }
+        }
+
+        private IAdminDataFacade AdminFacade
+        {
+            get { return Container.Resolve<IAdminDataFacade>(); }
+        }
+
+        #endregion
+
+        #region IClientListUpperTabClientDetailsVM
+
+        /// <summary>
+        /// Shows the client with the given id; an id that loads no client leaves the card empty.
+        /// </summary>
+        public void ShowAdminById(int id)
+        {
+            Subject = clientFacade.GetClientWithCustomFields(id);
+        }
+
+        /// <summary>
+        /// Shows a new client of the given person type for the active administrator, with the
+        /// template's properties when one is given.
+        /// </summary>
+        public Task ShowNewAsync(int personTypeId, PersonTemplate personTemplate)
+        {
+            if (!clientFacade.CanCreateNewClient(true))
+                return Task.FromResult(0);
+
+            Person client = clientFacade.CreateClient(personTypeId, appServices.ActiveAdministratorId.GetValueOrDefault(), null);
+            if (personTemplate != null)
+                clientFacade.AddPropertiesFromTemplate(personTemplate, client);
+            Subject = client;
+            return Task.FromResult(0);
+        }
+
+        /// <summary>
+        /// Makes the person with the given id a client of the active administrator and shows it.
+        /// </summary>
+        public void ShowNewFromSubjectId(int id)
+        {
+            Person person = clientFacade.GetPersonWithCustomFields(id);
+            if (person == null)
+                return;
+
+            clientFacade.MakeClient(person, appServices.ActiveAdministratorId.GetValueOrDefault());
+            Subject = person;
+        }
+
+        /// <summary>
+        /// Shows a new client of the given person type; with a social security number the client
+        /// is created with it.
+        /// </summary>
+        public void ShowNewClientFromPersonTypeId(int personTypeId, string ssn)
+        {
+            if (!clientFacade.CanCreateNewClient(true))
+                return;
+
+            int adminId = appServices.ActiveAdministratorId.GetValueOrDefault();
+            Subject = string.IsNullOrEmpty(ssn)
+                ? clientFacade.CreateClient(personTypeId, adminId, null)
+                : clientFacade.CreateClientWithSsn(personTypeId, ssn, adminId);
+        }
+
+        /// <summary>
+        /// Opens the card as a tab of the list and shows it; a card already open is only shown.
+        /// </summary>
+        public void OpenAsTab()
+        {
+            if (listVM == null)
+                return;
+
+            if (!listVM.TabItems.Contains(this))
+                listVM.TabItems.Add(this);
+            listVM.SelectedTabItemB.Value = this;
+        }
+
+        #endregion
+
+        #region UpperTabDetailsBaseVM
+
+        public override bool CanClose()
+        {
+            return true;
+        }
+
+        public override void Close()
+        {
+            if (listVM != null)
+                listVM.CloseTab(this);
+        }
+
+        /// <summary>
+        /// Deletes the client with what hangs on it; a delete the data layer refuses leaves the
+        /// client in the list.
+        /// </summary>
+        public override void DeleteCurrent()
+        {
+            if (!CanDeleteCurrent())
+                return;
+
+            var personDbFacade = Container.Resolve<IPersonDbFacade>();
+            if (!personDbFacade.DeletePerson(clientFacade.Context, Subject, appServices.ActiveAdministratorId.GetValueOrDefault()))
+                return;
+
+            clientFacade.Save();
+            if (listVM != null)
+                listVM.Remove(this);
+        }
+
+        public override void Save()
+        {
+            if (!CanSave())
+                return;
+
+            clientFacade.SaveClient(Subject);
+            AfterSave();
+        }
+
+        protected override void SetSelectedTabKey(string newKey)
+        {
+            RaisePropertyChanged("SelectedTabKey");
+        }
+
+        protected override void OnSubjectChanged()
+        {
+            if (Subject == null)
+                return;
+
+            isActiveClient = Subject.IsActiveClient;
+            IsNonActiveClientB.Value = !Subject.IsActiveClient;
+            IsLiquidatedB.Value = Subject.IsLiquidated;
+            openIKryssDialogTask.Subject = Subject;
+            isFavorite = Subject.Id > 0 && AdminFacade.GetAdminFavorite(appServices.ActiveAdministratorId, Subject.Id) != null;
+
+            RaisePropertyChanged("IsFavorite");
+            RaisePropertyChanged("IsActiveClient");
+            RaisePropertyChanged("IsPrivatePerson");
+        }
+
+        protected override void SubjectPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.SubjectPropertyChanged(sender, e);
+            if (e.PropertyName == "IsLiquidated")
+                IsLiquidatedB.Value = Subject.IsLiquidated;
+        }
+
+        public override void Dispose()
+        {
+            if (IsDisposed)
+                return;
+            base.Dispose();
+        }
+
+        #endregion
+
+        #region Helpers
+
+        private void KeyTContolPressedCmdExecute()
+        {
+            if (listVM != null)
+                listVM.KeyTContolPressedCmd.Execute(null);
+        }
+
+        private bool OpenTimeViewCommandCanExecute()
+        {
+            return Subject != null && Subject.Id > 0 && appServices.IsTimeViewBeingUsed;
+        }
+
+        /// <summary>
+        /// Opens the time registration program on this client.
+        /// </summary>
+        private void OpenTimeViewCmdExecute()
+        {
+            appServices.OpenTimeView(new Dictionary<TimeViewArgumentEnum, string>
+            {
+                { TimeViewArgumentEnum.CustomerCode, Subject.ClientNumber },
+                { TimeViewArgumentEnum.BringToFront, string.Empty }
+            });
+        }
+
+        private void JumpToPersonExecute(int id)
+        {
+            appServices.OpenPersonFromId(id);
+        }
+
+        private void AddToFavorite()
+        {
+            AdminFacade.AddAdminFavorite(new AdminFavorite { AdminFk = appServices.ActiveAdministratorId.GetValueOrDefault(), ClientFk = Subject.Id });
+        }
+
+        private void RemoveAsFavorite()
+        {
+            var facade = AdminFacade;
+            AdminFavorite favorite = facade.GetAdminFavorite(appServices.ActiveAdministratorId, Subject.Id);
+            if (favorite != null)
+                facade.RemoveAdminFavorite(favorite);
+        }
+
+        #endregion
+    }
+}
