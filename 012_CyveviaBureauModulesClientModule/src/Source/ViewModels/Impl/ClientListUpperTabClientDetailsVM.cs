@@ -66,6 +66,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             FavoriteCommand = configurator.CreateCommand(() => IsFavorite = !IsFavorite, () => Subject != null && Subject.Id > 0);
             OpenIKryssDialogCmd = configurator.CreateCommand(openIKryssDialogTask.Execute, openIKryssDialogTask.CanExecute);
             JumpToPersonCommand = configurator.CreateCommand<int>(JumpToPersonExecute);
+            PrintClientCardCommand = configurator.CreateCommand(PrintClientCard, CanExecutePrintClientCard);
+            NewDocumentFromTemplateCommand = configurator.CreateCommand(NewDocumentFromTemplate, NewDocumentFromTemplateCanExecute);
+            GetPersonDataFromServiceCommand = configurator.CreateCommand(GetPersonDataFromServiceExecute, GetPersonDataFromServiceCanExecute);
         }
 
         /// <summary>
@@ -107,6 +110,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         public ICommand OpenIKryssDialogCmd { get; private set; }
 
         public ICommand JumpToPersonCommand { get; private set; }
+
+        public ICommand PrintClientCardCommand { get; private set; }
+
+        public ICommand NewDocumentFromTemplateCommand { get; private set; }
+
+        public ICommand GetPersonDataFromServiceCommand { get; private set; }
 
         public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
 
@@ -339,6 +348,42 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private void JumpToPersonExecute(int id)
         {
             appServices.OpenPersonFromId(id);
+        }
+
+        private bool CanExecutePrintClientCard()
+        {
+            return Subject != null;
+        }
+
+        private void PrintClientCard()
+        {
+            Container.Resolve<IPrintClientCardTask>().Do(Subject);
+        }
+
+        /// <summary>
+        /// Documents are made from templates for saved clients only.
+        /// </summary>
+        private bool NewDocumentFromTemplateCanExecute()
+        {
+            return Subject != null && Subject.Id > 0;
+        }
+
+        private void NewDocumentFromTemplate()
+        {
+            Container.Resolve<INewDocumentFromTemplateTask>().Do(Subject);
+        }
+
+        private bool GetPersonDataFromServiceCanExecute()
+        {
+            return Subject != null && Container.Resolve<IGetPersonDataFromSsnTask>().CanExecute(Subject, clientFacade.Context);
+        }
+
+        /// <summary>
+        /// Fills the client's person data from the population register by its social security number.
+        /// </summary>
+        private void GetPersonDataFromServiceExecute()
+        {
+            Container.Resolve<IGetPersonDataFromSsnTask>().Do(Subject, clientFacade.Context);
         }
 
         private void AddToFavorite()
