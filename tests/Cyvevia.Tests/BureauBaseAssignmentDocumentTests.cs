@@ -133,5 +133,14 @@ namespace Cyvevia.Tests
                 SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
             }
         }
+
+        [Fact]
+        public void RunNjAppTask_builds_command_string_then_named_items_and_leaves_out_empty_ones()
+        {
+            var line = RunNjAppTask.BuildArgumentLine(7, "UA001", 0, new FiscalYear { EndDate = new DateTime(2024, 12, 31) }, 0, 0,
+                "/open", "{G-1}", null, RunNjAppTask.EndDateOf(202406, null), "docs\\c 1", "AB", 0);
+
+            Assert.Equal("/open AdminId=7 Directive=UA001 FiscalYear=2024-12-31 ClientGuid={G-1} EndDate=2024-06-30 NewFileFolderPath=\"docs\\c 1\" Signature=AB", line);
+        }
     }
 }
