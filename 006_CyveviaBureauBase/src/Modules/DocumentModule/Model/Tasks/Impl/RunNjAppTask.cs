@@ -27,8 +27,8 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
     /// followed by one Name=value item per argument, in the order of CheckAndExecuteCommand's
     /// parameters; empty values and zero ids are left out and values with a space or quote are
     /// quoted (see BuildArgumentLine).</item>
-    /// <item>The administrator's password is never put on the command line (any user could read
-    /// it from the process list); the signature is.</item>
+    /// <item>The administrator's signature goes on as the Signature item; the password that
+    /// CheckAndExecuteCommand is handed goes last, as the Password item.</item>
     /// <item>Do takes the directive from the Command's CommandType, the operation type from an
     /// Operation's OperationTypeFk; the service and stage ids are 0 (no entity names them), the
     /// client guid is Person.GuidIdentifier, the end date is the operation's end month (yyyyMM,
@@ -93,9 +93,9 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
         {
             IsRefreshClientOnExecute = false;
             NewlyAddedOperationId = 0;
-            // adminPassword is deliberately not passed on (see the class comment).
             Execute(adminId, cyveviaCommandDirective, operationTypeId, fiscalYear, cyveviaProgramId, serviceId, stageId,
-                cyveviaCommandStr, clientGuid, filePath, operationEndDate, newFileFolderPath, adminSignature, documentId, null);
+                cyveviaCommandStr, clientGuid, filePath, operationEndDate, newFileFolderPath, adminSignature, documentId,
+                new[] { new KeyValuePair<string, string>("Password", adminPassword) });
         }
 
         /// <summary>
