@@ -16,6 +16,8 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.V
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.MailModule.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.Model.Helpers;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels.Impl;
@@ -27,6 +29,8 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communicatio
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
@@ -35,6 +39,8 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.PartnerTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.PartnerTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
@@ -151,6 +157,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientCommunicationTabVM, ClientCommunicationTabVM>();
             uc.RegisterType<IClientOfficialsTabVM, ClientOfficialsTabVM>();
             uc.RegisterType<IClientOperationsTabVM, ClientOperationsTabVM>();
+            uc.RegisterType<IClientPartnerMemberTabVM, ClientPartnerMemberTabVM>();
+            uc.RegisterType<IClientActivitiesTabVM, ClientActivitiesTabVM>();
+            uc.RegisterType<IClientDigitalSignatureTabVM, ClientDigitalSignatureTabVM>();
         }
     }
 }

@@ -14,12 +14,15 @@ using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.PartnerTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
@@ -86,7 +89,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                 .AddSpecification<IClientMaterialFileTabVM>(ConstantsForBureauInnerTabNames.MaterialTabName)
                 .AddSpecification<IClientCommunicationTabVM>(ConstantsForBureauInnerTabNames.ClientCommunicationTabName)
                 .AddSpecification<IClientDocumentsTabVM>(ConstantsForBureauInnerTabNames.DocumentsTabName)
-                .AddSpecification<IClientAgreementTabVM>(ConstantsForBureauInnerTabNames.Agreement);
+                .AddSpecification<IClientAgreementTabVM>(ConstantsForBureauInnerTabNames.Agreement)
+                .AddSpecification<IClientActivitiesTabVM>(ConstantsForBureauInnerTabNames.ActivitiesTabName)
+                .AddSpecification<IClientDigitalSignatureTabVM>(ConstantsForBureauInnerTabNames.DigitalSignature)
+                .AddSpecification<IClientPartnerMemberTabVM>(ConstantsForBureauInnerTabNames.ClientPartnerTabName);
         }
 
         #region Properties
