@@ -14,6 +14,7 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
@@ -279,7 +280,7 @@ namespace Cyvevia.Tests
             container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
             container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
             // The card's first tab is built with the card; the tab itself is not under test here.
-            container.RegisterInstance(new Mock<IClientOfficialsTabVM>().Object);
+            container.RegisterInstance(new Mock<IClientBasicInfoTabVM>().Object);
             RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
             if (WaitCursor.Instance == null)
                 WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;

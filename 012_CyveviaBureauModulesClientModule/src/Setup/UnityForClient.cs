@@ -26,6 +26,8 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfo
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.Model.Tasks.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels.Impl;
@@ -160,6 +162,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientPartnerMemberTabVM, ClientPartnerMemberTabVM>();
             uc.RegisterType<IClientActivitiesTabVM, ClientActivitiesTabVM>();
             uc.RegisterType<IClientDigitalSignatureTabVM, ClientDigitalSignatureTabVM>();
+            uc.RegisterType<IClientBasicInfoTabVM, ClientBasicInfoTabVM>();
+            uc.RegisterType<IBasicInfoJuridicalPersonViewModel, BasicInfoJuridicalPersonViewModel>();
         }
     }
 }

@@ -16,6 +16,7 @@ using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
@@ -84,6 +85,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             container.RegisterInstance(sharedKey, container.Resolve<IClientDataFacade>());
 
             return new LazyLoadManager(container)
+                .AddSpecification<IClientBasicInfoTabVM>(ConstantsForBureauInnerTabNames.BasicInfoTabName)
                 .AddSpecification<IClientOfficialsTabVM>(ConstantsForBureauInnerTabNames.OfficialTabName)
                 .AddSpecification<IClientOperationsTabVM>(ConstantsForBureauInnerTabNames.OperationTabName)
                 .AddSpecification<IClientMaterialFileTabVM>(ConstantsForBureauInnerTabNames.MaterialTabName)
