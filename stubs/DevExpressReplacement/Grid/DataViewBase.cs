@@ -184,6 +184,14 @@ namespace DevExpress.Xpf.Grid
 
         protected override void OnSorting(DataGridSortingEventArgs eventArgs)
         {
+            SortRows(eventArgs);
+            var sortedGrid = DataControl as GridControl;
+            if (sortedGrid != null)
+                sortedGrid.RaiseEndSorting();
+        }
+
+        private void SortRows(DataGridSortingEventArgs eventArgs)
+        {
             var column = eventArgs.Column as GridColumn;
             var grid = DataControl as GridControl;
             var listView = CollectionViewSource.GetDefaultView(ItemsSource) as ListCollectionView;

@@ -47,6 +47,11 @@ namespace DevExpress.Xpf.Grid
         public event RoutedEventHandler EndGrouping;
 
         /// <summary>
+        /// Raised when the rows' sorting has changed.
+        /// </summary>
+        public event RoutedEventHandler EndSorting;
+
+        /// <summary>
         /// Asked to compare two values when a column whose SortMode is Custom is sorted.
         /// </summary>
         public event CustomColumnSortEventHandler CustomColumnSort;
@@ -175,6 +180,13 @@ namespace DevExpress.Xpf.Grid
         internal void RaiseEndGrouping()
         {
             var handler = EndGrouping;
+            if (handler != null)
+                handler(this, new RoutedEventArgs { Source = this });
+        }
+
+        internal void RaiseEndSorting()
+        {
+            var handler = EndSorting;
             if (handler != null)
                 handler(this, new RoutedEventArgs { Source = this });
         }

@@ -53,9 +53,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
     {
       if (vm != null && layoutChangeMonitor != null && vm.appServices.LoggedInUserId > 0)
       {
-        if (layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.Layout) ||
-            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.Sorting) ||
-            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.Grouping))
+        if (layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.ColumnWidth) ||
+            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.ColumnVisibleIndex) ||
+            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.ColumnVisible) ||
+            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.SortingChanged) ||
+            layoutChangeMonitor.Changes.HasFlag(LayoutChangeType.ColumnGroupIndex))
         {
           vm.CommunicationGridStateTask.SaveGridStateToDb(vm.appServices.LoggedInUserId, CommunicationList, listViewTypeEnum);
           // Clearing the flags stops a later unload from saving the same layout again.
