@@ -164,6 +164,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientDigitalSignatureTabVM, ClientDigitalSignatureTabVM>();
             uc.RegisterType<IClientBasicInfoTabVM, ClientBasicInfoTabVM>();
             uc.RegisterType<IBasicInfoJuridicalPersonViewModel, BasicInfoJuridicalPersonViewModel>();
+            uc.RegisterType<IClientBusinessInfoTabVM, ClientBusinessInfoTabVM>();
+            uc.RegisterType<IClientBusinessInfoJuridicalEditorVM, ClientBusinessInfoJuridicalEditorVM>();
+            uc.RegisterType<IClientBusinessInfoPhysicalEditorVM, ClientBusinessInfoPhysicalEditorVM>();
         }
     }
 }

@@ -17,6 +17,7 @@ using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BusinessInfoTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.CommunicationTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DocumentsTab.ViewModels;
@@ -86,6 +87,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
             return new LazyLoadManager(container)
                 .AddSpecification<IClientBasicInfoTabVM>(ConstantsForBureauInnerTabNames.BasicInfoTabName)
+                .AddSpecification<IClientBusinessInfoTabVM>(ConstantsForBureauInnerTabNames.BusinessInfoTabName)
                 .AddSpecification<IClientOfficialsTabVM>(ConstantsForBureauInnerTabNames.OfficialTabName)
                 .AddSpecification<IClientOperationsTabVM>(ConstantsForBureauInnerTabNames.OperationTabName)
                 .AddSpecification<IClientMaterialFileTabVM>(ConstantsForBureauInnerTabNames.MaterialTabName)
