@@ -2,20 +2,32 @@ using System;
 using System.IO;
 using System.Linq;
 using Cyvevia.Base.Services;
-using Cyvevia.Bureau.Base;
-using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;
+using Cyvevia.Bureau.Base.Controls.ViewModels.Factories;
+using Cyvevia.Bureau.Base.Controls.ViewModels;
 using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl;
-using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc;
+using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
-using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Tasks;
+using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
 using Microsoft.Practices.Unity;
 using Moq;
 using Studio.Base.DocumentSavingModule.Setup.Enums;
@@ -26,12 +38,20 @@ namespace Cyvevia.Tests
 {
     /// <summary>
     /// 012's jobs below the views that had no test yet, over the bureau database (SQL Server
-    /// stand-in): filing from the transit folder and returning material files. The host's
-    /// application services are test doubles.
+    /// stand-in): filing from the transit folder, returning material files and changing a client's
+    /// person type. The host's application services are test doubles.
     /// </summary>
     [Collection("BureauDb")]
     public class ClientModuleJobsTests
     {
+        private static T InSweden<T>(Func<T> action)
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            try { return action(); }
+            finally { ThreadCurrentCulturesHelper.SetCultures(culture); }
+        }
+
         private static Person NewAdminAndClient(IBureauDbContext context, out Person admin)
         {
             admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Jobs", LastName = "Admin" };
@@ -137,17 +157,7 @@ namespace Cyvevia.Tests
             vm.ReturnedDateB.Value = new DateTime(2026, 4, 1);
 
             Assert.True(vm.SaveReceiptCommand.CanExecute(null));
-            var culture = ThreadCurrentCulturesHelper.CultureName;
-            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
-            Exception printQuestion;
-            try
-            {
-                printQuestion = Record.Exception(() => vm.SaveReceiptCommand.Execute(null));
-            }
-            finally
-            {
-                ThreadCurrentCulturesHelper.SetCultures(culture);
-            }
+            var printQuestion = InSweden(() => Record.Exception(() => vm.SaveReceiptCommand.Execute(null)));
 
             // The save is done when the print question is asked: its window's WPF types stop it here.
             Assert.Contains("PresentationCore", Assert.IsType<TypeLoadException>(printQuestion).Message);
@@ -164,6 +174,59 @@ namespace Cyvevia.Tests
                 var receiptId = Assert.Single(files.Select(x => x.ReturnedReceiptFk).Distinct());
                 var receipt = context.MaterialFileReceipt.Single(x => x.Id == receiptId);
                 Assert.Equal((int)MaterialFileReceiptTypeEnum.Returned, receipt.ReceiptTypeFk);
+            }
+        }
+
+        /// <summary>
+        /// Changing a Swedish private client into a joint-stock company (the dialog resolved as
+        /// UnityForClient and UnityForBureauBase register it and its tasks): choosing the type checks
+        /// it, OK stores the new type with a company name made of the person's names and closes.
+        /// </summary>
+        [Fact]
+        public void APrivateClientChangedToAJointStockCompanyGetsTheTypeAndACompanyNameFromItsNames()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewAdminAndClient(context, out admin);
+                client.FirstName = "Anna";
+                client.LastName = "Berg";
+                context.SaveChanges();
+            }
+            var container = root.CreateChildContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
+            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            bool closed = false;
+            vm.CloseRequest += (s, e) => closed = true;
+
+            var drawing = InSweden(() =>
+            {
+                vm.Init(client);
+                return Record.Exception(() => vm.NewPersonTypeIdB.Value = (int)PersonTypeEnum.SE_JointStockCompany);
+            });
+            // The checks are done when the message is drawn: its FlowDocument is a WPF type, absent under Mono.
+            Assert.Contains("PresentationFramework", Assert.IsType<TypeLoadException>(drawing).Message);
+            Assert.True(string.IsNullOrEmpty(vm.ErrorMessageB.Value), vm.ErrorMessageB.Value);
+            Assert.True(vm.OkCommand.CanExecute(null));
+            InSweden(() => { vm.OkCommand.Execute(null); return 0; });
+
+            Assert.True(closed);
+            Assert.True(string.IsNullOrEmpty(vm.ErrorMessageB.Value), vm.ErrorMessageB.Value);
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                var stored = context.People.Single(x => x.Id == client.Id);
+                Assert.Equal((int)PersonTypeEnum.SE_JointStockCompany, stored.PersonTypeFk);
+                Assert.Equal("Anna_Berg", stored.CompanyName);
             }
         }
     }
