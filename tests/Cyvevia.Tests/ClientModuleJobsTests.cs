@@ -1,0 +1,233 @@
+using System;
+using System.IO;
+using System.Linq;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base.Controls.ViewModels.Factories;
+using Cyvevia.Bureau.Base.Controls.ViewModels;
+using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels.Impl;
+using Cyvevia.Bureau.Base.Modules.MaterialModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc;
+using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Loc;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Tasks.Impl;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Tasks;
+using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Data.Constants;
+using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
+using Microsoft.Practices.Unity;
+using Moq;
+using Studio.Base.DocumentSavingModule.Setup.Enums;
+using Studio.Base.DocumentSavingModule.Source.Model;
+using Xunit;
+
+namespace Cyvevia.Tests
+{
+    /// <summary>
+    /// 012's jobs below the views that had no test yet, over the bureau database (SQL Server
+    /// stand-in): filing from the transit folder, returning material files and changing a client's
+    /// person type. The host's application services are test doubles.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class ClientModuleJobsTests
+    {
+        private static T InSweden<T>(Func<T> action)
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            try { return action(); }
+            finally { ThreadCurrentCulturesHelper.SetCultures(culture); }
+        }
+
+        private static Person NewAdminAndClient(IBureauDbContext context, out Person admin)
+        {
+            admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "Jobs", LastName = "Admin" };
+            var client = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, FirstName = "Jobs", LastName = "Client" };
+            context.People.Add(admin);
+            context.People.Add(client);
+            context.SaveChanges();
+            return client;
+        }
+
+        /// <summary>
+        /// A transit-folder file is filed as the host joins the service (AppServices hands it the
+        /// container): a document row under the node, and the file moved into the node's folder.
+        /// </summary>
+        [Fact]
+        public void AFileOfTheTransitFolderIsRecordedUnderTheNodeAndMovedIntoItsFolder()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            DocumentNode node;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewAdminAndClient(context, out admin);
+                node = new DocumentNode { ClientFk = client.Id, NodeName = "Post", Path = Path.Combine("c" + client.Id, "Post") };
+                context.DocumentNodes.Add(node);
+                context.SaveChanges();
+            }
+            var work = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
+            var transit = Directory.CreateDirectory(Path.Combine(work, "transit")).FullName;
+            File.WriteAllText(Path.Combine(transit, "scan001.pdf"), "scan");
+            var container = root.CreateChildContainer();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            appServices.Setup(x => x.GetSetting(null, SettingKeys.TransitFolderPath, null)).Returns(transit);
+            container.RegisterInstance(appServices.Object);
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(Path.Combine(work, "docs"));
+            try
+            {
+                var file = new TransitFolderMonitorFile
+                {
+                    FileNameInDbWithExtension = "Kontoutdrag mars.pdf",
+                    TransitFolderFile = new TransitFolderFileModel { ActualFileName = "scan001.pdf", CreationTime = new DateTime(2026, 3, 2) }
+                };
+
+                var state = new DocumentSavingDataService(container).SaveToStorage(client, node, file);
+
+                Assert.Equal(SaveFileStateEnum.Success, state);
+                Assert.False(File.Exists(Path.Combine(transit, "scan001.pdf")));
+                Assert.Equal("scan", File.ReadAllText(Path.Combine(work, "docs", node.Path, "Kontoutdrag mars.pdf")));
+                using (var context = root.Resolve<IBureauDbContext>())
+                {
+                    var document = Assert.Single(context.Documents.Where(x => x.DocumentNodeFk == node.Id).ToList());
+                    Assert.Equal("Kontoutdrag mars.pdf", document.FileName);
+                    Assert.Equal(client.Id, document.ClientFk);
+                    Assert.Equal(admin.Id, document.LastUpdatedBy);
+                }
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+                Directory.Delete(work, true);
+            }
+        }
+
+        /// <summary>
+        /// Returning material files (resolved as UnityForClient and UnityForBureauBase register the
+        /// dialog and its checkpoint helper) stores a return receipt and marks each file returned
+        /// by the logged-in user, to the person typed, on the day chosen. The print question that
+        /// follows the save is a WPF window, which does not open under Mono.
+        /// </summary>
+        [Fact]
+        public void ReturningMaterialFilesMarksThemReturnedOnOneReturnReceipt()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            int[] fileIds;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewAdminAndClient(context, out admin);
+                var files = new[] { "Huvudbok 2025", "Fakturapärm 2025" }
+                    .Select(x => new MaterialFile { ClientFk = client.Id, Description = x, ReceivedByAdministratorFk = admin.Id, ReceivedFrom = "Revisor", ReceivedDate = new DateTime(2026, 3, 2) }).ToList();
+                files.ForEach(x => context.MaterialFiles.Add(x));
+                context.SaveChanges();
+                fileIds = files.Select(x => x.Id).ToArray();
+            }
+            var container = root.CreateChildContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            container.RegisterType<IDistinctOpenCheckPoints, DistinctOpenCheckPoints>();
+            container.RegisterType<IReturnMaterialFilesVM, ReturnMaterialFilesVM>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            appServices.Setup(x => x.ActiveAdministratorOfficeId).Returns(1);
+            appServices.Setup(x => x.LoggedInUserId).Returns(admin.Id);
+            container.RegisterInstance(appServices.Object);
+            var vm = (ReturnMaterialFilesVM)container.Resolve<IReturnMaterialFilesVM>();
+            vm.Client = client;
+            using (var context = root.Resolve<IBureauDbContext>())
+                foreach (var file in context.MaterialFiles.Where(x => fileIds.Contains(x.Id)).ToList())
+                    vm.MaterialFilesB.Value.Add(file);
+            vm.Initialize();
+            vm.ReturnedToB.Value = "Karin";
+            vm.ReturnedDateB.Value = new DateTime(2026, 4, 1);
+
+            Assert.True(vm.SaveReceiptCommand.CanExecute(null));
+            var printQuestion = InSweden(() => Record.Exception(() => vm.SaveReceiptCommand.Execute(null)));
+
+            // The save is done when the print question is asked: its window's WPF types stop it here.
+            Assert.Contains("PresentationCore", Assert.IsType<TypeLoadException>(printQuestion).Message);
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                var files = context.MaterialFiles.Where(x => fileIds.Contains(x.Id)).ToList();
+                Assert.All(files, x =>
+                {
+                    Assert.True(x.IsReturned);
+                    Assert.Equal(admin.Id, x.ReturnedByAdministratorFk);
+                    Assert.Equal("Karin", x.ReturnedTo);
+                    Assert.Equal(new DateTime(2026, 4, 1), x.ReturnedDate);
+                });
+                var receiptId = Assert.Single(files.Select(x => x.ReturnedReceiptFk).Distinct());
+                var receipt = context.MaterialFileReceipt.Single(x => x.Id == receiptId);
+                Assert.Equal((int)MaterialFileReceiptTypeEnum.Returned, receipt.ReceiptTypeFk);
+            }
+        }
+
+        /// <summary>
+        /// Changing a Swedish private client into a joint-stock company (the dialog resolved as
+        /// UnityForClient and UnityForBureauBase register it and its tasks): choosing the type checks
+        /// it, OK stores the new type with a company name made of the person's names and closes.
+        /// </summary>
+        [Fact]
+        public void APrivateClientChangedToAJointStockCompanyGetsTheTypeAndACompanyNameFromItsNames()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewAdminAndClient(context, out admin);
+                client.FirstName = "Anna";
+                client.LastName = "Berg";
+                context.SaveChanges();
+            }
+            var container = root.CreateChildContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
+            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            bool closed = false;
+            vm.CloseRequest += (s, e) => closed = true;
+
+            var drawing = InSweden(() =>
+            {
+                vm.Init(client);
+                return Record.Exception(() => vm.NewPersonTypeIdB.Value = (int)PersonTypeEnum.SE_JointStockCompany);
+            });
+            // The checks are done when the message is drawn: its FlowDocument is a WPF type, absent under Mono.
+            Assert.Contains("PresentationFramework", Assert.IsType<TypeLoadException>(drawing).Message);
+            Assert.True(string.IsNullOrEmpty(vm.ErrorMessageB.Value), vm.ErrorMessageB.Value);
+            Assert.True(vm.OkCommand.CanExecute(null));
+            InSweden(() => { vm.OkCommand.Execute(null); return 0; });
+
+            Assert.True(closed);
+            Assert.True(string.IsNullOrEmpty(vm.ErrorMessageB.Value), vm.ErrorMessageB.Value);
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                var stored = context.People.Single(x => x.Id == client.Id);
+                Assert.Equal((int)PersonTypeEnum.SE_JointStockCompany, stored.PersonTypeFk);
+                Assert.Equal("Anna_Berg", stored.CompanyName);
+            }
+        }
+    }
+}
