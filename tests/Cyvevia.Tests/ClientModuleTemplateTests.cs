@@ -1,17 +1,23 @@
 using System.Linq;
+using System.Data.Entity;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
+using Moq;
 using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace Cyvevia.Tests
 {
     /// <summary>
-    /// Applying a client template (012's AddPropertiesFromTemplateToClientTask) to a new client
-    /// over the bureau database; the definition is in the form the template editors read.
+    /// Saving a client as a template (012's SaveClientAsTemplateVM) and applying a client template
+    /// (AddPropertiesFromTemplateToClientTask) to a new client over the bureau database; the
+    /// definition is in the form the template editors read.
     /// </summary>
     [Collection("BureauDb")]
     public class ClientModuleTemplateTests
@@ -77,6 +83,35 @@ namespace Cyvevia.Tests
                 var withdrawn = FieldOf(client, definition);
                 new AddPropertiesFromTemplateToClientTask(new SetupConfigurator(container)).Do(Template(definition.Id, 1, "Weekly"), client, context);
                 Assert.Equal("Quarterly", withdrawn.Value);
+            }
+        }
+
+        [Fact]
+        public void SavingAClientAsATemplateStoresItsTimeTrackingAndFieldsSoApplyingItGivesThemToANewClient()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var definition = new CustomFieldDefinition { Name = "Vat period", CustomFieldTypeFk = 5, ValidForClients = true };
+                context.CustomFieldDefinitions.Add(definition);
+                var client = new Person { IsClient = true, IsActiveClient = true, IsTimeTracked = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, FirstName = "Template", LastName = "Source" };
+                context.People.Add(client);
+                context.SaveChanges();
+                client.CustomFields.Add(new CustomField { CustomFieldDefinitionFk = definition.Id, Value = "True" });
+                context.SaveChanges();
+
+                var name = "Vat client " + client.Id;
+                var save = new SaveClientAsTemplateVM(new SetupConfigurator(container), new Mock<IAppServices>().Object) { Client = client, TemplateName = " " + name + " " };
+                save.OkCommand.Execute(null);
+
+                Assert.True(save.OkClicked);
+                var template = context.PersonTemplates.AsNoTracking().Single(x => x.Name == name);
+                var newClient = new Person { PersonTypeFk = 1 };
+                var field = FieldOf(newClient, definition);
+                new AddPropertiesFromTemplateToClientTask(new SetupConfigurator(container)).Do(template, newClient, context);
+                Assert.True(newClient.IsTimeTracked);
+                Assert.Equal("True", field.Value);
             }
         }
     }
