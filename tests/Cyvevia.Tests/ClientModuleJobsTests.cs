@@ -134,7 +134,11 @@ namespace Cyvevia.Tests
                 client = NewAdminAndClient(context, out admin);
                 var files = new[] { "Huvudbok 2025", "Fakturapärm 2025" }
                     .Select(x => new MaterialFile { ClientFk = client.Id, Description = x, ReceivedByAdministratorFk = admin.Id, ReceivedFrom = "Revisor", ReceivedDate = new DateTime(2026, 3, 2) }).ToList();
-                files.ForEach(x => context.MaterialFiles.Add(x));
+                // Received on a receipt of their own: only return receipts count towards the return receipt's number.
+                var received = new MaterialFileReceipt { ReceiptTypeFk = (int)MaterialFileReceiptTypeEnum.Received, ReceiptId = 1 };
+                context.MaterialFileReceipt.Add(received);
+                context.SaveChanges();
+                files.ForEach(x => { x.ReceivedReceiptFk = received.Id; context.MaterialFiles.Add(x); });
                 context.SaveChanges();
                 fileIds = files.Select(x => x.Id).ToArray();
             }
@@ -174,6 +178,7 @@ namespace Cyvevia.Tests
                 var receiptId = Assert.Single(files.Select(x => x.ReturnedReceiptFk).Distinct());
                 var receipt = context.MaterialFileReceipt.Single(x => x.Id == receiptId);
                 Assert.Equal((int)MaterialFileReceiptTypeEnum.Returned, receipt.ReceiptTypeFk);
+                Assert.Equal(1, receipt.ReceiptId);
             }
         }
 

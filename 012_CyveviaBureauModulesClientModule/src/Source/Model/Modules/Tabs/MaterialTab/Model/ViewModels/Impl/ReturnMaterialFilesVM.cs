@@ -161,9 +161,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
 
 				receipt = configurator.Resolve<MaterialFileReceipt>();
 				receipt.ReceiptTypeFk = (int)Cyvevia.Bureau.Data.Enums.MaterialFileReceiptTypeEnum.Returned;
-				// Numbered as one more than the count of matching receipts for this client; with 3
+				// Numbered as one more than the count of this client's return receipts; with 3
 				// found, this receipt becomes number 4.
-				receipt.ReceiptId = context.MaterialFileReceipt.Where(x => x.ReceiptTypeFk == (int)Cyvevia.Bureau.Data.Enums.MaterialFileReceiptTypeEnum.Received &&
+				receipt.ReceiptId = context.MaterialFileReceipt.Where(x => x.ReceiptTypeFk == (int)Cyvevia.Bureau.Data.Enums.MaterialFileReceiptTypeEnum.Returned &&
 					x.MaterialFile.All(y => y.ClientFk == Client.Id))
 					.Select(x => x).Distinct().Count() + 1;
 				receipt.Comment = CommentB.Value;
