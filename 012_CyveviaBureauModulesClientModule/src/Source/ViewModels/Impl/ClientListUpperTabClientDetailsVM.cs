@@ -1,10 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Enums;
+using Cyvevia.Bureau.Base.Services.Authorization.Constants;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl;
@@ -25,7 +30,9 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OperationsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.PartnerTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Views;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 {
@@ -74,6 +81,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             PrintClientCardCommand = configurator.CreateCommand(PrintClientCard, CanExecutePrintClientCard);
             NewDocumentFromTemplateCommand = configurator.CreateCommand(NewDocumentFromTemplate, NewDocumentFromTemplateCanExecute);
             GetPersonDataFromServiceCommand = configurator.CreateCommand(GetPersonDataFromServiceExecute, GetPersonDataFromServiceCanExecute);
+            SaveAsTemplateCommand = configurator.CreateCommand(SaveAsTemplateExecute, SaveAsTemplateCanExecute);
+            AdminFiscalYearsCommand = configurator.CreateCommand(AdminFiscalYearsExecute, AdminFiscalYearsCanExecute);
         }
 
         /// <summary>
@@ -126,6 +135,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         public ICommand NewDocumentFromTemplateCommand { get; private set; }
 
         public ICommand GetPersonDataFromServiceCommand { get; private set; }
+
+        public ICommand SaveAsTemplateCommand { get; private set; }
 
         public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
 
@@ -394,6 +405,79 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private void GetPersonDataFromServiceExecute()
         {
             Container.Resolve<IGetPersonDataFromSsnTask>().Do(Subject, clientFacade.Context);
+        }
+
+        /// <summary>
+        /// A template is made from a saved client: its stored custom fields and operations.
+        /// </summary>
+        private bool SaveAsTemplateCanExecute()
+        {
+            return Subject != null && Subject.Id > 0;
+        }
+
+        private void SaveAsTemplateExecute()
+        {
+            var saveAsTemplateVM = Container.Resolve<ISaveClientAsTemplateVM>();
+            saveAsTemplateVM.Client = Subject;
+            ShowSaveAsTemplateDialog(saveAsTemplateVM);
+        }
+
+        private static void ShowSaveAsTemplateDialog(ISaveClientAsTemplateVM saveAsTemplateVM)
+        {
+            var options = new DialogOptions
+            {
+                DialogTitle = ResourcesClientModule.Administering_Client_Templates,
+                AllowResize = false
+            };
+            ShowDialogDefault.ShowDialog<SaveClientAsTemplateView>(saveAsTemplateVM, options);
+        }
+
+        /// <summary>
+        /// A client of one's own with the right on one's own clients, or any client with the right
+        /// on all clients; a new client is one's own when one is its administrator.
+        /// </summary>
+        private bool IsAuthorizedToFiscalYearAdministration()
+        {
+            int loggedInAdminId = appServices.LoggedInUserId;
+            bool isMyClient = Subject.Id < 0
+                ? Subject.AdministratorFk == loggedInAdminId
+                : clientFacade.CheckIfClientExists(Subject.Id, loggedInAdminId);
+            if (isMyClient && appServices.CheckAuthorization(ConstantsForClient.AuthFiscalYearAdministrationOnMyClients))
+                return true;
+
+            return appServices.CheckAuthorization(ConstantsForClient.AuthFiscalYearAdministrationOnAllClients);
+        }
+
+        private bool AdminFiscalYearsCanExecute()
+        {
+            return Subject != null && IsAuthorizedToFiscalYearAdministration();
+        }
+
+        /// <summary>
+        /// Opens the client's fiscal years in the card's context, with today's fiscal year as the
+        /// current one; the changes are carried out when the dialog is left with OK.
+        /// </summary>
+        private void AdminFiscalYearsExecute()
+        {
+            var fiscalYearsVm = Container.Resolve<IAdminFiscalYearsVM>();
+            fiscalYearsVm.HeaderTextB.Value = $"{ResourcesClientModule.FiscalYear_For} {Subject.ClientFullName}:";
+            fiscalYearsVm.CurrentFiscalYear = Subject.FiscalYears.FirstOrDefault(x => x.StartDate <= DateTime.Now.Date && x.EndDate >= DateTime.Now.Date);
+            fiscalYearsVm.DataContext = clientFacade.Context;
+            fiscalYearsVm.Client = Subject;
+            ShowAdminFiscalYearsDialog(fiscalYearsVm);
+            if (fiscalYearsVm.OkClicked)
+                fiscalYearsVm.ExecuteChanges();
+        }
+
+        private static void ShowAdminFiscalYearsDialog(IAdminFiscalYearsVM fiscalYearsVm)
+        {
+            var options = new DialogOptions
+            {
+                DialogTitle = ResourcesClientModule.Administering_FiscalYear,
+                AllowResize = false,
+                DialogSize = new Size(400, 400)
+            };
+            fiscalYearsVm.ShowDialog<AdminFiscalYearsView>(options);
         }
 
         private void AddToFavorite()
