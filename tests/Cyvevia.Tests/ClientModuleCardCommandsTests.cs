@@ -8,6 +8,7 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.Authorization.Constants;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Services;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Tasks.Impl;
@@ -136,6 +137,28 @@ namespace Cyvevia.Tests
             Assert.NotNull(Record.Exception(() => card.SaveAsTemplateCommand.Execute(null)));
 
             Assert.Same(card.Subject, dialog.Object.Client);
+        }
+
+        [Fact]
+        public void ALiquidatedClientIsTakenBackOnlyWhenTheDuplicateCheckAllowsItAndTheShownStateFollowsTheClient()
+        {
+            int own = SaveClient("CCC-Liquidated", admin);
+            var duplicates = new Mock<ISsnDuplicateHandlerFacade>();
+            container.RegisterInstance(duplicates.Object);
+            var card = Card(own);
+            card.Subject.IsLiquidated = true;
+
+            // The check box has been cleared when the command runs.
+            card.IsLiquidatedB.Value = false;
+            card.ChangeIsLiquidatedCommand.Execute(null);
+            Assert.True(card.Subject.IsLiquidated);
+            Assert.True(card.IsLiquidatedB.Value);
+
+            duplicates.Setup(x => x.CanChangeIsLiquidation(card.Subject)).Returns(true);
+            card.IsLiquidatedB.Value = false;
+            card.ChangeIsLiquidatedCommand.Execute(null);
+            Assert.False(card.Subject.IsLiquidated);
+            Assert.False(card.IsLiquidatedB.Value);
         }
     }
 }

@@ -15,6 +15,7 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model;
+using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Services;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades;
@@ -83,6 +84,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             GetPersonDataFromServiceCommand = configurator.CreateCommand(GetPersonDataFromServiceExecute, GetPersonDataFromServiceCanExecute);
             SaveAsTemplateCommand = configurator.CreateCommand(SaveAsTemplateExecute, SaveAsTemplateCanExecute);
             AdminFiscalYearsCommand = configurator.CreateCommand(AdminFiscalYearsExecute, AdminFiscalYearsCanExecute);
+            ChangeIsLiquidatedCommand = configurator.CreateCommand(ChangeIsLiquidated, () => Subject != null);
         }
 
         /// <summary>
@@ -137,6 +139,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         public ICommand GetPersonDataFromServiceCommand { get; private set; }
 
         public ICommand SaveAsTemplateCommand { get; private set; }
+
+        public ICommand ChangeIsLiquidatedCommand { get; private set; }
 
         public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
 
@@ -478,6 +482,17 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                 DialogSize = new Size(400, 400)
             };
             fiscalYearsVm.ShowDialog<AdminFiscalYearsView>(options);
+        }
+
+        /// <summary>
+        /// Turns the client's liquidation over; taking a liquidated client back is refused while
+        /// another client holds its social security number. The shown state follows the client.
+        /// </summary>
+        private void ChangeIsLiquidated()
+        {
+            if (Container.Resolve<ISsnDuplicateHandlerFacade>().CanChangeIsLiquidation(Subject))
+                Subject.IsLiquidated = !Subject.IsLiquidated;
+            IsLiquidatedB.Value = Subject.IsLiquidated;
         }
 
         private void AddToFavorite()
