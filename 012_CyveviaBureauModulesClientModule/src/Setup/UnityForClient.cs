@@ -138,6 +138,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IPrintClientCardVM, PrintClientCardVM>();
             uc.RegisterType<ICommunicationListVM, CommunicationListVM>();
             uc.RegisterType<IMoveFiscalYearsVM, MoveFiscalYearsVM>();
+            uc.RegisterType<IAdminFiscalYearsVM, AdminFiscalYearsVM>();
+            uc.RegisterType<Source.Model.Services.IAdminFiscalYearsService, Source.Model.Services.Impl.AdminFiscalYearsService>();
             uc.RegisterType<IClientActiveStateOptionsVM, ClientActiveStateOptionsVM>();
             uc.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
             uc.RegisterType<IClientFiscalYearCustomFieldViewModel, ClientFiscalYearCustomFieldViewModel>();
