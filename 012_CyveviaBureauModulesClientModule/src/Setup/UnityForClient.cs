@@ -121,6 +121,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         {
             uc.RegisterType<IEditMaterialFileVM, EditMaterialFileVM>();
             uc.RegisterType<IReturnMaterialFilesVM, ReturnMaterialFilesVM>();
+            uc.RegisterType<IClientMaterialFileTabVM, ClientMaterialFileTabVM>();
         }
 
         private static void PrepareClientAsTemplate(IUnityContainer uc)
