@@ -160,5 +160,60 @@ namespace Cyvevia.Tests
             Assert.False(card.Subject.IsLiquidated);
             Assert.False(card.IsLiquidatedB.Value);
         }
+
+        [Fact]
+        public void ThePersonTypeMayBeChangedOnOnesOwnClientWithTheOwnClientsRightAndOnAnothersOnlyWithTheAllClientsRight()
+        {
+            int own = SaveClient("CCC-OwnType", admin);
+            int others = SaveClient("CCC-OthersType", null);
+            granted.Add(ConstantsForClient.AuthToChangePersonTypeOnOwnClients);
+
+            Assert.True(Card(own).ChangePersonTypeCommand.CanExecute(null));
+            Assert.False(Card(others).ChangePersonTypeCommand.CanExecute(null));
+
+            granted.Clear();
+            granted.Add(ConstantsForClient.AuthToChangePersonTypeOnAllClients);
+            Assert.True(Card(others).ChangePersonTypeCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void ThePersonTypeChangeIsOpenedForTheCardsClient()
+        {
+            int own = SaveClient("CCC-HandedType", admin);
+            granted.Add(ConstantsForClient.AuthToChangePersonTypeOnOwnClients);
+            var dialog = new Mock<IChangePersonTypeVM>();
+            container.RegisterInstance(dialog.Object);
+            var card = Card(own);
+
+            // The dialog's window, absent under Mono, stops the job once the dialog is prepared.
+            Assert.NotNull(Record.Exception(() => card.ChangePersonTypeCommand.Execute(null)));
+
+            dialog.Verify(x => x.Init(card.Subject), Times.Once());
+        }
+
+        [Fact]
+        public void TheClientStatusIsTurnedOverOnTheDateTheDialogAnswersWhenTheDialogIsLeft()
+        {
+            int own = SaveClient("CCC-Status", admin);
+            granted.Add(ConstantsForClient.AuthActivateOrDeActivateClientOnMyClients);
+            var dialog = new Mock<IClientActiveStateOptionsVM>();
+            dialog.SetupAllProperties();
+            container.RegisterInstance(dialog.Object);
+            var card = Card(own);
+            bool wasActive = card.Subject.IsActiveClient;
+
+            Assert.True(card.ChangeClientStatusCommand.CanExecute(null));
+            Assert.NotNull(Record.Exception(() => card.ChangeClientStatusCommand.Execute(null)));
+            Assert.Equal(wasActive, card.Subject.IsActiveClient);
+
+            // The user picks a date and leaves the dialog with OK.
+            dialog.Object.ActiveStateChangeDate = new DateTime(2024, 5, 1);
+            dialog.Object.PerformOnClose();
+
+            Assert.Equal(!wasActive, card.Subject.IsActiveClient);
+            Assert.Equal(wasActive, card.IsNonActiveClientB.Value);
+            Assert.Equal(new DateTime(2024, 5, 1), card.Subject.IsClientActiveChangedOn);
+            Assert.Equal(admin, card.Subject.IsClientActiveChangedBy);
+        }
     }
 }

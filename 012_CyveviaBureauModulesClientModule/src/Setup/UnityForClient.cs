@@ -140,6 +140,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IMoveFiscalYearsVM, MoveFiscalYearsVM>();
             uc.RegisterType<IClientActiveStateOptionsVM, ClientActiveStateOptionsVM>();
             uc.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            uc.RegisterType<IChangePersonTypeLogVM, ChangePersonTypeLogVM>();
             uc.RegisterType<IClientFiscalYearCustomFieldViewModel, ClientFiscalYearCustomFieldViewModel>();
             uc.RegisterType<IClientAssignmentTaskVM, ClientAssignmentTaskVM>();
             uc.RegisterType<ISelectedAdminVM, SelectedAdminVM>();

@@ -85,6 +85,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             SaveAsTemplateCommand = configurator.CreateCommand(SaveAsTemplateExecute, SaveAsTemplateCanExecute);
             AdminFiscalYearsCommand = configurator.CreateCommand(AdminFiscalYearsExecute, AdminFiscalYearsCanExecute);
             ChangeIsLiquidatedCommand = configurator.CreateCommand(ChangeIsLiquidated, () => Subject != null);
+            ChangePersonTypeCommand = configurator.CreateCommand(ChangePersonType, () => Subject != null && Subject.Id > 0 && IsAuthorizedToChangePersonType());
+            ChangeClientStatusCommand = configurator.CreateCommand(ChangeClientStatus, () => Subject != null && IsAuthorizedToActivateOrDeactivateClients());
         }
 
         /// <summary>
@@ -141,6 +143,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         public ICommand SaveAsTemplateCommand { get; private set; }
 
         public ICommand ChangeIsLiquidatedCommand { get; private set; }
+
+        public ICommand ChangePersonTypeCommand { get; private set; }
+
+        public ICommand ChangeClientStatusCommand { get; private set; }
 
         public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
 
@@ -493,6 +499,103 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             if (Container.Resolve<ISsnDuplicateHandlerFacade>().CanChangeIsLiquidation(Subject))
                 Subject.IsLiquidated = !Subject.IsLiquidated;
             IsLiquidatedB.Value = Subject.IsLiquidated;
+        }
+
+        /// <summary>
+        /// A client of one's own with the right on one's own clients, or any client with the right
+        /// on all clients.
+        /// </summary>
+        private bool IsAuthorizedToChangePersonType()
+        {
+            int loggedInAdminId = appServices.LoggedInUserId;
+            bool isMyClient = Subject.Id < 0
+                ? Subject.AdministratorFk == loggedInAdminId
+                : clientFacade.CheckIfClientExists(Subject.Id, loggedInAdminId);
+            if (isMyClient && appServices.CheckAuthorization(ConstantsForClient.AuthToChangePersonTypeOnOwnClients))
+                return true;
+
+            return appServices.CheckAuthorization(ConstantsForClient.AuthToChangePersonTypeOnAllClients);
+        }
+
+        /// <summary>
+        /// Opens the person type change for the saved client; when it has been carried out, its
+        /// log is shown.
+        /// </summary>
+        private void ChangePersonType()
+        {
+            var changePersonTypeVM = Container.Resolve<IChangePersonTypeVM>();
+            changePersonTypeVM.Init(Subject);
+            ShowChangePersonTypeDialog(changePersonTypeVM);
+            if (!changePersonTypeVM.OkClicked)
+                return;
+
+            var logVM = Container.Resolve<IChangePersonTypeLogVM>();
+            logVM.Init(changePersonTypeVM);
+            ShowChangePersonTypeLogDialog(logVM);
+        }
+
+        private static void ShowChangePersonTypeDialog(IChangePersonTypeVM changePersonTypeVM)
+        {
+            var options = new DialogOptions
+            {
+                DialogTitle = ResourcesClientModule.Company_Type,
+                AllowResize = false,
+                DialogSize = new Size(500, 400)
+            };
+            ShowDialogDefault.ShowDialog<ChangePersonTypeView>(changePersonTypeVM, options);
+        }
+
+        private static void ShowChangePersonTypeLogDialog(IChangePersonTypeLogVM logVM)
+        {
+            var options = new DialogOptions
+            {
+                DialogTitle = ResourcesClientModule.Changes,
+                AllowResize = false,
+                DialogSize = new Size(500, 400)
+            };
+            ShowDialogDefault.ShowDialog<ChangePersonStatusLogView>(logVM, options);
+        }
+
+        /// <summary>
+        /// A client of one's own with the right on one's own clients, or any client with the right
+        /// on all clients.
+        /// </summary>
+        private bool IsAuthorizedToActivateOrDeactivateClients()
+        {
+            int loggedInAdminId = appServices.LoggedInUserId;
+            bool isMyClient = Subject.Id < 0
+                ? Subject.AdministratorFk == loggedInAdminId
+                : clientFacade.CheckIfClientExists(Subject.Id, loggedInAdminId);
+            if (isMyClient && appServices.CheckAuthorization(ConstantsForClient.AuthActivateOrDeActivateClientOnMyClients))
+                return true;
+
+            return appServices.CheckAuthorization(ConstantsForClient.AuthActivateOrDeActivateClientOnAllClients);
+        }
+
+        /// <summary>
+        /// Turns the client's active state over on the date the dialog asks for; when the dialog
+        /// is left, the state, the date and the administrator who changed it are set on the client.
+        /// </summary>
+        private void ChangeClientStatus()
+        {
+            var activeStateOptionsVM = Container.Resolve<IClientActiveStateOptionsVM>();
+            activeStateOptionsVM.PerformOnClose = () =>
+            {
+                IsActiveClient = !Subject.IsActiveClient;
+                Subject.IsClientActiveChangedOn = activeStateOptionsVM.ActiveStateChangeDate;
+                Subject.IsClientActiveChangedBy = appServices.ActiveAdministratorId;
+            };
+            ShowClientActiveStateOptionsDialog(activeStateOptionsVM);
+        }
+
+        private static void ShowClientActiveStateOptionsDialog(IClientActiveStateOptionsVM activeStateOptionsVM)
+        {
+            var options = new DialogOptions
+            {
+                DialogTitle = ResourcesClientModule.Active_Changed_On,
+                AllowResize = false
+            };
+            ShowDialogDefault.ShowDialog<ChangePersonStatusView>(activeStateOptionsVM, options);
         }
 
         private void AddToFavorite()
