@@ -519,7 +519,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// Opens the person type change for the saved client; when it has been carried out, its
-        /// log is shown.
+        /// log is shown and the card reloads the client, which the change saved in a context of
+        /// its own.
         /// </summary>
         private void ChangePersonType()
         {
@@ -532,6 +533,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             var logVM = Container.Resolve<IChangePersonTypeLogVM>();
             logVM.Init(changePersonTypeVM);
             ShowChangePersonTypeLogDialog(logVM);
+            Refresh();
         }
 
         private static void ShowChangePersonTypeDialog(IChangePersonTypeVM changePersonTypeVM)
