@@ -121,6 +121,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
         {
             uc.RegisterType<IEditMaterialFileVM, EditMaterialFileVM>();
             uc.RegisterType<IReturnMaterialFilesVM, ReturnMaterialFilesVM>();
+            uc.RegisterType<IClientMaterialFileTabVM, ClientMaterialFileTabVM>();
         }
 
         private static void PrepareClientAsTemplate(IUnityContainer uc)
@@ -142,6 +143,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<Source.Model.Services.IAdminFiscalYearsService, Source.Model.Services.Impl.AdminFiscalYearsService>();
             uc.RegisterType<IClientActiveStateOptionsVM, ClientActiveStateOptionsVM>();
             uc.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            uc.RegisterType<IChangePersonTypeLogVM, ChangePersonTypeLogVM>();
             uc.RegisterType<IClientFiscalYearCustomFieldViewModel, ClientFiscalYearCustomFieldViewModel>();
             uc.RegisterType<IClientAssignmentTaskVM, ClientAssignmentTaskVM>();
             uc.RegisterType<ISelectedAdminVM, SelectedAdminVM>();
