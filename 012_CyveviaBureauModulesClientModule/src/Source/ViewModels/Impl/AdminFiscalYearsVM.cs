@@ -12,6 +12,8 @@ using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Views;
+using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 {
@@ -43,6 +45,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             FiscalYearRowsB = configurator.CreateCollection<AdminFiscalYearRowVM>();
             AddNewYearCommand = configurator.CreateCommand(AddNewYearExecute, AddNewYearCanExecute);
             AddPreviousYearCommand = configurator.CreateCommand(AddPreviousYearExecute, AddPreviousYearCanExecute);
+            MoveYearsCommand = configurator.CreateCommand(MoveYearsExecute, MoveYearsCanExecute);
             OkCommand = configurator.CreateCommand(OKCommandExecute, OKCommandCanExecute);
             CancelCommand = configurator.CreateCommand(CancelCommandExecute, CancelCommandCanExecute);
         }
@@ -123,6 +126,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         public ICommand AddNewYearCommand { get; set; }
         public ICommand AddPreviousYearCommand { get; set; }
+        public ICommand MoveYearsCommand { get; set; }
         public ICommand OkCommand { get; set; }
         public ICommand CancelCommand { get; set; }
 
@@ -226,6 +230,20 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             RefreshDeleteButtonsAndChangeableDates();
             AreDatesOk();
             return true;
+        }
+
+        private void row_ProcessMovedDates(IEnumerable<FiscalYearItem> changes)
+        {
+            foreach (var change in changes)
+            {
+                var row = FiscalYearRowsB.Value.FirstOrDefault(x => x.FiscalYear == change.OriginalFiscalYear);
+                if (row == null)
+                    continue;
+                row.SetStartDate(change.NewStartDate);
+                row.SetEndDate(change.NewEndDate);
+            }
+            RefreshDeleteButtonsAndChangeableDates();
+            AreDatesOk();
         }
 
         #endregion
@@ -374,6 +392,30 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             AddFiscalYearRow(new FiscalYear { StartDate = start, EndDate = FiscalYearRowsB.Value.First().StartDate.AddDays(-1) }, 0);
             RefreshDeleteButtonsAndChangeableDates();
             AreDatesOk();
+        }
+
+        private bool MoveYearsCanExecute()
+        {
+            return client != null && FiscalYearRowsB.Value.Any(x => originalFiscalYears.Contains(x.FiscalYear));
+        }
+
+        /// <summary>
+        /// The move dialog works on the client's stored years; the dates it answers with OK are
+        /// taken over by their rows.
+        /// </summary>
+        private void MoveYearsExecute()
+        {
+            var moveFiscalYearsVM = configurator.Resolve<IMoveFiscalYearsVM>();
+            moveFiscalYearsVM.DataContext = DataContext;
+            moveFiscalYearsVM.Client = client;
+            ShowMoveFiscalYearsDialog(moveFiscalYearsVM);
+            if (moveFiscalYearsVM.FiscalYearsChanges != null)
+                row_ProcessMovedDates(moveFiscalYearsVM.FiscalYearsChanges);
+        }
+
+        private static void ShowMoveFiscalYearsDialog(IMoveFiscalYearsVM moveFiscalYearsVM)
+        {
+            ShowDialogDefault.ShowDialog<MoveFiscalYearsView>(moveFiscalYearsVM, new DialogOptions { AllowResize = false });
         }
 
         private bool OKCommandCanExecute()
