@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
@@ -6,7 +8,9 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Dx;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition;
+using DevExpress.Xpf.Grid;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
@@ -37,6 +41,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
             KeyTContolPressedCmd = configurator.CreateCommand(KeyTContolPressedCmdExecute);
             KeyGContolPressedCmd = configurator.CreateCommand(KeyGContolPressedCommandExecute);
+
+            // The list's grid: export and row removal go through it, and its focused client is
+            // previewed below the list.
+            View = ClientListTableView.Create(listDefinitionManager.ColumnsSource);
+            DependencyPropertyDescriptor.FromProperty(DataViewBase.FocusedRowProperty, typeof(DataViewBase))
+                .AddValueChanged(View, (sender, e) => ShowPreview(FocusedClientId()));
         }
 
         /// <summary>
@@ -164,8 +174,17 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         /// </summary>
         private void RefreshSource()
         {
+            View.DataControl.ItemsSource = ListSourceB.Value == null ? null : ListSourceB.Value.DefaultView;
             if (currentDetailVM != null && currentDetailVM.Subject != null)
                 currentDetailVM.Refresh(true);
+        }
+
+        private int? FocusedClientId()
+        {
+            var row = View.FocusedRow as DataRowView;
+            return row == null || row[ClientListTableView.GetKeyColumnName()] == DBNull.Value
+                ? (int?)null
+                : Convert.ToInt32(row[ClientListTableView.GetKeyColumnName()]);
         }
 
         private void KeyTContolPressedCmdExecute()
