@@ -5,8 +5,10 @@ using Cyvevia.Base.Services.Impl;
 namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
 {
     /// <summary>
-    /// A bindable value: Before may veto a new value, the change is announced under Value, After runs
-    /// with the value set, and ValidationFunc gives the error text that IDataErrorInfo reports.
+    /// A bindable value: Before may veto a new value (true keeps the old one, as the group
+    /// change's task selection answers when the user stays on an unsaved task), the change is
+    /// announced under Value, After runs with the value set, and ValidationFunc gives the error
+    /// text that IDataErrorInfo reports.
     /// </summary>
     public class BoundProperty<T> : NotificationObject, IBoundProperty<T>
     {
@@ -26,7 +28,7 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
                     return;
                 }
 
-                if (Before != null && !Before(value))
+                if (Before != null && Before(value))
                 {
                     return;
                 }
