@@ -38,6 +38,7 @@ namespace System.Windows
     public enum MessageBoxResult { }
     public class PropertyPath { }
     public enum ResizeMode { }
+    public enum ResourceDictionaryLocation { None, SourceAssembly, ExternalAssembly }
     public class ResourceDictionary { }
     public class RoutedPropertyChangedEventArgs<T> { }
     public class RoutedPropertyChangedEventHandler<T> { }
@@ -45,6 +46,12 @@ namespace System.Windows
     public class SetterBaseCollection { }
     public class Style { }
     public class TemplateBindingExtension { }
+    // Named by an assembly-level attribute (where a control library keeps its default styles).
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ThemeInfoAttribute : Attribute
+    {
+        public ThemeInfoAttribute(ResourceDictionaryLocation themeDictionaryLocation, ResourceDictionaryLocation genericDictionaryLocation) { }
+    }
     public struct Thickness { }
     public enum VerticalAlignment { }
     public class Window { }

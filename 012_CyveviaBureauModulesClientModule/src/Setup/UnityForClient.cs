@@ -164,6 +164,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientOfficialsTabVM, ClientOfficialsTabVM>();
             uc.RegisterType<IClientOperationsTabVM, ClientOperationsTabVM>();
             uc.RegisterType<IClientPartnerMemberTabVM, ClientPartnerMemberTabVM>();
+            uc.RegisterType<IAddNewClientPartnerMemberDialogVM, AddNewClientPartnerMemberDialogVM>();
             uc.RegisterType<IClientActivitiesTabVM, ClientActivitiesTabVM>();
             uc.RegisterType<IClientDigitalSignatureTabVM, ClientDigitalSignatureTabVM>();
             uc.RegisterType<IClientBasicInfoTabVM, ClientBasicInfoTabVM>();
