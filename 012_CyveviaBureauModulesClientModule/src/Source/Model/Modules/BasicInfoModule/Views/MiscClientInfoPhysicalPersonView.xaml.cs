@@ -6,7 +6,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModu
     /// </summary>
     public partial class MiscClientInfoPhysicalPersonView : UserControl {
         /// <summary>
-        /// This only loads the XAML, whose markup is an empty Grid.
+        /// This only loads the XAML.
         /// </summary>
         public MiscClientInfoPhysicalPersonView() {
             InitializeComponent();

@@ -6,7 +6,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModu
     /// </summary>
     public partial class SelectAClientView : UserControl {
         /// <summary>
-        /// This only loads the XAML; its markup is an empty Grid.
+        /// This only loads the XAML.
         /// </summary>
         public SelectAClientView() {
             InitializeComponent();

@@ -9,8 +9,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
     public partial class EditMaterialFileView : UserControl
     {
         /// <summary>
-        /// The view lays out only an empty grid, so it has no behaviour of its own beyond loading
-        /// its markup.
+        /// The view has no behaviour of its own beyond loading its markup.
         /// </summary>
         public EditMaterialFileView()
         {
