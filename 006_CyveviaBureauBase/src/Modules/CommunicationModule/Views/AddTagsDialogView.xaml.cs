@@ -8,7 +8,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Views
     public partial class AddTagsDialogView : UserControl
     {
         /// <summary>
-        /// Code-behind only loads the XAML, whose grid holds no controls.
+        /// Code-behind only loads the XAML.
         /// </summary>
         public AddTagsDialogView()
         {

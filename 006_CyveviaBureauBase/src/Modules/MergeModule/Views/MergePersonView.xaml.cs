@@ -6,7 +6,7 @@ namespace Cyvevia.Bureau.Base.Modules.MergeModule.Views
     {
         public MergePersonView()
         {
-            // Loads the empty XAML markup, so the control shows nothing.
+            // Loads the XAML markup.
             InitializeComponent();
         }
     }

@@ -7,7 +7,7 @@ namespace Cyvevia.Bureau.Base.Services.StructuredInfo.Municipality.Views
 	{
 		public MunicipalityView()
 		{
-			// Loads the markup from MunicipalityView.xaml, which declares an empty UserControl.
+			// Loads the markup from MunicipalityView.xaml.
 			InitializeComponent();
 		}
 	}
