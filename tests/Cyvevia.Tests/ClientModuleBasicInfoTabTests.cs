@@ -1,5 +1,6 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
 using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base.Modules.CustomFieldsModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -8,6 +9,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels.Impl;
 using Microsoft.Practices.Unity;
 using Moq;
 using Xunit;
@@ -20,7 +22,7 @@ namespace Cyvevia.Tests
     public class ClientModuleBasicInfoTabTests
     {
         [Fact]
-        public void ACompanyClientGetsTheJuridicalEditorHoldingItAndBecomingPrivateDropsIt()
+        public void ACompanyClientGetsTheJuridicalEditorAndBecomingPrivateGetsThePhysicalEditorHoldingIt()
         {
             if (WaitCursor.Instance == null)
                 WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
@@ -32,6 +34,15 @@ namespace Cyvevia.Tests
             var editor = new Mock<IBasicInfoJuridicalPersonViewModel>();
             editor.SetupProperty(x => x.Client);
             container.RegisterInstance(editor.Object);
+            var basicInfo = new Mock<IBasicInfoViewModel>();
+            basicInfo.SetupProperty(x => x.Client);
+            container.RegisterInstance(basicInfo.Object);
+            var customFields = new Mock<ICustomFieldsViewModel>();
+            customFields.SetupProperty(x => x.CustomFields);
+            container.RegisterInstance(customFields.Object);
+            var misc = new Mock<IMiscClientInfoPhysicalPersonViewModel>();
+            misc.SetupProperty(x => x.Client);
+            container.RegisterInstance(misc.Object);
             var iface = typeof(IClientBasicInfoTabVM);
             container.RegisterType(iface, iface.Assembly.GetType(iface.Namespace + ".Impl.ClientBasicInfoTabVM", true));
             var tab = container.Resolve<IClientBasicInfoTabVM>();
@@ -42,7 +53,11 @@ namespace Cyvevia.Tests
             Assert.Same(client, editor.Object.Client);
 
             client.PersonTypeFk = (int)PersonTypeEnum.DK_Privatperson;
-            Assert.Null(tab.EditorVM);
+            var physical = Assert.IsType<ClientBasicInfoPhysicalEditorVM>(tab.EditorVM);
+            Assert.Same(client, physical.Client);
+            Assert.Same(client, basicInfo.Object.Client);
+            Assert.Same(client.CustomFields, customFields.Object.CustomFields);
+            Assert.Same(client, misc.Object.Client);
         }
     }
 }

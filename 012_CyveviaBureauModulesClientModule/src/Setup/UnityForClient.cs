@@ -169,6 +169,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientDigitalSignatureTabVM, ClientDigitalSignatureTabVM>();
             uc.RegisterType<IClientBasicInfoTabVM, ClientBasicInfoTabVM>();
             uc.RegisterType<IBasicInfoJuridicalPersonViewModel, BasicInfoJuridicalPersonViewModel>();
+            uc.RegisterType<IBasicInfoViewModel, BasicInfoPhysicalPersonViewModel>();
+            uc.RegisterType<ClientBasicInfoPhysicalEditorVM>();
             uc.RegisterType<IClientBusinessInfoTabVM, ClientBusinessInfoTabVM>();
             uc.RegisterType<IClientBusinessInfoJuridicalEditorVM, ClientBusinessInfoJuridicalEditorVM>();
             uc.RegisterType<IClientBusinessInfoPhysicalEditorVM, ClientBusinessInfoPhysicalEditorVM>();

@@ -65,14 +65,22 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
         }
 
         /// <summary>
-        /// A company client gets the juridical basic info editor; a private client gets none yet,
-        /// as no physical-person basic info editor is built.
+        /// A company client gets the juridical basic info editor; a private client gets the
+        /// physical editor.
         /// </summary>
         private void ChooseViewModel()
         {
-            if (Subject == null || Subject.PersonTypeFk == (int)container.Resolve<IGetPrivatePersonEnumTask>().Do())
+            if (Subject == null)
             {
                 EditorVM = null;
+                return;
+            }
+
+            if (Subject.PersonTypeFk == (int)container.Resolve<IGetPrivatePersonEnumTask>().Do())
+            {
+                var physical = EditorVM as ClientBasicInfoPhysicalEditorVM ?? container.Resolve<ClientBasicInfoPhysicalEditorVM>();
+                physical.Client = Subject;
+                EditorVM = physical;
                 return;
             }
 
