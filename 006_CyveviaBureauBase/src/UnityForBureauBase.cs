@@ -437,6 +437,7 @@ namespace Cyvevia.Bureau.Base {
             uc.RegisterType<IGetOperationBaseToolTipTask, GetOperationBaseToolTipTask>();
             uc.RegisterType<IPrintDocumentTask, PrintDocumentTask>();
             uc.RegisterType<IGetUniqueFileNameTask, GetUniqueFileNameTask>();
+            uc.RegisterType<Modules.DocumentModule.ViewModels.IDocumentManagerHelper, Modules.DocumentModule.ViewModels.Impl.DocumentManagerHelper>();
             uc.RegisterType<IAnonymizePersonTask, AnonymizePersonTask>();
             // The implementation is referenced by its full namespace because that namespace is not
             // imported at the top of the file.
