@@ -269,6 +269,7 @@ namespace Cyvevia.Bureau.Base {
                 // and theirs override anything registered above for the same interface.
                 Modules.RespiteModule.Model.UnityForRespiteModule.Mgr.Decorate(uc);
                 Modules.DebugModule.Setup.UnityForDebugModule.Mgr.Decorate(uc);
+                Modules.DocumentModule.Model.UnityForDocumentModule.Mgr.Decorate(uc);
 
                 uc.RegisterType<ICommunicationDialogVM, CommunicationDialogVM>();
                 uc.RegisterType<ISaveCommunicationGridStateTask, SaveCommunicationGridStateTask>();
