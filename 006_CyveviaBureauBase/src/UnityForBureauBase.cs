@@ -234,6 +234,7 @@ namespace Cyvevia.Bureau.Base {
                 // anything registered further down for the same interface takes precedence over
                 // it.
                 Modules.PersonListManagerModule.UnityForPersonListManagerModule.Mgr.Decorate(uc);
+                Modules.ContactInfoModule.Model.Services.UnityForContactInfo.Mgr.Decorate(uc);
 
                 // Registrations below use the default transient lifetime unless a lifetime manager
                 // is passed, so each resolve builds a new instance and nothing is shared between
