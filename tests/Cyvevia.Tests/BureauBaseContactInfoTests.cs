@@ -112,3 +112,39 @@ namespace Cyvevia.Tests
         }
     }
 }
+
+namespace Cyvevia.Tests
+{
+    using System.Linq;
+    using Cyvevia.Bureau.Base.Controls.ViewModels.Factories;
+    using Cyvevia.Bureau.Data.Contexts;
+    using Cyvevia.Bureau.Data.Entities;
+
+    /// <summary>
+    /// The address type choices of the contact-info panel, read from the bureau database.
+    /// </summary>
+    [Collection("BureauDb")]
+    public class BureauBaseAddressTypeChoicesTests
+    {
+        [Fact]
+        public void TheAddressTypesAreOfferedByNameWithoutTheExcludedOnes()
+        {
+            int[] ids;
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                // The types have no automatic keys: two new ones take the next free ids.
+                int next = context.AddressTypes.Select(x => (int?)x.Id).Max() ?? 0;
+                context.AddressTypes.Add(new AddressType { Id = next + 1, Name = "Choice kept " + (next + 1) });
+                context.AddressTypes.Add(new AddressType { Id = next + 2, Name = "Choice excluded " + (next + 2) });
+                context.SaveChanges();
+                ids = new[] { next + 1, next + 2 };
+            }
+
+            var offered = new NjComboVmFactory().GetAddressTypesComboVM(new[] { ids[1] }).Items.Cast<IdNamePair<int, string>>().ToList();
+
+            Assert.Contains(offered, x => x.Id == ids[0]);
+            Assert.DoesNotContain(offered, x => x.Id == ids[1]);
+            Assert.Equal(offered.Select(x => x.Name).OrderBy(x => x), offered.Select(x => x.Name));
+        }
+    }
+}

@@ -90,34 +90,34 @@ namespace Cyvevia.Bureau.Data.Controls
                     {
                         ItemsSource = context.Administrators
                             .Where(x => x.IsActiveAdministrator)
-                            .Select(x => new IdNamePair<int, string>(x.Id, x.Signature + " - " + x.FirstName + " " + x.LastName))
+                            .AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Signature + " - " + x.FirstName + " " + x.LastName))
                             .OrderBy(x => x.Name)
                             .ToList();
                     }
                     else if (SourceType == ComboBoxType.Clients)
                     {
                         ItemsSource = context.Clients
-                            .Select(x => new IdNamePair<int, string>(x.Id, x.PersonTypeFk == 1 ? (x.FirstName + " " + x.LastName) : x.CompanyName))
+                            .AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.PersonTypeFk == 1 ? (x.FirstName + " " + x.LastName) : x.CompanyName))
                             .OrderBy(x => x.Name)
                             .ToList();
                     }
                     else if (SourceType == ComboBoxType.PartnerTypes)
                     {
-                        ItemsSource = GetSourceHasCultureName(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
+                        ItemsSource = GetSourceHasCultureName(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
                     }
                     else if (SourceType == ComboBoxType.MemberTypes)
                     {
-                        ItemsSource = GetSourceHasCultureName(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
+                        ItemsSource = GetSourceHasCultureName(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
                     }
                     else if (SourceType == ComboBoxType.ActivityPriorities)
                     {
-                        ItemsSource = GetSourceHasCultureName(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
+                        ItemsSource = GetSourceHasCultureName(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name)).ToList();
                     }
                     else if (SourceType == ComboBoxType.ActivityStatus)
                     {
                         // Statuses keep their id order rather than alphabetical order, unlike the
                         // default branch.
-                        ItemsSource = GetSource(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Id).ToList();
+                        ItemsSource = GetSource(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Id).ToList();
                     }
                     else if (SourceType == ComboBoxType.CheckPointEvent)
                     {
@@ -125,18 +125,18 @@ namespace Cyvevia.Bureau.Data.Controls
                         // query is enumerated only when the items are read, after the using block
                         // has disposed the context.
                         ItemsSource = context.CheckPointEvent
-                            .Select(x => new IdNamePair<int, string>(x.Id, x.Description));
+                            .AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Description));
                     }
                     else if (SourceType == ComboBoxType.PersonType)
                     {
-                        ItemsSource = GetSourceHasCultureName(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name))
+                        ItemsSource = GetSourceHasCultureName(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name))
                             .OrderBy(x => x.Name)
                             .ToList();
                     }
                     else if (SourceType == ComboBoxType.OperationPeriodType)
                     {
                         var data = GetSourceHasCultureName(context)
-                                .Select(x => new IdNamePair<int, string>(x.Id, x.Name))
+                                .AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name))
                                 .OrderBy(x => x.Id)
                                 .ToList();
                         // Ids are sorted ascending, so the first match is the lowest-numbered of
@@ -154,7 +154,7 @@ namespace Cyvevia.Bureau.Data.Controls
                     else if (SourceType == ComboBoxType.AuditorType || SourceType == ComboBoxType.MaterialType)
                     {
                         ItemsSource = GetSourceHasCultureName(context)
-                            .Select(x => new IdNamePair<int, string>(x.Id, x.Name))
+                            .AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name))
                             .OrderBy(x => x.Name)
                             .ToList();
                     }
@@ -170,7 +170,7 @@ namespace Cyvevia.Bureau.Data.Controls
                     {
                         // Any SourceType without its own branch falls through to GetSource, which
                         // throws NotSupportedException for values it does not list.
-                        ItemsSource = GetSource(context).Select(x => new IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
+                        ItemsSource = GetSource(context).AsEnumerable().Select(x => new IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
                     }
 
                 }
@@ -191,7 +191,7 @@ namespace Cyvevia.Bureau.Data.Controls
             var sourceNull = new IdNamePair<int?, string>(null, "");
 
             var systems = context.ProgramPaths.Where(x => x.IsERPSystem)
-                .Select(x => new IdNamePair<int?, string>(x.Id, x.AppName))
+                .AsEnumerable().Select(x => new IdNamePair<int?, string>(x.Id, x.AppName))
                 .ToList();
             systems.Add(sourceNull);
 

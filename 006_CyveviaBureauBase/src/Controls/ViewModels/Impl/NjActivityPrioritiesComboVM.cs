@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
                 // There is no OrderBy, so items come in the order the database returns them.
                 // ToList runs the query before the context is disposed.
                 return context.
-                    ActivityPriorities.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).ToList();
+                    ActivityPriorities.AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).ToList();
             }
         }
     }

@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
                 // Sorted by Id, not by name. ToList runs the query while the context is still
                 // open.
                 return context.
-                    ActivityStatuses.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Id).ToList();
+                    ActivityStatuses.AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Id).ToList();
             }
         }
     }

@@ -35,7 +35,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
             using (var context = UnityForData.Mgr.Resolve<Cyvevia.Bureau.Data.Contexts.IBureauDbContext>())
             {
                 return context.
-                    AddressTypes.Where(x=> !addressTypesToExclude.Contains(x.Id)).Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
+                    AddressTypes.Where(x=> !addressTypesToExclude.Contains(x.Id)).AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x => x.Name).ToList();
             }
         }
     }

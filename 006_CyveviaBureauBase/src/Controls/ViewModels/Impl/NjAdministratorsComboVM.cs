@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
             {
                 // Sorting uses the combined text, so the signature sets the order.
                 return context.
-                    Administrators.Where(x=>x.IsActiveAdministrator).Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Signature + " - " + x.FirstName + " " + x.LastName)).OrderBy(x=>x.Name).ToList();
+                    Administrators.Where(x=>x.IsActiveAdministrator).AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Signature + " - " + x.FirstName + " " + x.LastName)).OrderBy(x=>x.Name).ToList();
             }
         }
     }

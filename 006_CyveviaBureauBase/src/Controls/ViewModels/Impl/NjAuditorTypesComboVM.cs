@@ -16,7 +16,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
             {
                 // ToList runs the query before the context is disposed.
                 return context.
-                    AuditorTypes.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Name).ToList();
+                    AuditorTypes.AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Name)).OrderBy(x=>x.Name).ToList();
             }
         }
     }

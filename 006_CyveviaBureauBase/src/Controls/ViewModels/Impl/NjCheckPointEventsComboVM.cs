@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
                 // There is no OrderBy, so items come in database order. ToList runs the query
                 // before disposal.
                 return context.
-                    CheckPointEvent.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Description)).ToList();
+                    CheckPointEvent.AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.Description)).ToList();
             }
         }
     }

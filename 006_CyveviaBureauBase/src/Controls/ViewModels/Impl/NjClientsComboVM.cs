@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.Controls.ViewModels.Impl
                 // A PersonTypeFk of 1 shows the first and last name. Any other value shows
                 // CompanyName.
                 return context.
-                    Clients.Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.PersonTypeFk == 1 ? x.FirstName +  " " + x.LastName: x.CompanyName)).OrderBy(x=>x.Name).ToList();
+                    Clients.AsEnumerable().Select(x => new Cyvevia.Bureau.Data.Entities.IdNamePair<int, string>(x.Id, x.PersonTypeFk == 1 ? x.FirstName +  " " + x.LastName: x.CompanyName)).OrderBy(x=>x.Name).ToList();
             }
         }
     }
