@@ -1,5 +1,6 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
 using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base.Modules.ContactInfoModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.CustomFieldsModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -43,6 +44,9 @@ namespace Cyvevia.Tests
             var misc = new Mock<IMiscClientInfoPhysicalPersonViewModel>();
             misc.SetupProperty(x => x.Client);
             container.RegisterInstance(misc.Object);
+            var contactInfo = new Mock<IContactInfoViewModel> { DefaultValue = DefaultValue.Mock };
+            contactInfo.SetupProperty(x => x.ContactInfoHolder);
+            container.RegisterInstance(contactInfo.Object);
             var iface = typeof(IClientBasicInfoTabVM);
             container.RegisterType(iface, iface.Assembly.GetType(iface.Namespace + ".Impl.ClientBasicInfoTabVM", true));
             var tab = container.Resolve<IClientBasicInfoTabVM>();
@@ -58,6 +62,7 @@ namespace Cyvevia.Tests
             Assert.Same(client, basicInfo.Object.Client);
             Assert.Same(client.CustomFields, customFields.Object.CustomFields);
             Assert.Same(client, misc.Object.Client);
+            Assert.Same(client, contactInfo.Object.ContactInfoHolder);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Windows;
+using Cyvevia.Bureau.Base.Modules.ContactInfoModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.CustomFieldsModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -20,6 +22,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
             BasicInfoVM = configurator.Resolve<IBasicInfoViewModel>();
             CustomFieldsVM = configurator.Resolve<ICustomFieldsViewModel>();
             MiscInfoVM = configurator.Resolve<IMiscClientInfoPhysicalPersonViewModel>();
+            ContactInfoVM = configurator.Resolve<IContactInfoViewModel>();
 
             // The misc view's parent-client button runs the basic info's select command.
             var misc = MiscInfoVM as MiscClientInfoPhysicalPersonViewModel;
@@ -35,6 +38,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
 
         public IMiscClientInfoPhysicalPersonViewModel MiscInfoVM { get; private set; }
 
+        public IContactInfoViewModel ContactInfoVM { get; private set; }
+
         public Person Client
         {
             get { return client; }
@@ -44,8 +49,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
                 BasicInfoVM.Client = value;
                 CustomFieldsVM.CustomFields = value == null ? null : value.CustomFields;
                 MiscInfoVM.Client = value;
+                ContactInfoVM.ContactInfoHolder = value;
+                ContactInfoVM.EmailInvoiceVisibileB.Value = GetEmailInvoiceVisibility();
                 RaisePropertyChanged("Client");
             }
+        }
+
+        /// <summary>
+        /// The invoice e-mail belongs to time-tracked clients: the group change clears it when time
+        /// tracking is turned off.
+        /// </summary>
+        private Visibility GetEmailInvoiceVisibility()
+        {
+            return client != null && client.IsTimeTracked ? Visibility.Visible : Visibility.Collapsed;
         }
     }
 }
