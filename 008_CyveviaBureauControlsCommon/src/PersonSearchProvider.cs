@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using Cyvevia.Bureau.Controls.Common.Common;
 using Cyvevia.Bureau.Data;
@@ -15,48 +14,8 @@ namespace Cyvevia.Bureau.Controls.Common
     /// kind of person, its SearchScope limits them to the signed-in user's office, and its value is
     /// matched by SearchPattern against the name, the client number and the personal ID number.
     /// </summary>
-    public class PersonSearchProvider : ISearchProvider
+    public class PersonSearchProvider : BackgroundSearchProvider<ISearchEntity, SearchProviderEventArgs>, ISearchProvider
     {
-        private BackgroundWorker worker;
-        private ISearchEntity _entity;
-        private IEnumerable<object> searchResult = Enumerable.Empty<object>();
-
-        public event EventHandler<SearchProviderEventArgs> OnSearchFinished;
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public IEnumerable<object> SearchResult
-        {
-            get { return searchResult; }
-            private set
-            {
-                searchResult = value;
-                OnPropertyChanged(nameof(SearchResult));
-            }
-        }
-
-        public bool ContainsItem(object item)
-        {
-            return SearchResult.Contains(item);
-        }
-
-        public void StartSearch(ISearchEntity data)
-        {
-            StopSearch();
-            _entity = data;
-            worker = new BackgroundWorker { WorkerSupportsCancellation = true };
-            worker.DoWork += WorkerDoWork;
-            worker.RunWorkerCompleted += WorkerRunWorkerCompleted;
-            worker.RunWorkerAsync(data);
-        }
-
-        public void StopSearch()
-        {
-            if (worker != null && worker.IsBusy)
-            {
-                worker.CancelAsync();
-            }
-        }
-
         /// <summary>
         /// The person search has no extended form.
         /// </summary>
@@ -70,9 +29,9 @@ namespace Cyvevia.Bureau.Controls.Common
         /// </summary>
         public void Refresh()
         {
-            if (_entity != null)
+            if (Entity != null)
             {
-                StartSearch(_entity);
+                StartSearch(Entity);
             }
         }
 
@@ -85,32 +44,22 @@ namespace Cyvevia.Bureau.Controls.Common
             return false;
         }
 
-        private void WorkerDoWork(object sender, DoWorkEventArgs e)
+        protected override IList<object> Search(ISearchEntity entity)
         {
-            var entity = (ISearchEntity)e.Argument;
             using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
             {
                 var people = ByScope(ByType(context.People, entity.SearchType, entity.LoggedUserOfficeId), entity.SearchScope, entity.LoggedUserOfficeId);
                 var value = (entity.Value ?? string.Empty).Trim();
-                e.Result = people.ToList()
+                return people.ToList()
                     .Where(x => FitsType(x, entity.SearchType) && Matches(x, value, entity.SearchPattern))
                     .OrderBy(x => x.LastName).ThenBy(x => x.FirstName).ThenBy(x => x.CompanyName)
                     .Cast<object>().ToList();
             }
-            e.Cancel = ((BackgroundWorker)sender).CancellationPending;
         }
 
-        private void WorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        protected override SearchProviderEventArgs FinishedArgs(object result, bool isCanceled)
         {
-            if (e.Error != null)
-            {
-                throw e.Error;
-            }
-            if (!e.Cancelled)
-            {
-                SearchResult = (IEnumerable<object>)e.Result;
-            }
-            OnSearchFinished?.Invoke(this, new SearchProviderEventArgs(e.Cancelled ? null : e.Result, e.Cancelled));
+            return new SearchProviderEventArgs(result, isCanceled);
         }
 
         private static IQueryable<Person> ByType(IQueryable<Person> people, SearchTypes type, int officeId)
@@ -184,17 +133,6 @@ namespace Cyvevia.Bureau.Controls.Common
         private static string WithoutSeparators(string text)
         {
             return string.IsNullOrEmpty(text) ? string.Empty : text.Replace("-", string.Empty).Replace(" ", string.Empty);
-        }
-
-        private void OnPropertyChanged(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
-        public void Dispose()
-        {
-            StopSearch();
-            worker?.Dispose();
         }
     }
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Common;
+using Cyvevia.Bureau.Controls.Common;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
@@ -13,53 +13,14 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
     /// Searches partners, or the members of a partner, by name in the background. An extended
     /// search also takes inactive partners, and for members every person, not only the partner's.
     /// </summary>
-    public class PartnerMemberSearchProvider : IPartnerMemberSearchProvider
+    public class PartnerMemberSearchProvider : BackgroundSearchProvider<IPartnerMemberSearchEntity, PartnerMemberSearchProviderEventArgs>, IPartnerMemberSearchProvider
     {
         private readonly ISetupConfigurator configurator;
-        private BackgroundWorker worker;
         private IBureauDbContext context;
-        private IPartnerMemberSearchEntity _entity;
-        private IEnumerable<object> searchResult = Enumerable.Empty<object>();
 
         public PartnerMemberSearchProvider(ISetupConfigurator configurator)
         {
             this.configurator = configurator;
-        }
-
-        public event EventHandler<PartnerMemberSearchProviderEventArgs> OnSearchFinished;
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public IEnumerable<object> SearchResult
-        {
-            get { return searchResult; }
-            private set
-            {
-                searchResult = value;
-                OnPropertyChanged(nameof(SearchResult));
-            }
-        }
-
-        public bool ContainsItem(object item)
-        {
-            return SearchResult.Contains(item);
-        }
-
-        public void StartSearch(IPartnerMemberSearchEntity data)
-        {
-            StopSearch();
-            _entity = data;
-            worker = new BackgroundWorker { WorkerSupportsCancellation = true };
-            worker.DoWork += WorkerDoWork;
-            worker.RunWorkerCompleted += WorkerRunWorkerCompleted;
-            worker.RunWorkerAsync(data);
-        }
-
-        public void StopSearch()
-        {
-            if (worker != null && worker.IsBusy)
-            {
-                worker.CancelAsync();
-            }
         }
 
         /// <summary>
@@ -67,12 +28,11 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
         /// </summary>
         public bool IsVisibleExtendedSearch()
         {
-            return _entity != null && _entity.SearchType == PartnerMemberSearchTypes.Member && _entity.ParentPartnerId.HasValue && !_entity.IsExtended;
+            return Entity != null && Entity.SearchType == PartnerMemberSearchTypes.Member && Entity.ParentPartnerId.HasValue && !Entity.IsExtended;
         }
 
-        private void WorkerDoWork(object sender, DoWorkEventArgs e)
+        protected override IList<object> Search(IPartnerMemberSearchEntity entity)
         {
-            var entity = (IPartnerMemberSearchEntity)e.Argument;
             if (context == null)
             {
                 context = configurator.Resolve<IBureauDbContext>();
@@ -88,22 +48,12 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
                 people = context.PartnerMembers.Where(x => x.PartnerFk == partnerId).Select(x => x.PersonMember);
             }
             var value = entity.Value ?? string.Empty;
-            var result = people.ToList().Where(x => Matches(x, value, entity.SearchPattern)).Cast<object>().ToList();
-            e.Cancel = ((BackgroundWorker)sender).CancellationPending;
-            e.Result = result;
+            return people.ToList().Where(x => Matches(x, value, entity.SearchPattern)).Cast<object>().ToList();
         }
 
-        private void WorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        protected override PartnerMemberSearchProviderEventArgs FinishedArgs(object result, bool isCanceled)
         {
-            if (e.Error != null)
-            {
-                throw e.Error;
-            }
-            if (!e.Cancelled)
-            {
-                SearchResult = (IEnumerable<object>)e.Result;
-            }
-            OnSearchFinished?.Invoke(this, new PartnerMemberSearchProviderEventArgs(e.Cancelled ? null : e.Result, e.Cancelled));
+            return new PartnerMemberSearchProviderEventArgs(result, isCanceled);
         }
 
         private static bool Matches(Person person, string value, PartnerMemberSearchPatternsEnum pattern)
@@ -115,15 +65,9 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
                         : x.IndexOf(value, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
 
-        private void OnPropertyChanged(string propertyName)
+        public override void Dispose()
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
-        public void Dispose()
-        {
-            StopSearch();
-            worker?.Dispose();
+            base.Dispose();
             context?.Dispose();
             context = null;
         }
