@@ -298,6 +298,10 @@ namespace Cyvevia.Bureau.Base {
                 // in the communication module.
                 uc.RegisterType<Modules.CommunicationModule.Model.Tasks.ICopyOrMoveCommunicationTask, Modules.CommunicationModule.Model.Tasks.Impl.CopyOrMoveCommunicationTask>();
                 uc.RegisterType<IShowOriginalEmailTask, ShowOriginalEmailTask>();
+                uc.RegisterType<Modules.CommunicationModule.Model.ICommunicationHelper, Modules.CommunicationModule.Model.Impl.CommunicationHelper>();
+                uc.RegisterType<Modules.CommunicationModule.Model.ITagFilter, Modules.CommunicationModule.Model.Impl.TagFilter>();
+                uc.RegisterType<ISendEmailTask, SendEmailTask>();
+                uc.RegisterType<Modules.PersonMultiSelectModule.ViewModels.ISelectMultiPersonVM, Modules.PersonMultiSelectModule.ViewModels.Impl.SelectMultiPersonVM>();
 
                 //raw type
                 uc.RegisterType<IOutlookAttachmentHelperService, OutlookAttachmentHelperService>();
@@ -424,6 +428,7 @@ namespace Cyvevia.Bureau.Base {
                 // this line.
                 uc.RegisterType<ISE_BVInfoSsnQuery, SE_SsnServiceQuery>();
             }
+            uc.RegisterType<IGetPersonDataFromSsnTask, GetPersonDataFromSsnTask>();
             uc.RegisterType<IGetPersonsTask, GetPersonsTask>();
             uc.RegisterType<IGetStoredSystemFilterTask, GetStoredSystemFilterTask>();
             uc.RegisterType<IGetJointStockCompanyEnumTask, GetJointStockCompanyEnumTask>();

@@ -89,6 +89,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IClientAgreementDialogVM, ClientAgreementDialogVM>();
             uc.RegisterType<IClientAgreementTabVM, ClientAgreementTabVM>();
             uc.RegisterType<IAgreementDokumentFileHelper, AgreementDokumentFileHelper>();
+            uc.RegisterType<ISelectNewDocumentDialogVM, SelectNewDocumentDialogVm>();
         }
 
         private static void PrepareListDefinition(IUnityContainer uc)
