@@ -1,7 +1,9 @@
 using Cyvevia.Bureau.Base.Services.Dto;
 using Cyvevia.Bureau.Data.Constants;
+using log4net;
 using Newtonsoft.Json;
 using System;
+using System.Reflection;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -14,6 +16,7 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
     /// </summary>
     class DK_SsnServiceQuery : SsnServiceQueryBase<CVRInfo>, IDK_SsnQuery
     {
+        public static ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private SetupConfiguration.ISetupConfigurator _config;
         private IAppServices _appServices;
 
@@ -74,11 +77,13 @@ namespace Cyvevia.Bureau.Base.Services.AkReg.Impl
         }
 
         /// <summary>
-        /// Fills the person from the register through the Danish person query.
+        /// Fills the person from the register through the Danish person query and logs the updated data
+        /// (its PendingUpdates).
         /// </summary>
         public void Do(Bureau.Data.Entities.Impl.Person client, Bureau.Data.Contexts.IBureauDbContext context)
         {
-            new DK_PersonSsnQuery(_config).Do(client, context);
+            var result = new DK_PersonSsnQuery(_config).Do(client, context);
+            Log.Info($"Register query for person {client.Id}: {result}");
         }
 
         public bool IsValidSsnForQuery(Bureau.Data.Entities.Impl.Person client)
