@@ -16,9 +16,9 @@ namespace Cyvevia.Bureau.Client
     /// The desktop client's start: builds the root container from the parts' own UnityFor* setups,
     /// publishes the shell service (AppServices), checks the licence, builds the module services,
     /// registers their buttons and menu items and shows the main window of the application framework.
-    /// The steps that need classes still out of the build live in the partial files beside this one
-    /// (App.Bureau.cs, App.Licence.cs, App.Modules.cs); while a step's file is out, its partial method
-    /// is empty. The licence step decides whether the window is shown: without it nothing starts.
+    /// The steps live in the partial files beside this one (App.Bureau.cs, App.Licence.cs,
+    /// App.Modules.cs), all in the build. The licence step decides whether the window is shown:
+    /// without it nothing starts.
     /// </summary>
     public partial class App : Application
     {
