@@ -52,7 +52,7 @@ namespace Cyvevia.Bureau.Client
 
             if (isRunServerConverter)
             {
-                appWin.PerformOnStartup = () => appWin.ContentOverride(appServices.OpenServerConverterView(bureauVersionInLicenseFile, false, appWin));
+                showOnceShown = () => appWin.ContentOverride(appServices.OpenServerConverterView(bureauVersionInLicenseFile, false, appWin));
             }
         }
 

@@ -25,6 +25,9 @@ namespace Cyvevia.Bureau.Client
         private IUnityContainer root;
         private IApplicationWindowMgr appWin;
 
+        /// <summary>Content the start shows once the window is up (ContentOverride drops it before).</summary>
+        private Action showOnceShown;
+
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
@@ -58,6 +61,16 @@ namespace Cyvevia.Bureau.Client
             RegisterModules(root, appWin);
 
             appWin.ShowWin(false, true);
+
+            // The start's dialogs (licence, administrator) are closed: the window ShowWin has just
+            // made is the last one the application holds. It becomes the main window, and closing
+            // it ends the client.
+            MainWindow = Windows[Windows.Count - 1];
+            ShutdownMode = ShutdownMode.OnMainWindowClose;
+            if (showOnceShown != null)
+            {
+                showOnceShown();
+            }
         }
 
         /// <summary>UnityForData, UnityForBureauBase, UnityForBureauIntegration and the integrations.</summary>
