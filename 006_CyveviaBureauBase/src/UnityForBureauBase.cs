@@ -261,6 +261,7 @@ namespace Cyvevia.Bureau.Base {
                 uc.RegisterType<IPrintPageSetup, PrintPageSetup>();
                 uc.RegisterType<IAdminDataProvider, AdminDataProvider>();
                 uc.RegisterType<ICachedAdminComboControlVM, CachedAdminComboControlVM>();
+                uc.RegisterType<ICachedItemsControlVM, CachedItemsControlVM>();
                 uc.RegisterType<INjComboVMFactory, NjComboVmFactory>();
                 uc.RegisterType<IShowBureauInformationWithAdminSelectTask, ShowBureauInformationWithAdminSelectTask>();
                 uc.RegisterType<IShowBureauInformationAndSelectAdminVM, ShowBureauInformationAndSelectAdminVM>();

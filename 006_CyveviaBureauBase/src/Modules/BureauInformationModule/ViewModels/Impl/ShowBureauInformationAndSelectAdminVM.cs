@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Input;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 using static Cyvevia.Base.Services.DialogService.DialogProvider.ShowDialogDefault;
+using Cyvevia.Bureau.Base.Modules.CacheModule.Model.Impl;
 using Cyvevia.Bureau.Base.Modules.CacheModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
@@ -75,12 +76,18 @@ namespace Cyvevia.Bureau.Base.Modules.BureauInformationModule.ViewModels.Impl
         public object ReturnedOnClose { get; set; }
         public event EventHandler CloseRequest;
 
+        /// <summary>
+        /// The choice lists the active administrators (AdminCache); choosing one there sets the
+        /// current administrator, and the active administrator is chosen first.
+        /// </summary>
         private void InitializeAdminAndBureauInformation()
         {
-            Administrators = DataContext.Administrators.ToList().OrderBy(x => x.FullName).ToList();
+            Administrators = DataContext.Administrators.Where(x => x.IsActiveAdministrator).ToList().OrderBy(x => x.FullName).ToList();
+            AdministratorsCICVMB.Value = configurator.Resolve<ICachedItemsControlVM>().Initialize<AdminCache>(null);
+            AdministratorsCICVMB.Value.SelectedIdChanged += (sender, e) => CurrentAdminIdB.Value = e.Id as int? ?? 0;
             LoggedInAdminOfficeIdB.Value = appServices.ActiveAdministratorOfficeId;
             if (appServices.ActiveAdministratorId.HasValue)
-                CurrentAdminIdB.Value = appServices.ActiveAdministratorId.Value;
+                AdministratorsCICVMB.Value.SelectedId = appServices.ActiveAdministratorId.Value;
             RefreshBureauInformation();
         }
 
