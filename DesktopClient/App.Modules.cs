@@ -1,6 +1,4 @@
 using Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr;
-using Cyvevia.Bureau.Base.Properties;
-using Cyvevia.Bureau.Modules.TimeReportingModule.Setup;
 using Microsoft.Practices.Unity;
 
 namespace Cyvevia.Bureau.Client
@@ -28,15 +26,9 @@ namespace Cyvevia.Bureau.Client
             var systemFilterControl = (System.Windows.FrameworkElement)win.RightHandMenuPaneItems[0];
             appServices.BuildModuleServices(() => (System.ComponentModel.INotifyPropertyChanged)systemFilterControl.DataContext);
 
-            appServices.AuthorizationSystem.RegisterAuthorizationObjects(appServices.ClientModule, appServices.TimeReportingModule);
+            appServices.AuthorizationSystem.RegisterAuthorizationObjects(appServices.ClientModule, appServices.TimeReportingModule, appServices.BackupDatabaseModule);
 
-            win.RegisterButton(ResourcesBureauBase.Client, null, appServices.OpenClientList);
-            if (appServices.CheckAuthorization(ConstantsForTimeReportingModule.AuthTimeReporting))
-            {
-                win.RegisterButton(ConstantsForTimeReportingModule.Name, null, appServices.OpenTimeReporting);
-            }
-            win.RegisterButton(ResourcesBureauBase.Databasebackup, null, appServices.OpenBackupDatabase);
-            win.RegisterMenuItem(null, ResourcesBureauBase.Backup_Database, appServices.OpenBackupDatabase, ResourcesBureauBase.Databasebackup);
+            appServices.RegisterEntryPoints();
         }
     }
 }

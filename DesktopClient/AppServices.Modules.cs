@@ -4,9 +4,11 @@ using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup.Impl;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services;
 using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Services.Impl;
+using Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.Setup;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Entities;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.UpdateModule.Model.Services.Impl;
+using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Setup;
 using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
@@ -35,6 +37,26 @@ namespace Cyvevia.Bureau.Client
             BackupDatabaseModule = new BackupDatabaseServices(container);
             AssignmentTaskModule = new AssignmentTaskService(container);
             UpdateModule = new UpdateModuleServices(container);
+        }
+
+        /// <summary>
+        /// The modules' entry points, each with the caption its module names and behind the right
+        /// it publishes: the client list and the assignment tasks for every user, time reporting
+        /// and the database backup (button and menu item) only with their rights.
+        /// </summary>
+        internal void RegisterEntryPoints()
+        {
+            appWin.RegisterButton(ResourcesBureauBase.Client, null, OpenClientList);
+            appWin.RegisterButton(ResourcesBureauBase.AssignmentTask, null, OpenClientAssignmentTaskList);
+            if (CheckAuthorization(ConstantsForTimeReportingModule.AuthTimeReporting))
+            {
+                appWin.RegisterButton(ConstantsForTimeReportingModule.Name, null, OpenTimeReporting);
+            }
+            if (CheckAuthorization(ConstantsForDatabaseAdminModule.AuthDatabaseBackup))
+            {
+                appWin.RegisterButton(ResourcesBureauBase.Databasebackup, null, OpenBackupDatabase);
+                appWin.RegisterMenuItem(null, ResourcesBureauBase.Backup_Database, OpenBackupDatabase, ResourcesBureauBase.Databasebackup);
+            }
         }
 
         public object OpenClientList()

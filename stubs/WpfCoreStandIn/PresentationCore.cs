@@ -1,5 +1,6 @@
 // Stand-in for WPF's PresentationCore under Mono (which has no WPF): the types view models' members name, so that
-// those view models load. Nothing here draws or runs.
+// those view models load, and the brush and key gesture of the window manager's members (IApplicationWindowMgr), so
+// that a test double of it loads. Nothing here draws or runs.
 using System.Reflection;
 
 [assembly: AssemblyVersion("4.0.0.0")]
@@ -12,4 +13,14 @@ namespace System.Windows
         Hidden,
         Collapsed
     }
+}
+
+namespace System.Windows.Input
+{
+    public class KeyGesture { }
+}
+
+namespace System.Windows.Media
+{
+    public class Brush { }
 }

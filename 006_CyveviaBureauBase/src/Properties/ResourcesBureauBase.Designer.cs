@@ -131,6 +131,12 @@ namespace Cyvevia.Bureau.Base.Properties {
             }
         }
         
+        public static string AssignmentTask {
+            get {
+                return ResourceManager.GetString("AssignmentTask", resourceCulture);
+            }
+        }
+        
         public static string Backup_Database {
             get {
                 return ResourceManager.GetString("Backup_Database", resourceCulture);
