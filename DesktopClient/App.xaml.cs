@@ -16,14 +16,17 @@ namespace Cyvevia.Bureau.Client
     /// The desktop client's start: builds the root container from the parts' own UnityFor* setups,
     /// publishes the shell service (AppServices), checks the licence, builds the module services,
     /// registers their buttons and menu items and shows the main window of the application framework.
-    /// The steps that need classes still out of the build live in the partial files beside this one
-    /// (App.Bureau.cs, App.Licence.cs, App.Modules.cs); while a step's file is out, its partial method
-    /// is empty. The licence step decides whether the window is shown: without it nothing starts.
+    /// The steps live in the partial files beside this one (App.Bureau.cs, App.Licence.cs,
+    /// App.Modules.cs), all in the build. The licence step decides whether the window is shown:
+    /// without it nothing starts.
     /// </summary>
     public partial class App : Application
     {
         private IUnityContainer root;
         private IApplicationWindowMgr appWin;
+
+        /// <summary>Content the start shows once the window is up (ContentOverride drops it before).</summary>
+        private Action showOnceShown;
 
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -58,6 +61,16 @@ namespace Cyvevia.Bureau.Client
             RegisterModules(root, appWin);
 
             appWin.ShowWin(false, true);
+
+            // The start's dialogs (licence, administrator) are closed: the window ShowWin has just
+            // made is the last one the application holds. It becomes the main window, and closing
+            // it ends the client.
+            MainWindow = Windows[Windows.Count - 1];
+            ShutdownMode = ShutdownMode.OnMainWindowClose;
+            if (showOnceShown != null)
+            {
+                showOnceShown();
+            }
         }
 
         /// <summary>UnityForData, UnityForBureauBase, UnityForBureauIntegration and the integrations.</summary>
