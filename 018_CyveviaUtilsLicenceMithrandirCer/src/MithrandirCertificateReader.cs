@@ -36,6 +36,7 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
         private readonly string installPath;
         private ILicenseActivationManagement licenseActivationManagement = LicenseActivationManagement.INSTANCE;
         private CertificateArchive certificateArchive = null;
+        private readonly HashSet<string> activationRequested = new HashSet<string>();
 
         /// <param name="cultureInfo">The user's language; it gives the country sent to the service.</param>
         /// <param name="env">The service stage to call.</param>
@@ -210,9 +211,15 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
             return licenseActivationManagement.ConfirmEmail(email, activationCode, LicenseActivationManagementInfo);
         }
 
+        /// <summary>
+        /// The service is asked to activate the product on this device (the activation code of
+        /// the info names it); the certificate then saved for the product is this device's.
+        /// </summary>
         public bool ActivateSubscription(string productNumber, string customerNumber, string email, string firstName, string lastName)
         {
-            return licenseActivationManagement.ActivateSubscription(customerNumber, productNumber, email, firstName, lastName, LicenseActivationManagementInfo);
+            bool activated = licenseActivationManagement.ActivateSubscription(customerNumber, productNumber, email, firstName, lastName, LicenseActivationManagementInfo);
+            activationRequested.Add(productNumber);
+            return activated;
         }
 
         /// <summary>
@@ -225,24 +232,37 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
 
         /// <summary>
         /// Stores the certificate in the archive for each of the products (every product the
-        /// certificate names when products is null).
+        /// certificate names when products is null); a product asked for that the certificate no
+        /// longer names is withdrawn from the archive. When the service was asked to activate one
+        /// of the products on this device and the archive was made on another device (a copied
+        /// archive being reactivated), a new archive of this device takes its place: the other
+        /// device's certificates and auto-login entries are not carried over.
         /// </summary>
         public void SaveCertificate(string customerNumber, string email, string certificateXml, bool requiresActivation, string[] products)
         {
             XmlDocument certificate = new XmlDocument();
             certificate.XmlResolver = null;
             certificate.LoadXml(certificateXml);
+            List<string> named = productNumbersOf(certificate).ToList();
 
             if (certificateArchive == null)
                 ReadCertificate();
+            if (!certificateArchive.IsEmpty && !isCreatedByThisDevice() && products != null && products.Any(activationRequested.Contains))
+            {
+                Trace.TraceInformation("SaveCertificate: the archive of device {0} is replaced by one of this device.", certificateArchive.CertificateArchiveIndex.CreatedByDeviceId);
+                File.Delete(ArchivePath);
+                ReadCertificate();
+            }
 
-            foreach (string productNumber in productNumbersOf(certificate))
+            foreach (string productNumber in named)
             {
                 if (products != null && !products.Contains(productNumber))
                     continue;
                 certificateArchive.SetCertificate(productNumber, customerNumber, email ?? string.Empty, certificate, requiresActivation);
                 Trace.TraceInformation("SaveCertificate: product {0} saved for customer {1}.", productNumber, customerNumber);
             }
+            if (products != null)
+                withdraw(products.Except(named));
         }
 
         /// <summary>
@@ -324,6 +344,8 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
         /// An activation file is a zip whose one entry is the certificate, encrypted with the
         /// password (the customer number, or the activation code for an offline activation). The
         /// certificate is written to a temporary file; products are the product numbers it names.
+        /// A certificate of another customer number than the password's, or, for an activation
+        /// code, one that does not name its product or a code of another device, is refused.
         /// </summary>
         public bool DecryptCertificate(string fileName, string password, out string certificateFile, out string[] products)
         {
@@ -352,6 +374,8 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
                 XmlDocument certificate = new XmlDocument();
                 certificate.XmlResolver = null;
                 certificate.Load(tmpFile);
+                if (!isMadeFor(certificate, password))
+                    throw new InvalidDataException("The certificate is not made for this customer number or activation code.");
                 products = productNumbersOf(certificate).ToArray();
                 certificateFile = tmpFile;
                 return true;
@@ -366,22 +390,18 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
         }
 
         /// <summary>
-        /// A valid certificate is a certificate document with at least one licence entry.
+        /// Refuses every certificate file. A certificate counts only as the licence service's
+        /// own, which GetCertificate receives from the service. Nothing in a file can show that
+        /// it came from the service: its password is the customer number or the activation code,
+        /// both known to the user, the certificate inside is plain XML, and no signature or
+        /// signing key of the licence service is known here (none is made up). Anyone can write
+        /// a file with a matching customer number, product and device, so a file activates
+        /// nothing and the wizard shows ActivationFileNotValidMessage.
         /// </summary>
         public bool ValidCertificate(string fileName)
         {
-            try
-            {
-                XmlDocument certificate = new XmlDocument();
-                certificate.XmlResolver = null;
-                certificate.Load(fileName);
-                return productNumbersOf(certificate).Any();
-            }
-            catch (Exception e)
-            {
-                Trace.TraceError("ValidCertificate: {0}", e.Message);
-                return false;
-            }
+            Trace.TraceError("ValidCertificate: {0} is refused; only the licence service's own certificate activates a product.", fileName);
+            return false;
         }
 
         public AutoLoginDataEntry GetAutoLoginEntry(string localUserName)
@@ -398,7 +418,8 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
 
         /// <summary>
         /// Fetches again the certificate of every customer and e-mail in the archive and stores
-        /// what the service returns.
+        /// what the service returns; when the service returns none, the customer's products are
+        /// withdrawn.
         /// </summary>
         public void UpdateAllCertificates()
         {
@@ -417,7 +438,8 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
                     string certificate = GetCertificate(owner.Key.CustomerNumber, owner.Key.Email);
                     if (certificate == null)
                     {
-                        Trace.TraceInformation("UpdateAllCertificates: no certificate for customer {0}.", owner.Key.CustomerNumber);
+                        Trace.TraceInformation("UpdateAllCertificates: no certificate for customer {0}; its products are withdrawn.", owner.Key.CustomerNumber);
+                        withdraw(owner.Select(i => i.ProductNumber));
                         continue;
                     }
                     foreach (CertificateInstance instance in owner)
@@ -460,6 +482,41 @@ namespace Cyvevia.Utils.Licence.MithrandirCertificateReader
         {
             return certificateArchive != null && !certificateArchive.IsEmpty &&
                 certificateArchive.CertificateArchiveIndex.CreatedByDeviceId == DeviceId.GenerateDeviceId(true);
+        }
+
+        /// <summary>
+        /// The certificate's customer number is the password's (the customer number, or the
+        /// customer number of the activation code); an activation code's product (any of
+        /// ProductNumber for the code of several products) is named in it and its device is this
+        /// device.
+        /// </summary>
+        private bool isMadeFor(XmlDocument certificate, string password)
+        {
+            XmlElement licenceData = certificate.SelectSingleNode("/certificate/licenceData") as XmlElement;
+            ActivationCode code = new ActivationCode(password ?? string.Empty);
+            bool isActivationCode = code.ProductNumber.Length > 0;
+            string customerNumber = isActivationCode ? code.CustomerNumber.Value : password;
+            if (licenceData == null || string.IsNullOrEmpty(customerNumber) || licenceData.GetAttribute("customerNumber") != customerNumber)
+                return false;
+            if (!isActivationCode)
+                return true;
+
+            List<string> named = productNumbersOf(certificate).ToList();
+            bool productNamed = code.ProductNumber == "*00000" ? ProductNumber != null && ProductNumber.Any(named.Contains) : named.Contains(code.ProductNumber);
+            return productNamed && code.DeviceId.Value == new DeviceId().Value;
+        }
+
+        /// <summary>
+        /// Takes the products the archive holds out of its index and writes the index.
+        /// </summary>
+        private void withdraw(IEnumerable<string> productNumbers)
+        {
+            string[] withdrawn = productNumbers.Where(p => getInstance(p) != null).ToArray();
+            if (withdrawn.Length == 0)
+                return;
+            certificateArchive.RemoveEntries(withdrawn);
+            certificateArchive.CertificateArchiveIndex.Save(certificateArchive);
+            Trace.TraceInformation("Products withdrawn: {0}.", string.Join(", ", withdrawn));
         }
 
         private string firstProductNumber()

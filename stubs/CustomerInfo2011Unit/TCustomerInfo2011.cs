@@ -127,11 +127,18 @@ namespace CustomerInfo2011Unit
         }
 
         /// <summary>
-        /// An add-on (module) is active when the activated certificate holds its licence entry.
+        /// An add-on (module) is active when the activated certificate holds its licence entry
+        /// and the module's own subscription end date, when the entry gives one, is not passed;
+        /// an end date that does not read as a date makes it inactive.
         /// </summary>
         public override bool AddOnActive(string aAddOnInfo)
         {
-            return activated && reader != null && !string.IsNullOrEmpty(aAddOnInfo) && reader.HasModule(aAddOnInfo);
+            if (!activated || reader == null || string.IsNullOrEmpty(aAddOnInfo) || !reader.HasModule(aAddOnInfo))
+                return false;
+            string expiry = reader.GetLicenceEntryExpiryDate(aAddOnInfo);
+            DateTime date;
+            return expiry == null ||
+                (DateTime.TryParseExact(expiry.Trim(), ExpiryDateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) && date.Date >= DateTime.Today);
         }
     }
 }

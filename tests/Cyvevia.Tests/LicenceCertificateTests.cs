@@ -36,6 +36,31 @@ namespace Cyvevia.Tests
             return doc;
         }
 
+        /// <summary>A certificate of customer 1234567 with a licence entry for each product.</summary>
+        private static string certificateOf(params string[] productNumbers)
+        {
+            return "<certificate><licenceData customerNumber='1234567'><licenceEntries>" +
+                string.Concat(productNumbers.Select(p => "<licenceEntry productNumber='" + p + "' friendlyName='Product " + p + "' />")) +
+                "</licenceEntries></licenceData></certificate>";
+        }
+
+        /// <summary>Saves the certificate for the products and activates the user, as the wizard does.</summary>
+        internal static void activate(Reader reader, string certificateXml, params string[] products)
+        {
+            reader.SaveCertificate("1234567", "a@example.org", certificateXml, true, products);
+            reader.ActivateCurrentUser("1234567", "a@example.org", "Anna", "Berg", false, products);
+        }
+
+        private Reader readerOn(LicenceServerStandIn.LicenceServerStandIn server)
+        {
+            ReaderSettings.Default["LicenseActivationManagementServiceTestAddress"] =
+                server.BaseAddress + "LicenseActivationManagement/LicenseActivationManagementService.asmx";
+            var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Staging, folder);
+            reader.SetLicenseActivationManagement(null);
+            reader.Init(new[] { "100200" });
+            return reader;
+        }
+
         [Fact]
         public void ArchiveWritesAndReadsBackCertificatesAndAutoLoginData()
         {
@@ -84,7 +109,7 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
-        public void ActivationFileThatIsNotValidIsRefused()
+        public void ActivationFileThatIsNotTheLicenceServicesOwnIsRefused()
         {
             var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Production, folder);
             reader.Init(new[] { "100200" });
@@ -102,11 +127,24 @@ namespace Cyvevia.Tests
             writeDat(otherCode, "1234568Q100200ABCDEF12", "<certificate/>");
             Assert.False(reader.DecryptCertificate(otherCode, "1234567Q100200ABCDEF12", out certificateFile, out products));
 
-            // The right password, but the content is no certificate.
-            var noEntries = Path.Combine(folder, "empty.dat");
-            writeDat(noEntries, "1234567", "<certificate><licenceData /></certificate>");
-            Assert.True(reader.DecryptCertificate(noEntries, "1234567", out certificateFile, out products));
-            Assert.Empty(products);
+            // The right password, but the certificate of another customer.
+            var otherCustomer = Path.Combine(folder, "customer.dat");
+            writeDat(otherCustomer, "7654321", certificateOf("100200"));
+            Assert.False(reader.DecryptCertificate(otherCustomer, "7654321", out certificateFile, out products));
+
+            // An offline file for the activation code of another device.
+            var code = new ActivationCode(new CustomerNumber("1234567"), "100200").Code;
+            var otherDevice = code.Substring(0, 14) + (code.EndsWith("0000000A") ? "0000000B" : "0000000A");
+            var offline = Path.Combine(folder, "offline.dat");
+            writeDat(offline, otherDevice, certificateOf("100200"));
+            Assert.False(reader.DecryptCertificate(offline, otherDevice, out certificateFile, out products));
+
+            // A hand-made file with the right customer number opens, but nothing shows that its
+            // certificate is the licence service's own.
+            var handMade = Path.Combine(folder, "handmade.dat");
+            writeDat(handMade, "1234567", certificateOf("100200", "200100"));
+            Assert.True(reader.DecryptCertificate(handMade, "1234567", out certificateFile, out products));
+            Assert.Equal(new[] { "100200", "200100" }, products);
             Assert.False(reader.ValidCertificate(certificateFile));
             File.Delete(certificateFile);
 
@@ -153,6 +191,66 @@ namespace Cyvevia.Tests
 
                 // Nothing was stored, so nothing is activated.
                 reader.UpdateAllCertificates();
+                reader.ReadCertificate();
+                Assert.False(reader.IsApplicationActivated("100200"));
+            }
+        }
+
+        [Fact]
+        public void ReactivatedArchiveOfAnotherDeviceReadsAsActivatedOnThisDevice()
+        {
+            using (var server = new LicenceServerStandIn.LicenceServerStandIn())
+            {
+                var reader = readerOn(server);
+                activate(reader, certificateOf("100200"), "100200");
+
+                // The archive is copied from another device.
+                var archive = new CertificateArchive(reader.ArchivePath);
+                var index = new XmlDocument();
+                index.Load(archive.GetFromArchive("index.xml"));
+                index.DocumentElement.SetAttribute("createdBy", "0A1B2C3D4E5F");
+                var indexStream = new MemoryStream();
+                index.Save(indexStream);
+                indexStream.Position = 0;
+                archive.AddToArchive(indexStream, "index.xml");
+                reader.ReadCertificate();
+                Assert.False(reader.IsApplicationActivated("100200"));
+                Assert.Equal(ActivationType.Reactivation, reader.GetActivationType("100200"));
+
+                // Saving a certificate without asking the service to activate it here (as a
+                // refresh does) leaves the archive the other device's.
+                activate(reader, certificateOf("100200"), "100200");
+                reader.ReadCertificate();
+                Assert.Equal(ActivationType.Reactivation, reader.GetActivationType("100200"));
+
+                // Reactivation: the service is asked to activate the product on this device, then
+                // its certificate is saved (the refusing stand-in sends none: the test saves it).
+                reader.ActivateSubscription("100200", "1234567", "a@example.org", "Anna", "Berg");
+                activate(reader, certificateOf("100200"), "100200");
+                reader.ReadCertificate();
+                Assert.True(reader.IsApplicationActivated("100200"));
+                Assert.Equal(ActivationType.Default, reader.GetActivationType("100200"));
+            }
+        }
+
+        [Fact]
+        public void RefreshWithdrawsTheProductsTheLicenceServiceNoLongerCertifies()
+        {
+            using (var server = new LicenceServerStandIn.LicenceServerStandIn())
+            {
+                var reader = readerOn(server);
+                activate(reader, certificateOf("100200", "100300"), "100200", "100300");
+
+                // The refreshed certificate no longer names 100300.
+                reader.SaveCertificate("1234567", "a@example.org", certificateOf("100200"), false, new[] { "100300" });
+                reader.ReadCertificate();
+                Assert.True(reader.IsApplicationActivated("100200"));
+                Assert.False(reader.IsApplicationActivated("100300"));
+                Assert.Null(reader.GetCustomerNumber("100300"));
+
+                // The licence service sends no certificate for the customer: -ui withdraws the rest.
+                reader.UpdateAllCertificates();
+                Assert.Equal(new[] { "GetCertificate" }, server.Calls.Select(c => c.Key));
                 reader.ReadCertificate();
                 Assert.False(reader.IsApplicationActivated("100200"));
             }
