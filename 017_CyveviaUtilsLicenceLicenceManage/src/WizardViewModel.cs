@@ -1342,19 +1342,8 @@ namespace Cyvevia.Utils.Licence.LicenceManager
 				finishButtonVisible = Visibility.Visible;
 				finishButtonCommand = new LicenceCommand(p => !string.IsNullOrEmpty(AutoLoginEmail), p =>
 				{
-					Error = null;
-
-					if (SavedValue != null && AutoLoginPasswordConfirmation != null && SavedValue.Equals(AutoLoginPasswordConfirmation))
-					{
-						mithrandirCertificateReader.SetAutoLogin(Environment.UserName, AutoLoginEmail, SavedValue);
-
-						if (embedRootFrame != null)
-							Application.Current.Shutdown(0);
-					}
-					else
-					{
-						Error = LicenceManager.Properties.Resources.PasswordRepeatErrorMessage;
-					}
+					if (SaveAutoLogin() && embedRootFrame != null)
+						Application.Current.Shutdown(0);
 				});
 			}
 			else
@@ -1374,6 +1363,24 @@ namespace Cyvevia.Utils.Licence.LicenceManager
 						Application.Current.Shutdown(0);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Finish on the auto-login page: the entry is stored for the Windows user only when both
+		/// password boxes hold the same password; otherwise PasswordRepeatErrorMessage is shown.
+		/// </summary>
+		public bool SaveAutoLogin()
+		{
+			Error = null;
+
+			if (SavedValue != null && AutoLoginPasswordConfirmation != null && SavedValue.Equals(AutoLoginPasswordConfirmation))
+			{
+				mithrandirCertificateReader.SetAutoLogin(Environment.UserName, AutoLoginEmail, SavedValue);
+				return true;
+			}
+
+			Error = LicenceManager.Properties.Resources.PasswordRepeatErrorMessage;
+			return false;
 		}
 
 		private void doUpdateCertificateActivity()

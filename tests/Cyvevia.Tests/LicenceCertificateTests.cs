@@ -2,8 +2,11 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
+using Cyvevia.Utils.Licence.LicenceManager;
 using Cyvevia.Utils.Licence.LicenceManagerUtils;
 using Cyvevia.Utils.Licence.MithrandirCertificateReader;
 using Cyvevia.Utils.Mithrandir;
@@ -254,6 +257,33 @@ namespace Cyvevia.Tests
                 reader.ReadCertificate();
                 Assert.False(reader.IsApplicationActivated("100200"));
             }
+        }
+
+        [Fact]
+        public void EditAutoLoginSavesTheEntryOnlyWhenBothPasswordsMatch()
+        {
+            var reader = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Production, folder);
+            reader.ReadCertificate();
+            // The wizard's view model after -eal; its window and pages do not load under Mono.
+            var wizard = (WizardViewModel)FormatterServices.GetUninitializedObject(typeof(WizardViewModel));
+            var fields = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(WizardViewModel).GetField("mithrandirCertificateReader", fields).SetValue(wizard, reader);
+            typeof(WizardViewModel).GetField("autoLoginEmail", fields).SetValue(wizard, "portal@example.org");
+
+            wizard.SavedValue = "Secret 1";
+            wizard.AutoLoginPasswordConfirmation = "Secret 2";
+            Assert.False(wizard.SaveAutoLogin());
+            Assert.Equal(Cyvevia.Utils.Licence.LicenceManager.Properties.Resources.PasswordRepeatErrorMessage, wizard.Error);
+            Assert.False(File.Exists(reader.ArchivePath));
+
+            wizard.AutoLoginPasswordConfirmation = "Secret 1";
+            Assert.True(wizard.SaveAutoLogin());
+            Assert.Null(wizard.Error);
+            var reread = new Reader(new CultureInfo("sv-SE"), DeployEnvironment.Production, folder);
+            reread.ReadCertificate();
+            var entry = reread.GetAutoLoginEntry(Environment.UserName);
+            Assert.Equal("portal@example.org", entry.AutoLoginUserName);
+            Assert.Equal("Secret 1", entry.SavedValue);
         }
 
         private static string WebUtilityDecode(string s)

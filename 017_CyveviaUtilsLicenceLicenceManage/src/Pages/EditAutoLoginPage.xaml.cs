@@ -14,5 +14,18 @@ namespace Cyvevia.Utils.Licence.LicenceManager.Pages
       // Loads the XAML; autoLoginEmail and both password boxes are null until this returns.
       InitializeComponent();
     }
+
+    // A PasswordBox's password cannot be bound, so each box hands it to the view model.
+    private void AutoLoginPasswordChanged(object sender, RoutedEventArgs e)
+    {
+      if (DataContext == null) return;
+      ((WizardViewModel)DataContext).SavedValue = autoLoginPassword.Password;
+    }
+
+    private void ConfirmAutoLoginPasswordChanged(object sender, RoutedEventArgs e)
+    {
+      if (DataContext == null) return;
+      ((WizardViewModel)DataContext).AutoLoginPasswordConfirmation = confirmAutoLoginPassword.Password;
+    }
   }
 }
