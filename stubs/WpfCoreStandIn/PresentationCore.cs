@@ -1,5 +1,5 @@
 // Stand-in for WPF's PresentationCore under Mono (which has no WPF): the types view models' members name, so that
-// those view models load. Nothing here draws or runs.
+// those view models load (and the command manager their commands follow). Nothing here draws.
 using System.Reflection;
 
 [assembly: AssemblyVersion("4.0.0.0")]
@@ -11,5 +11,22 @@ namespace System.Windows
         Visible,
         Hidden,
         Collapsed
+    }
+}
+
+namespace System.Windows.Input
+{
+    /// <summary>
+    /// Commands follow RequerySuggested; InvalidateRequerySuggested raises it (WPF raises it later on the dispatcher,
+    /// there is none here, so at once).
+    /// </summary>
+    public static class CommandManager
+    {
+        public static event EventHandler RequerySuggested;
+
+        public static void InvalidateRequerySuggested()
+        {
+            RequerySuggested?.Invoke(null, EventArgs.Empty);
+        }
     }
 }

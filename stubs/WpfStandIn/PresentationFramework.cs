@@ -68,9 +68,9 @@ namespace System.Windows.Controls
     public class CalendarDateRange { }
     public class ComboBox { }
     public class ComboBoxItem { }
-    public class ContentControl { }
+    public class ContentControl : Control { }
     public class ContentPresenter { }
-    public class Control { }
+    public class Control : FrameworkElement { }
     public class ControlTemplate { }
     public class DataGrid { }
     public class DataGridCell { }
@@ -113,7 +113,8 @@ namespace System.Windows.Controls
     public class TreeView { }
     public class TreeViewItem { }
     public class UIElementCollection { }
-    public class UserControl { }
+    // Views are UserControls; as in WPF they are FrameworkElements (the dialogs take the view type as one).
+    public class UserControl : ContentControl { }
     public class ValidationResult { }
     public class ValidationRule { }
 }

@@ -339,9 +339,10 @@ namespace Cyvevia.Base.Services.StructuredInfoManagement.Tasks.Impl
             header = string.Empty;
             try
             {
-                // The data file is looked up beside the entry executable, under
+                // The data file is looked up beside the entry executable (in a host without one,
+                // such as a test runner's domain, the application's base folder), under
                 // Resources\Data\NOR, and not inside this assembly.
-                var executablePath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+                var executablePath = Assembly.GetEntryAssembly() == null ? AppDomain.CurrentDomain.BaseDirectory : Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 if (executablePath == null) { return municipalies; }
                 var siafileName = @"KommuneNr.xml";
                 var filePath = Path.Combine(new string[] { executablePath, "Resources", "Data", "NOR", "Kommunenr.sia" });
@@ -408,7 +409,7 @@ namespace Cyvevia.Base.Services.StructuredInfoManagement.Tasks.Impl
             header = string.Empty;
             try
             {
-                var executablePath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+                var executablePath = Assembly.GetEntryAssembly() == null ? AppDomain.CurrentDomain.BaseDirectory : Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 if (executablePath == null) { return taxOffices; }
                 var filePath = Path.Combine(new string[] { executablePath, "Resources", "Data", country, siaFileName });
 
@@ -527,7 +528,7 @@ namespace Cyvevia.Base.Services.StructuredInfoManagement.Tasks.Impl
 
             try
             {
-                var executablePath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+                var executablePath = Assembly.GetEntryAssembly() == null ? AppDomain.CurrentDomain.BaseDirectory : Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 if (executablePath == null) { return sniGroups; }
                 var filePath = Path.Combine(new string[] { executablePath, "Resources", "Data", country, siaFileName });
 
