@@ -1,6 +1,6 @@
 // Stand-in for WPF's PresentationCore under Mono (which has no WPF): the types view models' members name, so that
 // those view models load, and the brush and key gesture of the window manager's members (IApplicationWindowMgr), so
-// that a test double of it loads. Nothing here draws or runs.
+// that a test double of it loads, and the command manager their commands follow. Nothing here draws or runs.
 using System.Reflection;
 
 [assembly: AssemblyVersion("4.0.0.0")]
