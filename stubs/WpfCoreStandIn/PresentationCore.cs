@@ -18,6 +18,20 @@ namespace System.Windows
 namespace System.Windows.Input
 {
     public class KeyGesture { }
+
+    /// <summary>
+    /// Commands follow RequerySuggested; InvalidateRequerySuggested raises it (WPF raises it later on the dispatcher,
+    /// there is none here, so at once).
+    /// </summary>
+    public static class CommandManager
+    {
+        public static event EventHandler RequerySuggested;
+
+        public static void InvalidateRequerySuggested()
+        {
+            RequerySuggested?.Invoke(null, EventArgs.Empty);
+        }
+    }
 }
 
 namespace System.Windows.Media
