@@ -382,6 +382,7 @@ public sealed class Engine : IDisposable
             // TRUNCATE restarts the identity in SQL Server.
             toks = new List<Tok>(toks) { new(TK.Raw, "RESTART IDENTITY", null, 0) };
         }
+        if (first.Is("UPDATE")) toks = TouchRowsForVariableSet(toks);
         var ddl = TSqlDdl.Rewrite(toks);
         if (ddl != null && ddl.Noop) { items.Add(new DoneItem()); return; }
         var ctx = Context(scope);
@@ -429,6 +430,39 @@ public sealed class Engine : IDisposable
             k++;
         }
         return last == null ? null : TSqlRewriter.Fold(last);
+    }
+
+    /// <summary>
+    /// An UPDATE whose SET list assigns variables only (EF sends "SET @p = 0" to bump the row version
+    /// of a base table when only its derived table changed) sets a column of the target to itself
+    /// instead, so that the matched rows are updated (row-version trigger, @@ROWCOUNT) as on SQL
+    /// Server; the variables keep their values.
+    /// </summary>
+    List<Tok> TouchRowsForVariableSet(List<Tok> toks)
+    {
+        int set = toks.FindIndex(x => x.Is("SET"));
+        if (set < 2) return toks;
+        int end = set + 1, depth = 0;
+        bool assignmentStart = true;
+        for (; end < toks.Count; end++)
+        {
+            var t = toks[end];
+            if (depth == 0 && (t.Is("WHERE") || t.Is("FROM") || t.Is("OUTPUT"))) break;
+            if (assignmentStart && t.Kind != TK.Var) return toks;
+            assignmentStart = depth == 0 && t.IsSym(",");
+            if (t.IsSym("(")) depth++;
+            else if (t.IsSym(")")) depth--;
+        }
+        string table = InsertTarget(toks.GetRange(0, set));
+        if (table == null) return toks;
+        using var cmd = new NpgsqlCommand("SELECT a.attname::text FROM pg_attribute a WHERE a.attrelid = to_regclass($1) AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum LIMIT 1", _pg);
+        cmd.Parameters.Add(new NpgsqlParameter { Value = TSqlRewriter.QuoteName(table) });
+        if (cmd.ExecuteScalar() is not string column) return toks;
+        string quoted = TSqlRewriter.QuoteName(column);
+        var touched = toks.GetRange(0, set + 1);
+        touched.Add(new Tok(TK.Raw, quoted + " = " + quoted, null, toks[set].Line));
+        touched.AddRange(toks.GetRange(end, toks.Count - end));
+        return touched;
     }
 
     string IdentityColumn(string table)
