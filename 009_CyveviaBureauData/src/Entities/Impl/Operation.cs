@@ -467,7 +467,8 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             }
             else
             {
-                if (operationEndMonth != null && operationType.OperationPeriodType != null && operationType.OperationPeriodType.WeekBasedPeriodType != WeekSubTypeEnum.All)
+                // Week-based types (every, even or odd week) hold a week signature in EndMonth.
+                if (operationEndMonth != null && operationType.OperationPeriodType != null && operationType.OperationPeriodType.WeekBasedPeriodType != WeekSubTypeEnum.None)
                 {
                     // The start is Jan 1 of the year plus week*7 days. Example: EndMonth 20210205
                     // gives Jan 1 2021 + 35 days = Fri Feb 5.
