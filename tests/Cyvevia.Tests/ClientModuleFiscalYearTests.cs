@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Entity;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Cyvevia.Base.Services;
+using Cyvevia.Base.Services.DialogService;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
@@ -13,7 +17,9 @@ using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
+using Cyvevia.Bureau.Modules.ClientModule.Setup;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl;
+using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -23,15 +29,26 @@ namespace Cyvevia.Tests
     /// <summary>
     /// The client card's "move fiscal years" dialog: the new bounds come from the chosen fiscal-year
     /// type of the bureau database, and the years around the moved one close the gap. The fiscal-year
-    /// administration adds, checks and stores a client's years.
+    /// administration adds, checks and stores a client's years, and its operations and documents
+    /// follow moved dates once the user agrees (the framework's OK/Cancel message is answered here).
     /// </summary>
     [Collection("BureauDb")]
     public class ClientModuleFiscalYearTests : IDisposable
     {
         private readonly string documents = Path.Combine(Path.GetTempPath(), "cyvevia-documents-" + Guid.NewGuid().ToString("N"));
+        private readonly FieldInfo okCancelBox = typeof(DialogProvider.MessageBox).GetField("okCancel", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object okCancelBefore;
+        private readonly AnsweringOkCancelBox answer = new AnsweringOkCancelBox();
+
+        public ClientModuleFiscalYearTests()
+        {
+            okCancelBefore = okCancelBox.GetValue(null);
+            okCancelBox.SetValue(null, answer);
+        }
 
         public void Dispose()
         {
+            okCancelBox.SetValue(null, okCancelBefore);
             if (Directory.Exists(documents)) Directory.Delete(documents, true);
         }
 
@@ -153,6 +170,126 @@ namespace Cyvevia.Tests
                 Assert.False(vm.OkCommand.CanExecute(null));
                 vm.OkCommand.Execute(null);
                 Assert.False(vm.OkClicked);
+            }
+        }
+
+        /// <summary>
+        /// A monthly operation (children 2022-07 to 2023-06 and 2023-07 to 2024-06) in both years of
+        /// SaveClientWithTwoYears, and two documents in the first year's folder: one at its end month,
+        /// one at December.
+        /// </summary>
+        private int SaveClientWithMonthlyOperationAndDocuments(IUnityContainer container, string name)
+        {
+            int id = SaveClientWithTwoYears(container, name);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.Include(p => p.FiscalYears).First(p => p.Id == id);
+                var type = new OperationType { Name = "Moms " + Guid.NewGuid(), IsActive = true, Order = 1, OperationPeriodType = context.OperationPeriodTypes.Single(x => x.Id == 18) };
+                context.OperationTypes.Add(type);
+                var years = client.FiscalYears.OrderBy(y => y.StartDate).ToList();
+                foreach (var year in years)
+                    Assert.NotNull(container.Resolve<IAddOperationTask>().AddOperation(context, client, type, year, null));
+                var node = new DocumentNode { ClientFk = id, NodeName = "2207-2306", Path = "c" + id, FiscalYear = years[0] };
+                context.DocumentNodes.Add(node);
+                context.Documents.Add(new Document { FileName = name + "-year.pdf", ClientFk = id, DocumentNode = node, OperationEndMonth = 202306 });
+                context.Documents.Add(new Document { FileName = name + "-dec.pdf", ClientFk = id, DocumentNode = node, OperationEndMonth = 202212 });
+                context.SaveChanges();
+            }
+            return id;
+        }
+
+        /// <summary>The dialog as UnityForClient registers it, with the first year ending 2023-03-31 (the second then starts 2023-04-01).</summary>
+        private static AdminFiscalYearsVM ShortenFirstYear(IUnityContainer container, IBureauDbContext context, int id)
+        {
+            var uc = UnityForClient.Mgr.Decorate(container.CreateChildContainer());
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var vm = (AdminFiscalYearsVM)uc.Resolve<IAdminFiscalYearsVM>();
+            vm.DataContext = context;
+            vm.Client = context.People.Include(p => p.FiscalYears).First(p => p.Id == id);
+            vm.FiscalYearRowsB.Value[0].EndDate = new DateTime(2023, 3, 31);
+            return vm;
+        }
+
+        private static List<Operation> Children(IBureauDbContext context, int id) =>
+            context.OperationBases.OfType<Operation>().Where(o => o.ClientFk == id && !o.IsTemplate).OrderBy(o => o.EndMonth).ToList();
+
+        [Fact]
+        public void ShorteningAYearDeletesItsOperationsAfterTheNewEndOnceAgreedTheNextYearAddsThemAndTheEndMonthDocumentsFollow()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithMonthlyOperationAndDocuments(container, "AFY-Ops");
+            answer.Result = DialogProvider.MessageBox.OkCancelDialogResult.Ok;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var vm = ShortenFirstYear(container, context, id);
+                vm.OkCommand.Execute(null);
+
+                Assert.True(vm.OkClicked);
+                var question = Assert.Single(answer.Questions);
+                Assert.Contains(ResourcesClientModule.Operations_And_Checkpoints_Will_Be_Removed, question);
+                Assert.Contains("AFY-Ops-year.pdf", question);
+                Assert.DoesNotContain("AFY-Ops-dec.pdf", question);
+                Assert.True(vm.ExecuteChanges());
+                context.SaveChanges(); // the client card saves its context
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var years = context.FiscalYears.Where(y => y.ClientFk == id).OrderBy(y => y.StartDate).ToList();
+                var children = Children(context, id);
+                var first = children.Where(o => o.FiscalYearFk == years[0].Id).Select(o => o.EndMonth.Value).ToList();
+                Assert.Equal(new[] { 202207, 202208, 202209, 202210, 202211, 202212, 202301, 202302, 202303 }, first);
+                var second = children.Where(o => o.FiscalYearFk == years[1].Id).ToList();
+                Assert.Equal(15, second.Count);
+                Assert.Equal(new[] { 202304, 202305, 202306, 202307 }, second.Take(4).Select(o => o.EndMonth.Value));
+                Assert.Equal(Enumerable.Range(1, 15), second.Select(o => o.OrderAsChild.Value));
+                var docs = context.Documents.Where(d => d.ClientFk == id).ToDictionary(d => d.FileName, d => d.OperationEndMonth);
+                Assert.Equal(202303, docs["AFY-Ops-year.pdf"]);
+                Assert.Equal(202212, docs["AFY-Ops-dec.pdf"]);
+            }
+        }
+
+        [Fact]
+        public void ADeclinedConfirmationKeepsTheDialogOpenAndLeavesYearsOperationsAndDocuments()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithMonthlyOperationAndDocuments(container, "AFY-No");
+            answer.Result = DialogProvider.MessageBox.OkCancelDialogResult.Cancel;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                bool closed = false;
+                var vm = ShortenFirstYear(container, context, id);
+                vm.CloseRequest += (s, e) => closed = true;
+                vm.OkCommand.Execute(null);
+
+                Assert.Single(answer.Questions);
+                Assert.False(vm.OkClicked);
+                Assert.False(closed);
+                context.SaveChanges();
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var years = context.FiscalYears.Where(y => y.ClientFk == id).OrderBy(y => y.StartDate).ToList();
+                Assert.Equal(new DateTime(2023, 6, 30), years[0].EndDate);
+                Assert.Equal(new DateTime(2023, 7, 1), years[1].StartDate);
+                Assert.Equal(24, Children(context, id).Count);
+                Assert.All(context.Documents.Where(d => d.ClientFk == id && d.FileName == "AFY-No-year.pdf").ToList(), d => Assert.Equal(202306, d.OperationEndMonth));
+            }
+        }
+
+        /// <summary>Answers the OK/Cancel message as the test says and keeps the questions asked.</summary>
+        private sealed class AnsweringOkCancelBox : DialogProvider.MessageBox.MessageBox_OkCancel
+        {
+            public readonly List<string> Questions = new List<string>();
+            public DialogProvider.MessageBox.OkCancelDialogResult Result;
+
+            public override DialogProvider.MessageBox.OkCancelDialogResult Show(string message, string title = null,
+                DialogProvider.MessageBox.OkCancelDialogResult defaultResult = DialogProvider.MessageBox.OkCancelDialogResult.Ok,
+                DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None)
+            {
+                Questions.Add(message);
+                return Result;
             }
         }
     }

@@ -1337,6 +1337,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Period_For_Following_Documents_Will_Be_Adjusted {
+            get {
+                return ResourceManager.GetString("Period_For_Following_Documents_Will_Be_Adjusted", resourceCulture);
+            }
+        }
+        
         public static string Person_Org_nr {
             get {
                 return ResourceManager.GetString("Person_Org_nr", resourceCulture);

@@ -44,7 +44,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services
         void AppendChangedDocumentsQuestion(List<Document> documentsToChangeEndMonth, FiscalYear orgFiscalYear, StringBuilder question);
         void UpdateDocumentsEndMonth();
         /// <summary>
-        /// Derives the end month from the new end date, for example a year ending 30 June gives 6.
+        /// Derives the end month from the new end date as operations and documents hold it (year *
+        /// 100 + month), for example a year ending 30 June 2024 gives 202406.
         /// </summary>
         int GetNewEndMonth(DateTime newEndDate);
         List<Document> GetDocumentsToChangeEndMonth(Person client, FiscalYear fiscalYear, int newEndMonth);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Cyvevia.Bureau.Base.Helper;
@@ -21,8 +22,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
     /// Dialog for administering a client's fiscal years: the years are rows in start-date order, a
     /// new year can be added after the last and a previous one before the first, the first or last
     /// year can be removed, and the end dates can be moved (the next year then starts the day
-    /// after). Nothing is changed until ExecuteChanges is called after OK; the changes then stand
-    /// in DataContext, which its owner saves.
+    /// after). OK asks before the operations outside a moved year are deleted and its documents
+    /// take the new end month. Nothing is changed until ExecuteChanges is called after OK; the
+    /// changes, with those side effects, then stand in DataContext, which its owner saves.
     /// </summary>
     public class AdminFiscalYearsVM : ViewModelBase, IAdminFiscalYearsVM
     {
@@ -34,6 +36,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private FiscalYear currentFiscalYear;
         private List<FiscalYear> originalFiscalYears = new List<FiscalYear>();
         private IFiscalYearDataFacade fiscalYearDataFacade;
+        private List<Document> localDocumentsToChangeEndMonth;
+        private StringBuilder localQuestionForOperationsToDelete;
 
         public AdminFiscalYearsVM(ISetupConfigurator configurator, IAdminFiscalYearsService fyService)
         {
@@ -423,12 +427,62 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             return client != null && string.IsNullOrEmpty(StartDateErrorMessageB.Value) && string.IsNullOrEmpty(EndDateErrorMessageB.Value);
         }
 
+        /// <summary>
+        /// A declined confirmation of the operation and document changes keeps the dialog open
+        /// with nothing changed.
+        /// </summary>
         private void OKCommandExecute()
         {
-            if (client == null || !AreDatesOk())
+            if (client == null || !AreDatesOk() || !ConfirmOperationsAndDocuments())
                 return;
             OkClicked = true;
             CloseWindow();
+        }
+
+        /// <summary>
+        /// For each moved year the service finds the operations outside its new dates, the ones to
+        /// add and the documents whose end month changes; the user is asked once, and only an
+        /// agreement hands them to the service for ExecuteChanges.
+        /// </summary>
+        private bool ConfirmOperationsAndDocuments()
+        {
+            localQuestionForOperationsToDelete = new StringBuilder();
+            localDocumentsToChangeEndMonth = new List<Document>();
+            var operationsToDelete = new List<Operation>();
+            var include = new List<Action>();
+            var movedItems = GetFiscalYearItems().Where(x => x.OriginalFiscalYear != null
+                && (x.OriginalFiscalYear.StartDate != x.NewStartDate || x.OriginalFiscalYear.EndDate != x.NewEndDate)).ToList();
+            foreach (var item in movedItems)
+            {
+                var year = item.OriginalFiscalYear;
+                foreach (bool startDateChanged in new[] { true, false })
+                {
+                    if (startDateChanged ? year.StartDate == item.NewStartDate : year.EndDate == item.NewEndDate)
+                        continue;
+                    var operations = fyService.GetOperationsToDelete(year, item.NewStartDate, item.NewEndDate, null, startDateChanged, localQuestionForOperationsToDelete);
+                    var additions = fyService.GetOperationAddActions(year, item.NewStartDate, item.NewEndDate, null, startDateChanged);
+                    operationsToDelete.AddRange(operations);
+                    include.Add(() =>
+                    {
+                        fyService.IncludeOperationsToDelete(year, operations, startDateChanged);
+                        fyService.OperationActions.AddRange(additions);
+                    });
+                }
+                int newEndMonth = fyService.GetNewEndMonth(item.NewEndDate);
+                var documents = fyService.GetDocumentsToChangeEndMonth(client, year, newEndMonth);
+                localDocumentsToChangeEndMonth.AddRange(documents);
+                include.Add(() => fyService.IncludeChangedDocuments(year, documents, newEndMonth));
+            }
+
+            if ((operationsToDelete.Any() || localDocumentsToChangeEndMonth.Any())
+                && !fyService.ConfirmToDeleteOperationsAndDocumentsDialog(localDocumentsToChangeEndMonth, operationsToDelete,
+                    movedItems.First().OriginalFiscalYear, localQuestionForOperationsToDelete))
+                return false;
+
+            fyService.OperationActions.Clear();
+            fyService.DocumentsToChangeEndMonth.Clear();
+            include.ForEach(x => x());
+            return true;
         }
 
         private bool CancelCommandCanExecute()
@@ -460,12 +514,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             if (client == null)
                 return false;
 
-            var items = FiscalYearRowsB.Value.Select(row => new FiscalYearItem
-            {
-                OriginalFiscalYear = originalFiscalYears.Contains(row.FiscalYear) ? row.FiscalYear : null,
-                NewStartDate = row.StartDate,
-                NewEndDate = row.EndDate
-            }).ToList();
+            var items = GetFiscalYearItems();
             bool datesMoved = items.Any(x => x.OriginalFiscalYear != null
                 && (x.OriginalFiscalYear.StartDate != x.NewStartDate || x.OriginalFiscalYear.EndDate != x.NewEndDate));
 
@@ -474,6 +523,16 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             if (datesMoved)
                 configurator.Resolve<ISetTaxPeriodTask>().Do(client);
             return isDone;
+        }
+
+        private List<FiscalYearItem> GetFiscalYearItems()
+        {
+            return FiscalYearRowsB.Value.Select(row => new FiscalYearItem
+            {
+                OriginalFiscalYear = originalFiscalYears.Contains(row.FiscalYear) ? row.FiscalYear : null,
+                NewStartDate = row.StartDate,
+                NewEndDate = row.EndDate
+            }).ToList();
         }
     }
 }
