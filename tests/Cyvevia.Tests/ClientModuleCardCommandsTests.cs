@@ -19,6 +19,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Integration;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
@@ -47,6 +48,8 @@ namespace Cyvevia.Tests
             ThreadCurrentCulturesHelper.SetCultures("da-DK");
             BureauDbContext.CultureName = "da-DK";
             container = UnityForData.Mgr.GetDecoratedContainer();
+            UnityForBureauBase.Mgr.Decorate(container);
+            UnityForBureauIntegration.Mgr.Decorate(container);
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
             admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
             var appServices = new Mock<IAppServices>();

@@ -262,6 +262,8 @@ namespace Cyvevia.Tests
             ThreadCurrentCulturesHelper.SetCultures("da-DK");
             BureauDbContext.CultureName = "da-DK";
             var container = UnityForData.Mgr.GetDecoratedContainer();
+            UnityForBureauBase.Mgr.Decorate(container);
+            Cyvevia.Bureau.Integration.UnityForBureauIntegration.Mgr.Decorate(container);
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
             int admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
             int favourite = SaveClient(container, "CC-Favourite", c => c.AdministratorFk = admin);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
@@ -7,6 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Services.Authorization.Constants;
@@ -17,9 +19,15 @@ using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model;
 using Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Services;
 using Cyvevia.Bureau.Base.Tasks;
+using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Integration.Common.Entities;
+using Cyvevia.Bureau.Integration.Common.Helpers;
+using Cyvevia.Bureau.Integration.Data.DataFacades;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.ActivitiesTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.AgreementTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels;
@@ -54,9 +62,17 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private readonly ISetupConfigurator configurator;
         private readonly IOpenIKryssDialogTask openIKryssDialogTask;
         private readonly int privatePersonEnum;
+        private readonly IIntegrationDataFacade integrationDataFacade;
+        private readonly ILoadEntityService loadEntityService;
 
         private bool isFavorite;
         private bool isActiveClient;
+
+        /// <summary>
+        /// The active state as the client was loaded or last saved; a change of it is put to the
+        /// integrations when the client is saved.
+        /// </summary>
+        private bool isActiveClientOrginalDbValue;
         private IClientListUpperTabGridVM listVM;
 
         public ClientListUpperTabClientDetailsVM(ISetupConfigurator configurator)
@@ -68,10 +84,16 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             Facade = clientFacade;
             openIKryssDialogTask = configurator.Resolve<IOpenIKryssDialogTask>();
             privatePersonEnum = (int)configurator.Resolve<IGetPrivatePersonEnumTask>().Do();
+            integrationDataFacade = configurator.Resolve<IIntegrationDataFacade>();
+            loadEntityService = configurator.Resolve<ILoadEntityService>();
 
             TabHeaderTextB = configurator.Create(() => Subject == null ? string.Empty : Subject.ClientFullName);
             IsNonActiveClientB = configurator.Create<bool>();
             IsLiquidatedB = configurator.Create<bool>();
+            IsAuthorizedToDeleteClientB = configurator.Create<bool>();
+            IsAuthorizedToActivateOrDeactivateTimeTrackedB = configurator.Create<bool>();
+            TimeTrackedVisibilityB = configurator.Create(appServices.IsTimeViewBeingUsed ? Visibility.Visible : Visibility.Collapsed);
+            ContactPersonListB = configurator.Create<ObservableCollection<SlimContactPerson>>();
 
             KeyTContolPressedCmd = configurator.CreateCommand(KeyTContolPressedCmdExecute);
             KeyGContolPressedCmd = configurator.CreateCommand(OpenAsTab, () => Subject != null);
@@ -87,6 +109,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             ChangeIsLiquidatedCommand = configurator.CreateCommand(ChangeIsLiquidated, () => Subject != null);
             ChangePersonTypeCommand = configurator.CreateCommand(ChangePersonType, () => Subject != null && Subject.Id > 0 && IsAuthorizedToChangePersonType());
             ChangeClientStatusCommand = configurator.CreateCommand(ChangeClientStatus, () => Subject != null && IsAuthorizedToActivateOrDeactivateClients());
+            SaveCommand = configurator.CreateCommand(Save, () => CanSave() && IsAuthorizedToEditClient);
+            DeleteCommand = configurator.CreateCommand(DeleteCurrent, () => CanDeleteCurrent() && IsAuthorizedToDeleteClientB.Value);
+            IsTimeTrackedChangedCommand = configurator.CreateCommand(IsTimeTrackedChanged, () => Subject != null && IsAuthorizedToActivateOrDeactivateTimeTrackedB.Value);
+            SendEmailCommand = configurator.CreateCommand(SendEmail, CanExecuteSendEmail);
+            RefreshOfficialsCommand = configurator.CreateCommand(CreateContactPersonList, () => Subject != null);
         }
 
         /// <summary>
@@ -148,9 +175,44 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         public ICommand ChangeClientStatusCommand { get; private set; }
 
+        public ICommand IsTimeTrackedChangedCommand { get; private set; }
+
+        public ICommand SendEmailCommand { get; private set; }
+
+        public ICommand RefreshOfficialsCommand { get; private set; }
+
         public IBoundProperty<bool> IsNonActiveClientB { get; private set; }
 
         public IBoundProperty<bool> IsLiquidatedB { get; private set; }
+
+        public IBoundProperty<bool> IsAuthorizedToDeleteClientB { get; private set; }
+
+        public IBoundProperty<bool> IsAuthorizedToActivateOrDeactivateTimeTrackedB { get; private set; }
+
+        /// <summary>
+        /// The time-tracked choice is shown while TimeView is in use.
+        /// </summary>
+        public IBoundProperty<Visibility> TimeTrackedVisibilityB { get; private set; }
+
+        /// <summary>
+        /// The client's contact persons (its officials of the contact-person type).
+        /// </summary>
+        public IBoundProperty<ObservableCollection<SlimContactPerson>> ContactPersonListB { get; private set; }
+
+        /// <summary>
+        /// Whether the logged-in user may edit the client: a client of one's own with the right on
+        /// one's own clients, or any client with the right on all clients. Read when the client is
+        /// shown.
+        /// </summary>
+        public bool IsAuthorizedToEditClient { get; private set; }
+
+        /// <summary>
+        /// The sender of the card's mails: the logged-in user's e-mail address.
+        /// </summary>
+        public string AdminEmailId
+        {
+            get { return appServices.LoggedInUserEmailId; }
+        }
 
         public bool IsPrivatePerson
         {
@@ -288,29 +350,58 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         }
 
         /// <summary>
-        /// Deletes the client with what hangs on it; a delete the data layer refuses leaves the
-        /// client in the list.
+        /// Deletes the client with what hangs on it, for a user with the right, once the user has
+        /// answered yes and the integrations in use allow it; they then delete it on their side. A
+        /// delete the data layer refuses leaves the client in the list.
         /// </summary>
         public override void DeleteCurrent()
         {
-            if (!CanDeleteCurrent())
+            if (!CanDeleteCurrent() || !IsAuthorizedToDeleteClientB.Value)
                 return;
+
+            if (!DialogProvider.MessageBox.YesNo.UserPressedYes(Subject.ClientFullName, ResourcesClientModule.Delete_Client, DialogProvider.MessageBox.YesNoDialogResult.No, DialogServiceIconEnum.Question))
+                return;
+
+            List<IntegrationCheckingEntity> checkingResult;
+            if (!integrationDataFacade.CanDeleteClient(Subject, out checkingResult))
+            {
+                ResultMessageHelper.ShowErrorOrQuestionMessage(checkingResult);
+                return;
+            }
+
+            string clientGuid;
+            using (var externalGuidService = Container.Resolve<IExternalGuidService>())
+            {
+                clientGuid = externalGuidService.FindGuid(ExternalGuidTypeEnum.Person, Subject.Id);
+            }
 
             var personDbFacade = Container.Resolve<IPersonDbFacade>();
             if (!personDbFacade.DeletePerson(clientFacade.Context, Subject, appServices.ActiveAdministratorId.GetValueOrDefault()))
                 return;
 
             clientFacade.Save();
+            if (integrationDataFacade.HasExtensions() && !string.IsNullOrEmpty(clientGuid))
+                integrationDataFacade.DeleteClient(clientGuid);
             if (listVM != null)
                 listVM.Remove(this);
         }
 
+        /// <summary>
+        /// Saves the client for a user who may edit it, unless a new private client would take a
+        /// social security number another client holds or an integration in use refuses it; the
+        /// integrations then get the client as it was and as it is.
+        /// </summary>
         public override void Save()
         {
-            if (!CanSave())
+            if (!CanSave() || !IsAuthorizedToEditClient || !CheckForCreatingPrivatePersonBySsn() || HasIntegrationExtensionsReturnBlock())
                 return;
 
-            clientFacade.SaveClient(Subject);
+            Person initialClient = Subject.Id > 0 ? loadEntityService.LoadPersonForIntegration(Subject.Id) : null;
+            AssureFolderTemplateIsAssigned();
+            if (!clientFacade.SaveClient(Subject))
+                return;
+
+            SaveClientRelatedInfo(initialClient);
             AfterSave();
         }
 
@@ -321,10 +412,16 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         protected override void OnSubjectChanged()
         {
+            IsAuthorizedToEditClient = Subject != null && CheckIsAuthorizedToEditClient();
+            SetCanDeleteClient();
+            IsAuthorizedToActivateOrDeactivateTimeTrackedB.Value = Subject != null && IsAuthorizedToActivateOrDeactivateTimeTracked();
+            CreateContactPersonList();
+            RaisePropertyChanged("IsAuthorizedToEditClient");
             if (Subject == null)
                 return;
 
             isActiveClient = Subject.IsActiveClient;
+            isActiveClientOrginalDbValue = Subject.IsActiveClient;
             IsNonActiveClientB.Value = !Subject.IsActiveClient;
             IsLiquidatedB.Value = Subject.IsLiquidated;
             openIKryssDialogTask.Subject = Subject;
@@ -598,6 +695,138 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                 AllowResize = false
             };
             ShowDialogDefault.ShowDialog<ChangePersonStatusView>(activeStateOptionsVM, options);
+        }
+
+        /// <summary>
+        /// A client of one's own with the right on one's own clients, or any client with the right
+        /// on all clients.
+        /// </summary>
+        private bool CheckIsAuthorizedToEditClient()
+        {
+            int loggedInAdminId = appServices.LoggedInUserId;
+            bool isMyClient = Subject.Id < 0
+                ? Subject.AdministratorFk == loggedInAdminId
+                : clientFacade.CheckIfClientExists(Subject.Id, loggedInAdminId);
+            if (isMyClient && appServices.CheckAuthorization(ConstantsForClient.AuthEditMyClients))
+                return true;
+
+            return appServices.CheckAuthorization(ConstantsForClient.AuthEditAllClients);
+        }
+
+        /// <summary>
+        /// A saved client may be deleted by a user who may edit it; the client rights hold no
+        /// delete right of their own.
+        /// </summary>
+        private void SetCanDeleteClient()
+        {
+            IsAuthorizedToDeleteClientB.Value = Subject != null && Subject.Id > 0 && IsAuthorizedToEditClient;
+        }
+
+        /// <summary>
+        /// A new private client is not created with a social security number that another client,
+        /// not liquidated, holds; the user is told so.
+        /// </summary>
+        private bool CheckForCreatingPrivatePersonBySsn()
+        {
+            if (Subject.Id > 0 || !IsPrivatePerson || Container.Resolve<ISsnDuplicateHandlerFacade>().CanSaveAsNewClient(Subject))
+                return true;
+
+            DialogProvider.MessageBox.Ok.Show(string.Format(ResourcesBureauBase.X_Is_Already_Used_In_System, Subject.Ssn), ResourcesBureauBase.Save, DialogServiceIconEnum.Information);
+            return false;
+        }
+
+        /// <summary>
+        /// Asks the integrations in use whether the client may be saved as it stands and, when its
+        /// active state changed, whether it may be activated or inactivated; a refusal is shown and
+        /// blocks the save.
+        /// </summary>
+        private bool HasIntegrationExtensionsReturnBlock()
+        {
+            if (!integrationDataFacade.HasExtensions())
+                return false;
+
+            List<IntegrationCheckingEntity> checkingResult;
+            if (Subject.IsActiveClient != isActiveClientOrginalDbValue && !integrationDataFacade.CanActivateOrInactivateClient(Subject, out checkingResult))
+                return ResultMessageHelper.ShowErrorOrQuestionMessage(checkingResult);
+
+            return !integrationDataFacade.CanCreateOrUpdateClient(Subject, out checkingResult) && ResultMessageHelper.ShowErrorOrQuestionMessage(checkingResult);
+        }
+
+        /// <summary>
+        /// A client without a folder template gets the bureau's default one, when there is one.
+        /// </summary>
+        private void AssureFolderTemplateIsAssigned()
+        {
+            if (Subject.FolderTemplateFk == null)
+                Subject.FolderTemplateFk = clientFacade.Context.FolderTemplates.Where(x => x.IsDefault).Select(x => (int?)x.Id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// After the save the integrations in use get the client as it was and as it is (C5 writes
+        /// its file, TimeView takes a time-tracked client); a failure is shown. The stored active
+        /// state and the delete right follow the saved client.
+        /// </summary>
+        private void SaveClientRelatedInfo(Person initialClient)
+        {
+            isActiveClientOrginalDbValue = Subject.IsActiveClient;
+            SetCanDeleteClient();
+            if (!integrationDataFacade.HasExtensions())
+                return;
+
+            var result = integrationDataFacade.CreateOrUpdateClient(initialClient, Subject, true);
+            if (!ResultMessageHelper.IsIntegrationActionResultOk(result))
+                ResultMessageHelper.ShowErrorMessage(result);
+        }
+
+        private bool IsAuthorizedToActivateOrDeactivateTimeTracked()
+        {
+            return appServices.CheckAuthorization(ConstantsForClient.AuthActivateOrDeActivateTimeTrackedOnClient);
+        }
+
+        /// <summary>
+        /// Turns the client's time tracking over when the integrations in use allow it: a refusal
+        /// is shown and the choice goes back; a warning (TimeView inactivating the client) asks
+        /// first, and answering no takes the choice back.
+        /// </summary>
+        private void IsTimeTrackedChanged()
+        {
+            Subject.IsTimeTracked = !Subject.IsTimeTracked;
+            List<IntegrationCheckingEntity> checkingResult;
+            bool allowed = integrationDataFacade.CanChangeTimeTrackedForClient(Subject, out checkingResult);
+            if (!allowed)
+            {
+                Subject.IsTimeTracked = !Subject.IsTimeTracked;
+                if (checkingResult.Any())
+                    ResultMessageHelper.ShowErrorOrQuestionMessage(checkingResult);
+            }
+            else if (checkingResult.Any() && ResultMessageHelper.ShowErrorOrQuestionMessage(checkingResult, false))
+            {
+                Subject.IsTimeTracked = !Subject.IsTimeTracked;
+            }
+        }
+
+        /// <summary>
+        /// A mail needs both the sender's and the client's address.
+        /// </summary>
+        private bool CanExecuteSendEmail()
+        {
+            return Subject != null && !string.IsNullOrEmpty(AdminEmailId) && !string.IsNullOrEmpty(Subject.Email);
+        }
+
+        /// <summary>
+        /// Opens a mail to the client, asking for the recipients when it has more addresses.
+        /// </summary>
+        private void SendEmail()
+        {
+            Container.Resolve<ISendEmailTask>().Do(Subject, AdminEmailId, ResourcesClientModule.Choose_Client);
+        }
+
+        /// <summary>
+        /// Reads the client's contact persons again, as after a change of its officials.
+        /// </summary>
+        private void CreateContactPersonList()
+        {
+            ContactPersonListB.Value = Subject == null ? null : Container.Resolve<IGetContactPersonTask>().Do(Subject, AdminEmailId);
         }
 
         private void AddToFavorite()
