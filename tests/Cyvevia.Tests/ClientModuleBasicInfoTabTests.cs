@@ -18,12 +18,13 @@ using Xunit;
 namespace Cyvevia.Tests
 {
     /// <summary>
-    /// The basic info tab of the client card chooses its editor by the client's person type.
+    /// The basic info tab of the client card chooses its editor by the client's person type; both
+    /// editors hand the client to their basic data, custom fields and contact info.
     /// </summary>
     public class ClientModuleBasicInfoTabTests
     {
         [Fact]
-        public void ACompanyClientGetsTheJuridicalEditorAndBecomingPrivateGetsThePhysicalEditorHoldingIt()
+        public void ACompanyClientGetsTheJuridicalEditorWithItsContactInfoAndBecomingPrivateGetsThePhysicalEditorHoldingIt()
         {
             if (WaitCursor.Instance == null)
                 WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
@@ -53,8 +54,11 @@ namespace Cyvevia.Tests
 
             var client = new Person { PersonTypeFk = (int)PersonTypeEnum.DK_Aktieselskab };
             ((InnerTabTabBaseVM)tab).Subject = client;
-            Assert.Same(editor.Object, tab.EditorVM);
+            var juridical = Assert.IsType<ClientBasicInfoJuridicalEditorVM>(tab.EditorVM);
+            Assert.Same(editor.Object, juridical.BasicInfoVM);
             Assert.Same(client, editor.Object.Client);
+            Assert.Same(client.CustomFields, customFields.Object.CustomFields);
+            Assert.Same(client, contactInfo.Object.ContactInfoHolder);
 
             client.PersonTypeFk = (int)PersonTypeEnum.DK_Privatperson;
             var physical = Assert.IsType<ClientBasicInfoPhysicalEditorVM>(tab.EditorVM);

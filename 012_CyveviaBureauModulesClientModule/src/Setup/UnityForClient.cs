@@ -172,6 +172,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IBasicInfoJuridicalPersonViewModel, BasicInfoJuridicalPersonViewModel>();
             uc.RegisterType<IBasicInfoViewModel, BasicInfoPhysicalPersonViewModel>();
             uc.RegisterType<ClientBasicInfoPhysicalEditorVM>();
+            uc.RegisterType<ClientBasicInfoJuridicalEditorVM>();
             uc.RegisterType<IClientBusinessInfoTabVM, ClientBusinessInfoTabVM>();
             uc.RegisterType<IClientBusinessInfoJuridicalEditorVM, ClientBusinessInfoJuridicalEditorVM>();
             uc.RegisterType<IClientBusinessInfoPhysicalEditorVM, ClientBusinessInfoPhysicalEditorVM>();

@@ -1,15 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using Cyvevia.Base.Services.Impl;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.Views.DK;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.Views.DK;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.Model.Impl
 {
     /// <summary>
-    /// Picks the view for the basic info tab's editor: the juridical basic info view for a company
+    /// Picks the view for the basic info tab's editor: the juridical editor view for a company
     /// client's editor, the physical editor view for a private client's.
     /// </summary>
     public class ClientBasicInfoEditorItemTemplateSelector : DataTemplateSelector
@@ -19,13 +17,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
 
         public ClientBasicInfoEditorItemTemplateSelector()
         {
-            juridical = TemplateFactory.CreateDataTemplate<DK_BasicClientInfoJuridicalPersonView>();
+            juridical = TemplateFactory.CreateDataTemplate<DK_ClientBasicInfoJuridicalEditorView>();
             physical = TemplateFactory.CreateDataTemplate<DK_ClientBasicInfoPhysicalEditorView>();
         }
 
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
         {
-            if (item is IBasicInfoJuridicalPersonViewModel) return juridical;
+            if (item is ClientBasicInfoJuridicalEditorVM) return juridical;
             if (item is ClientBasicInfoPhysicalEditorVM) return physical;
             // Any other item, null included, gets no template from this selector.
             return null;

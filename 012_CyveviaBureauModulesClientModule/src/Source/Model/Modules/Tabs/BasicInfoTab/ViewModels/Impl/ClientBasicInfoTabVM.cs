@@ -3,7 +3,6 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data.Entities.Impl;
-using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModule.ViewModels;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInfoTab.ViewModels.Impl
 {
@@ -84,7 +83,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.BasicInf
                 return;
             }
 
-            var juridical = EditorVM as IBasicInfoJuridicalPersonViewModel ?? container.Resolve<IBasicInfoJuridicalPersonViewModel>();
+            var juridical = EditorVM as ClientBasicInfoJuridicalEditorVM ?? container.Resolve<ClientBasicInfoJuridicalEditorVM>();
             juridical.Client = Subject;
             EditorVM = juridical;
         }
