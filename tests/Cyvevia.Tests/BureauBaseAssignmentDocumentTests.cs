@@ -6,6 +6,7 @@ using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services.Impl;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -132,6 +133,31 @@ namespace Cyvevia.Tests
             {
                 SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
             }
+        }
+
+        [Fact]
+        public void ANewDocumentOpensWithTheClientsExternalGuidAndTheAdministratorsSignature()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            int clientId, adminId;
+            string clientGuid;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                var client = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FiscalYearTypeFk = 1, CompanyName = "Dokument AB" };
+                context.People.Add(client);
+                context.SaveChanges();
+                clientId = client.Id;
+                adminId = context.People.Single(x => x.Signature == "ADM").Id;
+            }
+            using (var guids = root.Resolve<IExternalGuidService>())
+                clientGuid = guids.AddGuid(ExternalGuidTypeEnum.Person, clientId).Guid;
+            var runner = new Mock<IRunNjAppTask>();
+            root.RegisterInstance(runner.Object);
+            var command = new Command { CommandString = "/new", CommandType = new CommandType { Program = "NJ", Directive = "UA001", Name = "Brev" } };
+
+            new OpenNewNjDokumentProgramTask(root).Do(command, clientId, null, adminId, "docs\\c1", null, null);
+
+            runner.Verify(x => x.CheckAndExecuteCommand(adminId, "UA001", 0, null, "NJ", 0, 0, "/new", clientGuid, null, null, "docs\\c1", "ADM", null, 0), Times.Once());
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services;
 using log4net;
 using Microsoft.Practices.Unity;
 using System.Linq;
@@ -11,8 +13,8 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
     /// Opens a new document in the bureau's document program through IRunNjAppTask.CheckAndExecuteCommand
     /// (see RunNjAppTask for the argument line). Plainest reading of the caller, as chosen here:
     /// the directive is the one given, else the CommandType's Directive; the program is
-    /// CommandType.Program; the command string is Command.CommandString; the client guid and the
-    /// administrator's signature are read from People by id; existingFileRelativePath goes in as
+    /// CommandType.Program; the command string is Command.CommandString; the client guid is the client's
+    /// external guid, the administrator's signature is read from People by id; existingFileRelativePath goes in as
     /// the file path, newFileFolderRelativePath as the new-file folder path; the end date is the
     /// fiscal year's end date (none without a fiscal year); operation type, service, stage and
     /// document ids are 0 and the password is not passed. A null command (no system command found)
@@ -44,9 +46,12 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
 
             string clientGuid;
             string signature;
+            using (var externalGuidService = container.Resolve<IExternalGuidService>())
+            {
+                clientGuid = externalGuidService.FindGuid(ExternalGuidTypeEnum.Person, clientId);
+            }
             using (var context = container.Resolve<IBureauDbContext>())
             {
-                clientGuid = context.People.Where(x => x.Id == clientId).Select(x => x.GuidIdentifier).FirstOrDefault();
                 signature = context.People.Where(x => x.Id == adminId).Select(x => x.Signature).FirstOrDefault();
             }
 

@@ -33,7 +33,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Agents.Impl
 
             using (var db = configurator.Resolve<IBureauDbContext>())
             {
-                var pos = db.People.Where(x => x.Ssn == ssn && x.Id != subject.Id).OrderBy(x => x.SubjectFullName).ToList();
+                var pos = db.People.Where(x => x.Ssn == ssn && x.Id != subject.Id).ToList().OrderBy(x => x.SubjectFullName).ToList();
                 if (pos.Any())
                 {
                     configurator.Resolve<IPreExistingSsnOwnersDialogTask>().ShowSubjectSelectAndGet(TypeOfPersonBeingProcessedEnum.Official, pos, CallOnTakeOver, ssn, () => ResetSsnOnSubject(subject), ResourcesBureauBase.Change_SSN);
