@@ -8,6 +8,7 @@ using Cyvevia.Bureau.Base.Services.StructuredInfo.TaxOfficeDialog;
 using Cyvevia.Bureau.Client.Views;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.Operations;
 using Microsoft.Practices.Unity;
 using static Cyvevia.Base.Services.DialogService.DialogProvider;
 
@@ -60,7 +61,7 @@ namespace Cyvevia.Bureau.Client
         /// </summary>
         public object ShowIKryssDialog(int clientId, int periodTypeId, int fiscalYearId = 0)
         {
-            using (var viewModel = new IKryssVM(container.Resolve<IBureauDbContext>(), clientId, periodTypeId, fiscalYearId))
+            using (var viewModel = new IKryssVM(container.Resolve<IBureauDbContext>(), container.Resolve<IOperationBaseClosedInfoService>(), ActiveAdministratorId.GetValueOrDefault(), clientId, periodTypeId, fiscalYearId))
             {
                 ShowDialogDefault.ShowDialog<IKryssView>(viewModel, new DialogProvider.DialogOptions { AllowResize = true });
                 return viewModel.ReturnedOnClose;

@@ -1,6 +1,8 @@
 using Cyvevia.Bureau.Base.Modules.PersonModule.ViewModels.Impl;
 using Cyvevia.Bureau.Client.Views;
+using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.DbFacades;
 using Microsoft.Practices.Unity;
 
 namespace Cyvevia.Bureau.Client
@@ -69,21 +71,21 @@ namespace Cyvevia.Bureau.Client
 
         /// <summary>
         /// An existing subject taken over as a new administrator: the person edit view with the
-        /// subject marked as administrator (of the active administrator's office when it has none),
-        /// which saving stores.
+        /// subject made an administrator as the data layer makes one (active, administrator access
+        /// level, the active administrator's office when it has none, the administrators' custom
+        /// fields), in the view's own context, which saving stores.
         /// </summary>
         public void OpenNewAdministratorFromSubjectId(int id)
         {
-            var viewModel = container.Resolve<EditPersonVM>();
+            var viewContainer = container.CreateChildContainer();
+            var context = viewContainer.Resolve<IBureauDbContext>();
+            viewContainer.RegisterInstance(context);
+            var viewModel = viewContainer.Resolve<EditPersonVM>();
             viewModel.PersonId = id;
             Person subject = viewModel.PersonVMB.Value.PersonB.Value;
             if (subject != null)
             {
-                subject.IsAdministrator = true;
-                if (subject.OfficeFk == null)
-                {
-                    subject.OfficeFk = ActiveAdministratorOfficeId;
-                }
+                container.Resolve<IPersonDbFacade>().MakeAdministrator(context, subject, ActiveAdministratorId);
             }
             ShowAsMainContent(new EditPersonView { DataContext = viewModel });
         }
