@@ -1,4 +1,4 @@
--- The bureau database: tables, keys, the view personview and the search procedures that the code calls.
+-- The bureau database: tables, keys, the views (personview and those the client list joins) and the search procedures that the code calls.
 -- Plain T-SQL for SQL Server; batches are separated by GO.
 
 CREATE TABLE [dbo].[MainViewButtons] (
@@ -1318,18 +1318,90 @@ ALTER TABLE [dbo].[CheckPoint] ADD CONSTRAINT [FK_CheckPoint_Id_OperationBase] F
 GO
 
 -- One row per person with the names of its lookups; ClientListSqlFactory selects pv.* and joins custom fields on pv.Id.
+-- The client list (ClientListSqlBuilder) selects x.* from it and joins its lookups on the *Fk columns and the
+-- people of CreatedBy, UpdatedBy and IsClientActiveChangedBy. ClientName is the name shown for a client: first and
+-- last name for the private person types (1, 9 and 25: SE, NO, DK), the company name for the others. DbKey is the
+-- row's key. The model keeps no tokens per person, so TokenFlags attaches none.
 CREATE VIEW [dbo].[personview]
 AS
 SELECT p.[Id], p.[ClientNumber], p.[FirstName], p.[LastName], p.[CompanyName], p.[Ssn], p.[Signature],
        p.[Email], p.[Phone1], p.[Phone2], p.[Phone3], p.[Url],
        p.[IsClient], p.[IsActiveClient], p.[IsAdministrator], p.[IsActiveAdministrator], p.[IsOfficial], p.[IsPartner],
        p.[PersonTypeFk], pt.[Name] AS [PersonType], p.[OfficeFk], o.[Name] AS [Office],
-       p.[AdministratorFk], a.[Signature] AS [AdministratorSignature], p.[ParentClientFk], p.[FiscalYearTypeFk], fyt.[Name] AS [FiscalYearType]
+       p.[AdministratorFk], a.[Signature] AS [AdministratorSignature], p.[ParentClientFk], p.[FiscalYearTypeFk], fyt.[Name] AS [FiscalYearType],
+       CASE WHEN p.[PersonTypeFk] IN (1, 9, 25) THEN LTRIM(RTRIM(ISNULL(p.[FirstName], N'') + N' ' + ISNULL(p.[LastName], N''))) ELSE p.[CompanyName] END AS [ClientName],
+       p.[Id] AS [DbKey], p.[EmploymentNumber], p.[Email2], p.[EmailInvoice], p.[HeadQuarter], p.[CVRPNumber],
+       p.[IsLiquidated], p.[IsTimeTracked], p.[IsPublicLimitedLiablilityCompany], p.[ElectronicTaxReturn],
+       p.[CreatedOn], p.[CreatedBy], p.[UpdatedOn], p.[UpdatedBy], p.[IsClientActiveChangedOn], p.[IsClientActiveChangedBy],
+       p.[CompanyRegistrationDate], p.[Turnover], p.[BalanceSheetTotal], p.[NumberOfAStocks], p.[NumberOfAStockVotes],
+       p.[NumberOfEmployeesMale], p.[NumberOfEmployeesFemale],
+       CASE WHEN p.[NumberOfEmployeesMale] IS NULL AND p.[NumberOfEmployeesFemale] IS NULL THEN NULL
+            ELSE ISNULL(p.[NumberOfEmployeesMale], 0) + ISNULL(p.[NumberOfEmployeesFemale], 0) END AS [NumberOfEmployeesTotal],
+       p.[ManagerFk], p.[AccountingClassFk], p.[AccountingTypeFk], p.[CategoryTypeFk], p.[FolderTemplateFk], p.[RespiteTypeFk],
+       p.[TaxPeriodTypeFk], p.[ElectronicInk] AS [ElectronicInkTypeFk], 0 AS [TokenFlags]
 FROM [dbo].[People] AS p
 LEFT OUTER JOIN [dbo].[PersonType] AS pt ON pt.[Id] = p.[PersonTypeFk]
 LEFT OUTER JOIN [dbo].[Office] AS o ON o.[Id] = p.[OfficeFk]
 LEFT OUTER JOIN [dbo].[People] AS a ON a.[Id] = p.[AdministratorFk]
 LEFT OUTER JOIN [dbo].[FiscalYearType] AS fyt ON fyt.[Id] = p.[FiscalYearTypeFk];
+GO
+
+-- The administrators, by the names the client list joins them under (responsible, manager, created and updated by).
+CREATE VIEW [dbo].[AdminListView]
+AS
+SELECT p.[Id], p.[Signature], p.[FirstName], p.[LastName], p.[OfficeFk], p.[IsActiveAdministrator]
+FROM [dbo].[People] AS p
+WHERE p.[IsAdministrator] = 1;
+GO
+
+-- Each client's name as personview gives it (Namn), for the parent client column.
+CREATE VIEW [dbo].[ClientNameView]
+AS
+SELECT pv.[Id], pv.[ClientNumber], pv.[ClientName] AS [Namn]
+FROM [dbo].[personview] AS pv
+WHERE pv.[IsClient] = 1;
+GO
+
+-- One address of each type per person (AddressTypeEnum: 1 mailing, 2 visiting, 3 invoice), keyed by PersonFk;
+-- Active is the address's IsMain flag.
+CREATE VIEW [dbo].[PostalAddressView]
+AS
+SELECT ad.[Address1] AS [PostalAddress.Row1], ad.[Address2] AS [PostalAddress.Row2], ad.[PostalCode] AS [PostalAddress.PostalCode],
+       ad.[City] AS [PostalAddress.City], ad.[Country] AS [PostalAddress.Country], ad.[PersonFk] AS [PostalAddress.PersonFk],
+       ad.[IsMain] AS [PostalAddress.Active]
+FROM [dbo].[Addresses] AS ad
+WHERE ad.[Id] = (SELECT MIN(b.[Id]) FROM [dbo].[Addresses] AS b WHERE b.[PersonFk] = ad.[PersonFk] AND b.[AddressTypeFk] = 1);
+GO
+
+CREATE VIEW [dbo].[VisitAddressView]
+AS
+SELECT ad.[Address1] AS [VisitAddress.Row1], ad.[Address2] AS [VisitAddress.Row2], ad.[PostalCode] AS [VisitAddress.PostalCode],
+       ad.[City] AS [VisitAddress.City], ad.[Country] AS [VisitAddress.Country], ad.[PersonFk] AS [VisitAddress.PersonFk],
+       ad.[IsMain] AS [VisitAddress.Active]
+FROM [dbo].[Addresses] AS ad
+WHERE ad.[Id] = (SELECT MIN(b.[Id]) FROM [dbo].[Addresses] AS b WHERE b.[PersonFk] = ad.[PersonFk] AND b.[AddressTypeFk] = 2);
+GO
+
+CREATE VIEW [dbo].[InvoiceAddressView]
+AS
+SELECT ad.[Address1] AS [InvoiceAddress.Row1], ad.[Address2] AS [InvoiceAddress.Row2], ad.[PostalCode] AS [InvoiceAddress.PostalCode],
+       ad.[City] AS [InvoiceAddress.City], ad.[Country] AS [InvoiceAddress.Country], ad.[PersonFk] AS [InvoiceAddress.PersonFk],
+       ad.[IsMain] AS [InvoiceAddress.Active]
+FROM [dbo].[Addresses] AS ad
+WHERE ad.[Id] = (SELECT MIN(b.[Id]) FROM [dbo].[Addresses] AS b WHERE b.[PersonFk] = ad.[PersonFk] AND b.[AddressTypeFk] = 3);
+GO
+
+-- The latest copy of times for planning per client (ActionLog rows of ActionTypeEnum.CopyTimesForPlanning, 4), with
+-- the period and total hours that CopyTimesTask logs as StartDate, EndDate and TotalHours.
+CREATE VIEW [dbo].[CopyTimesView]
+AS
+SELECT al.[PersonId] AS [ActionLogPersonFk], al.[LoggedOn] AS [LatestCopyDate],
+       (SELECT MAX(d.[ChangedData]) FROM [dbo].[ActionLogData] AS d WHERE d.[ActionLogFk] = al.[Id] AND d.[PropertyName] = N'StartDate') AS [LatestCopyStartDate],
+       (SELECT MAX(d.[ChangedData]) FROM [dbo].[ActionLogData] AS d WHERE d.[ActionLogFk] = al.[Id] AND d.[PropertyName] = N'EndDate') AS [LatestCopyEndDate],
+       (SELECT MAX(d.[ChangedData]) FROM [dbo].[ActionLogData] AS d WHERE d.[ActionLogFk] = al.[Id] AND d.[PropertyName] = N'TotalHours') AS [LatestCopyTotalHours]
+FROM [dbo].[ActionLog] AS al
+WHERE al.[ActionTypeFk] = 4 AND al.[PersonId] IS NOT NULL
+  AND al.[Id] = (SELECT MAX(l.[Id]) FROM [dbo].[ActionLog] AS l WHERE l.[ActionTypeFk] = 4 AND l.[PersonId] = al.[PersonId]);
 GO
 
 -- The search procedures. @SearchStringArray holds LIKE patterns joined by commas ('%ab%,%cd%'); a person is

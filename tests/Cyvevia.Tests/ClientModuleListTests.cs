@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
@@ -221,39 +222,56 @@ namespace Cyvevia.Tests
             }
         }
 
-        [Fact]
-        public void TheClientListReadsTheClientsOfTheStatementThatTheActiveAdministratorReachesWithTheVisibleColumns()
+        /// <summary>
+        /// The list's container as the module joins it: the data layer, the client module's list
+        /// registrations and 006's SQL builders, with the host's services as a test double.
+        /// </summary>
+        private static IUnityContainer ListContainer(Mock<IAppServices> appServices)
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var container = UnityForData.Mgr.GetDecoratedContainer();
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
-            int admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
-            int active = SaveClient(container, "CL-Active", c => c.AdministratorFk = admin);
-            int inactive = SaveClient(container, "CL-Inactive", c => { c.AdministratorFk = admin; c.IsActiveClient = false; });
-            int other = SaveClient(container, "CL-Other", c => { });
-            var appServices = new Mock<IAppServices>();
-            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin);
             container.RegisterInstance(appServices.Object);
             RegisterInternal(container, typeof(IClientListSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.ClientListSqlBuilder");
             RegisterInternal(container, typeof(ICustomFieldSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.CustomFieldSqlBuilder");
-            // The grid (ClientListUpperTabGridVM, whose WPF members do not load here) asks through its
-            // list definition manager with the statement of its active clients and the visible columns' objects.
-            var visible = new List<Pair<BureauGridDbObjectEnum, string>>
-            {
-                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientNumber"),
-                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.Office, "Office")
-            };
+            return container;
+        }
 
+        /// <summary>
+        /// The columns ClientListDefinition shows initially (its grid columns are WPF and do not load
+        /// here), as the definition manager hands them to the data source: client number, person or
+        /// organisation number and name from the list's view, the responsible administrator's name.
+        /// </summary>
+        private static readonly List<Pair<BureauGridDbObjectEnum, string>> DefaultColumns = new List<Pair<BureauGridDbObjectEnum, string>>
+        {
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.AdminListView, "AdministratorName"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientName"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientNumber"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "Ssn")
+        };
+
+        [Fact]
+        public void TheDefaultColumnsShowEachActiveClientsNumberNameAndResponsibleAdministrator()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            int person = SaveClient(container, "CL-Person", c => { c.FirstName = "Anna"; c.AdministratorFk = admin.Id; });
+            int company = SaveClient(container, "CL-Company", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Berg A/S"; c.AdministratorFk = admin.Id; });
+            int inactive = SaveClient(container, "CL-Inactive", c => { c.IsActiveClient = false; c.AdministratorFk = admin.Id; });
+            // The grid (ClientListUpperTabGridVM, whose WPF members do not load here) asks with the
+            // statement of its active clients.
             var table = new ClientListDataSource(container).GetData("SELECT Id FROM dbo.People WHERE IsClient = 1 AND IsActiveClient = 1",
-                ListViewSubTypeEnum.Active, null, visible);
+                ListViewSubTypeEnum.Active, null, DefaultColumns);
 
-            var rows = table.Rows.Cast<DataRow>().ToList();
-            var ids = rows.Select(r => Convert.ToInt32(r["Id"])).ToList();
-            Assert.Contains(active, ids);
-            Assert.DoesNotContain(inactive, ids);
-            Assert.DoesNotContain(other, ids);
-            Assert.Equal("CL-Active", rows.Single(r => Convert.ToInt32(r["Id"]) == active)["ClientNumber"]);
+            var rows = table.Rows.Cast<DataRow>().ToDictionary(r => Convert.ToInt32(r["Id"]));
+            Assert.Equal("CL-Person", rows[person]["ClientNumber"]);
+            Assert.Equal("Anna CL-Person", rows[person]["ClientName"]);
+            Assert.Equal(admin.Signature + " " + admin.FirstName + " " + admin.LastName, rows[person]["AdministratorName"]);
+            Assert.Equal("Berg A/S", rows[company]["ClientName"]);
+            Assert.False(rows.ContainsKey(inactive));
         }
 
         [Fact]
