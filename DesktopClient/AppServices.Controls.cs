@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Services.DocumentSearch;
@@ -43,7 +44,7 @@ namespace Cyvevia.Bureau.Client
                 }
             }
             SystemFilterEnum stored = GetStoredSystemFilter();
-            systemFilter = new SystemFilterVM(filters, filters.Contains(stored) ? stored : filters.Last());
+            systemFilter = new SystemFilterVM(filters, filters.Contains(stored) ? stored : filters.Last(), StoreSystemFilter);
             return new SystemFilterView { DataContext = systemFilter };
         }
 
@@ -56,6 +57,16 @@ namespace Cyvevia.Bureau.Client
         private SystemFilterEnum GetStoredSystemFilter()
         {
             return (SystemFilterEnum)container.Resolve<IGetStoredSystemFilterTask>().Do(ActiveAdministratorId.Value);
+        }
+
+        /// <summary>The chosen filter is stored under the key that GetStoredSystemFilterTask reads.</summary>
+        private void StoreSystemFilter(SystemFilterEnum filter)
+        {
+            var settingKey = ConfigurationManager.AppSettings["StoredSystemFilterSettingKey"];
+            if (!string.IsNullOrEmpty(settingKey))
+            {
+                SetSetting(ActiveAdministratorId, settingKey, ((int)filter).ToString());
+            }
         }
 
         public object GetDocumentSearchControl()

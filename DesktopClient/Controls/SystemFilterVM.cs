@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Cyvevia.Bureau.Base.Enums;
@@ -7,16 +8,19 @@ namespace Cyvevia.Bureau.Client.Controls
     /// <summary>
     /// The system filter of the menu pane: which clients the lists show (mine, my main office, my
     /// offices, all). The modules listen to PropertyChanged and refresh; IAppServices reads the
-    /// chosen filter back through GetCurrentSystemFilter.
+    /// chosen filter back through GetCurrentSystemFilter. Each choice is stored (store), so that it
+    /// is the one chosen at the next start.
     /// </summary>
     public class SystemFilterVM : INotifyPropertyChanged
     {
+        private readonly Action<SystemFilterEnum> store;
         private SystemFilterEnum selectedFilter;
 
-        public SystemFilterVM(IList<SystemFilterEnum> filters, SystemFilterEnum selectedFilter)
+        public SystemFilterVM(IList<SystemFilterEnum> filters, SystemFilterEnum selectedFilter, Action<SystemFilterEnum> store)
         {
             Filters = filters;
             this.selectedFilter = selectedFilter;
+            this.store = store;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -34,6 +38,7 @@ namespace Cyvevia.Bureau.Client.Controls
                     return;
                 }
                 selectedFilter = value;
+                store(value);
                 if (PropertyChanged != null)
                 {
                     PropertyChanged(this, new PropertyChangedEventArgs("SelectedFilter"));

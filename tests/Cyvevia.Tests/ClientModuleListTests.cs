@@ -275,6 +275,53 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void EachSystemFilterValueListsItsClients()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            Person admin;
+            int head, second, third;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                int region = context.Regions.First().Id;
+                var offices = new[] { "SF-Head", "SF-Second", "SF-Third" }.Select(x => new Office { Name = x, RegionFk = region }).ToList();
+                offices.ForEach(x => context.Offices.Add(x));
+                admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, Signature = "SF", PersonTypeFk = 25, Office = offices[0] };
+                admin.Offices.Add(offices[0]);
+                admin.Offices.Add(offices[1]);
+                context.People.Add(admin);
+                context.SaveChanges();
+                head = offices[0].Id; second = offices[1].Id; third = offices[2].Id;
+            }
+            int mine = SaveClient(container, "SF-Mine", c => { c.AdministratorFk = admin.Id; c.OfficeFk = third; });
+            int inHead = SaveClient(container, "SF-Head", c => c.OfficeFk = head);
+            int inSecond = SaveClient(container, "SF-Second", c => c.OfficeFk = second);
+            int favourite = SaveClient(container, "SF-Favourite", c => c.OfficeFk = third);
+            int other = SaveClient(container, "SF-Other", c => c.OfficeFk = third);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                context.AdminFavorites.Add(new AdminFavorite { AdminFk = admin.Id, ClientFk = favourite });
+                context.SaveChanges();
+            }
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            appServices.Setup(x => x.ActiveAdministratorOfficeId).Returns(head);
+            var ours = new[] { mine, inHead, inSecond, favourite, other };
+            int[] Listed(SystemFilterEnum filter)
+            {
+                appServices.Setup(x => x.GetCurrentSystemFilter()).Returns(filter);
+                var table = new ClientListDataSource(container).GetData("SELECT Id FROM dbo.People WHERE IsClient = 1", ListViewSubTypeEnum.All, null, DefaultColumns);
+                return table.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Id"])).Where(ours.Contains).OrderBy(x => x).ToArray();
+            }
+
+            Assert.Equal(new[] { mine, favourite }, Listed(SystemFilterEnum.MyClients));
+            Assert.Equal(new[] { inHead, favourite }, Listed(SystemFilterEnum.MyMainOffice));
+            Assert.Equal(new[] { inHead, inSecond, favourite }, Listed(SystemFilterEnum.MyOffices));
+            Assert.Equal(ours, Listed(SystemFilterEnum.All));
+        }
+
+        [Fact]
         public void TheCardShowsTheClientOfTheIdMarkedAsFavouriteOnlyWhenItIsTheActiveAdministratorsFavourite()
         {
             ThreadCurrentCulturesHelper.SetCultures("da-DK");

@@ -1,6 +1,5 @@
 using System.Configuration;
 using Cyvevia.Bureau.Base.Enums;
-using Cyvevia.Bureau.Base.Modules.AuthModule;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Constants;
 
@@ -9,19 +8,18 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
     /// <summary>
     /// Gives the system filter (SystemFilterEnum as int) an administrator last stored, as long as the
     /// logged-in user may still see those clients; otherwise the widest filter the user may use.
+    /// The rights are the signed-in user's, as the application services hold them.
     /// The setting key under which the filter is stored is named in the config file's appSettings
     /// (StoredSystemFilterSettingKey).
     /// </summary>
     public class GetStoredSystemFilterTask : IGetStoredSystemFilterTask
     {
         private readonly ISetupConfigurator configurator;
-        private readonly IAuthorizationSystemBase authorizationSystemBase;
         private IAppServices appServices;
 
         public GetStoredSystemFilterTask(ISetupConfigurator configurator)
         {
             this.configurator = configurator;
-            authorizationSystemBase = configurator.Resolve<IAuthorizationSystemBase>();
         }
 
         public int Do(int adminId)
@@ -74,17 +72,17 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
 
         private bool CheckAuthorizationAllClients()
         {
-            return authorizationSystemBase.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessAllClients);
+            return appServices.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessAllClients);
         }
 
         private bool CheckAuthorizationOfficiesClients()
         {
-            return authorizationSystemBase.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessMyOfficiesClients);
+            return appServices.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessMyOfficiesClients);
         }
 
         private bool CheckAuthorizationOfficeClients()
         {
-            return authorizationSystemBase.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessOfficeClients);
+            return appServices.CheckAuthorization(AuthorizationKeysConstants.AuthToAccessOfficeClients);
         }
     }
 }

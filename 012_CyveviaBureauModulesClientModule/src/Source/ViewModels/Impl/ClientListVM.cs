@@ -1,3 +1,4 @@
+using Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -8,9 +9,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
     /// <summary>
     /// The client module's default view model: the client list (ListVM) with the clients' detail
     /// tabs. Clients are opened as tabs by id; an id that loads no client opens nothing and is
-    /// reported as not found.
+    /// reported as not found. The list reloads when the system filter changes (the module's
+    /// services refresh the shown view's IRefreshable view model).
     /// </summary>
-    public class ClientListVM : ListBaseVM, IClientListVM
+    public class ClientListVM : ListBaseVM, IClientListVM, IRefreshable
     {
         private readonly IOpenClientTabFromIdTask openClientTabFromIdTask;
 

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Utility;
 using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Base.Services.GridLists.Services;
 using Cyvevia.Bureau.Data.Services.SystemFilter;
 using Cyvevia.Bureau.Data.Enums;
@@ -14,8 +15,8 @@ using Cyvevia.Bureau.Data.Services.DbFacades;
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
 {
     /// <summary>
-    /// Reads the client list: one row per client of the given id statement that the active
-    /// administrator reaches, with the columns the user made visible.
+    /// Reads the client list: one row per client of the given id statement within the system
+    /// filter, with the columns the user made visible.
     /// </summary>
     public class ClientListDataSource : IClientListDataSource
     {
@@ -66,16 +67,44 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition.Impl
         }
 
         /// <summary>
-        /// The system filter: only the clients the active administrator reaches.
+        /// The system filter chosen in the menu pane: my clients are the clients the active
+        /// administrator reaches; my main office and my offices are the clients of the
+        /// administrator's office or offices, with the administrator's favourites; all adds no
+        /// restriction.
         /// </summary>
         private void AppendFilters(StringBuilder sb)
         {
-            IEnumerable<int> ids = appServices.ActiveAdministratorId.HasValue
-                ? systemFilterDataProvider.GetClientIds(appServices.ActiveAdministratorId.Value)
-                : Enumerable.Empty<int>();
+            var adminId = appServices.ActiveAdministratorId;
+            switch (appServices.GetCurrentSystemFilter())
+            {
+                case SystemFilterEnum.All:
+                    return;
+                case SystemFilterEnum.MyMainOffice:
+                    var mainOffice = appServices.ActiveAdministratorOfficeId;
+                    AppendOfficeFilter(sb, mainOffice.HasValue ? new[] { mainOffice.Value } : new int[0], adminId);
+                    return;
+                case SystemFilterEnum.MyOffices:
+                    AppendOfficeFilter(sb, adminId.HasValue ? systemFilterDataProvider.GetAdministratorOffices(adminId.Value) : Enumerable.Empty<int>(), adminId);
+                    return;
+                default:
+                    IEnumerable<int> ids = adminId.HasValue ? systemFilterDataProvider.GetClientIds(adminId.Value) : Enumerable.Empty<int>();
+                    sb.AppendLine(string.Format("AND x.{0} IN ({1})", KeyColumnName, IdList(ids)));
+                    return;
+            }
+        }
 
-            // The ids are ints, so the list holds only digits and commas; no id matches no row.
-            sb.AppendLine(string.Format("AND x.{0} IN ({1})", KeyColumnName, string.Join(",", ids.DefaultIfEmpty(0))));
+        private void AppendOfficeFilter(StringBuilder sb, IEnumerable<int> officeIds, int? adminId)
+        {
+            IEnumerable<int> favourites = adminId.HasValue ? systemFilterDataProvider.GetFavoriteClientIds(adminId.Value) : Enumerable.Empty<int>();
+            sb.AppendLine(string.Format("AND (x.OfficeFk IN ({0}) OR x.{1} IN ({2}))", IdList(officeIds), KeyColumnName, IdList(favourites)));
+        }
+
+        /// <summary>
+        /// The ids are ints, so the list holds only digits and commas; an empty list matches no row.
+        /// </summary>
+        private static string IdList(IEnumerable<int> ids)
+        {
+            return string.Join(",", ids.DefaultIfEmpty(0));
         }
     }
 }
