@@ -36,6 +36,13 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
+using Cyvevia.Bureau.Base.Modules.ClientList;
+using Cyvevia.Bureau.Base.Modules.ClientList.Impl;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
+using Cyvevia.Bureau.Modules.ClientModule.Setup;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels.Impl;
+using System.Collections.ObjectModel;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -319,6 +326,56 @@ namespace Cyvevia.Tests
             Assert.Equal(new[] { inHead, favourite }, Listed(SystemFilterEnum.MyMainOffice));
             Assert.Equal(new[] { inHead, inSecond, favourite }, Listed(SystemFilterEnum.MyOffices));
             Assert.Equal(ours, Listed(SystemFilterEnum.All));
+        }
+
+        /// <summary>
+        /// The list's New button (PersonTypeSelectorVM, resolved as UnityForClient registers it):
+        /// choosing a template, then a person type, opens a new client's card for each through the
+        /// task the list hands the choice to (the list's own handler, CreateNewEntity, is on the grid
+        /// view model, whose WPF members do not load here).
+        /// </summary>
+        [Fact]
+        public void TheNewButtonOpensTheCardOfANewClientOfTheChosenTypeWithTheChosenTemplate()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                context.PersonTemplates.Add(new PersonTemplate { Name = "NT-Aktieselskab", PersonTypeFk = (int)PersonTypeEnum.DK_Aktieselskab,
+                    Definition = "<client><timetracked>true</timetracked></client>" });
+                context.SaveChanges();
+            }
+            UnityForClient.Mgr.Decorate(container);
+            container.RegisterType<IClientFacade, ClientFacade>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
+            container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
+            container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
+            container.RegisterInstance(new Mock<IClientBasicInfoTabVM>().Object);
+            RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
+            if (WaitCursor.Instance == null)
+                WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
+            var list = new Mock<IClientListUpperTabGridVM>();
+            list.Setup(x => x.TabItems).Returns(new ObservableCollection<IUpperTabItemVM>());
+            list.Setup(x => x.SelectedTabItemB).Returns(new SetupConfigurator(container).Create<IUpperTabItemVM>());
+            var selector = (PersonTypeSelectorVM)container.Resolve<IPersonTypeSelectorVM>();
+            var openTask = container.Resolve<IOpenClientTabFromIdTask>();
+            selector.PersonTypeSelected += async (sender, args) => await openTask.ShowNewClientAsync(list.Object, args.PersonTypeId, args.PersonTemplate);
+
+            selector.SelectPersonTemplateCommand.Execute(selector.PersonTemplatesTypes.Single(x => x.Name == "NT-Aktieselskab"));
+            selector.SelectPersonTypeCommand.Execute(selector.PersonTypes.Single(x => x.Id == (int)PersonTypeEnum.DK_Privatperson));
+
+            var cards = list.Object.TabItems.Cast<IClientListUpperTabClientDetailsVM>().Select(x => x.Subject).ToList();
+            Assert.Equal(new[] { (int?)PersonTypeEnum.DK_Aktieselskab, (int?)PersonTypeEnum.DK_Privatperson }, cards.Select(x => x.PersonTypeFk));
+            // New and not yet saved (a new entity's key is below one until it is saved).
+            Assert.All(cards, x => Assert.True(x.IsClient && x.Id < 1 && x.AdministratorFk == admin.Id));
+            Assert.Equal(new[] { true, false }, cards.Select(x => x.IsTimeTracked));
+            Assert.Same(list.Object.TabItems.Last(), list.Object.SelectedTabItemB.Value);
+            Assert.False(selector.IsListVisible);
         }
 
         [Fact]

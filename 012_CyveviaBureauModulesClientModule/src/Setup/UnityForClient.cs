@@ -110,6 +110,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup
             uc.RegisterType<IOpenClientTabFromIdTask, OpenClientTabFromIdTask>();
             uc.RegisterType<IShowDetailTabTask, ShowDetailTabTask>();
             uc.RegisterType<IShowPreviewTask, ShowPreviewTask>();
+            uc.RegisterType<Source.Model.Modules.NewClientModule.ViewModels.IPersonTypeSelectorVM, Source.Model.Modules.NewClientModule.ViewModels.Impl.PersonTypeSelectorVM>();
         }
 
         private static void PrepareDocumentManager(IUnityContainer uc)

@@ -174,6 +174,28 @@ namespace Cyvevia.Bureau.Base.Commands.Impl
 
         }
 
+        /// <summary>
+        /// Opens one mail with the persons' addresses as blind copies; once sent, it is filed as a
+        /// communication of each person. No addresses open no mail.
+        /// </summary>
+        public void SendEmailToManyExecute(KeyValuePair<int, string>[] personIdsAndEmails, string adminEmailId)
+        {
+            if (!personIdsAndEmails.Any())
+                return;
+
+            var outlookApplication = new Application();
+            LockFocusOnExternalApplication.AllowSetForegroundWindow();
+            MailItem mailItem = (MailItem)outlookApplication.CreateItem(OlItemType.olMailItem);
+            mailItem.BCC = string.Join(";", personIdsAndEmails.Select(x => x.Value));
+            mailItem.Subject = string.Empty;
+
+            WrappedOutllookMailItem wrapper = new WrappedOutllookMailItem(UnityForSendMailCommand.Mgr.GetDecoratedContainer(),
+                outlookApplication, mailItem, adminEmailId, personIdsAndEmails);
+            wrapper.WrapperExecuted += RemoveWrapperFromListAndStopSubscribing;
+            wrapperList.Add(wrapper);
+            mailItem.Display(false);
+        }
+
         public void Execute(object parameter)
         {
             // CanExecute passes a non-string parameter, which then reaches the Split below as

@@ -52,6 +52,25 @@ namespace Cyvevia.Bureau.Base.Services.Outlook.Model
             ((ItemEvents_10_Event)MailItem).Close += MailItem_Close;
         }
 
+        /// <summary>
+        /// A mail to many persons (each an id and an address), filed as a communication of each.
+        /// </summary>
+        public WrappedOutllookMailItem(IUnityContainer container, Microsoft.Office.Interop.Outlook.Application application, MailItem mailItem,
+            string adminEmail, KeyValuePair<int, string>[] personIdsAndEmails)
+        {
+            this.container = container;
+            Application = application;
+            MailItem = mailItem;
+            this.adminEmail = adminEmail;
+            this.personIdsAndEmails = personIdsAndEmails;
+            contactPersonIds = new List<int>();
+            documentIds = new List<int>();
+            adminId = GetNjBureauAdminId(adminEmail);
+
+            ((ItemEvents_10_Event)MailItem).Send += MailItem_SendToMany;
+            ((ItemEvents_10_Event)MailItem).Close += MailItem_SendToMany_Close;
+        }
+
         private void MailItem_SendFromClient_Close(ref bool cancel)
         {
             UnregisterEvents_SendFromClient();

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Commands.Impl;
+using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Interfaces;
+using Cyvevia.Bureau.Base.Services.Authorization.Constants;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -11,6 +16,14 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Dx;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.ListDefinition;
 using DevExpress.Xpf.Grid;
+using Cyvevia.Bureau.Modules.ClientModule.Properties;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.Model.Services;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.LabelPrinting.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
@@ -18,10 +31,21 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
     /// <summary>
     /// The client list grid: the active administrator's clients in the columns of the client list
     /// definition, the selected client in a preview (CurrentDetailVM) and the clients opened as
-    /// detail tabs beside the list.
+    /// detail tabs beside the list. Its toolbar: new client (person type or template), saved lists
+    /// and export, the group change of client data and of operations (with the right to change
+    /// many clients), address labels and one e-mail to the clients of the list.
     /// </summary>
     public class ClientListUpperTabGridVM : UpperTabGridBase, IClientListUpperTabGridVM
     {
+        /// <summary>
+        /// The columns a new list shows: those ClientListDefinition shows initially.
+        /// </summary>
+        private static readonly string[] DefaultColumns = { "ClientNumber", "Ssn", "ClientName", "AdministratorName" };
+
+        private readonly IAppServices appServices;
+        private readonly IOpenClientTabFromIdTask openClientTabFromIdTask;
+        private readonly ISelectedClientVMFactory selectedClientVMFactory;
+        private readonly SendMailCommand sendMailCommand = new SendMailCommand();
         private readonly IClientListDefinitionManager listDefinitionManager;
         private readonly IPreventNavigatingFromDirtyRowTask preventNavigatingFromDirtyRowTask;
         private readonly IShowDetailTabTask showDetailTabTask;
@@ -35,6 +59,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             preventNavigatingFromDirtyRowTask = configurator.Resolve<IPreventNavigatingFromDirtyRowTask>();
             showDetailTabTask = configurator.Resolve<IShowDetailTabTask>();
             showPreviewTask = configurator.Resolve<IShowPreviewTask>();
+            appServices = configurator.Resolve<IAppServices>();
+            openClientTabFromIdTask = configurator.Resolve<IOpenClientTabFromIdTask>();
+            selectedClientVMFactory = configurator.Resolve<ISelectedClientVMFactory>();
 
             ListSourceB = configurator.Create<DataTable>();
             ColumnChooserSource = listDefinitionManager.ColumnChooserSource;
@@ -42,11 +69,21 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             KeyTContolPressedCmd = configurator.CreateCommand(KeyTContolPressedCmdExecute);
             KeyGContolPressedCmd = configurator.CreateCommand(KeyGContolPressedCommandExecute);
 
+            UseOfChangeGroupAuthorizedB = configurator.Create(appServices.CheckAuthorization(ConstantsForClient.AuthClientListMultiChange));
+            ChangeGroupCommand = configurator.CreateCommand(StartClientGroupUpdate, () => UseOfChangeGroupAuthorizedB.Value);
+            MomentGroupCommand = configurator.CreateCommand(StartMomentGroupUpdate, () => UseOfChangeGroupAuthorizedB.Value);
+            PrintLabelsCommand = configurator.CreateCommand(StartLabelPrinting);
+            SendEmailToManyCommand = configurator.CreateCommand(SendEmailToMany, SendEmailToManyCanExecute);
+
+            NewClientButtonVM = configurator.Resolve<IPersonTypeSelectorVM>();
+            NewClientButtonVM.PersonTypeSelected += CreateNewEntity;
+
             // The list's grid: export and row removal go through it, and its focused client is
             // previewed below the list.
             View = ClientListTableView.Create(listDefinitionManager.ColumnsSource);
             DependencyPropertyDescriptor.FromProperty(DataViewBase.FocusedRowProperty, typeof(DataViewBase))
                 .AddValueChanged(View, (sender, e) => ShowPreview(FocusedClientId()));
+            SetupList();
         }
 
         /// <summary>
@@ -58,6 +95,24 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         {
             get { return ListViewTypeEnum.ClientListView; }
         }
+
+        /// <summary>
+        /// Whether the signed-in user may change many clients at once (the group changes).
+        /// </summary>
+        public IBoundProperty<bool> UseOfChangeGroupAuthorizedB { get; private set; }
+
+        public ICommand ChangeGroupCommand { get; private set; }
+
+        public ICommand MomentGroupCommand { get; private set; }
+
+        public ICommand PrintLabelsCommand { get; private set; }
+
+        public ICommand SendEmailToManyCommand { get; private set; }
+
+        /// <summary>
+        /// The New button: choosing a person type or a template opens a new client's card.
+        /// </summary>
+        public IPersonTypeSelectorVM NewClientButtonVM { get; private set; }
 
         #region IClientListUpperTabGridVM
 
@@ -141,6 +196,90 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         public bool PreventNavigatingFromDirtyRow(DevExpress.Xpf.Core.CancelRoutedEventArgs e)
         {
             return preventNavigatingFromDirtyRowTask.Do(currentDetailVM, e);
+        }
+
+        #endregion
+
+        #region Toolbar
+
+        /// <summary>
+        /// The saved lists of the client list: the last list used opens on this grid, a new list
+        /// shows the default columns, and opening another list reloads the rows.
+        /// </summary>
+        private void SetupList()
+        {
+            var listManager = ListManagerVMB.Value;
+            if (listManager == null)
+                return;
+            listManager.Init(ListType, (IRestorableTableView)View, null, DefaultColumns);
+            listManager.OnNewListSelectedAction = RefreshList;
+        }
+
+        /// <summary>
+        /// A new client of the chosen person type (with the chosen template's properties) opens in
+        /// a card of its own.
+        /// </summary>
+        private async void CreateNewEntity(object sender, PersonTypeSelectedEventArgs args)
+        {
+            await openClientTabFromIdTask.ShowNewClientAsync(this, args.PersonTypeId, args.PersonTemplate);
+        }
+
+        /// <summary>
+        /// The group change of client data for the clients of the list; the list reloads after it.
+        /// </summary>
+        private void StartClientGroupUpdate()
+        {
+            Configurator.Resolve<IChangeClientGroupVM>().ShowDialog<IClientDataChangeManagerVM>(GetClientsInList(), ResourcesClientModule.Do_Bulk_Update_Of_Clients, null);
+            RefreshList();
+        }
+
+        /// <summary>
+        /// The group change of operations for the clients of the list; the list reloads after it.
+        /// </summary>
+        private void StartMomentGroupUpdate()
+        {
+            Configurator.Resolve<IChangeClientGroupVM>().ShowDialog<IOperationChangeManagerVM>(GetClientsInList(), ResourcesClientModule.Do_Bulk_Update_Of_Clients, null);
+            RefreshList();
+        }
+
+        private void StartLabelPrinting()
+        {
+            Configurator.Resolve<IPrintLabelsVM>().ShowPrintDialog(GetClientsInList().ToList(), ResourcesClientModule.Print_Address_Labels_Header);
+        }
+
+        /// <summary>
+        /// One mail to the e-mail addresses of the clients of the list, filed with each client once
+        /// sent.
+        /// </summary>
+        private void SendEmailToMany()
+        {
+            var recipients = GetClientsInList()
+                .Where(x => !string.IsNullOrEmpty(x.EmailB.Value))
+                .Select(x => new KeyValuePair<int, string>(x.ClientIdB.Value, x.EmailB.Value))
+                .ToArray();
+            sendMailCommand.SendEmailToManyExecute(recipients, appServices.LoggedInUserEmailId);
+        }
+
+        private bool SendEmailToManyCanExecute()
+        {
+            return View.Grid != null && View.Grid.VisibleRowCount > 0;
+        }
+
+        /// <summary>
+        /// The clients of the rows the list shows, in the list's order.
+        /// </summary>
+        private IList<ISelectedClientVM> GetClientsInList()
+        {
+            var ids = new List<int>();
+            for (var i = 0; View.Grid != null && i < View.Grid.VisibleRowCount; i++)
+            {
+                var value = View.Grid.GetCellValue(View.Grid.GetRowHandleByVisibleIndex(i), ClientListTableView.GetKeyColumnName());
+                if (value != null && value != DBNull.Value)
+                    ids.Add(Convert.ToInt32(value));
+            }
+            var clients = new List<ISelectedClientVM>();
+            selectedClientVMFactory.Parse(clients, ids, true);
+            return clients;
         }
 
         #endregion

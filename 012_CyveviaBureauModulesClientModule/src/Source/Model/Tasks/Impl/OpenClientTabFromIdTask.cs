@@ -1,4 +1,6 @@
+using System.Threading.Tasks;
 using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels;
@@ -36,6 +38,20 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.Impl
 			listVm.TabItems.Add(vm);
 			vm.ShowNewClientFromPersonTypeId(personTypeId, ssn);
 
+			return OperationResult.Success;
+		}
+
+		public async Task<OperationResult> ShowNewClientAsync(IClientListUpperTabGridVM listVm, int personTypeId, PersonTemplate personTemplate)
+		{
+			IClientListUpperTabClientDetailsVM vm = configurator.Resolve<IClientListUpperTabClientDetailsVM>();
+			vm.ListVM = listVm;
+			await vm.ShowNewAsync(personTypeId, personTemplate);
+
+			// The card stays empty when the package's client limit refuses a new client.
+			if (vm.Subject == null)
+				return OperationResult.NoDataFound;
+
+			vm.OpenAsTab();
 			return OperationResult.Success;
 		}
 

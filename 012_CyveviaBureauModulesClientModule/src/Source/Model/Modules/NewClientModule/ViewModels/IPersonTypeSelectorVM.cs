@@ -5,7 +5,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModu
     /// <summary>
     /// Lets the user choose the type for a new client and raises an event with the choice.
     /// </summary>
-    interface IPersonTypeSelectorVM
+    public interface IPersonTypeSelectorVM
     {
         event PersonTypeSelectedEventHandler PersonTypeSelected;
 
