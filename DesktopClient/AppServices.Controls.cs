@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Enums;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.DocumentSearch;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Client.Controls;
 using Cyvevia.Bureau.Data.Constants;
-using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Microsoft.Practices.Unity;
@@ -20,7 +22,6 @@ namespace Cyvevia.Bureau.Client
     /// </summary>
     public partial class AppServices
     {
-        private const int SpeedSearchMaxResults = 20;
         private SystemFilterVM systemFilter;
 
         /// <summary>
@@ -72,12 +73,16 @@ namespace Cyvevia.Bureau.Client
         public object GetDocumentSearchControl()
         {
             var documentSearch = container.Resolve<IDocumentSearchService>();
-            return new DocumentSearchView { DataContext = new DocumentSearchVM(documentSearch.SearchDocumentsWithSystemFilter) };
+            return new DocumentSearchView
+            {
+                DataContext = new DocumentSearchVM(documentSearch.SearchDocumentsWithSystemFilter,
+                    document => container.Resolve<IDocumentManagerHelper>().OpenDocument(document, "DocumentSearch"))
+            };
         }
 
         public object GetSpeedSearchControl()
         {
-            return new SpeedSearchView { DataContext = new SpeedSearchVM(SearchClients, OpenClientFromSearch) };
+            return new SpeedSearchView { DataContext = new SpeedSearchVM(container, OpenClientFromSearch) };
         }
 
         public object GetUserEditLinkControl()
@@ -95,22 +100,9 @@ namespace Cyvevia.Bureau.Client
             throw ViewDeclaredNowhere("new client communication widget");
         }
 
-        /// <summary>The clients whose client number or personal ID is the text, or whose name holds it.</summary>
-        private IEnumerable<Person> SearchClients(string text)
-        {
-            using (var context = container.Resolve<IBureauDbContext>())
-            {
-                return context.Clients
-                    .Where(c => c.ClientNumber == text || c.Ssn == text || c.FirstName.Contains(text) || c.LastName.Contains(text))
-                    .OrderBy(c => c.LastName)
-                    .Take(SpeedSearchMaxResults)
-                    .ToList();
-            }
-        }
-
         /// <summary>
         /// A client opens from the search when the user may manage it, or when the right to
-        /// navigate from the bureau search to any client is held.
+        /// navigate from the bureau search to any client is held; otherwise the user is told so.
         /// </summary>
         private void OpenClientFromSearch(Person client)
         {
@@ -118,6 +110,10 @@ namespace Cyvevia.Bureau.Client
                 || AuthorizationSystem.CheckPermission(client.Id))
             {
                 OpenClientDetailTab(client.Id);
+            }
+            else
+            {
+                DialogProvider.MessageBox.Ok.Show(client.ClientFullName, ResourcesClientModule.Missing_Authorization, messageBoxIconEnum: DialogServiceIconEnum.Information);
             }
         }
     }

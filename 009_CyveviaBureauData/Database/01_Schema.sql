@@ -1405,9 +1405,9 @@ WHERE al.[ActionTypeFk] = 4 AND al.[PersonId] IS NOT NULL
 GO
 
 -- The search procedures. @SearchStringArray holds LIKE patterns joined by commas ('%ab%,%cd%'); a person is
--- found when every pattern matches one of its name, number or identity fields. @ClientIds and @OfficeIds are
--- comma-joined id lists that narrow the result for the system filter @filterTypeId (2 = my clients, 1 and 3 =
--- my main office / my offices, 0 = all). @isShowActive = 1 keeps active rows only; NULL keeps all.
+-- found when every pattern matches one of its name, number or identity fields (an empty field matches none).
+-- @ClientIds and @OfficeIds are comma-joined id lists that narrow the result for the system filter @filterTypeId
+-- (2 = my clients, 1 and 3 = my main office / my offices, 0 = all). @isShowActive = 1 keeps active rows only; NULL keeps all.
 CREATE PROCEDURE [dbo].[SpeedSearchPersonsCore]
     @SearchStringArray nvarchar(max),
     @ClientIds nvarchar(max),
@@ -1445,9 +1445,10 @@ BEGIN
       AND (@filterTypeId <> 2 OR ISNULL(@ClientIds, N'') = N'' OR N',' + @ClientIds + N',' LIKE N'%,' + CAST(p.[Id] AS nvarchar(20)) + N',%')
       AND (@filterTypeId NOT IN (1, 3) OR ISNULL(@OfficeIds, N'') = N'' OR N',' + @OfficeIds + N',' LIKE N'%,' + CAST(p.[OfficeFk] AS nvarchar(20)) + N',%')
       AND NOT EXISTS (SELECT 1 FROM @Terms AS t
-                      WHERE NOT (p.[FirstName] LIKE t.[Term] OR p.[LastName] LIKE t.[Term] OR p.[CompanyName] LIKE t.[Term]
-                                 OR p.[ClientNumber] LIKE t.[Term] OR p.[Ssn] LIKE t.[Term] OR p.[Signature] LIKE t.[Term]
-                                 OR p.[Email] LIKE t.[Term]))
+                      WHERE NOT (ISNULL(p.[FirstName], N'') LIKE t.[Term] OR ISNULL(p.[LastName], N'') LIKE t.[Term]
+                                 OR ISNULL(p.[CompanyName], N'') LIKE t.[Term] OR ISNULL(p.[ClientNumber], N'') LIKE t.[Term]
+                                 OR ISNULL(p.[Ssn], N'') LIKE t.[Term] OR ISNULL(p.[Signature], N'') LIKE t.[Term]
+                                 OR ISNULL(p.[Email], N'') LIKE t.[Term]))
     ORDER BY p.[Id];
 END
 GO

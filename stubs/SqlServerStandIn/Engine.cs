@@ -202,6 +202,16 @@ public sealed class Engine : IDisposable
             case DeclareStmt d:
                 foreach (var v in d.Vars)
                 {
+                    if (v.Type.Count > 1 && v.Type[0].Is("TABLE"))
+                    {
+                        // A table variable is a temporary table of the session, made anew at each DECLARE.
+                        string table = "tv_" + v.Name;
+                        var drop = new RewriteContext(new());
+                        Query("DROP TABLE IF EXISTS " + TSqlRewriter.QuoteName("tmp_" + table), drop);
+                        Generic(TSqlLexer.Lex("CREATE TABLE #" + table + " " + string.Join(" ", v.Type.Skip(1).Select(x => x.Text))), scope, new List<Item>());
+                        scope[v.Name] = new Variable { Table = TSqlRewriter.QuoteName("tmp_" + table) };
+                        continue;
+                    }
                     var (pg, db) = TSqlRewriter.MapType(v.Type);
                     var variable = new Variable { PgType = pg, DbType = db, TSqlType = string.Join(" ", v.Type.Select(x => x.Text)) };
                     scope[v.Name] = variable;
@@ -517,7 +527,8 @@ public sealed class Engine : IDisposable
     (List<(string Name, List<Tok> Type, List<Tok> Default, bool Output)> Params, List<Stmt> Body) LoadProc(string name)
     {
         string key = name.Contains('.') ? name.Substring(name.LastIndexOf('.') + 1) : name;
-        key = key.ToLowerInvariant();
+        // An RPC names the procedure as written, [dbo].[name] as EF's function imports do.
+        key = key.Trim('[', ']').ToLowerInvariant();
         if (_procs.TryGetValue(key, out var p)) return p;
         var ctx = new RewriteContext(new());
         var r = Query("SELECT params, body FROM standin.procs WHERE name = " + ctx.Bind(key, NpgsqlDbType.Text), ctx);

@@ -29,6 +29,7 @@ public sealed class RewriteContext
     {
         if (_boundVars.TryGetValue(name, out var s)) return s;
         var v = Variable(name);
+        if (v.Table != null) return v.Table;
         s = Bind(v.Value, v.DbType, v.PgType);
         _boundVars[name] = s;
         return s;
@@ -41,9 +42,11 @@ public sealed class RewriteContext
     }
 }
 
-/// <summary>A T-SQL variable: its value, its PostgreSQL type and the parameter type it binds with.</summary>
+/// <summary>A T-SQL variable: its value, its PostgreSQL type and the parameter type it binds with; a table
+/// variable names its temporary table instead.</summary>
 public sealed class Variable
 {
+    public string Table;
     public object Value;
     public string PgType;
     public string TSqlType;

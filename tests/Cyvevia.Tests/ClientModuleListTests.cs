@@ -43,6 +43,7 @@ using Cyvevia.Bureau.Modules.ClientModule.Setup;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels.Impl;
 using System.Collections.ObjectModel;
+using Cyvevia.Bureau.Client.Controls;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -376,6 +377,37 @@ namespace Cyvevia.Tests
             Assert.Equal(new[] { true, false }, cards.Select(x => x.IsTimeTracked));
             Assert.Same(list.Object.TabItems.Last(), list.Object.SelectedTabItemB.Value);
             Assert.False(selector.IsListVisible);
+        }
+
+        /// <summary>
+        /// The menu pane's quick search (DesktopClient's SpeedSearchVM) finds clients by every word
+        /// of the text through the database's SpeedSearchClients procedure, companies by their
+        /// name, within the system filter.
+        /// </summary>
+        [Fact]
+        public void TheQuickSearchFindsACompanyByItsNameWithinTheSystemFilter()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            int mine = SaveClient(container, "QS-Mine", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Quickfind Byg ApS"; c.AdministratorFk = admin.Id; });
+            int other = SaveClient(container, "QS-Other", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Quickfind Murer ApS"; });
+            SaveClient(container, "QS-Private", c => c.FirstName = "Quickfind");
+            var search = new SpeedSearchVM(container, client => { });
+            int[] Found(SystemFilterEnum filter)
+            {
+                appServices.Setup(x => x.GetCurrentSystemFilter()).Returns(filter);
+                search.Query = " quickfind  aps ";
+                search.SearchCommand.Execute(null);
+                return search.Results.Select(x => x.Id).ToArray();
+            }
+
+            Assert.Equal(new[] { mine, other }, Found(SystemFilterEnum.All));
+            Assert.Equal("QS-Mine Quickfind Byg ApS", search.Results[0].ClientFullName);
+            Assert.Equal(new[] { mine }, Found(SystemFilterEnum.MyClients));
         }
 
         [Fact]
