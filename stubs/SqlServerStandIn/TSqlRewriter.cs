@@ -250,6 +250,7 @@ public static class TSqlRewriter
             {
                 case "SELECT":
                 {
+                    if (ForXmlPathConcat(i, out int last)) return last;
                     Put("SELECT");
                     int j = i + 1;
                     if (At(j) != null && (At(j).Is("DISTINCT") || At(j).Is("ALL"))) { Put(At(j).Text.ToUpperInvariant()); j++; }
@@ -388,6 +389,34 @@ public static class TSqlRewriter
         }
 
         string Sub(List<Tok> toks) => new Emitter(toks, _c).Run();
+
+        /// <summary>
+        /// (SELECT expr FROM ... [ORDER BY ...] FOR XML PATH('')), T-SQL's string concatenation of the rows,
+        /// as string_agg over the same rows; returns the index before the closing parenthesis.
+        /// </summary>
+        bool ForXmlPathConcat(int select, out int last)
+        {
+            last = select;
+            if (select == 0 || !_t[select - 1].IsSym("(")) return false;
+            int close = Match(select - 1);
+            int forAt = close - 6;
+            if (forAt <= select || !_t[forAt].Is("FOR") || !_t[forAt + 1].Is("XML") || !_t[forAt + 2].Is("PATH")
+                || !_t[forAt + 3].IsSym("(") || _t[forAt + 4].Kind != TK.Str || _t[forAt + 4].Value != "" || !_t[forAt + 5].IsSym(")")) return false;
+            int from = -1, order = forAt, d = 0;
+            for (int k = select + 1; k < forAt; k++)
+            {
+                if (_t[k].IsSym("(")) d++;
+                else if (_t[k].IsSym(")")) d--;
+                else if (d == 0 && from < 0 && _t[k].Is("FROM")) from = k;
+                else if (d == 0 && _t[k].Is("ORDER") && _t[k + 1].Is("BY")) order = k;
+            }
+            if (from < 0) return false;
+            string orderBy = order < forAt ? " ORDER BY " + Sub(_t.GetRange(order + 2, forAt - order - 2)) : "";
+            Put("SELECT string_agg(CAST(" + Sub(_t.GetRange(select + 1, from - select - 1)) + " AS text), ''" + orderBy + ") "
+                + Sub(_t.GetRange(from, order - from)));
+            last = close - 1;
+            return true;
+        }
 
         int Match(int open)
         {

@@ -282,6 +282,38 @@ namespace Cyvevia.Tests
             Assert.False(rows.ContainsKey(inactive));
         }
 
+        /// <summary>
+        /// Every column object the list's SQL builder joins, shown at once (the category column reads
+        /// the tokens as one text), loads the client with its lookups.
+        /// </summary>
+        [Fact]
+        public void EveryColumnObjectOfTheListLoadsTheClientWithItsLookups()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            int parent = SaveClient(container, "AC-Parent", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Moder A/S"; });
+            int client = SaveClient(container, "AC-Child", c =>
+            {
+                c.ParentClientFk = parent;
+                c.ManagerFk = admin.Id;
+                c.Addresses.Add(new Address { AddressTypeFk = (int)AddressTypeEnum.MailingAddress, IsMain = true, Address1 = "Havnegade 1", PostalCode = "8000", City = "Aarhus" });
+            });
+            var everyObject = Enum.GetValues(typeof(BureauGridDbObjectEnum)).Cast<BureauGridDbObjectEnum>()
+                .Where(x => x != BureauGridDbObjectEnum.CustomFields)
+                .Select(x => new Pair<BureauGridDbObjectEnum, string>(x, x.ToString())).ToList();
+
+            var table = new ClientListDataSource(container).GetData("SELECT " + client, ListViewSubTypeEnum.All, null, everyObject);
+
+            var row = table.Rows.Cast<DataRow>().Single();
+            Assert.Equal("Aarhus", row["PostalAddress.City"]);
+            Assert.Equal("Moder A/S", row["ParentClient"]);
+            Assert.Equal(admin.Signature + " " + admin.FirstName + " " + admin.LastName, row["ManagerName"]);
+            Assert.Equal(DBNull.Value, row["AttachedTokens"]);
+        }
+
         [Fact]
         public void EachSystemFilterValueListsItsClients()
         {
