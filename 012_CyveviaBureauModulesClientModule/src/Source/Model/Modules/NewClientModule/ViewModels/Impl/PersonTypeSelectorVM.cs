@@ -57,13 +57,15 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModu
         }
 
         /// <summary>
-        /// Whether the list of types and templates is open.
+        /// Whether the list of types and templates is open; opening it reads the templates again.
         /// </summary>
         public bool IsListVisible
         {
             get { return isListVisible; }
             set
             {
+                if (value && !isListVisible)
+                    CreateTemplateTree();
                 isListVisible = value;
                 RaisePropertyChanged("IsListVisible");
             }
