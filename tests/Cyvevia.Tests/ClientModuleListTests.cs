@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Tasks.Impl;
+using Cyvevia.Bureau.Base.Enums;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Base.Modules.ListDefinitionsModule.Model.Enums;
@@ -35,6 +36,14 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
+using Cyvevia.Bureau.Base.Modules.ClientList;
+using Cyvevia.Bureau.Base.Modules.ClientList.Impl;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
+using Cyvevia.Bureau.Modules.ClientModule.Setup;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.NewClientModule.ViewModels.Impl;
+using System.Collections.ObjectModel;
+using Cyvevia.Bureau.Client.Controls;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -221,39 +230,216 @@ namespace Cyvevia.Tests
             }
         }
 
-        [Fact]
-        public void TheClientListReadsTheClientsOfTheStatementThatTheActiveAdministratorReachesWithTheVisibleColumns()
+        /// <summary>
+        /// The list's container as the module joins it: the data layer, the client module's list
+        /// registrations and 006's SQL builders, with the host's services as a test double.
+        /// </summary>
+        private static IUnityContainer ListContainer(Mock<IAppServices> appServices)
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var container = UnityForData.Mgr.GetDecoratedContainer();
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
-            int admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;
-            int active = SaveClient(container, "CL-Active", c => c.AdministratorFk = admin);
-            int inactive = SaveClient(container, "CL-Inactive", c => { c.AdministratorFk = admin; c.IsActiveClient = false; });
-            int other = SaveClient(container, "CL-Other", c => { });
-            var appServices = new Mock<IAppServices>();
-            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin);
             container.RegisterInstance(appServices.Object);
             RegisterInternal(container, typeof(IClientListSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.ClientListSqlBuilder");
             RegisterInternal(container, typeof(ICustomFieldSqlBuilder), "Cyvevia.Bureau.Base.Services.GridLists.Services.Impl.CustomFieldSqlBuilder");
-            // The grid (ClientListUpperTabGridVM, whose WPF members do not load here) asks through its
-            // list definition manager with the statement of its active clients and the visible columns' objects.
-            var visible = new List<Pair<BureauGridDbObjectEnum, string>>
-            {
-                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientNumber"),
-                new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.Office, "Office")
-            };
+            return container;
+        }
 
+        /// <summary>
+        /// The columns ClientListDefinition shows initially (its grid columns are WPF and do not load
+        /// here), as the definition manager hands them to the data source: client number, person or
+        /// organisation number and name from the list's view, the responsible administrator's name.
+        /// </summary>
+        private static readonly List<Pair<BureauGridDbObjectEnum, string>> DefaultColumns = new List<Pair<BureauGridDbObjectEnum, string>>
+        {
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.AdminListView, "AdministratorName"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientName"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "ClientNumber"),
+            new Pair<BureauGridDbObjectEnum, string>(BureauGridDbObjectEnum.ClientListView, "Ssn")
+        };
+
+        [Fact]
+        public void TheDefaultColumnsShowEachActiveClientsNumberNameAndResponsibleAdministrator()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            int person = SaveClient(container, "CL-Person", c => { c.FirstName = "Anna"; c.AdministratorFk = admin.Id; });
+            int company = SaveClient(container, "CL-Company", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Berg A/S"; c.AdministratorFk = admin.Id; });
+            int inactive = SaveClient(container, "CL-Inactive", c => { c.IsActiveClient = false; c.AdministratorFk = admin.Id; });
+            // The grid (ClientListUpperTabGridVM, whose WPF members do not load here) asks with the
+            // statement of its active clients.
             var table = new ClientListDataSource(container).GetData("SELECT Id FROM dbo.People WHERE IsClient = 1 AND IsActiveClient = 1",
-                ListViewSubTypeEnum.Active, null, visible);
+                ListViewSubTypeEnum.Active, null, DefaultColumns);
 
-            var rows = table.Rows.Cast<DataRow>().ToList();
-            var ids = rows.Select(r => Convert.ToInt32(r["Id"])).ToList();
-            Assert.Contains(active, ids);
-            Assert.DoesNotContain(inactive, ids);
-            Assert.DoesNotContain(other, ids);
-            Assert.Equal("CL-Active", rows.Single(r => Convert.ToInt32(r["Id"]) == active)["ClientNumber"]);
+            var rows = table.Rows.Cast<DataRow>().ToDictionary(r => Convert.ToInt32(r["Id"]));
+            Assert.Equal("CL-Person", rows[person]["ClientNumber"]);
+            Assert.Equal("Anna CL-Person", rows[person]["ClientName"]);
+            Assert.Equal(admin.Signature + " " + admin.FirstName + " " + admin.LastName, rows[person]["AdministratorName"]);
+            Assert.Equal("Berg A/S", rows[company]["ClientName"]);
+            Assert.False(rows.ContainsKey(inactive));
+        }
+
+        /// <summary>
+        /// Every column object the list's SQL builder joins, shown at once (the category column reads
+        /// the tokens as one text), loads the client with its lookups.
+        /// </summary>
+        [Fact]
+        public void EveryColumnObjectOfTheListLoadsTheClientWithItsLookups()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            int parent = SaveClient(container, "AC-Parent", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Moder A/S"; });
+            int client = SaveClient(container, "AC-Child", c =>
+            {
+                c.ParentClientFk = parent;
+                c.ManagerFk = admin.Id;
+                c.Addresses.Add(new Address { AddressTypeFk = (int)AddressTypeEnum.MailingAddress, IsMain = true, Address1 = "Havnegade 1", PostalCode = "8000", City = "Aarhus" });
+            });
+            var everyObject = Enum.GetValues(typeof(BureauGridDbObjectEnum)).Cast<BureauGridDbObjectEnum>()
+                .Where(x => x != BureauGridDbObjectEnum.CustomFields)
+                .Select(x => new Pair<BureauGridDbObjectEnum, string>(x, x.ToString())).ToList();
+
+            var table = new ClientListDataSource(container).GetData("SELECT " + client, ListViewSubTypeEnum.All, null, everyObject);
+
+            var row = table.Rows.Cast<DataRow>().Single();
+            Assert.Equal("Aarhus", row["PostalAddress.City"]);
+            Assert.Equal("Moder A/S", row["ParentClient"]);
+            Assert.Equal(admin.Signature + " " + admin.FirstName + " " + admin.LastName, row["ManagerName"]);
+            Assert.Equal(DBNull.Value, row["AttachedTokens"]);
+        }
+
+        [Fact]
+        public void EachSystemFilterValueListsItsClients()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            Person admin;
+            int head, second, third;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                int region = context.Regions.First().Id;
+                var offices = new[] { "SF-Head", "SF-Second", "SF-Third" }.Select(x => new Office { Name = x, RegionFk = region }).ToList();
+                offices.ForEach(x => context.Offices.Add(x));
+                admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, Signature = "SF", PersonTypeFk = 25, Office = offices[0] };
+                admin.Offices.Add(offices[0]);
+                admin.Offices.Add(offices[1]);
+                context.People.Add(admin);
+                context.SaveChanges();
+                head = offices[0].Id; second = offices[1].Id; third = offices[2].Id;
+            }
+            int mine = SaveClient(container, "SF-Mine", c => { c.AdministratorFk = admin.Id; c.OfficeFk = third; });
+            int inHead = SaveClient(container, "SF-Head", c => c.OfficeFk = head);
+            int inSecond = SaveClient(container, "SF-Second", c => c.OfficeFk = second);
+            int favourite = SaveClient(container, "SF-Favourite", c => c.OfficeFk = third);
+            int other = SaveClient(container, "SF-Other", c => c.OfficeFk = third);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                context.AdminFavorites.Add(new AdminFavorite { AdminFk = admin.Id, ClientFk = favourite });
+                context.SaveChanges();
+            }
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            appServices.Setup(x => x.ActiveAdministratorOfficeId).Returns(head);
+            var ours = new[] { mine, inHead, inSecond, favourite, other };
+            int[] Listed(SystemFilterEnum filter)
+            {
+                appServices.Setup(x => x.GetCurrentSystemFilter()).Returns(filter);
+                var table = new ClientListDataSource(container).GetData("SELECT Id FROM dbo.People WHERE IsClient = 1", ListViewSubTypeEnum.All, null, DefaultColumns);
+                return table.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Id"])).Where(ours.Contains).OrderBy(x => x).ToArray();
+            }
+
+            Assert.Equal(new[] { mine, favourite }, Listed(SystemFilterEnum.MyClients));
+            Assert.Equal(new[] { inHead, favourite }, Listed(SystemFilterEnum.MyMainOffice));
+            Assert.Equal(new[] { inHead, inSecond, favourite }, Listed(SystemFilterEnum.MyOffices));
+            Assert.Equal(ours, Listed(SystemFilterEnum.All));
+        }
+
+        /// <summary>
+        /// The list's New button (PersonTypeSelectorVM, resolved as UnityForClient registers it):
+        /// choosing a template, then a person type, opens a new client's card for each through the
+        /// task the list hands the choice to (the list's own handler, CreateNewEntity, is on the grid
+        /// view model, whose WPF members do not load here).
+        /// </summary>
+        [Fact]
+        public void TheNewButtonOpensTheCardOfANewClientOfTheChosenTypeWithTheChosenTemplate()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                context.PersonTemplates.Add(new PersonTemplate { Name = "NT-Aktieselskab", PersonTypeFk = (int)PersonTypeEnum.DK_Aktieselskab,
+                    Definition = "<client><timetracked>true</timetracked></client>" });
+                context.SaveChanges();
+            }
+            UnityForClient.Mgr.Decorate(container);
+            container.RegisterType<IClientFacade, ClientFacade>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
+            container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
+            container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
+            container.RegisterInstance(new Mock<IClientBasicInfoTabVM>().Object);
+            RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
+            if (WaitCursor.Instance == null)
+                WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
+            var list = new Mock<IClientListUpperTabGridVM>();
+            list.Setup(x => x.TabItems).Returns(new ObservableCollection<IUpperTabItemVM>());
+            list.Setup(x => x.SelectedTabItemB).Returns(new SetupConfigurator(container).Create<IUpperTabItemVM>());
+            var selector = (PersonTypeSelectorVM)container.Resolve<IPersonTypeSelectorVM>();
+            var openTask = container.Resolve<IOpenClientTabFromIdTask>();
+            selector.PersonTypeSelected += async (sender, args) => await openTask.ShowNewClientAsync(list.Object, args.PersonTypeId, args.PersonTemplate);
+
+            selector.SelectPersonTemplateCommand.Execute(selector.PersonTemplatesTypes.Single(x => x.Name == "NT-Aktieselskab"));
+            selector.SelectPersonTypeCommand.Execute(selector.PersonTypes.Single(x => x.Id == (int)PersonTypeEnum.DK_Privatperson));
+
+            var cards = list.Object.TabItems.Cast<IClientListUpperTabClientDetailsVM>().Select(x => x.Subject).ToList();
+            Assert.Equal(new[] { (int?)PersonTypeEnum.DK_Aktieselskab, (int?)PersonTypeEnum.DK_Privatperson }, cards.Select(x => x.PersonTypeFk));
+            // New and not yet saved (a new entity's key is below one until it is saved).
+            Assert.All(cards, x => Assert.True(x.IsClient && x.Id < 1 && x.AdministratorFk == admin.Id));
+            Assert.Equal(new[] { true, false }, cards.Select(x => x.IsTimeTracked));
+            Assert.Same(list.Object.TabItems.Last(), list.Object.SelectedTabItemB.Value);
+            Assert.False(selector.IsListVisible);
+        }
+
+        /// <summary>
+        /// The menu pane's quick search (DesktopClient's SpeedSearchVM) finds clients by every word
+        /// of the text through the database's SpeedSearchClients procedure, companies by their
+        /// name, within the system filter.
+        /// </summary>
+        [Fact]
+        public void TheQuickSearchFindsACompanyByItsNameWithinTheSystemFilter()
+        {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
+            var appServices = new Mock<IAppServices>();
+            var container = ListContainer(appServices);
+            var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            int mine = SaveClient(container, "QS-Mine", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Quickfind Byg ApS"; c.AdministratorFk = admin.Id; });
+            int other = SaveClient(container, "QS-Other", c => { c.PersonTypeEnum = PersonTypeEnum.DK_Aktieselskab; c.CompanyName = "Quickfind Murer ApS"; });
+            SaveClient(container, "QS-Private", c => c.FirstName = "Quickfind");
+            var search = new SpeedSearchVM(container, client => { });
+            int[] Found(SystemFilterEnum filter)
+            {
+                appServices.Setup(x => x.GetCurrentSystemFilter()).Returns(filter);
+                search.Query = " quickfind  aps ";
+                search.SearchCommand.Execute(null);
+                return search.Results.Select(x => x.Id).ToArray();
+            }
+
+            Assert.Equal(new[] { mine, other }, Found(SystemFilterEnum.All));
+            Assert.Equal("QS-Mine Quickfind Byg ApS", search.Results[0].ClientFullName);
+            Assert.Equal(new[] { mine }, Found(SystemFilterEnum.MyClients));
         }
 
         [Fact]
