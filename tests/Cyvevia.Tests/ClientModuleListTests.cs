@@ -382,6 +382,8 @@ namespace Cyvevia.Tests
                     Definition = "<client><timetracked>true</timetracked></client>" });
                 context.SaveChanges();
             }
+            UnityForBureauBase.Mgr.Decorate(container);
+            Cyvevia.Bureau.Integration.UnityForBureauIntegration.Mgr.Decorate(container);
             UnityForClient.Mgr.Decorate(container);
             container.RegisterType<IClientFacade, ClientFacade>();
             container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
