@@ -15,6 +15,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.Operations.Loc.Impl;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Setup;
@@ -174,9 +175,9 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
-        /// A monthly operation (children 2022-07 to 2023-06 and 2023-07 to 2024-06) in both years of
-        /// SaveClientWithTwoYears, and two documents in the first year's folder: one at its end month,
-        /// one at December.
+        /// A monthly operation of a seeded type (children 2022-07 to 2023-06 and 2023-07 to 2024-06, each
+        /// with the type's checkpoints) in both years of SaveClientWithTwoYears, and two documents in the
+        /// first year's folder: one at its end month, one at December.
         /// </summary>
         private int SaveClientWithMonthlyOperationAndDocuments(IUnityContainer container, string name)
         {
@@ -184,8 +185,7 @@ namespace Cyvevia.Tests
             using (var context = container.Resolve<IBureauDbContext>())
             {
                 var client = context.People.Include(p => p.FiscalYears).First(p => p.Id == id);
-                var type = new OperationType { Name = "Moms " + Guid.NewGuid(), IsActive = true, Order = 1, OperationPeriodType = context.OperationPeriodTypes.Single(x => x.Id == 18) };
-                context.OperationTypes.Add(type);
+                var type = context.OperationTypes.Single(t => t.GuidIdentifier == SE_OperationTypesRefData.PeriodBokslutManadGuid);
                 var years = client.FiscalYears.OrderBy(y => y.StartDate).ToList();
                 foreach (var year in years)
                     Assert.NotNull(container.Resolve<IAddOperationTask>().AddOperation(context, client, type, year, null));

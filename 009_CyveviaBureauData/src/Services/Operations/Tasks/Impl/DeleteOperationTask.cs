@@ -87,6 +87,12 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
 
         private void DeleteOperation(IBureauDbContext dataContext, Operation operation)
         {
+            // Its checkpoints go with it (nothing cascades to them in the database).
+            foreach (var checkPoint in operation.CheckPoints.ToList())
+            {
+                DeleteCheckPoint(dataContext, checkPoint);
+            }
+
             // Removes one co-worker per pass until none remain, because the collection cannot
             // change while it is enumerated.
             while (DeleteCoWorker(dataContext, operation))
