@@ -5,8 +5,9 @@ namespace Cyvevia.Bureau.Base.Tasks
    public interface ISendEmailTask
     {
         /// <summary>
-        /// Opens a mail to the person; isClient adds invoice and contact addresses.
+        /// Opens a mail to the person; isClient adds invoice and contact addresses. The given
+        /// documents are attached to it.
         /// </summary>
-        void Do(Person person, string logInAdminId, string dialogTitle, bool isClient = true);
+        void Do(Person person, string logInAdminId, string dialogTitle, bool isClient = true, System.Collections.Generic.IList<Document> documents = null);
     }
 }

@@ -7,6 +7,7 @@ using Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.Views;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
+using Cyvevia.Bureau.Data.Services.Documents;
 
 namespace Cyvevia.Bureau.Base.Tasks.Impl
 {
@@ -28,7 +29,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
         /// <summary>
         /// With isClient false, the invoice address and contact persons are ignored.
         /// </summary>
-        public void Do(Person person, string logInAdminId, string dialogTitle, bool isClient = true)
+        public void Do(Person person, string logInAdminId, string dialogTitle, bool isClient = true, IList<Document> documents = null)
         {
             var personList = new List<SlimPersonSelectEmail>();
             var checkIfClientHasMultiEmails = CheckIfClientHasMultiEmails(person, isClient);
@@ -105,7 +106,8 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
             {
                 var cmd = new SendMailCommand();
                 // A null facade means no documents are attached.
-                cmd.SendEmailFromClientExecute(person.Id, personList, logInAdminId, new List<Document>(), null);
+                var documentFacade = documents != null && documents.Any() ? configurator.Resolve<IDocumentFacade>() : null;
+                cmd.SendEmailFromClientExecute(person.Id, personList, logInAdminId, documents != null ? documents.ToList() : new List<Document>(), documentFacade);
             }
 
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
+using System.Windows.Input;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
@@ -45,6 +46,22 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels
         string FileExtensionFilter { get; set; }
 
         bool AllowMultiSelect { get; set; }
+
+        /// <summary>
+        /// Opens the given document (or the last selected one) in its program.
+        /// </summary>
+        ICommand OpenDocumentCommand { get; }
+
+        /// <summary>
+        /// Copies the files whose paths it is given into the shown folder, each with its Document
+        /// row; needs the right to administrate documents.
+        /// </summary>
+        ICommand AttachFilesCommand { get; }
+
+        /// <summary>
+        /// Opens a mail to the client with the selected documents attached.
+        /// </summary>
+        ICommand SendEmailCommand { get; }
 
         void Refresh();
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Helper;
 using Cyvevia.Bureau.Base.Properties;
@@ -175,9 +176,20 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels.Impl
             throw new NotSupportedException("DocumentManagerHelper.ProcessAllFilesDropData");
         }
 
+        /// <summary>
+        /// Copies each of the files into destinationPath, each with its Document row in parentNode
+        /// (a name already taken asks to overwrite); paths that are no file are passed over.
+        /// Returns the node the files were placed under.
+        /// </summary>
         public DocumentNode ProcessAllFilesCopyData(IList<string> paths, string destinationPath, int clientId, DocumentNode parentNode, int adminId)
         {
-            throw new NotSupportedException("DocumentManagerHelper.ProcessAllFilesCopyData");
+            foreach (var path in paths.Where(File.Exists))
+            {
+                var fileName = Path.GetFileName(path);
+                CopyFile(Path.Combine(destinationPath, fileName), fileName, parentNode, path, adminId, clientId, null);
+            }
+
+            return parentNode;
         }
 
         public bool CheckSsn(string fileName, int clientId, Dictionary<string, string> dictionaryMetaData)

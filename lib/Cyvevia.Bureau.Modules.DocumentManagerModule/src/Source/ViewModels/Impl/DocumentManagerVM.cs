@@ -5,6 +5,10 @@ using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Input;
+using Cyvevia.Bureau.Base;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
+using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
@@ -38,6 +42,9 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels.Impl
             SelectedDocumentsToSendEmail = new ObservableCollection<Document>();
             AllowMultiSelect = true;
             ShowFlatListCheckedB.After = o => Refresh();
+            OpenDocumentCommand = configurator.CreateCommand<Document>(OpenDocument, x => (x ?? SelectedDocumentsToSendEmail.LastOrDefault()) != null);
+            AttachFilesCommand = configurator.CreateCommand<IList<string>>(AttachFiles, x => x != null && x.Any() && IsAuthorizedToAdministrateDocumentsB.Value && DocumentNodeObjectB.Value != null);
+            SendEmailCommand = configurator.CreateCommand(SendEmail, () => Client != null && SelectedDocumentsToSendEmail.Any());
         }
 
         public event EventHandler DocumentsChanged;
@@ -72,6 +79,12 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels.Impl
 
         public bool AllowMultiSelect { get; set; }
 
+        public ICommand OpenDocumentCommand { get; private set; }
+
+        public ICommand AttachFilesCommand { get; private set; }
+
+        public ICommand SendEmailCommand { get; private set; }
+
         /// <summary>
         /// Reloads the list; selected documents that are no longer listed leave the selection.
         /// </summary>
@@ -104,7 +117,6 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels.Impl
 
             var listedIds = new HashSet<int>(DocumentsB.Value.Select(x => x.Id));
             SelectDocuments(SelectedDocumentsToSendEmail.Where(x => listedIds.Contains(x.Id)).ToList());
-            DocumentsChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -151,6 +163,30 @@ namespace Cyvevia.Bureau.Modules.DocumentManagerModule.Source.ViewModels.Impl
             });
 
             MissingDocumentsCountB.Value = missing;
+        }
+
+        private void OpenDocument(Document document)
+        {
+            configurator.Resolve<IDocumentManagerHelper>().OpenDocument(document ?? SelectedDocumentsToSendEmail.Last(), "DocumentManager");
+        }
+
+        /// <summary>
+        /// The files go into the shown folder under the active administrator; the list is refreshed
+        /// and DocumentsChanged raised after.
+        /// </summary>
+        private void AttachFiles(IList<string> paths)
+        {
+            var adminId = configurator.Resolve<IAppServices>().ActiveAdministratorId.GetValueOrDefault();
+            var node = DocumentNodeObjectB.Value;
+            configurator.Resolve<IDocumentManagerHelper>().ProcessAllFilesCopyData(paths, FolderNodePathB.Value, node.ClientFk, node, adminId);
+            Refresh();
+            DocumentsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void SendEmail()
+        {
+            var appServices = configurator.Resolve<IAppServices>();
+            configurator.Resolve<ISendEmailTask>().Do(Client, appServices.LoggedInUserEmailId, Client.ClientFullName, true, SelectedDocumentsToSendEmail.ToList());
         }
 
         private bool MatchesFilter(Document document)
