@@ -47,12 +47,18 @@ namespace Cyvevia.Tests
 
         public IUnityContainer Card { get; private set; }
 
+        public IClientDataFacade Facade { get; private set; }
+
+        /// <summary>
+        /// The tab of a card showing the client, read through the card's facade.
+        /// </summary>
         public T Tab<T>(Person client)
         {
             Card = Module.CreateChildContainer();
-            Card.RegisterInstance("ClientDetailVM.ClientWorkspaceContext", Card.Resolve<IClientDataFacade>());
+            Facade = Card.Resolve<IClientDataFacade>();
+            Card.RegisterInstance("ClientDetailVM.ClientWorkspaceContext", Facade);
             var tab = Card.Resolve<T>();
-            ((InnerTabTabBaseVM)(object)tab).Subject = client;
+            ((InnerTabTabBaseVM)(object)tab).Subject = Facade.GetClientWithCustomFields(client.Id);
             return tab;
         }
 

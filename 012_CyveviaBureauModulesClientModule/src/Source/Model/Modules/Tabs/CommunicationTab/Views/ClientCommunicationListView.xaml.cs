@@ -1,4 +1,5 @@
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels;
+using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Services.GridLists;
 using Cyvevia.Bureau.Base.Services.GridLists.Services;
@@ -6,6 +7,7 @@ using Cyvevia.Bureau.Base.Services.GridLists.Services.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
@@ -64,6 +66,31 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
           layoutChangeMonitor.Changes = 0;
         }
       }
+    }
+
+    /// <summary>
+    /// The rows chosen in the grid are the view model's selected items.
+    /// </summary>
+    private void View_SelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+      var listVM = DataContext as CommunicationListVM;
+      if (listVM == null)
+        return;
+
+      foreach (CommunicationModel removed in e.RemovedItems.OfType<CommunicationModel>())
+        listVM.SelectedCommunicationItems.Remove(removed);
+      foreach (CommunicationModel added in e.AddedItems.OfType<CommunicationModel>())
+      {
+        if (!listVM.SelectedCommunicationItems.Contains(added))
+          listVM.SelectedCommunicationItems.Add(added);
+      }
+    }
+
+    private void View_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
+    {
+      var listVM = DataContext as CommunicationListVM;
+      if (listVM != null && listVM.EditCommunicationCommand.CanExecute(null))
+        listVM.EditCommunicationCommand.Execute(null);
     }
 
     private void CommunicationList_OnCustomColumnSort(object sender, CustomColumnSortEventArgs e)

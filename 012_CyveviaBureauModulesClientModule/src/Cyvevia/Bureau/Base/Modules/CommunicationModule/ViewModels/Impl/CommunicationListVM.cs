@@ -410,8 +410,9 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
       // Unlike LoadCommunicationList, this method has no catch, so a failure reaches the caller.
       if (Subject == null) return;
 
-      var subject = ClientDataFacade.GetPersonById(Subject.Id);
-      var subjectCommunicationIds = subject.Communications.Select(c => c.Id).ToList();
+      // The ids are read from the database: a communication stored outside this list's context
+      // (as the new-communication dialog stores it) is not in the subject's loaded collection.
+      var subjectCommunicationIds = ClientDataFacade.Context.Communications.Where(c => c.PersonFk == Subject.Id).Select(c => c.Id).ToList();
       var communicationIds = Subject.Communications.Select(c => c.Id).ToList();
 
       foreach (var communicationId in subjectCommunicationIds)
@@ -423,7 +424,9 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
         if (!communicationIds.Contains(communicationId) && (!communicationIds.Any() || communicationIds.Last() < communicationId))
         {
           var com = ClientDataFacade.GetCommunicationById(communicationId);
-          Subject.Communications.Add(com);
+          // Loading it may already have put it in the subject's collection.
+          if (!Subject.Communications.Contains(com))
+            Subject.Communications.Add(com);
         }
       }
 

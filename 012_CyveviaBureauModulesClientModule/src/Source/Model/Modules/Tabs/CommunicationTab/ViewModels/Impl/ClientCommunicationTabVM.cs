@@ -113,11 +113,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Communic
 
             createNewCommunicationTask.Do((int)communicationType, appServices.ActiveAdministratorId.Value, Subject, null, string.Empty, string.Empty, true);
 
-            // The list reloads only when the dialog was confirmed with OK, so a cancelled dialog
-            // costs no round trip.
+            // The list takes in the new communication, which the dialog stored on its own, only
+            // when the dialog was confirmed with OK, so a cancelled dialog costs no round trip.
             if (createNewCommunicationTask.CommunicationDialogVM.OkClicked)
             {
-                CommunicationListVM.LoadCommunicationList();
+                CommunicationListVM.RefreshCommunicationList();
             }
         }
 
