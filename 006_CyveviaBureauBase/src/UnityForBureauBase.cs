@@ -574,7 +574,13 @@ namespace Cyvevia.Bureau.Base {
 
             uc.RegisterType<IAddPartnerCompanyBasicDataVM, AddPartnerCompanyBasicDataVM>();
 
-            uc.RegisterType<IOfficialInstancesBase, OfficialInstancesBase>();
+            // The officials overview is the country's: the culture picks its instances.
+            if (ThreadCurrentCulturesHelper.IsSweden)
+                uc.RegisterType<IOfficialInstancesBase, SE_OfficialInstances>();
+            else if (ThreadCurrentCulturesHelper.IsNorway)
+                uc.RegisterType<IOfficialInstancesBase, NO_OfficialInstances>();
+            else if (ThreadCurrentCulturesHelper.IsDenmark)
+                uc.RegisterType<IOfficialInstancesBase, DK_OfficialInstances>();
             uc.RegisterType<IOfficialTypeRelationsService, OfficialTypeRelationsService>();
             uc.RegisterType<IEditOfficialInfoTask, EditOfficialInfoTask>();
 

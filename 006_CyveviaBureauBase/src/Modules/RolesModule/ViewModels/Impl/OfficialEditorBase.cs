@@ -1,6 +1,7 @@
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
@@ -21,6 +22,15 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 		public abstract void CreateNewItem(int officialTypeId);
 
 		public abstract void SetClientOfficialObjectForEachOfficialType(ClientOfficial clientOfficial, DateTime periodStartDate, DateTime periodEndDate);
+
+		/// <summary>
+		/// The editor's groups (the values of its bound group properties) in their declared order,
+		/// as the editor's view shows them.
+		/// </summary>
+		public IList<IClientOfficialGroupBase> Groups
+		{
+			get { return OfficialGroupBase.BoundValues<IClientOfficialGroupBase>(this); }
+		}
 
 		/// <summary>
 		/// Resolves a fresh edit view model per call and fills it from the given copy, so edits

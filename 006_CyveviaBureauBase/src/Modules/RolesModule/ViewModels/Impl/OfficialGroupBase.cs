@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
@@ -43,6 +45,15 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             }
         }
 
+        /// <summary>
+        /// The group's lists, one per official type (the values of its bound list properties), in
+        /// their declared order, as the editor's view shows them.
+        /// </summary>
+        public IList<IOfficialListVM> OfficialLists
+        {
+            get { return BoundValues<IOfficialListVM>(this); }
+        }
+
         #endregion
 
         #region Конструктор
@@ -79,6 +90,21 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 
             SetVisibilityForGroup();
             SetParentAndChildOfficialToLists();
+        }
+
+        /// <summary>
+        /// The values of the owner's bound properties whose value type is a T.
+        /// </summary>
+        internal static IList<T> BoundValues<T>(object owner) where T : class
+        {
+            return owner.GetType().GetProperties()
+                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(IBoundProperty<>)
+                            && typeof(T).IsAssignableFrom(p.PropertyType.GetGenericArguments()[0]))
+                .Select(p => p.GetValue(owner, null))
+                .Where(x => x != null)
+                .Select(x => x.GetType().GetProperty("Value").GetValue(x, null) as T)
+                .Where(x => x != null)
+                .ToList();
         }
 
         #region Абстрактные методы
