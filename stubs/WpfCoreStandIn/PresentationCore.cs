@@ -13,3 +13,10 @@ namespace System.Windows
         Collapsed
     }
 }
+
+namespace System.Windows.Media
+{
+    public abstract class Brush
+    {
+    }
+}

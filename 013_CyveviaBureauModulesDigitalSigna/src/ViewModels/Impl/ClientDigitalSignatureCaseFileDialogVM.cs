@@ -77,6 +77,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             this.ReminderIntervalB.Value = this.GetDefaultReminderInterval();
 
             this.OkCommand = this.configurator.CreateCommand(this.OKCommandExecute, this.OKCommandCanExecute);
+            this.SaveAsDraftCommand = this.configurator.CreateCommand(this.SaveAsDraftCommandExecute, this.OKCommandCanExecute);
             this.CancelCommand = this.configurator.CreateCommand(this.CancelCommandExecute, this.CancelCommandCanExecute);
             this.ShowMessageTemplateCommand = this.configurator.CreateCommand(this.ShowMessageTemplate);
             this.PreviewSmartSignDocumentCommand = this.configurator.CreateCommand(this.PreviewSmartSignDocumentExecute);
@@ -260,6 +261,35 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             finally
             {
                 // Runs on every path, so the wait cursor is released even when sending throws.
+                WaitCursor.Instance.Finished(operationId);
+            }
+        }
+
+        /// <summary>
+        /// Stores the case without sending it to the signing service; the dialog closes once it
+        /// is stored. The same checks as for sending apply.
+        /// </summary>
+        private async void SaveAsDraftCommandExecute()
+        {
+            var operationId = WaitCursor.Instance.StartTracking();
+            try
+            {
+                this.OkClicked = true;
+                if (this.Validate())
+                {
+                    await this.SaveCaseFile(false);
+                    this.SaveExpanderState(ListViewTypeEnum.SmartSignAdvancedExpanderState);
+                    this.SaveExpanderState(ListViewTypeEnum.SmartSignCopyRecipientsExpanderState);
+                    this.CloseWindow();
+                }
+            }
+            catch (Exception exception)
+            {
+                Log.Debug("SaveAsDraftCommandExecute : ");
+                Log.Debug(ExceptionHelper.GetExceptionInformation(exception));
+            }
+            finally
+            {
                 WaitCursor.Instance.Finished(operationId);
             }
         }
@@ -1089,13 +1119,14 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             return signingFlow;
         }
 
-        private async Task SaveCaseFile()
+        private async Task SaveCaseFile(bool sendToSmartSign)
         {
             try
             {
                 // The signing flow is created before any field of the case file entity is touched.
-                // If the service call throws, the entity stays as it was and nothing is saved.
-                var digitalSignatureCaseFile = await this.CreateSflow();
+                // If the service call throws, the entity stays as it was and nothing is saved. A
+                // draft creates no flow.
+                var digitalSignatureCaseFile = sendToSmartSign ? await this.CreateSflow() : null;
                 var name = this.SelectedSmartSignDocumentTypeB.Value.DocumentType;
                 var type = this.SelectedSmartSignDocumentTypeB.Value.Name;
 
@@ -1106,7 +1137,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 this.DigitalSignatureCaseFileB.Value.Title = this.CaseFileName.Trim();
                 this.DigitalSignatureCaseFileB.Value.EmailTemplateId = this.SelectedSmartSignMessageTemplateB.Value.Id;
                 this.DigitalSignatureCaseFileB.Value.SendToRecipientAt = this.SendToRecipientAt;
-                this.DigitalSignatureCaseFileB.Value.SentToSmartSignOn = this.SendToRecipientAt;
+                this.DigitalSignatureCaseFileB.Value.SentToSmartSignOn = digitalSignatureCaseFile != null ? this.SendToRecipientAt : null;
                 this.DigitalSignatureCaseFileB.Value.ExpiredOn = this.ExpiredOn;
                 // An empty reminder interval is stored as 2 days, matching
                 // GetDefaultReminderInterval.
@@ -1205,7 +1236,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 this.DigitalSignatureCaseFileB.Value.ClientFk = this.clientId;
                 this.DigitalSignatureCaseFileB.Value.SensitiveData = this.IsDataSensitiveB.Value;
 
-                // Only a case file whose identity is still 0 is saved. A positive identity throws;
+                // Only a case file whose identity is still 0 (or not set) is saved. A positive identity throws;
                 // that exception is caught below and only logged. A negative identity reaches
                 // neither branch.
                 if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity > 0)
@@ -1216,7 +1247,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                     }
                     throw new Exception("Cannot save changes to a case that has been sent.");
                 }
-                else if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity == 0)
+                else if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity.GetValueOrDefault() == 0)
                 {
                     if (digitalSignatureCaseFile != null)
                     {
@@ -1249,7 +1280,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             {
                 return false;
             }
-            await this.SaveCaseFile(); 
+            await this.SaveCaseFile(true);
             return true;
         }
 
