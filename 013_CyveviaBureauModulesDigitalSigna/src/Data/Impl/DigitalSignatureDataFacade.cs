@@ -38,11 +38,13 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data.Impl
             // and navigation properties not loaded here cannot be lazily loaded afterwards.
             using ( var context = this.configurator.Resolve<IBureauDbContext>() )
             {
-                // Documents and signers are loaded eagerly because the context is gone once the
-                // list is returned.
+                // Documents, signers and the administrators who created and last changed the case
+                // are loaded eagerly because the context is gone once the list is returned.
                 return context.DigitalSignatureCaseFiles
                               .Include ( "DigitalSignatureDocuments" )
                               .Include ( "DigitalSignatureSigners" )
+                              .Include ( "PersonCreated" )
+                              .Include ( "PersonUpdated" )
                               .Where ( x => x.ClientFk == clientId ).ToList();
             }
         }
