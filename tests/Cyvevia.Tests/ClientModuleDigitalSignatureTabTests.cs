@@ -93,7 +93,8 @@ namespace Cyvevia.Tests
             Func<string, ICommand> command = name => (ICommand)member(name);
 
             command("CreateNewCaseFileCommand").Execute(null);
-            WaitFor(() => dialog.IsCaseFileTypesLoadedB.Value);
+            // The dialog's expiry date is the last it takes from the case when it is filled.
+            WaitFor(() => dialog.ExpiredOn != null);
             dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
             foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
             {
