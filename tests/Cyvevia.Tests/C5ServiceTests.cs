@@ -112,20 +112,35 @@ namespace Cyvevia.Tests
             Assert.Contains(events, e => e.Level == Level.Fatal && e.RenderedMessage.Contains("Service will stop"));
         }
 
-        [Fact]
-        public void AChangeToATimeTrackedClientImportedWithNotifyExtensionsReachesTimeView()
+        /// <summary>
+        /// Starts the TimeView stand-in (beside the tests) on the address and waits until it listens; the caller
+        /// writes "quit" to its input to end it and reads the calls it printed.
+        /// </summary>
+        internal static Process StartTimeViewStandIn(string address)
         {
-            // the TimeView server in its own process, as the service meets it; it prints each call it takes
-            var timeView = Process.Start(new ProcessStartInfo("mono", "TimeViewStandIn.exe 127.0.0.1:18090")
+            var timeView = Process.Start(new ProcessStartInfo("mono", "TimeViewStandIn.exe " + address)
             {
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
             });
+            string first = timeView.StandardOutput.ReadLine();
+            if (first == null || !first.StartsWith("TimeView stand-in listening"))
+            {
+                timeView.Kill();
+                throw new InvalidOperationException("The TimeView stand-in did not start: " + first);
+            }
+            return timeView;
+        }
+
+        [Fact]
+        public void AChangeToATimeTrackedClientImportedWithNotifyExtensionsReachesTimeView()
+        {
+            // the TimeView server in its own process, as the service meets it; it prints each call it takes
+            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18090");
             try
             {
-                Assert.StartsWith("TimeView stand-in listening", timeView.StandardOutput.ReadLine());
                 settings.Set(null, SettingKeys.IsTimeViewBeingUsed, "True");
                 settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18090");
                 StartIntegrations(container.Resolve<ITimeViewIntegrationExtension>());

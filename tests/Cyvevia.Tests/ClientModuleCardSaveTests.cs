@@ -130,16 +130,9 @@ namespace Cyvevia.Tests
         [Fact]
         public void SavingAClientMadeTimeTrackedWritesItsC5FileAndReachesTimeView()
         {
-            var timeView = Process.Start(new ProcessStartInfo("mono", "TimeViewStandIn.exe 127.0.0.1:18090")
-            {
-                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            });
+            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18090");
             try
             {
-                Assert.StartsWith("TimeView stand-in listening", timeView.StandardOutput.ReadLine());
                 settings.Set(null, SettingKeys.IsTimeViewBeingUsed, "True");
                 settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18090");
                 UseC5();
