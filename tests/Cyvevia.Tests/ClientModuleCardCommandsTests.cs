@@ -58,6 +58,16 @@ namespace Cyvevia.Tests
             appServices.Setup(x => x.CheckAuthorization(It.IsAny<string>())).Returns<string>(key => granted.Contains(key));
             container.RegisterInstance(appServices.Object);
             container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            RegisterCardHostDoubles(container);
+        }
+
+        /// <summary>
+        /// What the card takes from its host and from tabs not under test: the private-person types, test
+        /// doubles of the IKryss dialog, the save question, the guarded close and the first tab, the tabs' lazy
+        /// loading and the wait cursor.
+        /// </summary>
+        internal static void RegisterCardHostDoubles(IUnityContainer container)
+        {
             container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
             container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
             container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);

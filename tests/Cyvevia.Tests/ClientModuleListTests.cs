@@ -231,11 +231,13 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
-        /// The list's container as the module joins it: the data layer, the client module's list
+        /// The list's container as the module joins it (Danish culture): the data layer, the client module's list
         /// registrations and 006's SQL builders, with the host's services as a test double.
         /// </summary>
         private static IUnityContainer ListContainer(Mock<IAppServices> appServices)
         {
+            ThreadCurrentCulturesHelper.SetCultures("da-DK");
+            BureauDbContext.CultureName = "da-DK";
             var container = UnityForData.Mgr.GetDecoratedContainer();
             container.RegisterType<ISetupConfigurator, SetupConfigurator>();
             container.RegisterInstance(appServices.Object);
@@ -260,8 +262,6 @@ namespace Cyvevia.Tests
         [Fact]
         public void TheDefaultColumnsShowEachActiveClientsNumberNameAndResponsibleAdministrator()
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var appServices = new Mock<IAppServices>();
             var container = ListContainer(appServices);
             var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
@@ -289,8 +289,6 @@ namespace Cyvevia.Tests
         [Fact]
         public void EveryColumnObjectOfTheListLoadsTheClientWithItsLookups()
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var appServices = new Mock<IAppServices>();
             var container = ListContainer(appServices);
             var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
@@ -317,8 +315,6 @@ namespace Cyvevia.Tests
         [Fact]
         public void EachSystemFilterValueListsItsClients()
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var appServices = new Mock<IAppServices>();
             var container = ListContainer(appServices);
             Person admin;
@@ -370,8 +366,6 @@ namespace Cyvevia.Tests
         [Fact]
         public void TheNewButtonOpensTheCardOfANewClientOfTheChosenTypeWithTheChosenTemplate()
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var appServices = new Mock<IAppServices>();
             var container = ListContainer(appServices);
             var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
@@ -386,14 +380,7 @@ namespace Cyvevia.Tests
             Cyvevia.Bureau.Integration.UnityForBureauIntegration.Mgr.Decorate(container);
             UnityForClient.Mgr.Decorate(container);
             container.RegisterType<IClientFacade, ClientFacade>();
-            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
-            container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
-            container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
-            container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
-            container.RegisterInstance(new Mock<IClientBasicInfoTabVM>().Object);
-            RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
-            if (WaitCursor.Instance == null)
-                WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
+            ClientModuleCardCommandsTests.RegisterCardHostDoubles(container);
             var list = new Mock<IClientListUpperTabGridVM>();
             list.Setup(x => x.TabItems).Returns(new ObservableCollection<IUpperTabItemVM>());
             list.Setup(x => x.SelectedTabItemB).Returns(new SetupConfigurator(container).Create<IUpperTabItemVM>());
@@ -421,8 +408,6 @@ namespace Cyvevia.Tests
         [Fact]
         public void TheQuickSearchFindsACompanyByItsNameWithinTheSystemFilter()
         {
-            ThreadCurrentCulturesHelper.SetCultures("da-DK");
-            BureauDbContext.CultureName = "da-DK";
             var appServices = new Mock<IAppServices>();
             var container = ListContainer(appServices);
             var admin = container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator();
@@ -465,15 +450,7 @@ namespace Cyvevia.Tests
             appServices.Setup(x => x.ActiveAdministratorId).Returns(admin);
             container.RegisterInstance(appServices.Object);
             container.RegisterType<IClientDataFacade, ClientDataFacade>();
-            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
-            container.RegisterInstance(new Mock<IOpenIKryssDialogTask>().Object);
-            container.RegisterInstance(new Mock<IAskIfUserWantsToSaveTask>().Object);
-            container.RegisterInstance(new Mock<IGuardedCloseService>().Object);
-            // The card's first tab is built with the card; the tab itself is not under test here.
-            container.RegisterInstance(new Mock<IClientBasicInfoTabVM>().Object);
-            RegisterInternal(container, typeof(ILazyLoadSpecificationFactory), "Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabLazyLoading.Impl.LazyLoadSpecificationFactory");
-            if (WaitCursor.Instance == null)
-                WaitCursor.Instance = new Mock<IProgressTrackerService>().Object;
+            ClientModuleCardCommandsTests.RegisterCardHostDoubles(container);
             var card = new ClientListUpperTabClientDetailsVM(new SetupConfigurator(container));
 
             card.ShowAdminById(favourite);
