@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Cyvevia.Base.Entities;
 using Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Source;
 using Cyvevia.Base.Modules.AppFramework.Model.Services.GuardedClose;
 using Cyvevia.Base.Services;
@@ -10,6 +11,7 @@ using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.CommunicationModule.Model;
 using Cyvevia.Bureau.Base.Modules.PersonMultiSelectModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.Authorization.Constants;
+using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.C5Integration.Setup;
 using Cyvevia.Bureau.C5Integration.Source;
@@ -20,6 +22,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Integration.BureauMasterIntegration.Source;
 using Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl;
 using Cyvevia.Bureau.Integration.Common.Interfaces;
@@ -168,6 +171,61 @@ namespace Cyvevia.Tests
             finally
             {
                 if (!timeView.WaitForExit(5000)) timeView.Kill();
+            }
+        }
+
+        [Fact]
+        public void ANewClientsFirstSaveMakesItsFolderTemplatesFoldersAndItsFiscalYearsFolders()
+        {
+            string documents = Path.Combine(export, "documents");
+            string previousDocuments = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            try
+            {
+                var template = new FolderTemplate { Name = "Mapper " + Guid.NewGuid().ToString("N") };
+                using (var folders = root.Resolve<IAdminDataFacade>())
+                {
+                    folders.AddFolderTemplate(template);
+                    folders.AddFolderTemplateNode(new FolderTemplateNode { FolderTemplate = template, NodeName = "Løn", Path = @"Aftaler\Løn" });
+                    folders.Save();
+                }
+                granted.Add(ConstantsForClient.AuthEditAllClients);
+                granted.Add(ConstantsForClient.AuthFiscalYearAdministrationOnAllClients);
+                // The fiscal-year dialog, absent under Mono, is handed the card's context; the user's year is added there.
+                var yearsDialog = new Mock<IAdminFiscalYearsVM>();
+                yearsDialog.SetupAllProperties();
+                yearsDialog.Object.HeaderTextB = new Mock<IBoundProperty<string>>().Object;
+                var module = UnityForClient.Mgr.Decorate(root.CreateChildContainer());
+                module.RegisterInstance(yearsDialog.Object);
+                var card = (ClientListUpperTabClientDetailsVM)module.Resolve<IClientListUpperTabClientDetailsVM>();
+                card.ShowNewClientFromPersonTypeId((int)PersonTypeEnum.DK_Anpartsselskab, null);
+                card.Subject.CompanyName = "Tømrer ApS";
+                card.Subject.ClientNumber = "C" + Guid.NewGuid().ToString("N").Substring(0, 7);
+                card.Subject.FolderTemplateFk = template.Id;
+                Record.Exception(() => card.AdminFiscalYearsCommand.Execute(null));
+                var cardContext = yearsDialog.Object.DataContext;
+                var type = cardContext.FiscalYearTypes.Single(x => x.Id == card.Subject.FiscalYearTypeFk);
+                DateTime start, end;
+                type.GetDates(DateTime.Today.Year, out start, out end);
+                FiscalYear year;
+                List<IntegrationCheckingResultEntity> guids;
+                Assert.True(root.Resolve<IFiscalYearDbFacade>().AddFiscalYear(cardContext, card.Subject, type, start, end, out year, out guids));
+
+                card.SaveCommand.Execute(null);
+
+                using (var context = root.Resolve<IBureauDbContext>())
+                {
+                    var nodes = context.DocumentNodes.Where(x => x.ClientFk == card.Subject.Id).ToList();
+                    var folder = nodes.Single(x => x.NodeName == "Løn");
+                    Assert.True(folder.IsFolderTemplate);
+                    Assert.Equal("Aftaler", nodes.Single(x => x.Id == folder.ParentNodeFk).NodeName);
+                    Assert.True(Directory.Exists(Path.Combine(documents, folder.Path)));
+                    Assert.Contains(nodes, x => x.FiscalYearFk == year.Id);
+                }
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousDocuments);
             }
         }
 

@@ -25,6 +25,8 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Services.Documents;
+using Cyvevia.Bureau.Data.Services.FolderTemplates;
 using Cyvevia.Bureau.Integration.Common.Entities;
 using Cyvevia.Bureau.Integration.Common.Helpers;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
@@ -42,6 +44,7 @@ using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.PartnerTab.V
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Views;
+using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 {
@@ -64,6 +67,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private readonly int privatePersonEnum;
         private readonly IIntegrationDataFacade integrationDataFacade;
         private readonly ILoadEntityService loadEntityService;
+        private readonly IApplyFolderTemplateOnClientService applyFolderTemplateOnClientService;
 
         private bool isFavorite;
         private bool isActiveClient;
@@ -86,6 +90,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             privatePersonEnum = (int)configurator.Resolve<IGetPrivatePersonEnumTask>().Do();
             integrationDataFacade = configurator.Resolve<IIntegrationDataFacade>();
             loadEntityService = configurator.Resolve<ILoadEntityService>();
+            applyFolderTemplateOnClientService = configurator.Resolve<IApplyFolderTemplateOnClientService>();
 
             TabHeaderTextB = configurator.Create(() => Subject == null ? string.Empty : Subject.ClientFullName);
             IsNonActiveClientB = configurator.Create<bool>();
@@ -351,8 +356,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// Deletes the client with what hangs on it, for a user with the right, once the user has
-        /// answered yes and the integrations in use allow it; they then delete it on their side. A
-        /// delete the data layer refuses leaves the client in the list.
+        /// answered yes and the integrations in use allow it; they then delete it on their side
+        /// and a failure there is shown. A delete the data layer refuses leaves the client in the list.
         /// </summary>
         public override void DeleteCurrent()
         {
@@ -381,7 +386,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
             clientFacade.Save();
             if (integrationDataFacade.HasExtensions() && !string.IsNullOrEmpty(clientGuid))
-                integrationDataFacade.DeleteClient(clientGuid);
+            {
+                var result = integrationDataFacade.DeleteClient(clientGuid);
+                if (!ResultMessageHelper.IsIntegrationActionResultOk(result))
+                    ResultMessageHelper.ShowErrorMessage(result);
+            }
             if (listVM != null)
                 listVM.Remove(this);
         }
@@ -389,19 +398,22 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         /// <summary>
         /// Saves the client for a user who may edit it, unless a new private client would take a
         /// social security number another client holds or an integration in use refuses it; the
-        /// integrations then get the client as it was and as it is.
+        /// integrations then get the client as it was and as it is, and a new client its folders.
         /// </summary>
         public override void Save()
         {
             if (!CanSave() || !IsAuthorizedToEditClient || !CheckForCreatingPrivatePersonBySsn() || HasIntegrationExtensionsReturnBlock())
                 return;
 
+            bool isNewClient = Subject.Id <= 0;
             Person initialClient = Subject.Id > 0 ? loadEntityService.LoadPersonForIntegration(Subject.Id) : null;
             AssureFolderTemplateIsAssigned();
             if (!clientFacade.SaveClient(Subject))
                 return;
 
             SaveClientRelatedInfo(initialClient);
+            if (isNewClient)
+                CreateNewClientFolders();
             AfterSave();
         }
 
@@ -759,6 +771,21 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         {
             if (Subject.FolderTemplateFk == null)
                 Subject.FolderTemplateFk = clientFacade.Context.FolderTemplates.Where(x => x.IsDefault).Select(x => (int?)x.Id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// A new client gets its folder template's regular folders and its fiscal years' folders,
+        /// with the template's year folders where the version offers clients from templates.
+        /// </summary>
+        private void CreateNewClientFolders()
+        {
+            applyFolderTemplateOnClientService.ApplyRegularFolders(Subject);
+            var documentFolderFacade = Container.Resolve<IDocumentFolderFacade>();
+            foreach (var fiscalYear in Subject.FiscalYears.ToList())
+            {
+                DocumentNode fiscalYearNode;
+                documentFolderFacade.CreateNewFiscalYearNodeAndSubNodes(Subject, fiscalYear, ClientModuleVersionSettings.ShowCreateClientFromTemplate, out fiscalYearNode);
+            }
         }
 
         /// <summary>
