@@ -35,9 +35,7 @@ namespace Cyvevia.Bureau.Client
             // The culture selects the country implementation (SE/NO/DK) of the modules.
             ThreadCurrentCulturesHelper.SetCultures(ConfigurationManager.AppSettings["Culture"] ?? CultureInfo.CurrentCulture.Name);
 
-            root = new UnityContainer();
-            root.RegisterInstance<IUnityContainer>(root);
-            RegisterBureauSetups(root);
+            root = RootContainer.Create();
 
             new ApplicationFrameworkModuleServices(root);
             appWin = root.Resolve<IApplicationWindowMgr>();
@@ -72,9 +70,6 @@ namespace Cyvevia.Bureau.Client
                 showOnceShown();
             }
         }
-
-        /// <summary>UnityForData, UnityForBureauBase, UnityForBureauIntegration and the integrations.</summary>
-        partial void RegisterBureauSetups(IUnityContainer container);
 
         /// <summary>Registers the AppServices instance on the root and sets the window title and demo flag.</summary>
         partial void PublishAppServices(IUnityContainer container, IApplicationWindowMgr win);

@@ -1,4 +1,5 @@
-using Cyvevia.Bureau.Data;
+using System.Reflection;
+using Cyvevia.Bureau.Client;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Modules.TimeReportingModule.Setup;
@@ -19,10 +20,10 @@ namespace Cyvevia.Tests
         [Fact]
         public void TheStoredTimeViewChoiceIsReadBackAndAChangeThroughTheCommandIsStored()
         {
-            var root = UnityForData.Mgr.GetDecoratedContainer();
+            var root = RootContainer.Create();
             var settings = root.Resolve<ISettingDbFacade>();
-            var module = root.CreateChildContainer();
-            UnityForTimeReporting.Mgr.Decorate(module);
+            var module = (IUnityContainer)typeof(TimeReportingModuleServices).GetField("container", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(new TimeReportingModuleServices(root));
             settings.Set(null, SettingKeys.IsTimeViewBeingUsed, "True");
             try
             {
