@@ -68,5 +68,30 @@ namespace Cyvevia.Tests
             board = tab.RolesTabBaseVM.DisplayBoardOfDirectorsView.Single(x => x.OfficialTypeObjectB.Value.Id == (int)OfficialTypeEnum.DK_Bestyrelsesmedlem);
             Assert.Equal(member.Id, board.ClientOfficialsB.Value.Single().OfficialFk);
         }
+
+        [Fact]
+        public void OutsideEditModeABoardMemberInTheOverviewDoesNotOpenTheEditor()
+        {
+            var client = card.NewClient("Visning A/S " + Guid.NewGuid().ToString("N").Substring(0, 6), (int)PersonTypeEnum.DK_Aktieselskab);
+            using (var context = card.Module.Resolve<IBureauDbContext>())
+            {
+                var member = new Person { PersonTypeFk = (int)PersonTypeEnum.DK_Privatperson, FirstName = "Vera", LastName = "Visning" };
+                context.People.Add(member);
+                context.ClientOfficials.Add(new ClientOfficial { OfficialParentFk = client.Id, Official = member, OfficialTypeFk = (int)OfficialTypeEnum.DK_Bestyrelsesmedlem, IsSelected = true });
+                context.SaveChanges();
+            }
+            var editor = card.Module.Resolve<IClientOfficialEditorVM>();
+            card.Module.RegisterInstance(editor);
+            var tab = (ClientOfficialsTabVM)card.Tab<IClientOfficialsTabVM>(client);
+            // The card holds the client's officials in its context (it reads them as it loads); the overview is read
+            // again outside edit mode, as after a save.
+            card.Facade.GetAllOfficialsForClient(client.Id);
+            tab.RolesTabBaseVM.OpenOrCloseEditMode(false);
+            var board = tab.RolesTabBaseVM.DisplayBoardOfDirectorsView.Single(x => x.OfficialTypeObjectB.Value.Id == (int)OfficialTypeEnum.DK_Bestyrelsesmedlem);
+
+            ((OfficialTypeDisplayVM)board).ShowOfficialInfo.Execute(board.ClientOfficialsB.Value.Single());
+
+            Assert.Null(editor.ChildClientOfficialB.Value);
+        }
     }
 }

@@ -109,11 +109,11 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
 
         /// <summary>
         /// Opens the official editor for an official in the list; only editable panels (those given a
-        /// facade) open it.
+        /// facade) open it, and only in edit mode.
         /// </summary>
         private void ExecuteShowOfficialInfo(ClientOfficial clientOfficial)
         {
-            if (clientOfficial == null || Facade == null || ParentOfficialB.Value == null) return;
+            if (clientOfficial == null || !IsEditMode || Facade == null || ParentOfficialB.Value == null) return;
 
             var editor = editOfficialInfoTask.Do(ParentOfficialB.Value, clientOfficial.Official, OfficialTypeObjectB.Value.Id,
                 CurrentPeriodStartDateB.Value, CurrentPeriodEndDateB.Value, Facade);
