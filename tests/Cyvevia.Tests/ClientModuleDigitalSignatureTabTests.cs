@@ -26,7 +26,7 @@ namespace Cyvevia.Tests
     /// <summary>
     /// The client card's digital signature tab over the bureau database (SQL Server stand-in) and the
     /// SmartSign stand-in (the endpoint setting points at this machine): a case sent from the signing
-    /// dialog and opened again. The dialog's window does not load under Mono; the tab's job stops
+    /// dialog and opened again (read-only). The dialog's window does not load under Mono; the tab's job stops
     /// there and the test does the user's part on the dialog's view model.
     /// </summary>
     [Collection("BureauDb")]
@@ -71,7 +71,7 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
-        public void ACaseSentFromTheDialogReachesSmartSignAndOpensForEditWithItsStatusName()
+        public void ACaseSentFromTheDialogReachesSmartSignAndOpensReadOnlyWithItsStatusName()
         {
             var client = card.NewClient("Signatur ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
             var file = Path.Combine(root, "report.pdf");
@@ -133,12 +133,14 @@ namespace Cyvevia.Tests
             var listed = ((IBoundProperty<List<DigitalSignatureCaseFile>>)member("ClientCaseFileListB")).Value.Single();
             Assert.Equal(ResourcesDigitalSignature.Pending, listed.StatusName);
 
-            var edit = NextDialog();
+            var sent = NextDialog();
             ((IBoundProperty<DigitalSignatureCaseFile>)member("SelectedCaseFileItemB")).Value = listed;
             Assert.True(command("EditCaseFileCommand").CanExecute(null));
             command("EditCaseFileCommand").Execute(null);
-            WaitFor(() => edit.CaseFileName == "Årsrapport");
-            Assert.Equal(ResourcesDigitalSignature.Pending, edit.CaseFileStatusTextB.Value);
+            WaitFor(() => sent.CaseFileStatusTextB.Value == ResourcesDigitalSignature.Pending);
+            Assert.True(sent.IsReadOnlyDialogMode);
+            Assert.Equal(report.Id, sent.DigitalSignatureDocumentModelListB.Value.Single().DigitalSignatureDocument.DocumentFk);
+            Assert.False(sent.OkCommand.CanExecute(null));
         }
 
         /// <summary>

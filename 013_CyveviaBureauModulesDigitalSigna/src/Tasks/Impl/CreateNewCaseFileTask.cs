@@ -50,9 +50,10 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
 		}
 
 		/// <summary>
-		/// Passing null for digitalSignatureCaseFile opens the dialog in New mode, and any other
-		/// value opens it in Edit mode. The result is the saved case file, or null when credentials
-		/// are missing, the connection fails, the user cancels, or an exception occurs.
+		/// Passing null for digitalSignatureCaseFile opens the dialog in New mode, a sent case (a
+		/// positive ExternaApplicationIdentity) opens read-only, and any other value in Edit mode. The
+		/// result is the saved case file, or null when credentials are missing, the connection fails,
+		/// the user cancels, or an exception occurs.
 		/// </summary>
 		public async Task<DigitalSignatureCaseFile> Do(Person subject,int adminId,DigitalSignatureCaseFile digitalSignatureCaseFile=null)
 		{
@@ -95,7 +96,9 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Tasks.Impl
 				DigitalSignatureCaseFileDialogMode dialogMode =
 					digitalSignatureCaseFile == null
 						? DigitalSignatureCaseFileDialogMode.Create
-						: DigitalSignatureCaseFileDialogMode.Edit;
+						: digitalSignatureCaseFile.ExternaApplicationIdentity > 0
+							? DigitalSignatureCaseFileDialogMode.ReadOnly
+							: DigitalSignatureCaseFileDialogMode.Edit;
 
 				var view = configurator.Resolve<IClientDigitalSignatureCaseFileDialogVM>();
 

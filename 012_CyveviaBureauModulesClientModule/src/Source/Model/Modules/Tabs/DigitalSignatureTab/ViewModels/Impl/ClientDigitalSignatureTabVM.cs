@@ -151,7 +151,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalS
         }
 
         /// <summary>
-        /// Opens the chosen case (with its status) in the signing dialog.
+        /// Opens the chosen case (with its status) in the signing dialog, read-only once it is sent.
         /// </summary>
         private async void EditCaseFile()
         {
