@@ -13,6 +13,14 @@ namespace System.Windows
         Hidden,
         Collapsed
     }
+
+    // The base of the event data a grid's cancelable events carry (the client list's dirty-row check takes one).
+    public sealed class RoutedEvent { }
+
+    public class RoutedEventArgs : EventArgs
+    {
+        public RoutedEventArgs(RoutedEvent routedEvent, object source) { }
+    }
 }
 
 namespace System.Windows.Input

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using Cyvevia.Base.Services.DialogService;
+using DevExpress.Xpf.Core;
 using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl;
@@ -164,6 +167,63 @@ namespace Cyvevia.Tests
             task.Execute();
 
             appServices.Verify(x => x.ShowIKryssDialog(12, 3, 5), Times.Once);
+        }
+
+        /// <summary>
+        /// The grid's focus is about to leave the row of a preview with unsaved changes: the list's check
+        /// (PreventNavigatingFromDirtyRowTask as UnityForClient registers it, asking through 006's save question)
+        /// cancels the move when the user cancels, the preview neither saved nor discarded. The grid, which then
+        /// keeps its row, is WPF and does not load here.
+        /// </summary>
+        [Fact]
+        public void ADirtyPreviewKeepsItsRowWhenTheUserCancelsTheSaveQuestion()
+        {
+            var container = new UnityContainer();
+            UnityForBureauBase.Mgr.Decorate(container);
+            UnityForClient.Mgr.Decorate(container);
+            Activator.CreateInstance(Type.GetType("Cyvevia.Base.Modules.AppFramework.Model.Modules.ProgressTrackerModule.Setup.Impl.ProgressTrackerModuleServices, Cyvevia.Base", true), container);
+            var detail = DetailTab(12);
+            detail.Object.Subject = new Person { Id = 12, LastName = "Holm", PersonTypeFk = 1, IsClient = true };
+            detail.Setup(x => x.HasChanges).Returns(true);
+            var list = new Mock<IClientListUpperTabGridVM>();
+            list.Setup(x => x.TabItems).Returns(new ObservableCollection<IUpperTabItemVM>());
+            detail.Setup(x => x.ListVM).Returns(list.Object);
+            var box = typeof(DialogProvider.MessageBox).GetField("yesNoCancel", BindingFlags.NonPublic | BindingFlags.Static);
+            var before = box.GetValue(null);
+            var answer = new CancellingBox();
+            box.SetValue(null, answer);
+            try
+            {
+                var type = typeof(IClientListUpperTabGridVM).Assembly.GetType("Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks.IPreventNavigatingFromDirtyRowTask", true);
+                // The grid's event data; the tests are not compiled against WPF, whose RoutedEventArgs it extends.
+                var e = Activator.CreateInstance(typeof(CancelRoutedEventArgs), new object[] { null, null });
+
+                var saved = (bool)type.GetMethod("Do").Invoke(container.Resolve(type), new object[] { detail.Object, e });
+
+                Assert.Contains("Holm", Assert.Single(answer.Questions));
+                Assert.True((bool)e.GetType().GetProperty("Cancel").GetValue(e));
+                Assert.False(saved);
+                detail.Verify(x => x.Save(), Times.Never);
+                detail.Verify(x => x.Dispose(), Times.Never);
+            }
+            finally
+            {
+                box.SetValue(null, before);
+            }
+        }
+
+        /// <summary>Cancels the Yes/No/Cancel question and keeps the questions asked.</summary>
+        private sealed class CancellingBox : DialogProvider.MessageBox.MessageBox_YesNoCancel
+        {
+            public readonly List<string> Questions = new List<string>();
+
+            public override DialogProvider.MessageBox.YesNoCancelDialogResult Show(string message, string title = null,
+                DialogProvider.MessageBox.YesNoCancelDialogResult defaultResult = DialogProvider.MessageBox.YesNoCancelDialogResult.Yes,
+                DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None)
+            {
+                Questions.Add(message);
+                return DialogProvider.MessageBox.YesNoCancelDialogResult.Cancel;
+            }
         }
     }
 

@@ -10,18 +10,24 @@ using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
+using DevExpress.Xpf.Core;
 
 namespace DevExpress.Xpf.Grid
 {
     /// <summary>
     /// The view that shows a data control's rows: a DataGrid whose rows and columns come from the
-    /// control. FocusedRow is the current row.
+    /// control. FocusedRow is the current row; FocusedRowChanging, raised before it moves to another
+    /// row, may cancel the move.
     /// </summary>
     public abstract class DataViewBase : DataGrid
     {
         public static readonly DependencyProperty FocusedRowProperty =
             DependencyProperty.Register("FocusedRow", typeof(object), typeof(DataViewBase),
-                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DataViewBase)d).OnFocusedRowChanged()));
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DataViewBase)d).OnFocusedRowChanged(),
+                    (d, value) => ((DataViewBase)d).CoerceFocusedRow(value)));
+
+        public static readonly RoutedEvent FocusedRowChangingEvent =
+            EventManager.RegisterRoutedEvent("FocusedRowChanging", RoutingStrategy.Direct, typeof(EventHandler<CancelRoutedEventArgs>), typeof(DataViewBase));
 
         public static readonly DependencyProperty AllowEditingProperty =
             DependencyProperty.Register("AllowEditing", typeof(bool), typeof(DataViewBase),
@@ -47,6 +53,15 @@ namespace DevExpress.Xpf.Grid
         public static bool DisableOptimizedModeVerification { get; set; }
 
         public DataControlBase DataControl { get; internal set; }
+
+        /// <summary>
+        /// Raised before the focus leaves the focused row for another; setting Cancel keeps the row focused.
+        /// </summary>
+        public event EventHandler<CancelRoutedEventArgs> FocusedRowChanging
+        {
+            add { AddHandler(FocusedRowChangingEvent, value); }
+            remove { RemoveHandler(FocusedRowChangingEvent, value); }
+        }
 
         public object FocusedRow
         {
@@ -216,6 +231,27 @@ namespace DevExpress.Xpf.Grid
             listView.CustomSort = new ColumnComparer((x, y) =>
                 sign * grid.CompareForCustomSort(column, FieldValues.Get(x, column.FieldName), FieldValues.Get(y, column.FieldName)));
             eventArgs.Handled = true;
+        }
+
+        /// <summary>
+        /// A move from a row still shown asks FocusedRowChanging first; when it is cancelled the row stays
+        /// focused, and once the grid has handled its input the row is made current and selected again.
+        /// </summary>
+        private object CoerceFocusedRow(object row)
+        {
+            var focused = FocusedRow;
+            if (focused == null || Equals(focused, row) || RowHandleOf(focused) == DataControlBase.InvalidRowHandle)
+                return row;
+            var e = new CancelRoutedEventArgs(FocusedRowChangingEvent, this);
+            RaiseEvent(e);
+            if (!e.Cancel)
+                return row;
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                SetCurrentValue(CurrentItemProperty, focused);
+                SetCurrentValue(SelectedItemProperty, focused);
+            }));
+            return focused;
         }
 
         private void OnFocusedRowChanged()

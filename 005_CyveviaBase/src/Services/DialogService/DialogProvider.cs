@@ -657,7 +657,7 @@ namespace Cyvevia.Base.Services.DialogService
             public class MessageBox_YesNoCancel
             {
                 #region API
-                public YesNoCancelDialogResult Show(string message, string title = null, YesNoCancelDialogResult defaultResult = YesNoCancelDialogResult.Yes, DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None)
+                public virtual YesNoCancelDialogResult Show(string message, string title = null, YesNoCancelDialogResult defaultResult = YesNoCancelDialogResult.Yes, DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None)
                 {
 
                     DialogOptions dialogOptions = new DialogOptions() { UseCloseButton = true, AllowResize = false, DialogTitle = title, ShowInTaskBar = false };

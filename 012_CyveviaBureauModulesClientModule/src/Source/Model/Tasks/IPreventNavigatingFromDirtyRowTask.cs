@@ -5,8 +5,8 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics;
 namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Tasks
 {
     /// <summary>
-    /// Returns true to stay on the current row; it may cancel e so the grid does not move away from
-    /// unsaved changes.
+    /// Returns true when the unsaved changes were saved; it cancels e when the user cancels, so the
+    /// grid does not move away from unsaved changes.
     /// </summary>
     internal interface IPreventNavigatingFromDirtyRowTask
     {

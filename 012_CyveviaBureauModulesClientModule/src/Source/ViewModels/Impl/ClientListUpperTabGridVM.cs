@@ -79,8 +79,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             NewClientButtonVM.PersonTypeSelected += CreateNewEntity;
 
             // The list's grid: export and row removal go through it, and its focused client is
-            // previewed below the list.
+            // previewed below the list; a preview with unsaved changes is offered for saving before
+            // the focus leaves its row.
             View = ClientListTableView.Create(listDefinitionManager.ColumnsSource);
+            View.FocusedRowChanging += (sender, e) => PreventNavigatingFromDirtyRow(e);
             DependencyPropertyDescriptor.FromProperty(DataViewBase.FocusedRowProperty, typeof(DataViewBase))
                 .AddValueChanged(View, (sender, e) => ShowPreview(FocusedClientId()));
             SetupList();
@@ -191,7 +193,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// The grid is about to leave the focused row; returns true when the preview's changes
-        /// were saved first.
+        /// were saved first, and cancels e (the row stays focused) when the user cancels.
         /// </summary>
         public bool PreventNavigatingFromDirtyRow(DevExpress.Xpf.Core.CancelRoutedEventArgs e)
         {
