@@ -4,8 +4,10 @@ using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Castle.DynamicProxy;
 using Cyvevia.Base.Services;
 using Cyvevia.Base.Services.DialogService;
+using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
@@ -31,7 +33,8 @@ namespace Cyvevia.Tests
     /// The client card's "move fiscal years" dialog: the new bounds come from the chosen fiscal-year
     /// type of the bureau database, and the years around the moved one close the gap. The fiscal-year
     /// administration adds, checks and stores a client's years, and its operations and documents
-    /// follow moved dates once the user agrees (the framework's OK/Cancel message is answered here).
+    /// follow moved dates once the user agrees (the framework's OK/Cancel message is answered here);
+    /// years moved with the move dialog take their operations along, a removed year its folders.
     /// </summary>
     [Collection("BureauDb")]
     public class ClientModuleFiscalYearTests : IDisposable
@@ -40,16 +43,28 @@ namespace Cyvevia.Tests
         private readonly FieldInfo okCancelBox = typeof(DialogProvider.MessageBox).GetField("okCancel", BindingFlags.NonPublic | BindingFlags.Static);
         private readonly object okCancelBefore;
         private readonly AnsweringOkCancelBox answer = new AnsweringOkCancelBox();
+        private readonly FieldInfo okBox = typeof(DialogProvider.MessageBox).GetField("ok", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object okBefore;
+        private readonly KeptOkBox shown = new KeptOkBox();
+        private readonly FieldInfo dialogField = typeof(DialogProvider.ShowDialogDefault).GetField("defaultDialog", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object dialogBefore;
+        private readonly MoveDialog moveDialog = new MoveDialog();
 
         public ClientModuleFiscalYearTests()
         {
             okCancelBefore = okCancelBox.GetValue(null);
             okCancelBox.SetValue(null, answer);
+            okBefore = okBox.GetValue(null);
+            okBox.SetValue(null, shown);
+            dialogBefore = dialogField.GetValue(null);
+            dialogField.SetValue(null, new ProxyGenerator().CreateInterfaceProxyWithoutTarget(typeof(DialogProvider.ShowDialogDefault.IDefaultDialog), moveDialog));
         }
 
         public void Dispose()
         {
             okCancelBox.SetValue(null, okCancelBefore);
+            okBox.SetValue(null, okBefore);
+            dialogField.SetValue(null, dialogBefore);
             if (Directory.Exists(documents)) Directory.Delete(documents, true);
         }
 
@@ -198,14 +213,24 @@ namespace Cyvevia.Tests
             return id;
         }
 
-        /// <summary>The dialog as UnityForClient registers it, with the first year ending 2023-03-31 (the second then starts 2023-04-01).</summary>
+        /// <summary>The dialog as the card opens it: registered by UnityForClient over the bureau base (the host's services a double), in the card's context with today's year as the current one.</summary>
+        private static AdminFiscalYearsVM OpenAsTheCard(IUnityContainer container, IBureauDbContext context, int id)
+        {
+            var uc = UnityForClient.Mgr.Decorate(UnityForBureauBase.Mgr.Decorate(container.CreateChildContainer()));
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            uc.RegisterInstance(new Moq.Mock<IAppServices>().Object);
+            var vm = (AdminFiscalYearsVM)uc.Resolve<IAdminFiscalYearsVM>();
+            var client = context.People.Include(p => p.FiscalYears).First(p => p.Id == id);
+            vm.CurrentFiscalYear = client.FiscalYears.FirstOrDefault(x => x.StartDate <= DateTime.Now.Date && x.EndDate >= DateTime.Now.Date);
+            vm.DataContext = context;
+            vm.Client = client;
+            return vm;
+        }
+
+        /// <summary>The dialog as the card opens it, with the first year ending 2023-03-31 (the second then starts 2023-04-01).</summary>
         private static AdminFiscalYearsVM ShortenFirstYear(IUnityContainer container, IBureauDbContext context, int id)
         {
-            var uc = UnityForClient.Mgr.Decorate(container.CreateChildContainer());
-            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
-            var vm = (AdminFiscalYearsVM)uc.Resolve<IAdminFiscalYearsVM>();
-            vm.DataContext = context;
-            vm.Client = context.People.Include(p => p.FiscalYears).First(p => p.Id == id);
+            var vm = OpenAsTheCard(container, context, id);
             vm.FiscalYearRowsB.Value[0].EndDate = new DateTime(2023, 3, 31);
             return vm;
         }
@@ -275,6 +300,141 @@ namespace Cyvevia.Tests
                 Assert.Equal(new DateTime(2023, 7, 1), years[1].StartDate);
                 Assert.Equal(24, Children(context, id).Count);
                 Assert.All(context.Documents.Where(d => d.ClientFk == id && d.FileName == "AFY-No-year.pdf").ToList(), d => Assert.Equal(202306, d.OperationEndMonth));
+            }
+        }
+
+        [Fact]
+        public void OkOnTheBoundCommandClosesTheDialogAndTheCardsChangesStoreAShortenedYear()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithTwoYears(container, "AFY-Ok");
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                bool closed = false;
+                var vm = ShortenFirstYear(container, context, id);
+                vm.CloseRequest += (s, e) => closed = true;
+                Assert.True(vm.OkCommand.CanExecute(null));
+                vm.OkCommand.Execute(null);
+
+                Assert.True(closed && vm.OkClicked);
+                Assert.Empty(answer.Questions);
+                Assert.True(vm.ExecuteChanges()); // as the card does after OK, before its save
+                context.SaveChanges();
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var years = context.FiscalYears.Where(y => y.ClientFk == id).OrderBy(y => y.StartDate).ToList();
+                Assert.Equal(new DateTime(2023, 3, 31), years[0].EndDate);
+                Assert.Equal(new DateTime(2023, 4, 1), years[1].StartDate);
+            }
+        }
+
+        [Fact]
+        public void YearsMovedForwardWithTheMoveDialogTakeTheirOperationsWithTheirCheckpointsAlong()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithMonthlyOperationAndDocuments(container, "AFY-Move");
+            answer.Result = DialogProvider.MessageBox.OkCancelDialogResult.Ok;
+            int july;
+            List<int> checkPoints;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var vm = OpenAsTheCard(container, context, id);
+                var operation = Children(context, id).Single(o => o.EndMonth == 202307);
+                july = operation.Id;
+                checkPoints = operation.CheckPoints.Select(c => c.Id).OrderBy(c => c).ToList();
+                Assert.NotEmpty(checkPoints);
+                // the second year to the calendar year: it starts 2024-01-01, the first ends 2023-12-31
+                moveDialog.Choose = move =>
+                {
+                    move.SelectedFiscalYearType = move.FiscalYearTypes.Single(t => t.Id == 1);
+                    move.FromFiscalYear = move.ToFiscalYear = move.FiscalYears.Last();
+                };
+                vm.MoveYearsCommand.Execute(null);
+                vm.OkCommand.Execute(null);
+
+                Assert.True(vm.OkClicked);
+                Assert.DoesNotContain(ResourcesClientModule.Operations_And_Checkpoints_Will_Be_Removed, Assert.Single(answer.Questions));
+                Assert.True(vm.ExecuteChanges());
+                context.SaveChanges();
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var years = context.FiscalYears.Where(y => y.ClientFk == id).OrderBy(y => y.StartDate).ToList();
+                Assert.Equal(new DateTime(2023, 12, 31), years[0].EndDate);
+                var moved = Children(context, id).Single(o => o.Id == july);
+                Assert.Equal(years[0].Id, moved.FiscalYearFk);
+                Assert.Equal(years[0].Id, moved.OperationTemplate.FiscalYearFk);
+                Assert.Equal(13, moved.OrderAsChild);
+                Assert.Equal(checkPoints, moved.CheckPoints.Select(c => c.Id).OrderBy(c => c));
+                Assert.Equal(24, Children(context, id).Count);
+            }
+        }
+
+        [Fact]
+        public void RemovingAYearTakesItsYearFoldersAlongAndSaves()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithTwoYears(container, "AFY-Remove");
+            List<int> folders;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var vm = OpenAsTheCard(container, context, id);
+                var row = vm.FiscalYearRowsB.Value[0];
+                folders = context.DocumentNodes.Where(n => n.FiscalYearFk == row.FiscalYear.Id).Select(n => n.Id).ToList();
+                Assert.NotEmpty(folders);
+                row.RemoveCommand.Execute(null);
+                vm.OkCommand.Execute(null);
+
+                Assert.True(vm.ExecuteChanges());
+                context.SaveChanges();
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                Assert.Equal(new DateTime(2023, 7, 1), context.FiscalYears.Single(y => y.ClientFk == id).StartDate);
+                Assert.False(context.DocumentNodes.Any(n => folders.Contains(n.Id)));
+            }
+        }
+
+        [Fact]
+        public void AYearWhoseFoldersHoldDocumentsIsNotRemoved()
+        {
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            int id = SaveClientWithMonthlyOperationAndDocuments(container, "AFY-Kept");
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var vm = OpenAsTheCard(container, context, id);
+                vm.FiscalYearRowsB.Value[0].RemoveCommand.Execute(null);
+
+                Assert.Equal(2, vm.FiscalYearRowsB.Value.Count);
+                Assert.Equal(ResourcesClientModule.There_Are_Files_In_This_FiscalYear_Therefore_It_Can_Not_Removed, Assert.Single(shown.Messages));
+            }
+        }
+
+        /// <summary>Keeps the messages shown with the OK message box.</summary>
+        private sealed class KeptOkBox : DialogProvider.MessageBox.MessageBox_Ok
+        {
+            public readonly List<string> Messages = new List<string>();
+
+            public override void Show(string message, string title = null, DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None, bool isMessageMultiLine = false)
+            {
+                Messages.Add(message);
+            }
+        }
+
+        /// <summary>Instead of the move dialog's window: makes the test's choice and presses OK.</summary>
+        private sealed class MoveDialog : IInterceptor
+        {
+            public Action<MoveFiscalYearsVM> Choose;
+
+            public void Intercept(IInvocation invocation)
+            {
+                var move = (MoveFiscalYearsVM)invocation.Arguments[0];
+                Choose(move);
+                move.OkCommand.Execute(null);
             }
         }
 

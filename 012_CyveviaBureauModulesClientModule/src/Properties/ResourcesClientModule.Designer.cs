@@ -1163,6 +1163,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
             }
         }
         
+        public static string Move_Years {
+            get {
+                return ResourceManager.GetString("Move_Years", resourceCulture);
+            }
+        }
+        
         public static string Move_To_Dialog_Title {
             get {
                 return ResourceManager.GetString("Move_To_Dialog_Title", resourceCulture);
@@ -1622,6 +1628,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Properties {
         public static string Telephone2 {
             get {
                 return ResourceManager.GetString("Telephone2", resourceCulture);
+            }
+        }
+        
+        public static string There_Are_Files_In_This_FiscalYear_Therefore_It_Can_Not_Removed {
+            get {
+                return ResourceManager.GetString("There_Are_Files_In_This_FiscalYear_Therefore_It_Can_Not_Removed", resourceCulture);
             }
         }
         

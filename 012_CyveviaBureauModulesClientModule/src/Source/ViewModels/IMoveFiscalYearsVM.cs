@@ -14,5 +14,6 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels
 		IBureauDbContext DataContext { get; set; }
         Person Client { get; set; }
         IList<FiscalYearItem> FiscalYearsChanges { get; }
+        bool IsMoveForward { get; }
     }
 }

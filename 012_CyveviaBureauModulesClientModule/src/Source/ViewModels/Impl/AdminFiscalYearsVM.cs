@@ -4,12 +4,15 @@ using System.Linq;
 using System.Text;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Helper;
+using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services;
@@ -21,15 +24,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
     /// <summary>
     /// Dialog for administering a client's fiscal years: the years are rows in start-date order, a
     /// new year can be added after the last and a previous one before the first, the first or last
-    /// year can be removed, and the end dates can be moved (the next year then starts the day
-    /// after). OK asks before the operations outside a moved year are deleted and its documents
-    /// take the new end month. Nothing is changed until ExecuteChanges is called after OK; the
+    /// year can be removed (not while its folders hold files; its folders go with it), and the
+    /// end dates can be moved (the next year then starts the day after), or all years with the
+    /// move dialog. OK asks before the operations outside a moved year are deleted and its
+    /// documents take the new end month; years moved with the dialog take their operations
+    /// along instead. Nothing is changed until ExecuteChanges is called after OK; the
     /// changes, with those side effects, then stand in DataContext, which its owner saves.
     /// </summary>
     public class AdminFiscalYearsVM : ViewModelBase, IAdminFiscalYearsVM
     {
         private readonly ISetupConfigurator configurator;
         private readonly IAdminFiscalYearsService fyService;
+        private readonly IDocumentFolderFacade documentFolderfacade;
+        private IDocumentManagerHelper documentManagerHelper;
         private IBureauDbContext dbContext;
         private Person client;
         private FiscalYearType clientFiscalYearType;
@@ -38,11 +45,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private IFiscalYearDataFacade fiscalYearDataFacade;
         private List<Document> localDocumentsToChangeEndMonth;
         private StringBuilder localQuestionForOperationsToDelete;
+        private bool? isMoveForward;
 
         public AdminFiscalYearsVM(ISetupConfigurator configurator, IAdminFiscalYearsService fyService)
         {
             this.configurator = configurator;
             this.fyService = fyService;
+            documentFolderfacade = configurator.Resolve<IDocumentFolderFacade>();
             HeaderTextB = configurator.Create<string>();
             StartDateErrorMessageB = configurator.Create<string>();
             EndDateErrorMessageB = configurator.Create<string>();
@@ -148,6 +157,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             FiscalYearRowsB.Value.Clear();
             originalFiscalYears = new List<FiscalYear>();
             clientFiscalYearType = null;
+            isMoveForward = null;
             if (client != null)
             {
                 clientFiscalYearType = client.FiscalYearType ?? DataContext.FiscalYearTypes.SingleOrDefault(x => x.Id == client.FiscalYearTypeFk);
@@ -192,10 +202,30 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private void row_RemoveEvent(object sender, EventArgs e)
         {
             var row = (AdminFiscalYearRowVM)sender;
+            if (!CanRemoveYearFolders(row.FiscalYear))
+                return;
             row.RemoveEvent -= row_RemoveEvent;
             FiscalYearRowsB.Value.Remove(row);
             RefreshDeleteButtonsAndChangeableDates();
             AreDatesOk();
+        }
+
+        /// <summary>
+        /// A stored year goes with its folders, so it stays while they hold documents or files
+        /// that no document names (the folder facade shows those to be removed first).
+        /// </summary>
+        private bool CanRemoveYearFolders(FiscalYear fiscalYear)
+        {
+            bool hasOrphanedFiles;
+            if (fiscalYear.Id <= 0 || !originalFiscalYears.Contains(fiscalYear))
+                return true;
+            if (documentFolderfacade.CheckIfFiscalYearHasDocuments(client.Id, fiscalYear.Id, out hasOrphanedFiles))
+            {
+                MessageBox.Ok.Show(ResourcesClientModule.There_Are_Files_In_This_FiscalYear_Therefore_It_Can_Not_Removed,
+                    ResourcesClientModule.Administering_FiscalYear, DialogServiceIconEnum.Warning, false);
+                return false;
+            }
+            return !hasOrphanedFiles;
         }
 
         private DateTime row_GetValidStartDate(DateTime date, IAdminFiscalYearRowVM row)
@@ -405,7 +435,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// The move dialog works on the client's stored years; the dates it answers with OK are
-        /// taken over by their rows.
+        /// taken over by their rows, and its direction moves the operations on OK.
         /// </summary>
         private void MoveYearsExecute()
         {
@@ -414,7 +444,10 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             moveFiscalYearsVM.Client = client;
             ShowMoveFiscalYearsDialog(moveFiscalYearsVM);
             if (moveFiscalYearsVM.FiscalYearsChanges != null)
+            {
+                isMoveForward = moveFiscalYearsVM.IsMoveForward;
                 row_ProcessMovedDates(moveFiscalYearsVM.FiscalYearsChanges);
+            }
         }
 
         private static void ShowMoveFiscalYearsDialog(IMoveFiscalYearsVM moveFiscalYearsVM)
@@ -441,16 +474,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// For each moved year the service finds the operations outside its new dates, the ones to
-        /// add and the documents whose end month changes; the user is asked once, and only an
-        /// agreement hands them to the service for ExecuteChanges.
+        /// add and the documents whose end month changes; after the move dialog, the operations
+        /// that one year of a pair gives up and the other takes in are moved between them instead.
+        /// The user is asked once about the operations still deleted and the documents, and only
+        /// an agreement leaves them with the service for ExecuteChanges.
         /// </summary>
         private bool ConfirmOperationsAndDocuments()
         {
             localQuestionForOperationsToDelete = new StringBuilder();
             localDocumentsToChangeEndMonth = new List<Document>();
-            var operationsToDelete = new List<Operation>();
-            var include = new List<Action>();
-            var movedItems = GetFiscalYearItems().Where(x => x.OriginalFiscalYear != null
+            fyService.OperationActions.Clear();
+            fyService.DocumentsToChangeEndMonth.Clear();
+            var items = GetFiscalYearItems();
+            var movedItems = items.Where(x => x.OriginalFiscalYear != null
                 && (x.OriginalFiscalYear.StartDate != x.NewStartDate || x.OriginalFiscalYear.EndDate != x.NewEndDate)).ToList();
             foreach (var item in movedItems)
             {
@@ -459,29 +495,35 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                 {
                     if (startDateChanged ? year.StartDate == item.NewStartDate : year.EndDate == item.NewEndDate)
                         continue;
-                    var operations = fyService.GetOperationsToDelete(year, item.NewStartDate, item.NewEndDate, null, startDateChanged, localQuestionForOperationsToDelete);
-                    var additions = fyService.GetOperationAddActions(year, item.NewStartDate, item.NewEndDate, null, startDateChanged);
-                    operationsToDelete.AddRange(operations);
-                    include.Add(() =>
-                    {
-                        fyService.IncludeOperationsToDelete(year, operations, startDateChanged);
-                        fyService.OperationActions.AddRange(additions);
-                    });
+                    var operations = fyService.GetOperationsToDelete(year, item.NewStartDate, item.NewEndDate, null, startDateChanged, new StringBuilder());
+                    fyService.IncludeOperationsToDelete(year, operations, startDateChanged);
+                    fyService.OperationActions.AddRange(fyService.GetOperationAddActions(year, item.NewStartDate, item.NewEndDate, null, startDateChanged));
                 }
                 int newEndMonth = fyService.GetNewEndMonth(item.NewEndDate);
                 var documents = fyService.GetDocumentsToChangeEndMonth(client, year, newEndMonth);
                 localDocumentsToChangeEndMonth.AddRange(documents);
-                include.Add(() => fyService.IncludeChangedDocuments(year, documents, newEndMonth));
+                fyService.IncludeChangedDocuments(year, documents, newEndMonth);
+            }
+            for (int i = 1; isMoveForward.HasValue && i < items.Count; i++)
+            {
+                if (items[i - 1].OriginalFiscalYear == null || items[i].OriginalFiscalYear == null)
+                    continue;
+                var actions = fyService.GetOperationMoveActions(isMoveForward.Value, items[i - 1], items[i], fyService.OperationActions);
+                fyService.OperationActions.Clear();
+                fyService.OperationActions.AddRange(actions);
             }
 
+            var operationsToDelete = fyService.OperationActions.OfType<DeleteOperationAction>().SelectMany(x => x.Operations).ToList();
+            if (operationsToDelete.Any())
+                fyService.ComposeDeleteOperationsQuestion(operationsToDelete, localQuestionForOperationsToDelete);
             if ((operationsToDelete.Any() || localDocumentsToChangeEndMonth.Any())
                 && !fyService.ConfirmToDeleteOperationsAndDocumentsDialog(localDocumentsToChangeEndMonth, operationsToDelete,
                     movedItems.First().OriginalFiscalYear, localQuestionForOperationsToDelete))
+            {
+                fyService.OperationActions.Clear();
+                fyService.DocumentsToChangeEndMonth.Clear();
                 return false;
-
-            fyService.OperationActions.Clear();
-            fyService.DocumentsToChangeEndMonth.Clear();
-            include.ForEach(x => x());
+            }
             return true;
         }
 
@@ -506,8 +548,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 
         /// <summary>
         /// Carries the rows over to the client's fiscal years in DataContext: removed years are
-        /// deleted, moved dates set and new years added (with the client's fiscal-year type); the
-        /// tax periods follow moved dates. Returns whether every change was carried out.
+        /// deleted with their folders, moved dates set and new years added (with the client's
+        /// fiscal-year type); the tax periods follow moved dates, and the document manager learns
+        /// of removed folders. Returns whether every change was carried out.
         /// </summary>
         public bool ExecuteChanges()
         {
@@ -517,11 +560,17 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             var items = GetFiscalYearItems();
             bool datesMoved = items.Any(x => x.OriginalFiscalYear != null
                 && (x.OriginalFiscalYear.StartDate != x.NewStartDate || x.OriginalFiscalYear.EndDate != x.NewEndDate));
+            bool foldersRemoved = originalFiscalYears.Any(y => items.All(x => x.OriginalFiscalYear != y) && y.DocumentNode.Any());
 
             fiscalYearDataFacade = configurator.Container.Resolve<IFiscalYearDataFacade>(new ParameterOverride("context", DataContext));
             bool isDone = fyService.ExecuteFiscalYearChanges(client, clientFiscalYearType, items, originalFiscalYears, fiscalYearDataFacade);
             if (datesMoved)
                 configurator.Resolve<ISetTaxPeriodTask>().Do(client);
+            if (foldersRemoved)
+            {
+                documentManagerHelper = configurator.Resolve<IDocumentManagerHelper>();
+                documentManagerHelper.FoldersHasChanges = true;
+            }
             return isDone;
         }
 

@@ -9,6 +9,7 @@ using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
+using Cyvevia.Bureau.Data.Services.Documents;
 using Cyvevia.Bureau.Data.Services.Operations;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 
@@ -32,6 +33,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
         private readonly ISetupConfigurator configurator;
         private readonly IOperationDbFacade operationDbFacade;
         private readonly IOperationBaseService operationBaseService;
+        private readonly IDocumentFolderFacade documentFolderfacade;
         private IBureauDbContext dbContext;
 
         public AdminFiscalYearsService(ISetupConfigurator configurator)
@@ -39,6 +41,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
             this.configurator = configurator;
             operationDbFacade = configurator.Resolve<IOperationDbFacade>();
             operationBaseService = configurator.Resolve<IOperationBaseService>();
+            documentFolderfacade = configurator.Resolve<IDocumentFolderFacade>();
             DocumentsToChangeEndMonth = new Dictionary<Document, int>();
             OperationActions = new List<OperationAction>();
         }
@@ -109,22 +112,23 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
         }
 
         /// <summary>
-        /// Moving forward, the operations that year deletes after its new end and that nextYear
-        /// adds again before its new start (same type and end month) are moved to nextYear instead;
-        /// moving backward, those nextYear deletes before its start and year adds after its end
-        /// are moved to year. The other actions are returned as they are.
+        /// Years moved forward (later dates, as the move dialog's IsMoveForward): the operations
+        /// that nextYear deletes before its new start and that year adds again after its new end
+        /// (same type and end month) are moved to year instead; moved backward, those year deletes
+        /// after its end and nextYear adds before its start are moved to nextYear. The other
+        /// actions are returned as they are.
         /// </summary>
         public IList<OperationAction> GetOperationMoveActions(bool isMovingForward, FiscalYearItem year, FiscalYearItem nextYear, IEnumerable<OperationAction> actions)
         {
-            var from = isMovingForward ? year : nextYear;
-            var to = isMovingForward ? nextYear : year;
+            var from = isMovingForward ? nextYear : year;
+            var to = isMovingForward ? year : nextYear;
             var result = actions.ToList();
             var additions = result.OfType<AddOperationAction>()
-                .Where(x => x.FiscalYear == to.OriginalFiscalYear && x.ActionTypeEnum == (isMovingForward ? OperationActionTypeEnum.AddBefore : OperationActionTypeEnum.AddAfter))
+                .Where(x => x.FiscalYear == to.OriginalFiscalYear && x.ActionTypeEnum == (isMovingForward ? OperationActionTypeEnum.AddAfter : OperationActionTypeEnum.AddBefore))
                 .ToList();
             var moved = new List<Operation>();
             foreach (var deletion in result.OfType<DeleteOperationAction>()
-                .Where(x => x.FiscalYear == from.OriginalFiscalYear && x.ActionTypeEnum == (isMovingForward ? OperationActionTypeEnum.DeleteAfter : OperationActionTypeEnum.DeleteBefore)))
+                .Where(x => x.FiscalYear == from.OriginalFiscalYear && x.ActionTypeEnum == (isMovingForward ? OperationActionTypeEnum.DeleteBefore : OperationActionTypeEnum.DeleteAfter)).ToList())
             {
                 foreach (var operation in deletion.Operations.ToList())
                 {
@@ -139,7 +143,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
                 }
             }
             if (moved.Any())
-                result.Add(GetMoveOperationAction(from.OriginalFiscalYear, to.OriginalFiscalYear, moved, !isMovingForward));
+                result.Add(GetMoveOperationAction(from.OriginalFiscalYear, to.OriginalFiscalYear, moved, isMovingForward));
             return result;
         }
 
@@ -287,8 +291,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
         }
 
         /// <summary>
-        /// Original years that no item holds any more are deleted, kept years take their items'
-        /// dates (and their operations the actions gathered for the moved edges), items without an
+        /// Original years that no item holds any more are deleted with their folders, kept years
+        /// take their items' dates (and then their operations the actions gathered for the moved
+        /// edges, so that an operation moved to another year finds its new dates), items without an
         /// original year are added as new years of the client's fiscal-year type, earliest first,
         /// and the gathered documents take their new end month. Returns false when a deletion or
         /// an addition failed.
@@ -301,21 +306,29 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
 
             foreach (var removedYear in originalFiscalYears.Where(y => items.All(i => i.OriginalFiscalYear != y)).ToList())
             {
+                DeleteFiscalYearDocumentNode(removedYear);
                 isDone &= fiscalYearDataFacade.DeleteFiscalYear(client, removedYear);
             }
 
-            foreach (var item in items.Where(i => i.OriginalFiscalYear != null))
+            var keptItems = items.Where(i => i.OriginalFiscalYear != null).Select(i => new
             {
-                bool startDateChanged = item.OriginalFiscalYear.StartDate != item.NewStartDate;
-                bool endDateChanged = item.OriginalFiscalYear.EndDate != item.NewEndDate;
-                if (startDateChanged)
-                    item.OriginalFiscalYear.StartDate = item.NewStartDate;
-                if (endDateChanged)
-                    item.OriginalFiscalYear.EndDate = item.NewEndDate;
-                if (startDateChanged)
-                    UpdateOperations(item.OriginalFiscalYear, true);
-                if (endDateChanged)
-                    UpdateOperations(item.OriginalFiscalYear, false);
+                Item = i,
+                StartDateChanged = i.OriginalFiscalYear.StartDate != i.NewStartDate,
+                EndDateChanged = i.OriginalFiscalYear.EndDate != i.NewEndDate
+            }).ToList();
+            foreach (var kept in keptItems)
+            {
+                if (kept.StartDateChanged)
+                    kept.Item.OriginalFiscalYear.StartDate = kept.Item.NewStartDate;
+                if (kept.EndDateChanged)
+                    kept.Item.OriginalFiscalYear.EndDate = kept.Item.NewEndDate;
+            }
+            foreach (var kept in keptItems)
+            {
+                if (kept.StartDateChanged)
+                    UpdateOperations(kept.Item.OriginalFiscalYear, true);
+                if (kept.EndDateChanged)
+                    UpdateOperations(kept.Item.OriginalFiscalYear, false);
             }
             UpdateDocumentsEndMonth();
 
@@ -326,6 +339,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Services.Impl
             }
 
             return isDone;
+        }
+
+        /// <summary>
+        /// The year's folders leave the context of GetYearsToChange with it: each of its nodes that
+        /// lies in none of the others goes with all its sub folders. The dialog removes no year
+        /// whose folders hold files; the empty folders on disk stay, as the context is saved by
+        /// its owner.
+        /// </summary>
+        private void DeleteFiscalYearDocumentNode(FiscalYear fiscalYear)
+        {
+            var nodes = fiscalYear.DocumentNode.ToList();
+            foreach (var node in nodes.Where(x => nodes.All(y => y.Id != x.ParentNodeFk)))
+                documentFolderfacade.DeleteDocumentNode(dbContext, node.Id, false);
         }
 
         private static IEnumerable<Operation> GetTemplates(FiscalYear fiscalYear, int? operationType)
