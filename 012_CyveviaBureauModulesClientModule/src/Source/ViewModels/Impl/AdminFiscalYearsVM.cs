@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Helper;
-using Cyvevia.Bureau.Base.Modules.DocumentModule.ViewModels;
 using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Contexts;
@@ -36,7 +35,6 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         private readonly ISetupConfigurator configurator;
         private readonly IAdminFiscalYearsService fyService;
         private readonly IDocumentFolderFacade documentFolderfacade;
-        private IDocumentManagerHelper documentManagerHelper;
         private IBureauDbContext dbContext;
         private Person client;
         private FiscalYearType clientFiscalYearType;
@@ -549,8 +547,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
         /// <summary>
         /// Carries the rows over to the client's fiscal years in DataContext: removed years are
         /// deleted with their folders, moved dates set and new years added (with the client's
-        /// fiscal-year type); the tax periods follow moved dates, and the document manager learns
-        /// of removed folders. Returns whether every change was carried out.
+        /// fiscal-year type); the tax periods follow moved dates. Returns whether every change was
+        /// carried out.
         /// </summary>
         public bool ExecuteChanges()
         {
@@ -560,17 +558,11 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             var items = GetFiscalYearItems();
             bool datesMoved = items.Any(x => x.OriginalFiscalYear != null
                 && (x.OriginalFiscalYear.StartDate != x.NewStartDate || x.OriginalFiscalYear.EndDate != x.NewEndDate));
-            bool foldersRemoved = originalFiscalYears.Any(y => items.All(x => x.OriginalFiscalYear != y) && y.DocumentNode.Any());
 
             fiscalYearDataFacade = configurator.Container.Resolve<IFiscalYearDataFacade>(new ParameterOverride("context", DataContext));
             bool isDone = fyService.ExecuteFiscalYearChanges(client, clientFiscalYearType, items, originalFiscalYears, fiscalYearDataFacade);
             if (datesMoved)
                 configurator.Resolve<ISetTaxPeriodTask>().Do(client);
-            if (foldersRemoved)
-            {
-                documentManagerHelper = configurator.Resolve<IDocumentManagerHelper>();
-                documentManagerHelper.FoldersHasChanges = true;
-            }
             return isDone;
         }
 
