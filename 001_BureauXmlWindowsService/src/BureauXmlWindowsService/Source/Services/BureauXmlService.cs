@@ -54,7 +54,11 @@ namespace BureauXmlWindowsService.Source.Services
             }
             else
             {
-                timer.Enabled = true;
+                lock (timerLock)
+                {
+                    polling = true;
+                    timer.Enabled = true;
+                }
             }
         }
 
@@ -64,7 +68,11 @@ namespace BureauXmlWindowsService.Source.Services
             // it after a passing check.
             if (timer != null)
             {
-                timer.Enabled = false;
+                lock (timerLock)
+                {
+                    polling = false;
+                    timer.Enabled = false;
+                }
             }
             L.Log.Info("In OnStop");
             base.OnStop();
@@ -73,7 +81,11 @@ namespace BureauXmlWindowsService.Source.Services
         protected override void OnPause()
         {
             L.Log.Info("In OnPause");
-            timer.Enabled = false;
+            lock (timerLock)
+            {
+                polling = false;
+                timer.Enabled = false;
+            }
             base.OnPause();
         }
 
@@ -81,7 +93,11 @@ namespace BureauXmlWindowsService.Source.Services
         {
             L.Log.Info("In OnContinue");
             base.OnContinue();
-            timer.Enabled = true;
+            lock (timerLock)
+            {
+                polling = true;
+                timer.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -179,7 +195,14 @@ namespace BureauXmlWindowsService.Source.Services
                     // passes start 80 s apart.
                     timer.AutoReset = false;
                     /* Handle the files once immediately; the timer hook is added below */
-                    this.HandleXmlFiles();
+                    try
+                    {
+                        this.HandleXmlFiles();
+                    }
+                    catch (Exception ex)
+                    {
+                        L.Log.Error("Exception in first HandleXmlFiles pass", ex);
+                    }
 
                     // Polling only begins when OnStart enables the timer.
                     timer.Elapsed += new ElapsedEventHandler(this.timer_Tick);
@@ -333,7 +356,13 @@ namespace BureauXmlWindowsService.Source.Services
             finally
             {
                 L.Log.Debug("Start timer in timer_Tick");
-                timer.Start();
+                lock (timerLock)
+                {
+                    if (polling)
+                    {
+                        timer.Start();
+                    }
+                }
             }
         }
 
@@ -371,6 +400,9 @@ namespace BureauXmlWindowsService.Source.Services
 
 
         static System.Timers.Timer timer;
+
+        private readonly object timerLock = new object();
+        private volatile bool polling = false;
 
         private System.ComponentModel.IContainer components = null;
     }
