@@ -125,7 +125,7 @@ public void  Open ([System.Runtime.InteropServices.InAttribute()] string Name, [
 	System.IO.FileInfo                FileInfo;
 	FileInfo = new System.IO.FileInfo(Name);
 	// A missing or zero-length file cannot be read as an archive, so a new empty archive is
-	// created under that name instead; any read failure also falls back to a new empty archive.
+	// created under that name instead; any read failure raises EZipFileException.
 	if ( System.IO.File.Exists(Name) && FileInfo.Length > 0 )
 	{
 		try
@@ -134,10 +134,10 @@ public void  Open ([System.Runtime.InteropServices.InAttribute()] string Name, [
 				FZip = new Ionic.Zip.ZipFile(Name);
 			}
 		}
-		catch ( System.Exception )
+		catch ( System.Exception E )
 		{
 			{
-				FZip = null;
+				throw new IxveTix.EZipFileException(E.Message,E);
 			}
 		}
 	}
@@ -198,6 +198,7 @@ public void  UnZip (TStream Stream, [System.Runtime.InteropServices.InAttribute(
 /// <param name="Stream">Stream must be created by application.</param>
 public void  UnZip (TStream Stream, [System.Runtime.InteropServices.InAttribute()] int EntryIndex)
 {
+	this.BeginUpdate();
 	this.UnZip(Stream,(FZip[EntryIndex]).FileName);
 }
 public void  UnZip ([System.Runtime.InteropServices.InAttribute()] string FileName, [System.Runtime.InteropServices.InAttribute()] string EntryName)
@@ -253,7 +254,7 @@ public void  Zip ([System.Runtime.InteropServices.InAttribute()] string FileName
 {
 	if ( FUseCache )
 	{
-		AddToCache(FileName,FileName);
+		AddToCache(FileName,FileName.Substring(System.IO.Path.GetPathRoot(FileName).Length));
 	}
 	else
 	{
@@ -396,8 +397,10 @@ public void  CommitUpdate ()
 {
 	BeginUpdate();
 	FZip.Save();
-	// Reopen after saving so FZip reflects the saved file; Open disposes the old instance first.
-	// Open also clears nothing of FPassword, so the password is applied again.
+	// Reopen after saving so FZip reflects the saved file; the old instance is disposed here
+	// rather than through Close, so FPassword is kept and the password is applied again.
+	FZip.Dispose();
+	FZip = null;
 	Open(FName,false);
 }
 public bool  EntryExists ([System.Runtime.InteropServices.InAttribute()] string EntryName)
@@ -414,10 +417,13 @@ public bool  TestPassword ([System.Runtime.InteropServices.InAttribute()] string
 {
 	bool                   /* out */ Result = default(bool);
 	TMemoryStream          TempStream;
+	string                 SavedPassword;
 	Result = true;
 	if ( FZip != null )
 	{
 		FZip.Password = Password;
+		SavedPassword = FPassword;
+		FPassword = Password;
 		TempStream = new TMemoryStream();
 		try
 		{
@@ -440,6 +446,7 @@ public bool  TestPassword ([System.Runtime.InteropServices.InAttribute()] string
 		finally
 		{
 			TempStream.Free();
+			FPassword = SavedPassword;
 			FZip.Password = FPassword;
 		}
 	}
