@@ -1335,7 +1335,7 @@ namespace ExtendedVariantHelperUnit
 			{
 				string LString = ToString(cr.kp, AObject, ref Failure);
 				// Only the first character of the string form is kept.
-				if (Failure == false)
+				if (Failure == false && LString.Length > 0)
 					result = LString[0];
 				else
 					result = '\0';
