@@ -23,7 +23,7 @@ namespace FsStream
 		internal string GetFileName()
 		{
 			string GetFileName_result;
-			GetFileName_result = TPersistentHelper.GetNamePath(FFileStream);
+			GetFileName_result = FFileStream.Name;
 
 			return GetFileName_result;
 		}
