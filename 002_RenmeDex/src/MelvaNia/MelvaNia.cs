@@ -30,11 +30,26 @@ namespace MelvaNia
         
         internal static TInternalThread FThread;
         internal static TMethodData[] FQueue;
+        private static readonly object FLock = new object();
         
         [TMethod(4u)]
         protected internal static void Clear(TCyveviaProcedureQueue.MetaTCyveviaProcedureQueue Self)
         {
             FQueue = new TMethodData[0];
+        }
+        
+        // Checks under the lock whether step i exists; when the queue is used up it is cleared
+        // and FThread is reset in the same step, so a later Run starts a new worker.
+        private static bool HasStep(int i)
+        {
+            lock (FLock)
+            {
+                if (i < (FQueue == null ? 0 : FQueue.Length))
+                    return true;
+                Clear(TCyveviaProcedureQueue.MetaTCyveviaProcedureQueue.Instance);
+                FThread = null;
+                return false;
+            }
         }
         
         /// <summary>
@@ -79,11 +94,14 @@ namespace MelvaNia
         {
             // The array grows by one slot per call, so adding n steps costs n copies of the whole
             // queue. Resize on a null array creates a one-element array.
-            Array.Resize(ref FQueue, (FQueue == null ? 0 : FQueue.Length) + 1);
-            // The new slot is the last index, because Resize has already made the length at least
-            // 1.
-            FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].Method = AMethod;
-            FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].ErrorHandling = AErrorHandling;
+            lock (FLock)
+            {
+                Array.Resize(ref FQueue, (FQueue == null ? 0 : FQueue.Length) + 1);
+                // The new slot is the last index, because Resize has already made the length at least
+                // 1.
+                FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].Method = AMethod;
+                FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].ErrorHandling = AErrorHandling;
+            }
         }
         
         [TMethod(4u)]
@@ -91,8 +109,11 @@ namespace MelvaNia
         {
             // This reuses the single-callback Add and then fills in the slot that call just
             // appended.
-            TCyveviaProcedureQueue.Add(Self, AMethod, AErrorHandling);
-            FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].OnSuccess = AOnSuccess;
+            lock (FLock)
+            {
+                TCyveviaProcedureQueue.Add(Self, AMethod, AErrorHandling);
+                FQueue[(FQueue == null ? 0 : FQueue.Length) - 1].OnSuccess = AOnSuccess;
+            }
         }
         
         [TMethod(4u)]
@@ -102,9 +123,17 @@ namespace MelvaNia
             {
                 // Created suspended so FreeOnTerminate can be set before the thread starts; once
                 // started, the thread frees itself and the local reference must not be used again.
-                TInternalThread AThread = new TInternalThread(true);
-                AThread.FreeOnTerminate = true;
-                AThread.Resume();
+                lock (FLock)
+                {
+                    // A worker that is already running picks up the new steps itself.
+                    if (FThread == null)
+                    {
+                        TInternalThread AThread = new TInternalThread(true);
+                        AThread.FreeOnTerminate = true;
+                        FThread = AThread;
+                        AThread.Resume();
+                    }
+                }
             } else
             {
                 Execute(Self);
@@ -116,8 +145,8 @@ namespace MelvaNia
             internal string FErrorMessage;
             internal TCyveviaProcedureQueueErrorHandling FErrorHandling;
             /// <summary>
-            /// The loop reads the shared static queue without any locking, so Add or Clear from
-            /// another thread during a run can change its length or contents.
+            /// The loop checks the shared static queue under FLock, so steps added from another
+            /// thread during a run are executed in turn.
             /// </summary>
             protected override void Execute()
             {
@@ -128,7 +157,7 @@ namespace MelvaNia
                 try
                 {
                     
-                    for (int i = 0; i < (TCyveviaProcedureQueue.FQueue == null ? 0 : TCyveviaProcedureQueue.FQueue.Length); i++)
+                    for (int i = 0; TCyveviaProcedureQueue.HasStep(i); i++)
                     {
                         try
                         {
@@ -150,7 +179,6 @@ namespace MelvaNia
                             Synchronize(ShowError);
                         }
                     }
-                    TCyveviaProcedureQueue.Clear(TCyveviaProcedureQueue.MetaTCyveviaProcedureQueue.Instance);
                 } finally
                 {
                     ActiveX.CoUninitialize();
@@ -181,7 +209,11 @@ namespace MelvaNia
                 // This guard makes a second Destroy call do nothing.
                 if (!this.Disposed_)
                 {
-                    TCyveviaProcedureQueue.FThread = null;
+                    lock (TCyveviaProcedureQueue.FLock)
+                    {
+                        if (TCyveviaProcedureQueue.FThread == this)
+                            TCyveviaProcedureQueue.FThread = null;
+                    }
                     base.Destroy();
                     this.Disposed_ = true;
                 }
