@@ -105,14 +105,15 @@ public class TNetZipImpl : IZipFile, IDisposable {
     if (FZip != null) Close();
     FName = Name;
     MyFileInfo = new FileInfo(Name);
-    // A missing or zero-length file, or one SharpZipLib cannot read, falls through to creating a
-    // fresh archive at the same path.
+    // A missing or zero-length file falls through to creating a fresh archive at the same path;
+    // an existing one SharpZipLib cannot read raises its error.
     if (File.Exists(Name) && MyFileInfo.Length > 0) {
       try {
         FZip = new ZipFile(Name);
       }
       catch (Exception) {
         FZip = null;
+        throw;
       }
     }
     if (FZip == null) {
@@ -198,12 +199,12 @@ public class TNetZipImpl : IZipFile, IDisposable {
         throw new EZipFileException("TNetZipImpl.UnZip: Invalid entryname: " + FZip[I].Name);
       if (!string.IsNullOrEmpty(EntryDir))
         ForceDirectories(ToPath);
-      UnZip(ToFile, I);
+      if (!FZip[I].IsDirectory) UnZip(ToFile, I);
     }
   }
 
   public void Zip([In] string FileName) {
-    if (FUseCache) AddToCache(FileName, FileName); else {
+    if (FUseCache) AddToCache(FileName, new ZipNameTransform().TransformFile(FileName)); else {
       BeginUpdate();
       FZip.Add(FileName);
       CommitUpdate();
@@ -306,7 +307,10 @@ public class TNetZipImpl : IZipFile, IDisposable {
   public void CommitUpdate() {
     BeginUpdate();
     FZip.CommitUpdate();
-    // Reopens after the commit so later reads see the rewritten archive.
+    // Reopens after the commit so later reads see the rewritten archive; the old instance is
+    // closed here rather than through Close, so FPassword is kept and applied again.
+    FZip.Close();
+    FZip = null;
     Open(FName, false);
   }
   
@@ -319,7 +323,9 @@ public class TNetZipImpl : IZipFile, IDisposable {
   public bool TestPassword([In] string Password) {
     TMemoryStream MemStream;
     bool Result = true;
+    string SavedPassword = FPassword;
     if (FZip != null) {
+      FPassword = Password;
       FZip.Password = Password;
       MemStream = new TMemoryStream();
       try {
@@ -333,6 +339,7 @@ public class TNetZipImpl : IZipFile, IDisposable {
       finally {
         MemStream.Free();
         // Restores the stored password whatever the result of the test.
+        FPassword = SavedPassword;
         FZip.Password = FPassword;
       }
     }
@@ -426,7 +433,7 @@ internal class TStreamHelper : IStaticDataSource {
   public Stream GetSource() {
     Stream Result;
     if (FHasStream) Result = FStream;
-    else Result = new TFileStream(FFileName, 55219);
+    else Result = new TFileStream(FFileName, fmOpenRead | fmShareDenyWrite);
     return Result;
   }
 }
