@@ -489,6 +489,7 @@ namespace QuanoNix
                                             j2 = (byte) Borland.Delphi.Units.System.Pos("<", s2);
                                             if ((j2 != 0) && (j2 <= 3))
                                             {
+                                                this.FCenturyRule.UseDefYear = false;
                                                 this.FCenturyRule.LowCentury = (byte) StrToNum(CopyStr(s2, 1, j2 - 1), ref Code);
                                                 if (!error && (Code != 0))
                                                 {
