@@ -128,26 +128,36 @@ namespace RegistryUtilsUnit
             Borland.Vcl.TRegistry Registry;
             bool Result = false;
 
-            // This one has no catch, so RaiseException has no effect: any exception from opening
-            // or writing always reaches the caller after Registry is freed.
-            Registry = new TRegistry();
+            // Failures are swallowed unless RaiseException is set, and the method then returns
+            // false; Registry is freed in either case.
             try
             {
-                Registry.RootKey = Root;
-                // OpenKey is called with true, so a missing key path is created. The result is
-                // false only when the key cannot be opened or created.
-                if (Registry.OpenKey(KeyName, true))
+                Registry = new TRegistry();
+                try
                 {
-                    Registry.WriteString(ValueName, Value);
-                    // The key is closed only after a successful write, so the value is committed
-                    // before Free runs.
-                    Registry.CloseKey();
-                    Result = true;
+                    Registry.RootKey = Root;
+                    // OpenKey is called with true, so a missing key path is created. The result is
+                    // false only when the key cannot be opened or created.
+                    if (Registry.OpenKey(KeyName, true))
+                    {
+                        Registry.WriteString(ValueName, Value);
+                        // The key is closed only after a successful write, so the value is committed
+                        // before Free runs.
+                        Registry.CloseKey();
+                        Result = true;
+                    }
+                }
+                finally
+                {
+                    Registry.Free();
                 }
             }
-            finally
+            catch (Exception __exception)
             {
-                Registry.Free();
+                if (RaiseException)
+                {
+                    throw;
+                }
             }
 
             return Result;
@@ -166,7 +176,7 @@ namespace RegistryUtilsUnit
             Borland.Vcl.TRegistry Registry;
             bool Result = false;
 
-            // Unlike WriteString, failures here are swallowed unless RaiseException is set, and
+            // As in WriteString, failures here are swallowed unless RaiseException is set, and
             // the method then returns false.
             try
             {
