@@ -11,7 +11,7 @@ namespace ScaleUtilsUnit
         MDT_EFFECTIVE_DPI = 0,
         MDT_ANGULAR_DPI = 1,
         MDT_RAW_DPI = 2,
-        MDT_DEFAULT = 3
+        MDT_DEFAULT = 0
     }
 
     /// <summary>
