@@ -177,8 +177,7 @@ namespace ScaleUtilsUnit
     }
     
     /// <summary>
-    /// Width and Height are not used for the output size. The output is the source size scaled by
-    /// screen DPI over 96, so a 32x16 bitmap at 120 DPI becomes 40x20. The caller owns the returned
+    /// Width and Height set the output size. The caller owns the returned
     /// bitmap.
     /// </summary>
     public static TBitmap ScaleImage(TObject Self, TBitmap Bitmap, int Width, int Height, bool UseAutoTransparent, TColor BackgroundColor)
@@ -186,9 +185,9 @@ namespace ScaleUtilsUnit
       TBitmap Result = new TBitmap();
       
       int NewWidth;
-      NewWidth = (int)System.Math.Round(Bitmap.Width*Borland.Vcl.Units.Forms.Screen.PixelsPerInch/96d);
+      NewWidth = Width;
       int NewHeight;
-      NewHeight = (int)System.Math.Round(Bitmap.Height*Borland.Vcl.Units.Forms.Screen.PixelsPerInch/96d);
+      NewHeight = Height;
 
       System.Drawing.Graphics G;
       MemoryStream MemStream;
