@@ -29,12 +29,12 @@ namespace ScreenCursorStackUnit
                 Forms.Screen.Cursor = (TCursor)(Object)
                     ScreenCursorStackUnit.Units.ScreenCursorStackUnit.ScreenCursorStack
                         .Last();
-                // Remove is given the last value, so it drops an equal entry, which may not be the
-                // last one when cursors repeat.
+                // Delete is given the last index, so it drops the last entry even when cursors
+                // repeat.
                 ScreenCursorStackUnit.Units.ScreenCursorStackUnit.ScreenCursorStack
-                    .Remove(
+                    .Delete(
                         ScreenCursorStackUnit.Units.ScreenCursorStackUnit
-                            .ScreenCursorStack.Last());
+                            .ScreenCursorStack.Count - 1);
             }
             else
             {
