@@ -67,13 +67,14 @@ namespace VelleRex
 			FFileSystemWatcher.EnableRaisingEvents = true;
 		}
 		/// <summary>
-		/// Only sets the flag; the watcher is not stopped here, so notifications can still arrive
-		/// after Dispose.
+		/// Stops and releases the watcher, so no further notifications arrive after Dispose.
 		/// </summary>
 		public virtual void Dispose()
 		{
 			if (!Disposed_)
 			{
+				FFileSystemWatcher.EnableRaisingEvents = false;
+				FFileSystemWatcher.Dispose();
 				Disposed_ = true;
 			}
 		}
