@@ -330,7 +330,7 @@ namespace VelraLin
                     isUncPath = true;
                 }
                 // A trailing backslash is removed except from a drive root such as "C:\".
-                if (ThePath[ThePath.Length - 1] == '\\')
+                if ((ThePath != "") && (ThePath[ThePath.Length - 1] == '\\'))
                 {
                     bool isDriveRoot = (ThePath.Length == 3) && ('A' <= ThePath[0]) && (ThePath[0] < '[') && (ThePath[1] == ':');
                     if (!isDriveRoot)
@@ -605,6 +605,7 @@ namespace VelraLin
             set
             {
                 FOverrideTempPath = value;
+                FTempPathValidated = false;
             }
         }
 
