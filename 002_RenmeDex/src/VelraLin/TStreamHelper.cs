@@ -17,14 +17,13 @@ namespace VelraLin
     public static void WriteString(TStream Stream, string S)
     {
       int i;
-      i = S?.Length ?? 0;
-      // The length is the character count, but the payload comes from BytesOf. ReadString reads
-      // back exactly this many bytes, so the format only stays aligned when each character encodes
-      // to one byte.
+      byte[] iRef = S != null ? Borland.Delphi.Units.System.BytesOf(S) : null;
+      i = iRef?.Length ?? 0;
+      // The length is the byte count of the payload from BytesOf. ReadString reads back exactly
+      // this many bytes.
       Stream.WriteBuffer(i, 4);
       if (i > 0)
       {
-        byte[] iRef = Borland.Delphi.Units.System.BytesOf(S);
         Stream.WriteBuffer((byte[])iRef, i);
       }
     }
