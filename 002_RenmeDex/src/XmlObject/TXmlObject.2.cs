@@ -252,7 +252,7 @@ namespace XmlObject {
                                     || ((ADefaultAsEmpty && (intValue != TypInfo.GetOrdPropDefault(propInfo))) 
                                     == true)) {
                             // Chars are written as a hex character reference, e.g. 'A' gives
-                            // "%#41;"; SetPropertyAsStr reads only "0x" and "x" prefixes back.
+                            // "%#41;"; SetPropertyAsStr reads this form and "0x" and "x" prefixes back.
                             result = ((("%#" 
                                         + SysUtils.IntToHex(intValue, 2)) + ";"));
                         }
@@ -454,9 +454,11 @@ namespace XmlObject {
                             break;
                         case TTypeKind.tkChar: 
                         case TTypeKind.tkWChar: 
-                            // "0x41" and "x41" are rewritten to Delphi's "$41" hex form; text that
+                            // "%#41;", "0x41" and "x41" are rewritten to Delphi's "$41" hex form; text that
                             // does not parse gives char 0.
-                            strValue = SysUtils.StringReplace(AValue, "0x", "$", TReplaceFlags.rfIgnoreCase);
+                            strValue = SysUtils.StringReplace(AValue, "%#", "$", default(TReplaceFlags));
+                            strValue = SysUtils.StringReplace(strValue, ";", "", default(TReplaceFlags));
+                            strValue = SysUtils.StringReplace(strValue, "0x", "$", TReplaceFlags.rfIgnoreCase);
                             strValue = SysUtils.StringReplace(strValue, "x", "$", TReplaceFlags.rfIgnoreCase);
                             TypInfo.SetOrdProp(this, propInfo, SysUtils.StrToIntDef(strValue, 0));
                             break;
@@ -480,9 +482,9 @@ namespace XmlObject {
                                     floatValue = Borland.Delphi.Units.System.Frac((double)ConvertDateTime(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TXmlObject.cu, AValue));
                                     break;
                                 default: 
-                                    // Plain floats must use "." as the decimal point; any other
-                                    // text throws and is rewrapped below.
-                                    floatValue = SysUtils.StrToFloat(AValue, FormatSettings);
+                                    // Plain floats must use "." as the decimal point; empty text
+                                    // gives 0 and any other text throws and is rewrapped below.
+                                    floatValue = ((AValue == "") ? 0 : SysUtils.StrToFloat(AValue, FormatSettings));
                                     break;
                             }
                             TypInfo.SetFloatProp(this, propInfo, floatValue);
