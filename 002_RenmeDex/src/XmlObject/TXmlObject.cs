@@ -556,6 +556,9 @@ namespace XmlObject
        // replace there is no "x" left, so the second replace does nothing on "0x" input.
        s = SysUtils.StringReplace(AValue,"0x","$",TReplaceFlags.rfIgnoreCase);
        s = SysUtils.StringReplace(s,"x","$",TReplaceFlags.rfIgnoreCase);
+       // The written form "%#41;" also becomes "$41".
+       s = SysUtils.StringReplace(s,"%#","$",TReplaceFlags.rfIgnoreCase);
+       s = SysUtils.StringReplace(s,";","",TReplaceFlags.rfReplaceAll);
        TypInfo.SetOrdProp(this, p, SysUtils.StrToIntDef(s, 0));
        break;
       case TTypeKind.tkEnumeration:
@@ -583,7 +586,14 @@ namespace XmlObject
           break;
 
         default:
-           d = SysUtils.StrToFloat(AValue,Fs);
+           if (string.IsNullOrEmpty(AValue))
+           {
+            d = 0;
+           }
+           else
+           {
+            d = SysUtils.StrToFloat(AValue,Fs);
+           }
 
            break;
        }
@@ -1112,6 +1122,11 @@ namespace XmlObject
     ts = StrUtils.MidStr(ts, 1, Tstr - 1);
 
    }
+   else if (Borland.Delphi.Units.System.Pos(":", ts) > 0)
+   {
+    ds = ts;
+    ts = "";
+   }
 
    string OldDateFormat = SysUtils.ShortDateFormat;
    string OldDateSeparator = SysUtils.DateSeparator;
@@ -1264,19 +1279,17 @@ namespace XmlObject
 
      }
 
-     // Control characters below 32, the 127..159 range, and anything above 255 are tested here.
-     // The result of Remove is not assigned, so the string is not changed by this call.
+     // Control characters below 32, the 127..159 range, and anything above 255 are removed here.
      if ((ch >= 0) && ((ch < 32) || (ch >= 127) && (ch < 160)) || (ch > 255))
      {
-      result.Remove(j, 1);
+      result = result.Remove(j - 1, 1);
 
      }
 
-     // Tab and the 127..159 range are tested for a numeric reference such as "&#9;". As with
-     // Remove, the value Insert returns is not kept.
+     // Tab and the 127..159 range are written as a numeric reference such as "&#9;".
      if ((ch == 9) || (ch >= 127) && (ch < 160))
      {
-      result.Insert(j, SysUtils.Format("&#%d;",new object[]
+      result = result.Insert(j - 1, SysUtils.Format("&#%d;",new object[]
                                        {
                                         ch}));
      }
@@ -1472,9 +1485,9 @@ namespace XmlObject
 
       // Values go through their string form with ADefaultAsEmpty false, so defaults are copied
       // too. Properties the source does not declare come back as "".
-      s = ((TXmlObject)Source).GetPropertyAsStr(p.Name, false);
+      s = ((TXmlObject)Source).GetPropertyAsStr(GetPropertyName(p), false);
 
-      SetPropertyAsStr(p.Name, s);
+      SetPropertyAsStr(GetPropertyName(p), s);
 
 
       i++;
