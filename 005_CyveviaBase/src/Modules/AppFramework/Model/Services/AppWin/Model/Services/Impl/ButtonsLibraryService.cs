@@ -74,8 +74,8 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Model.Services
         public IStatusIndicator RegisterEntryPoint(string caption, Image icon, Func<object> function, Brush color, 
             bool isEnabled, int buttonTypeId)
         {
-            // Unlike RegisterNewEntryPoint, this path never raises LibraryContentUpdated.
-            // Subscribers see the new button only by reading Library or after a later update.
+            // Like RegisterNewEntryPoint, this path raises LibraryContentUpdated.
+            // Subscribers are notified once the new button is added to Library.
             IEntryPoint newEntryPoint = container.Resolve<IEntryPoint>();
             newEntryPoint.Caption = caption;
             newEntryPoint.Icon = icon;
@@ -85,6 +85,7 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Model.Services
             newEntryPoint.Type = buttonTypeId;
 
             library.Add(newEntryPoint);
+            OnLibraryContentUpdated();
             // The returned indicator is the same instance stored in the library, so callers can
             // update that button's status through it.
             return newEntryPoint;
