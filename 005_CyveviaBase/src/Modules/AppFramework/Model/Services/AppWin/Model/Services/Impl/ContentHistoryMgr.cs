@@ -76,11 +76,11 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Model.Services
             if (currentItem != null)
             {
                 // Prevent duplicate entries
-                if (currentItem.GetType() == newCurrent.GetType())
+                if (Equals(currentItem, newCurrent))
                 {
-                    // The same runtime type as the current item means the whole step is skipped.
+                    // An item equal to the current item means the whole step is skipped.
                     // Current stays and nothing is pushed, but callers still clear or pop their
-                    // list. Once an item is current, newCurrent must not be null.
+                    // list.
                     return;
                 }
 
