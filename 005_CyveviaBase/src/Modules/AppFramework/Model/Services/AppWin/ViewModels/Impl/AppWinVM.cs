@@ -144,6 +144,12 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.ViewModels.Imp
             get { return shownContent; }
             set
             {
+                // Content that is replaced before it loads ends its tracking entry here.
+                if (shownContent is System.Windows.FrameworkElement previous)
+                {
+                    previous.Loaded -= VisualElementLoaded;
+                }
+                ProgressOfShowing = Guid.Empty;
                 // Only an element that has not loaded yet starts a tracking entry.
                 // VisualElementLoaded ends it once the element appears.
                 if (value is System.Windows.FrameworkElement element)
