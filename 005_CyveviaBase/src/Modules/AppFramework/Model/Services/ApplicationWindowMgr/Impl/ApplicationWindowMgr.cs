@@ -542,9 +542,11 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.ApplicationWindowMgr.
             MainWindowSettings.Left = (int)window.Left;
             MainWindowSettings.WindowState = window.WindowState;
 
-            // This is invoked without a null check, so PeformOnClosing must be set before the
-            // window can be closed.
-            this.PeformOnClosing();
+            // PeformOnClosing is optional; it is invoked only when it has been set.
+            if (this.PeformOnClosing != null)
+            {
+                this.PeformOnClosing();
+            }
         }
 
     }
