@@ -178,9 +178,9 @@ namespace Cyvevia.Base.Services.DialogService
             win.Content = view;
 
             // The main window is made owner only when it is a different, loaded window; owning a
-            // window by itself, or by one not yet shown, is rejected by WPF. This reads
-            // Application.Current.MainWindow without a null check, so a main window must exist.
-            if (Application.Current.MainWindow != win && Application.Current.MainWindow.IsLoaded)
+            // window by itself, or by one not yet shown, is rejected by WPF. When no main window
+            // exists, the dialog is shown without an owner.
+            if (Application.Current.MainWindow != win && Application.Current.MainWindow != null && Application.Current.MainWindow.IsLoaded)
             {
                 win.Owner = Application.Current.MainWindow;
             }
