@@ -24,12 +24,12 @@ namespace Cyvevia.Base.Services.DialogService.Resources.Model.Behaviors
 
         public static string GetIsDefaultFocus(DependencyObject obj)
         {
-            return (string)obj.GetValue(IsDefaultFocusProperty);
+            return Convert.ToString(obj.GetValue(IsDefaultFocusProperty));
         }
 
         public static void SetIsDefaultFocus(DependencyObject obj, string value)
         {
-            obj.SetValue(IsDefaultFocusProperty, value);
+            obj.SetValue(IsDefaultFocusProperty, Convert.ToBoolean(value));
         }
 
 
