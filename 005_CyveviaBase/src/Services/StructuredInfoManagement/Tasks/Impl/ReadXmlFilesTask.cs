@@ -167,7 +167,7 @@ namespace Cyvevia.Base.Services.StructuredInfoManagement.Tasks.Impl
                             var cellElements = element.Nodes().Select(x => x as XElement);
                             if (!cellElements.Contains(null) || cellElements.Count() >= 6)
                             {
-                                taxOffice.RegionCode = cellElements.ElementAt(0) == null ? cellElements.ElementAt(0).ToString() : cellElements.ElementAt(0).Value;
+                                taxOffice.RegionCode = cellElements.ElementAt(0) == null ? string.Empty : cellElements.ElementAt(0).Value;
                                 taxOffice.OfficeCode = cellElements.ElementAt(1).Value;
                                 taxOffice.Address = cellElements.ElementAt(2).Value;
                                 taxOffice.PostalNumber = cellElements.ElementAt(3).Value;
