@@ -16,17 +16,17 @@ namespace Cyvevia.Base.Services
         [DebuggerStepThrough]
         public static void Use(Action action, string header = null)
         {
-            // With no tracker assigned the action is never run.
-            if (Instance == null) return;
+            // With no tracker assigned the action is run directly.
+            if (Instance == null) { action(); return; }
             Instance.AutoTrackAction(action, header);
         }
 
         [DebuggerStepThrough]
         public static Task UseAsync(Func<Task> taskFunc, string header = null)
         {
-            // With no tracker, taskFunc is never invoked and an already completed task is
+            // With no tracker, taskFunc is invoked directly and its task is
             // returned.
-            if (Instance == null) return Task.FromResult(0);
+            if (Instance == null) return taskFunc();
             // taskFunc runs here, so its task has started before tracking begins.
             return Instance.AutoTrackActionAsync(taskFunc(), header);
         }
