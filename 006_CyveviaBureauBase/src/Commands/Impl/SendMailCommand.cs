@@ -213,6 +213,7 @@ namespace Cyvevia.Bureau.Base.Commands.Impl
                 // Convert.ToInt32 throws on a non-numeric client id; CanExecute does not check
                 // that part.
                 this.clientId = Convert.ToInt32(mails[2]);
+                this.contactPersonId = null;
                 if (mails.Length > 3)
                 {
                     this.contactPersonId = Convert.ToInt32(mails[3]);
