@@ -89,7 +89,7 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
         /// Service provider de la recherche en cours
         /// </summary>
         public static readonly DependencyProperty SearchProviderProperty =
-             DependencyProperty.Register("SearchProvider", typeof(IPartnerMemberSearchProvider), typeof(PartnerMemberSearchControl), new PropertyMetadata(null));
+             DependencyProperty.Register("SearchProvider", typeof(IPartnerMemberSearchProvider), typeof(PartnerMemberSearchControl), new PropertyMetadata(null, SearchProviderChanged));
         /// <summary>
         /// Nombre de charactères minimales pour qu'une recherche soit valide
         /// </summary>
@@ -200,22 +200,34 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
             _cache = new CacheItem { Text = "", Value = null };
             // Before the first search, Tag shows the count format with zero results.
             Tag = string.Format(ResourcesBureauBase.Result_Count, 0);
-            // The provider comes from the container and is stored in the dependency property. A
-            // provider bound later replaces this value, but the OnSearchFinished handler stays on
-            // this first one.
+            // The provider comes from the container and is stored in the dependency property.
+            // SearchProviderChanged gives it, and any provider bound later in its place, the
+            // OnSearchFinished handler.
             SearchProvider = UnityForBureauBase.Mgr.Resolve<IPartnerMemberSearchProvider>();
+        }
 
-            // The handler runs for every search this provider finishes, including extended ones.
-            // It opens the popup, so _popup must already be set by OnApplyTemplate before a search
-            // can end.
-            SearchProvider.OnSearchFinished += (sender, args) =>
-            {
-                _popup.IsOpen = true;
-                // The result count shown in Tag comes from the provider's result at the time the
-                // search ends, for example "3" when three entries came back.
-                Tag = string.Format(ResourcesBureauBase.Result_Count, SearchProvider.SearchResult.Count());
-                IsSearchProgress = false;
-            };
+        private static void SearchProviderChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            // The handler moves from the old provider to the new one, so only the provider in use
+            // reports to this control.
+            var control = (PartnerMemberSearchControl)d;
+            if (e.OldValue is IPartnerMemberSearchProvider oldProvider)
+                oldProvider.OnSearchFinished -= control.SearchFinished;
+            if (e.NewValue is IPartnerMemberSearchProvider newProvider)
+                newProvider.OnSearchFinished += control.SearchFinished;
+        }
+
+        /// <summary>
+        /// Runs for every search the provider finishes, including extended ones. It opens the
+        /// popup, so _popup must already be set by OnApplyTemplate before a search can end.
+        /// </summary>
+        private void SearchFinished(object sender, PartnerMemberSearchProviderEventArgs args)
+        {
+            _popup.IsOpen = true;
+            // The result count shown in Tag comes from the provider's result at the time the
+            // search ends, for example "3" when three entries came back.
+            Tag = string.Format(ResourcesBureauBase.Result_Count, SearchProvider.SearchResult.Count());
+            IsSearchProgress = false;
         }
 
         /// <summary>
@@ -591,7 +603,7 @@ namespace Cyvevia.Bureau.Base.Controls.PartnerMemberSearchControl.Impl
                 // si la recherche est arrêter en cours de route, il ne faut pas oublier de mettre à jour la source pour ne pas perdre la donnée entrée
                 var expression = GetBindingExpression(TextBox.TextProperty);
                 if (expression != null)
-                    expression.UpdateTarget();
+                    expression.UpdateSource();
 
                 MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
                 _popup.IsOpen = false;
