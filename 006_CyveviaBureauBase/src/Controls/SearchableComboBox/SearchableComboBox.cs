@@ -70,7 +70,7 @@ namespace Cyvevia.Bureau.Base.Controls.SearchableComboBox
             textBox.AutoWordSelection = false;
             // The provider is called once per crossing of the three-character threshold and its
             // result reused while the text stays at three or more characters.
-            if ((textBox.Text.Length > 2) && searchableItems == null)
+            if ((textBox.Text.Length > 2) && searchableItems == null && ItemsSourceProvider != null)
             {
                 searchableItems = ItemsSourceProvider();
             }
@@ -92,7 +92,7 @@ namespace Cyvevia.Bureau.Base.Controls.SearchableComboBox
                     // At most 50 matches are kept, compared case-insensitively as substrings, so
                     // "ann" matches "Joanna".
                     var list =
-                        searchableItems.Where(x => x.Name.ToLower().Contains(textBox.Text.ToLower())).Take(50).ToList
+                        (searchableItems ?? Enumerable.Empty<ISearchableEntity>()).Where(x => x.Name.ToLower().Contains(textBox.Text.ToLower())).Take(50).ToList
                             (
                             );
                     if (searchableItems != null)
