@@ -364,6 +364,10 @@ namespace Cyvevia.Bureau.Base.GalreVel.ComboBoxs
                             // first 50 in source order.
                             var searchablePersonEntities = searchableItems.Where(x => (x.Name.ToLower().Contains(searchString.ToLower())) || (x.SSN != null && x.SSN.ToLower().Contains(searchString.ToLower()) || x.ClientNumber!=null && x.ClientNumber.ToLower().Contains(searchString.ToLower()))).Take(50).ToList<SlimPerson>();
 
+                            if (this.ItemsSource == null)
+                            {
+                                this.Items.Clear();
+                            }
                             this.ItemsSource = searchablePersonEntities;
 
                             // The text box was checked to be non-empty at the start of this
