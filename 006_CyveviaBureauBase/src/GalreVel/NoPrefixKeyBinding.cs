@@ -17,7 +17,7 @@ namespace Cyvevia.Bureau.Base.GalreVel
 
         public NoPrefixKeyGesture() : base(Key.None) { }
 
-        public NoPrefixKeyGesture(Key key) : base(key) { }
+        public NoPrefixKeyGesture(Key key) : base(key) { Key = key; }
 
         /// <summary>
         /// Matches on the key alone, with modifiers ignored, so the binding fires on the bare key
