@@ -66,8 +66,11 @@ namespace Cyvevia.Bureau.Base.Helper
 
                 foreach (var keyValue in attributes)
                 {
-                    // On an existing element, a key it lacks leaves Attributes[key] null and this
-                    // line throws.
+                    // On an existing element, a key it lacks is added as a new attribute first.
+                    if (node.Attributes[keyValue.Key] == null)
+                    {
+                        node.Attributes.Append(xmlConfigDocument.CreateAttribute(keyValue.Key));
+                    }
                     node.Attributes[keyValue.Key].Value = keyValue.Value;
                 }
 
@@ -106,7 +109,12 @@ namespace Cyvevia.Bureau.Base.Helper
                 xmlConfigDocument.XmlResolver = null;
                 xmlConfigDocument.Load(filePath);
                 XmlNodeList nodes = xmlConfigDocument.SelectNodes(nodeXPath);
-                foreach (XmlNode node in nodes)
+                List<XmlNode> nodeList = new List<XmlNode>();
+                foreach (XmlNode selected in nodes)
+                {
+                    nodeList.Add(selected);
+                }
+                foreach (XmlNode node in nodeList)
                 {
                     node.ParentNode.RemoveChild(node);
                     result++;
