@@ -27,9 +27,9 @@ namespace Cyvevia.Bureau.Base.Helper
 
         public static DateTime GetNextMonthStartDate(DateTime dateTime)
         {
-            // The month is added first. For example, 31 January becomes 28 or 29 February, then
-            // day 1 of that month. The time is kept.
-            DateTime nextMonthStartDate = dateTime.AddMonths(1).AddDays(-dateTime.Day + 1);
+            // Day 1 of the month is taken first. For example, 31 January becomes 1 January, then
+            // 1 February. The time is kept.
+            DateTime nextMonthStartDate = dateTime.AddDays(-dateTime.Day + 1).AddMonths(1);
             return nextMonthStartDate;
         }
 
