@@ -48,9 +48,11 @@ namespace Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.Model.Tasks.Im
 				    xmlDoc.AppendChild(xmldecl);
 
 				    var uppdragsanmalanNode = xmlDoc.CreateElement(prefix1, "Uppdragsanmalan", prefix1Namespace);
-				    // SetAttribute with a colon in the name does not bind a namespace, so the xsi
-				    // and prefix declarations below are written as plain attributes.
-				    uppdragsanmalanNode.SetAttribute("xsi:schemaLocation", "http://xmls.skatteverket.se/se/skatteverket/bq/instans/gemensamInformationForBeskattning/1.0 Uppdragsanmalan.xsd");
+				    // The schema location is created in the xsi namespace, and the prefix
+				    // declarations below are written with SetAttribute.
+				    var schemaLocationAttribute = xmlDoc.CreateAttribute("xsi", "schemaLocation", "http://www.w3.org/2001/XMLSchema-instance");
+				    schemaLocationAttribute.Value = "http://xmls.skatteverket.se/se/skatteverket/bq/instans/gemensamInformationForBeskattning/1.0 Uppdragsanmalan.xsd";
+				    uppdragsanmalanNode.SetAttributeNode(schemaLocationAttribute);
 
 				    uppdragsanmalanNode.SetAttribute("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
 				    uppdragsanmalanNode.SetAttribute("xmlns:gebein", "http://xmls.skatteverket.se/se/skatteverket/bq/instans/gemensamInformationForBeskattning/1.0");
