@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Constants;
@@ -117,6 +118,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
                 // Subscribed after the initial fill, so preselecting saved tags neither starts a
                 // save nor touches availableTags. Afterwards, availableTags is kept as the
                 // complement of the selection.
+                var lastSelected = selectedTags.ToList();
                 selectedTags.CollectionChanged += (x, y) => 
                 {
                     if (y.NewItems != null)
@@ -135,10 +137,23 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Impl
                         }
                     }
 
+                    if (y.Action == NotifyCollectionChangedAction.Reset)
+                    {
+                        foreach (var o in lastSelected.Except(selectedTags))
+                        {
+                            availableTags.Add(o);
+                        }
+                    }
+
+                    lastSelected = selectedTags.ToList();
+
                     timer.Stop();
                     timer.Start();
 
-                    filteredCollectionRaisePropertyChaged();
+                    if (filteredCollectionRaisePropertyChaged != null)
+                    {
+                        filteredCollectionRaisePropertyChaged();
+                    }
                 };
 
                 timer.Tick += (sender, args) =>
