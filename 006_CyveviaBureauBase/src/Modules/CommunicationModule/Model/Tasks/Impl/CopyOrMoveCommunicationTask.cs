@@ -71,11 +71,12 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.Model.Tasks.Impl
                         var documents = selectedComm.Documents_Communications
                             .Select(x=>x.Document).ToList();
                         // The copy is added to the context but not saved here; the caller owns the
-                        // context and must call SaveChanges. Regardless of outcome this method
-                        // returns false.
+                        // context and must call SaveChanges. This method returns true once all
+                        // copies have been added.
                         context.Communications.Add(newCommunication);
                         SaveDocumentsToAttachmentFolder(documents, resultPersonId.Value, newCommunication, adminId);
                     }
+                    return true;
                 }
             }
             catch (Exception ex)
