@@ -161,7 +161,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
 
         private bool OKCommandCanExecute()
         {
-            if (SelectedContactPersonsB.Value != null && !SelectedContactPersonsB.Value.Any())
+            if (SelectedContactPersonsB.Value != null)
             {
                 return true;
             }
