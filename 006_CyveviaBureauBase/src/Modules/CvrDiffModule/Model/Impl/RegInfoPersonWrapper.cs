@@ -70,9 +70,9 @@ namespace Cyvevia.Bureau.Base.Modules.CvrDiffModule.Model.Impl
 
         public PersonTypeEnum? CompanyType { get { return _source.PersonTypeEnum; } }
         /// <summary>
-        /// Throws NullReferenceException when the person has no BranchOfTrade.
+        /// Returns null when the person has no BranchOfTrade.
         /// </summary>
-        public string IndustryCode { get { return _source.BranchOfTrade.Code; } }
+        public string IndustryCode { get { return _source.BranchOfTrade?.Code; } }
         public string IndustryDescription { get { return null; } }
         /// <summary>
         /// A missing registration date is shown as 1900-01-01, so this property never returns null.
