@@ -328,6 +328,19 @@ namespace Cyvevia.Bureau.Base.Modules.DatabaseAdministrationModule.ViewModel.Imp
                             ThreadCurrentCulturesHelper.SetCultures(ThreadCurrentCulturesHelper.CultureName);
                             CopyFile();
                         };
+                this.backgroundWorker.RunWorkerCompleted +=
+                    delegate(object sender, RunWorkerCompletedEventArgs args)
+                        {
+                            if (args.Error == null)
+                            {
+                                return;
+                            }
+                            var message = args.Error.InnerException != null ? args.Error.InnerException.Message : args.Error.Message;
+                            System.Windows.Application.Current.Dispatcher.Invoke(DispatcherPriority.Background, new Action(() =>
+                                {
+                                    DialogService.DialogProvider.MessageBox.Ok.Show(message, Properties.ResourcesBureauBase.Error_When_Creating_Backup_File);
+                                }));
+                        };
                 this.backgroundWorker.RunWorkerAsync();
             }
         }
