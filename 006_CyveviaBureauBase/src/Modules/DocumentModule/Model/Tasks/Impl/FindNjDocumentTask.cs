@@ -67,6 +67,7 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                            DocumentTypeEnum? documentTypeEnum, out bool isOkToExecuteCommand)
         {
             Document selectedDocument = null;
+            this.isOkToExecuteCommand = true;
 
             try
             {
@@ -111,9 +112,8 @@ namespace Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl
                 // with the cause kept as the inner exception.
                 throw new Exception("Error getting document", e);
             }
-            // The out parameter mirrors the field. The field is only reset to true by a selection
-            // in Do, so a false value left by an earlier call on the same instance carries over
-            // when no dialog runs.
+            // The out parameter mirrors the field. The field is reset to true at the start of Do,
+            // so only the current call decides its value.
             isOkToExecuteCommand = this.isOkToExecuteCommand;
             return selectedDocument;
         }
