@@ -90,11 +90,11 @@ namespace Cyvevia.Bureau.Base.Modules.MoveUserResponsibilityModule.ViewModels.Im
             // SaveChanges below; an exception before it leaves the database unchanged.
             using (IBureauDbContext context = configurator.Resolve<IBureauDbContext>())
             {
-                movedClientsList = MoveClients(context);
+                movedClientsList = ClientResponsibilityB.Value ? MoveClients(context) : null;
                 // Each step adds at most one, so this counts kinds of change, not rows: moving 40
                 // clients and 3 activities gives 2. Only "greater than zero" is used.
                 numberOfChanges += movedClientsList != null && movedClientsList.Any() ? 1 : 0;
-                numberOfChanges += MoveActivities(context) ? 1 : 0;
+                numberOfChanges += ClientAcitivitiesResponsibilityB.Value && MoveActivities(context) ? 1 : 0;
                 numberOfChanges += MoveCoworkersOnOperations(context) ? 1 : 0;
                 numberOfChanges += MoveCoworkersOnCheckpoints(context) ? 1 : 0;
                 numberOfChanges += MoveOperations(context) ? 1 : 0;
