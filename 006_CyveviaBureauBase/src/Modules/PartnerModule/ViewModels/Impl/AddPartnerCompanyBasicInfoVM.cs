@@ -74,10 +74,10 @@ namespace Cyvevia.Bureau.Base.Modules.PartnerModule.ViewModels.Impl
         #region BasicInfoVM/Commands
 
         /// <summary>
-        /// Subject must be set before the command state is queried. OK is enabled only while the
+        /// OK is disabled while no subject is set. OK is enabled only while the
         /// subject passes its own validation.
         /// </summary>
-        private bool OKCommandCanExecute() => Subject.IsValid();
+        private bool OKCommandCanExecute() => Subject != null && Subject.IsValid();
         private bool CancelCommandCanExecute() => true;
 
         private void OKCommandExecute()
