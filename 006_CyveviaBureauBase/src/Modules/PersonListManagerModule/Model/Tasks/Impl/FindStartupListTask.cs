@@ -144,7 +144,12 @@ namespace Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks.Impl
             }
 
             // A new view is created in the private folder only when neither folder holds a view;
-            // privateFolder is dereferenced here even when it was null above.
+            // without a private folder no view can be created and null is returned.
+            if (list == null && privateFolder == null)
+            {
+                return null;
+            }
+
             return list ?? createNewViewTask.CreateNewView(privateFolder.Id);
         }
 
