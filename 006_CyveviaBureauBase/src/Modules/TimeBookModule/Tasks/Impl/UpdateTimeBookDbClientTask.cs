@@ -244,8 +244,6 @@ namespace Cyvevia.Bureau.Base.Modules.TimeBookModule.Tasks.Impl
 
 				companyTypeName.MakeSqlSafe(),
 
-				" ",
-
 				client.Administrator != null ? client.Administrator.Signature.MakeSqlSafe() : clientIsNull,
 
 				clientOfficial != null ? clientOfficial.Official.PersonFullName.MakeSqlSafe() : clientIsNull,
