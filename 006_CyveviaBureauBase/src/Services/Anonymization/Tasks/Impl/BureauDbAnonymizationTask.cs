@@ -40,9 +40,8 @@ namespace Cyvevia.Bureau.Base.Services.Anonymization.Tasks.Impl
 
         /// <summary>
         /// When dbService is null the current database is used and nothing is switched or restored.
-        /// The returned task completes when every area has finished. The restore of the connection
-        /// string is a separate continuation, so it may still be pending when a caller sees the
-        /// returned task complete.
+        /// The returned task completes when every area has finished and the connection string has
+        /// been restored.
         /// </summary>
         public Task Do(DatabaseService dbService, AnonymizationStatus statusOutput, bool useCountrySpecificNames)
         {
@@ -58,17 +57,27 @@ namespace Cyvevia.Bureau.Base.Services.Anonymization.Tasks.Impl
             // This must run before the areas are started, because ChangePeopleInfoAsync reads
             // personNamesGenerator. An unsupported culture throws here, synchronously, before any
             // area begins.
-            UpdatePersonNames(useCountrySpecificNames);
+            try
+            {
+                UpdatePersonNames(useCountrySpecificNames);
+            }
+            catch
+            {
+                if (dbService != null)
+                    BaseDataContext.ConnectionString = origConnectionString;
+                throw;
+            }
             // Building the array starts every area at once. Each area sets its "In progress" text
             // before its first await, so the shared ProgressText ends up showing the last area in
             // the list until later updates arrive.
             var task = Task.WhenAll(AnonymizationTasks(statusOutput));
             
             if (dbService != null)
-                task.ContinueWith(t =>
+                task = task.ContinueWith(t =>
                 {
                     BaseDataContext.ConnectionString = origConnectionString;
-                });
+                    return t;
+                }).Unwrap();
 
             return task;
         }
