@@ -69,11 +69,12 @@ namespace Cyvevia.Bureau.Base.Services.BackupDatabase.Services.Impl
 				return Task.Run(backupFunc);
 			}
 
-			// ContinueWith runs the backup once the anonymize task ends, also when that task fails
-			// or is cancelled. A fault in it is not passed on to the returned task.
+			// ContinueWith runs the backup once the anonymize task ends successfully. When that task
+			// fails or is cancelled, no backup is made and the fault is passed on to the returned task.
 			return anonymizeDbAction(databaseService)
 						.ContinueWith(task =>
 						{
+							task.GetAwaiter().GetResult();
 							return backupFunc();
 						});
 
