@@ -298,7 +298,7 @@ namespace Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels.Impl
                 // so both are anonymized or neither is.
                 var isAlreadyAnonymized = anonymizerService.IsAlreadyAnonymized(bureauDbService.GetSqlConnection());
 
-                // The chosen handler is not passed to the backup calls below.
+                // The chosen handler is passed to the backup calls below.
                 PercentCompleteEventHandler handler;
 
                 if (bureauDbService.GetServer().ComputerNamePhysicalNetBIOS == Environment.MachineName)
@@ -319,7 +319,7 @@ namespace Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels.Impl
                 backupFileNames.Add(GetDbName(bureauDbService.DatabaseName, isAlreadyAnonymized), bureauBackupFileNameWithExtension);
 
                 var anonymizedBureauDbService = await _databaseCopyService.BackupDatabase(bureauDbService,
-                    SelectedPath.Value, bureauBackupFileNameWithExtension, null,
+                    SelectedPath.Value, bureauBackupFileNameWithExtension, handler,
                     AnonymizeDatabaseB.Value && (!isAlreadyAnonymized) ? AnonymizeBureauDb : (Func<DatabaseService, Task>)null);
 
                 if (IsIncludeBureauTimeDatabaseB.Value)
@@ -328,7 +328,7 @@ namespace Cyvevia.Bureau.Base.Services.BackupDatabase.ViewModels.Impl
                     backupFileNames.Add(GetDbName(bureauTimeDbService.DatabaseName, isAlreadyAnonymized), bureauTimeBackupFileNameWithExtension);
 
                     var anonymizedBureauTimeDbService = await _databaseCopyService.BackupDatabase(bureauTimeDbService,
-                        SelectedPath.Value, bureauTimeBackupFileNameWithExtension, null,
+                        SelectedPath.Value, bureauTimeBackupFileNameWithExtension, handler,
                         AnonymizeDatabaseB.Value && (!isAlreadyAnonymized) ? (ds) => _timeViewDbAnonymizationTask.Do(ds,anonymizedBureauDbService.DatabaseName) : (Func<DatabaseService, Task>)null);
 
                     // A result different from the source service means a temporary anonymized copy
