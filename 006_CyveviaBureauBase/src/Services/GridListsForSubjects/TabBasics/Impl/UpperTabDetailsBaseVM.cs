@@ -192,7 +192,7 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
 			// builds the inner tab and fills CurrentInnerTabB.
 			this.SelectedTabKeyB.After = _ => OnSelectedTabKeyChanged();
 			// If the requested key was removed above, the first remaining tab is chosen instead.
-			SelectedTabKeyB.Value = initialTabKey ?? TabItems.Keys.FirstOrDefault();
+			SelectedTabKeyB.Value = initialTabKey != null && TabItems.ContainsKey(initialTabKey) ? initialTabKey : TabItems.Keys.FirstOrDefault();
 			// These keys are never kept as the opening tab; the first tab is shown in their place.
 			if (SelectedTabKeyB.Value == "Korrespond.")
 			{
