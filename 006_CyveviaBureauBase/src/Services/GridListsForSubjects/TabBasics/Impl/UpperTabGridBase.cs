@@ -312,11 +312,14 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
             if (detailVM.Subject != null)
                 id = detailVM.Subject.Id;
 
-            // CloseTab may already dispose the view model, and it is disposed again below.
+            // CloseTab may already dispose the view model, so it is only disposed below when it is not.
             CloseTab(detailVM);
+            if (TabItems.Contains(detailVM))
+                return;
             View.DeleteRowByKey(id);
 
-            detailVM.Dispose();
+            if (!detailVM.IsDisposed)
+                detailVM.Dispose();
         }
     }
 }
