@@ -101,6 +101,8 @@ namespace Cyvevia.Bureau.Base.Services.Outlook.Impl
         // Reset on every call because personList is static and would otherwise keep people from
         // the previous mail.
         personList = new List<Person>();
+        functionaries.Clear();
+        ContactPersonFk = null;
         switch (parentFolderName)
         {
           // Folder names are compared exactly, so a folder with any other name, including a
@@ -158,12 +160,11 @@ namespace Cyvevia.Bureau.Base.Services.Outlook.Impl
             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
           if (result == DialogResult.Yes)
           {
-            // Only the first person found is kept. For Inbox mail that is the sender's own record,
+            // Every person found is kept. For Inbox mail the sender's own record comes first,
             // and the linked clients come after it in the list.
             SelectedClientList.Clear();
 
-            if (personList[0] != null)
-              SelectedClientList.Add(personList[0]);
+            SelectedClientList.AddRange(personList.Where(p => p != null));
 
             return true;
           }
@@ -211,16 +212,15 @@ namespace Cyvevia.Bureau.Base.Services.Outlook.Impl
 
     private static void GetClientOfficialAssigments(Person people, int clientId)
     {
-      // The functionaries list is static and is never cleared here, so clients from earlier
-      // lookups still count toward the clientId check.
+      // The functionaries list is static and is cleared once per mail, so clients from earlier
+      // lookups for the same mail still count toward the clientId check.
       foreach (var officialAssigment in people.OfficialAssignments.ToList())
       {
         if (officialAssigment.OfficialParent.IsClient)
           functionaries.Add(officialAssigment.OfficialParent);
       }
 
-      // ContactPersonFk is set only on a match and is never reset here, so a value from an earlier
-      // mail can remain.
+      // ContactPersonFk is set only on a match; it is reset once per mail before the lookups.
       if (functionaries.Where(x => x.Id == clientId).Any())
         ContactPersonFk = people.Id;
     }
