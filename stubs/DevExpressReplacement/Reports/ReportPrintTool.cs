@@ -25,18 +25,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>
         /// Shows the preview and waits until it is closed.
         /// </summary>
-        public void ShowPreviewDialog()
+        public void ShowPreviewDialog(UserLookAndFeel lookAndFeel)
         {
             PreviewForm.ShowDialog();
-        }
-
-        /// <summary>
-        /// Shows the preview without waiting, drawn in the system's look.
-        /// </summary>
-        public void ShowPreview(UserLookAndFeel lookAndFeel)
-        {
-            if (!PreviewForm.IsDisposed && !PreviewForm.Visible)
-                PreviewForm.Show();
         }
 
         public void Dispose()

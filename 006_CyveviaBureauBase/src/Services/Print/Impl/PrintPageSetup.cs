@@ -78,8 +78,7 @@ namespace Cyvevia.Bureau.Base.Services.Print.Impl
 					printTool.PreviewForm.WindowState = FormWindowState.Maximized;
 					printTool.PreviewForm.Refresh();
 					printTool.PreviewForm.PrintControl.ExecCommand(PrintingSystemCommand.ScaleMode);
-					printTool.ShowPreviewDialog();
-					printTool.ShowPreview(UserLookAndFeel.Default);
+					printTool.ShowPreviewDialog(UserLookAndFeel.Default);
 				}
 			}
 		}
