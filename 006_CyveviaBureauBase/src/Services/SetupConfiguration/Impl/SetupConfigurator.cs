@@ -118,15 +118,19 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
 
         public ICommand CreateWaitCursorCommand<T>(Action<T> executeMethod, Func<T, bool> canExecuteMethod = null)
         {
-            // The wait cursor tracking is ended only if executeMethod returns normally; an
-            // exception skips Finished.
+            // The wait cursor tracking is ended whether executeMethod returns normally or throws.
             return CreateCommand<T>(x =>
                                     {
                                         var waitHandle = WaitCursor.Instance.StartTracking();
 
-                                        executeMethod(x);
-
-                                        WaitCursor.Instance.Finished(waitHandle);
+                                        try
+                                        {
+                                            executeMethod(x);
+                                        }
+                                        finally
+                                        {
+                                            WaitCursor.Instance.Finished(waitHandle);
+                                        }
                                     }, canExecuteMethod);
         }
 
