@@ -87,7 +87,7 @@ namespace Cyvevia.Bureau.Base.Services.SsnDuplicateHandler.Model.Services.Impl
                 subjects,
                 callOnTakeOver,
                 appServices.OpenClientDetailTab,
-                callOnTakeOver,
+                callOnSecondTakeOver,
                 appServices.OpenNewClientFromSubjectId,
                 abortAction,
                 abortText);
