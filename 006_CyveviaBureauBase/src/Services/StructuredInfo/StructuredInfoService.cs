@@ -29,9 +29,9 @@ namespace Cyvevia.Bureau.Base.Services.StructuredInfo
             noMunicipalities = Cyvevia.Base.Services.StructuredInfoManagement.StructuredInfoManager.NorwayMuniciplaties;
             if (!string.IsNullOrEmpty(preSelectedMuniciplaityName))
             {
-                // SingleOrDefault throws if more than one municipality name is a prefix of the
-                // given text, so overlapping names must not both match.
-                Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality noMunicipality2 = noMunicipalities.SingleOrDefault<Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality>((Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality x) => preSelectedMuniciplaityName.ToLower().StartsWith(x.Name.ToLower()));
+                // FirstOrDefault only tests whether some municipality name is a prefix of the
+                // given text; overlapping names may match more than once.
+                Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality noMunicipality2 = noMunicipalities.FirstOrDefault<Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality>((Cyvevia.Base.Services.StructuredInfoManagement.Model.NO_Municipality x) => preSelectedMuniciplaityName.ToLower().StartsWith(x.Name.ToLower()));
                 if (noMunicipality2 != null)
                 {
                     // A municipality is preselected only on an exact, case-insensitive name match;
