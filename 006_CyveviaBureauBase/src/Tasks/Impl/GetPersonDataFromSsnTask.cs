@@ -53,7 +53,7 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
             if (client == null || string.IsNullOrEmpty(client.ClientNumber))
                 return false;
             // Sweden is excluded before the query is used, since no query is resolved for it.
-            return !ThreadCurrentCulturesHelper.IsSweden && personFromSsnQuery.IsValidSsnForQuery(client);
+            return !ThreadCurrentCulturesHelper.IsSweden && personFromSsnQuery != null && personFromSsnQuery.IsValidSsnForQuery(client);
         }
     }
 }
