@@ -492,9 +492,15 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
             var result = new List<SlimPerson>();
             // Both scoped modes first collect the allowed official ids from the system filter and
             // then load only active officials among them; these branches read adminId.Value, and
-            // the in-office branch also officeId.Value, so callers must supply them here.
+            // the in-office branch also officeId.Value, so an empty list is returned when a needed
+            // value is missing.
             if (isInOffice || isSearchMine)
             {
+                if (!adminId.HasValue || (isInOffice && !officeId.HasValue))
+                {
+                    return result;
+                }
+
                 using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
                 {
                     var officialIds = new List<int>();
