@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -91,7 +92,12 @@ namespace Cyvevia.Bureau.Base.Tasks.Impl
 							{
 								useProfileAppSettingValue = appSettingAttributeValue;
 							}
-							ConfigurationManager.RefreshSection("appSettings");
+							NameValueCollection appSettingsCollection = ConfigurationManager.AppSettings;
+							PropertyInfo readOnlyProperty = typeof(NameObjectCollectionBase).GetProperty(
+								"IsReadOnly",
+								BindingFlags.Instance | BindingFlags.NonPublic);
+							readOnlyProperty.SetValue(appSettingsCollection, false, null);
+							appSettingsCollection.Set(key, appSettingAttributeValue);
 						}
 						// DebugMode is read from the file's value even when the key already
 						// existed. A value that is not a boolean gives false.
