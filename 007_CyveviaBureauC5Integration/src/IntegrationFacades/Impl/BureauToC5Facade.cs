@@ -275,9 +275,9 @@ namespace Cyvevia.Bureau.C5Integration.IntegrationFacades.Impl
                 using (var dbContext = this.container.Resolve<IBureauDbContext>())
                 {
                     // Excludes the person's own row so that re-saving an existing client does not
-                    // flag its own number. SingleOrDefault throws if two other clients already
-                    // share the number.
-                    var client = dbContext.Clients.SingleOrDefault(x => x.Id != person.Id && x.ClientNumber == person.ClientNumber);
+                    // flag its own number. Any other client sharing the number makes it not
+                    // unique.
+                    var client = dbContext.Clients.FirstOrDefault(x => x.Id != person.Id && x.ClientNumber == person.ClientNumber);
                     if (client != null)
                     {
                         checkingResult = string.Format(ResourceC5Integration.Error_Client_Number_Not_Unique, person.ClientNumber);
