@@ -116,9 +116,9 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
         /// <returns></returns>
         public bool ProcessOneDirectory(string fromDirectory, string toDirectory, string errorDirectory)
         {
-            // Starts true and is cleared by the first failing file. Because of the short-circuit
-            // "&&" below, every file after that first failure is skipped and stays in the source
-            // folder until the next run.
+            // Starts true and is cleared by any failing file. Every file in the folder is still
+            // processed, so one failure does not keep the others waiting
+            // until the next run.
             bool ok = true;
             try
             {
@@ -128,9 +128,9 @@ namespace Cyvevia.Bureau.C5Integration.Tasks.Impl
                     String[] fileArray = Directory.GetFiles(fromDirectory, fileExtension, SearchOption.TopDirectoryOnly);
                     foreach (var fil in fileArray)
                     {
-                        // ProcessOneFile is evaluated only while ok is still true, so failures do
-                        // not add up; they halt the rest of this directory.
-                        ok = ok && ProcessOneFile(fil, toDirectory, errorDirectory);
+                        // ProcessOneFile is evaluated for every file, so a failure does not halt
+                        // the rest of this directory.
+                        ok = ProcessOneFile(fil, toDirectory, errorDirectory) && ok;
                     }
                 }
                 else 
