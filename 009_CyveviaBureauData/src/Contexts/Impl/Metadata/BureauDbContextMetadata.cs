@@ -386,15 +386,15 @@ namespace Cyvevia.Bureau.Data.Contexts.Impl.Metadata {
         }
 
         /// <summary>
-        /// Unlike the other properties, the name of this property differs from the constant it
-        /// uses. The path text comes from ClientOperationTypes, not OperationTypes.
+        /// Like the other properties, the name of this property matches the constant it uses.
+        /// The path text comes from OperationTypes.
         /// OfficeOperationTypes has no path property here at all.
         /// </summary>
         public static PropertyPath OperationTypesPath
         {
             get
             {
-                return new PropertyPath(ClientOperationTypes);
+                return new PropertyPath(OperationTypes);
             }
         }
 
