@@ -292,7 +292,7 @@ namespace Cyvevia.Bureau.Data.Contexts.Metadata
 
         public static PropertyPath OperationAssignmentTypesPath { get { return new PropertyPath(OperationAssignmentTypes); } }
 
-        public static PropertyPath OperationTypesPath { get { return new PropertyPath(ClientOperationTypes); } }
+        public static PropertyPath OperationTypesPath { get { return new PropertyPath(OperationTypes); } }
 
         public static PropertyPath FiscalYearTypesPath { get { return new PropertyPath(FiscalYearTypes); } }
 
