@@ -17,20 +17,20 @@ namespace Cyvevia.Bureau.Modules.EndDateTemplatesModule.Source.Services
 
 			foreach (var year in years)
 			{
-				// These three dates are added only under a Danish culture; the rest apply to every
+				// These four dates are added only under a Danish culture; the rest apply to every
 				// culture.
 				if (ThreadCurrentCulturesHelper.IsDenmark)
 				{
-					hm.Add(new DateTime(year, 5, 6));
+					hm.Add(new DateTime(year, 6, 5));
 					hm.Add(GetWhitSunday(year));
 					hm.Add(GetWhitMonday(year));
+					hm.Add(GetGreatPrayerDay(year));
 				}
 
 				hm.Add(CalculateEasterSunday(year));
 				hm.Add(GetEasterMonday(year));
 				hm.Add(GetAscensionDay(year));
 				hm.Add(GetGoodFriday(year));
-				hm.Add(GetGreatPrayerDay(year));
 				hm.Add(GetMaundyThursday(year));
 				hm.Add(new DateTime(year, 12, 31));// Nyårsafton
 
