@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Drawing.Imaging;
 
 namespace Cyvevia.Bureau.Data.Entities.Impl
 {
@@ -37,9 +38,9 @@ namespace Cyvevia.Bureau.Data.Entities.Impl
             {
                 using (var ms = new MemoryStream())
                 {
-                    // Saves in the image's original RawFormat, so a PNG stays a PNG; the stream is
-                    // disposed once the bytes are copied out.
-                    value.Save(ms, value.RawFormat);
+                    // Saves in the image's original RawFormat (PNG for images built in memory), so a
+                    // PNG stays a PNG; the stream is disposed once the bytes are copied out.
+                    value.Save(ms, value.RawFormat.Equals(ImageFormat.MemoryBmp) ? ImageFormat.Png : value.RawFormat);
                     Data = ms.ToArray();
                 }
                 // Assigning Data also raises its own notification, so setting Image notifies for
