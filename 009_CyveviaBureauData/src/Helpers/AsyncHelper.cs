@@ -112,9 +112,14 @@ namespace Cyvevia.Bureau.Data.Helpers
 			}, null);
 			// This blocks the calling thread, running posted callbacks, until the item that sets
 			// done has run.
-			syncContext.BeginMessageLoop();
-
-			SynchronizationContext.SetSynchronizationContext(oldContext);
+			try
+			{
+				syncContext.BeginMessageLoop();
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(oldContext);
+			}
 		}
 
 		/// <summary>
@@ -146,8 +151,14 @@ namespace Cyvevia.Bureau.Data.Helpers
 					syncContext.EndMessageLoop();
 				}
 			}, null);
-			syncContext.BeginMessageLoop();
-			SynchronizationContext.SetSynchronizationContext(oldContext);
+			try
+			{
+				syncContext.BeginMessageLoop();
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(oldContext);
+			}
 			return returnValue;
 		}
 
