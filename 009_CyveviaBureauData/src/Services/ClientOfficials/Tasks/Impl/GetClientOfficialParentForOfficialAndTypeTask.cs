@@ -83,6 +83,7 @@ namespace Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.Impl
                     // realistic query date.
                     clientOfficial.FromDate = new DateTime(1980, 1, 1);
                     clientOfficial.IsSelected = true;
+                    dbContext.ClientOfficials.Add(clientOfficial);
                     dbContext.SaveChanges();
 
                 }
