@@ -98,12 +98,15 @@ namespace Cyvevia.Bureau.Data.Services
 
             protected byte[] Transform(byte[] buffer, ICryptoTransform transform)
             {
-                MemoryStream stream = new MemoryStream();
-                using (CryptoStream cs = new CryptoStream(stream, transform, CryptoStreamMode.Write))
+                lock (transform)
                 {
-                    cs.Write(buffer, 0, buffer.Length);
+                    MemoryStream stream = new MemoryStream();
+                    using (CryptoStream cs = new CryptoStream(stream, transform, CryptoStreamMode.Write))
+                    {
+                        cs.Write(buffer, 0, buffer.Length);
+                    }
+                    return stream.ToArray();
                 }
-                return stream.ToArray();
             }
         }
     }
