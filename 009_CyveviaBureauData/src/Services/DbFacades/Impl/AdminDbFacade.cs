@@ -107,9 +107,9 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 
         public string GetAdminPasswordBySignature(IBureauDbContext context, string signature)
         {
-            // When no administrator has this signature, SingleOrDefault yields null and reading
-            // Password throws; duplicate signatures throw in SingleOrDefault.
-            return context.Administrators.SingleOrDefault(x => x.Signature == signature).Password;
+            // When no administrator has this signature, null is returned; duplicate signatures
+            // throw in SingleOrDefault.
+            return context.Administrators.Where(x => x.Signature == signature).Select(x => x.Password).SingleOrDefault();
         }
 
 
@@ -131,9 +131,9 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 
         public void UpdateAdminFavorite(IBureauDbContext context, AdminFavorite item)
         {
-            // Marks the favourite Unchanged, so any edits made to it are not written on the next
+            // Marks the favourite Modified, so any edits made to it are written on the next
             // SaveChanges.
-            context.ObjectContext.ObjectStateManager.ChangeObjectState(item, System.Data.Entity.EntityState.Unchanged);
+            context.ObjectContext.ObjectStateManager.ChangeObjectState(item, System.Data.Entity.EntityState.Modified);
         }
 
         #endregion
@@ -303,15 +303,15 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
         {
             using (var context = this.container.Resolve<IBureauDbContext>())
             {
-                // Deactivation check: if the stored group holds this admin and exactly one active
-                // member, that member is taken to be this admin, so deactivating would leave zero.
+                // Deactivation check: if the stored group holds this admin as active and has exactly
+                // one active member, that member is this admin, so deactivating would leave zero.
                 // With two active members, count is 2 and the save proceeds.
                 if (!admin.IsActiveAdministrator)
                 {
                     // Single throws if the system administrator access level row is absent, so
                     // that row is a precondition for every save.
                     var accessGroup = context.AccessLevelTypes.Single(x => x.Id == SystemAdministratorId);
-                    if (accessGroup.Person.Select(x => x.Id).Contains(admin.Id))
+                    if (accessGroup.Person.Where(x => x.IsActiveAdministrator).Select(x => x.Id).Contains(admin.Id))
                     {
                         var count = accessGroup.Person.Count(x => x.IsActiveAdministrator);
                         if (count == 1)
@@ -328,7 +328,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                 if (admin.AccessLevelFk != SystemAdministratorId)
                 {
                     var accessGroup = context.AccessLevelTypes.Single(x => x.Id == SystemAdministratorId);
-                    if (accessGroup.Person.Select(x => x.Id).Contains(admin.Id))
+                    if (accessGroup.Person.Where(x => x.IsActiveAdministrator).Select(x => x.Id).Contains(admin.Id))
                     {
                         var count = accessGroup.Person.Count(x => x.IsActiveAdministrator);
                         if (count == 1)
