@@ -699,7 +699,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                             x.OfficialFk == official.OfficialFk &&
                             x.OfficialTypeFk == official.OfficialTypeFk &&
                             (x.ToDate == null ||
-                             (x.ToDate != null && x.ToDate.Value.Date == official.FromDate.Value.Date.AddDays(-1))));
+                             (x.ToDate != null && official.FromDate != null && x.ToDate.Value.Date == official.FromDate.Value.Date.AddDays(-1))));
 
                 if (prevSamefunctionConnection.Any())
                 {
@@ -715,7 +715,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                     var samefunctionConnectionAfter = client.Officials.Where(x =>
                         x.OfficialFk == official.OfficialFk &&
                         x.OfficialTypeFk == official.OfficialTypeFk &&
-                        official.FromDate.Value.Date < x.FromDate.Value.Date);
+                        x.FromDate != null && official.FromDate.Value.Date < x.FromDate.Value.Date);
 
                     if (samefunctionConnectionAfter.Any())
                     {
