@@ -101,7 +101,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             definition.ValidForFunctionaries = isValidForFunctionaries;
             definition.Description = description;
 
-            return AddCustomFieldDefinition(context, definition, defaultValue, values, false);
+            return AddCustomFieldDefinition(context, definition, defaultValue, values, true);
         }
 
         /// <summary>
