@@ -96,7 +96,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             {
                 // The node query is enumerated inside the using block, so Documents is loaded
                 // before the context is disposed.
-                var documentNodes = context.DocumentNodes.Where(x => x.ClientFk == clientId && x.Path.Equals(documentNodePath, StringComparison.CurrentCultureIgnoreCase));
+                var documentNodes = context.DocumentNodes.Where(x => x.ClientFk == clientId).ToList().Where(x => x.Path.Equals(documentNodePath, StringComparison.CurrentCultureIgnoreCase));
                 var allDocuments = new List<Document>();
 
                 foreach (var documentNode in documentNodes)
@@ -315,13 +315,13 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                 var documents = context.Documents.Include(x => x.DocumentNode).Where(x => x.ClientFk == clientId).ToList();
 
                 // SingleOrDefault throws when two documents of the client share a name and path,
-                // ignoring case. Because the selection is the int Id, a missing document yields 0,
-                // not null.
+                // ignoring case. Because the Id is selected as int?, a missing document yields
+                // null.
                 return
                     documents.Where(
                         x =>
                         x.ClientFk == clientId && x.FileName.Equals(fileName, StringComparison.CurrentCultureIgnoreCase) &&
-                        x.DocumentNode.Path.Equals(relativePath, StringComparison.CurrentCultureIgnoreCase)).Select(x => x.Id).
+                        x.DocumentNode.Path.Equals(relativePath, StringComparison.CurrentCultureIgnoreCase)).Select(x => (int?)x.Id).
                         SingleOrDefault();
             }
         }
