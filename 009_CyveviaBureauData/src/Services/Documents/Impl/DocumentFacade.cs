@@ -206,14 +206,27 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
         {
             try
             {
-                // The database record is renamed before the file is moved. If File.Move throws,
-                // for example because the target exists, the record already holds the new name and
+                // The file is moved before the database record is renamed. If File.Move throws,
+                // for example because the target exists, the record keeps the old name and
                 // the error is rewrapped.
-                var updatedDocument = docDbFacade.UpdateDocumentName(documentId, adminId, newDocumentName);
+                var moved = false;
                 // A missing old file is not an error. Only the record changes in that case.
                 if (File.Exists(oldDocumentFullPath))
                 {
                     File.Move(oldDocumentFullPath, newDocumentFullPath);
+                    moved = true;
+                }
+
+                Document updatedDocument;
+                try
+                {
+                    updatedDocument = docDbFacade.UpdateDocumentName(documentId, adminId, newDocumentName);
+                }
+                catch
+                {
+                    if (moved)
+                        File.Move(newDocumentFullPath, oldDocumentFullPath);
+                    throw;
                 }
                 
                 return updatedDocument;
