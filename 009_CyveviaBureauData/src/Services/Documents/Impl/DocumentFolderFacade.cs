@@ -1155,7 +1155,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
 
             // Only the directory structure is copied, not the files, and only on disk. No database
             // nodes are created for the copied sub folders.
-            var directoryNames = Directory.GetDirectories(this.GetDocumentRootPath(uniqueClientIdentifier) + selectedYearFolderForCopy, "*.*", SearchOption.AllDirectories);
+            var directoryNames = Directory.GetDirectories(this.GetFullPath(Path.Combine(this.GetDocumentRootPath(uniqueClientIdentifier), selectedYearFolderForCopy)), "*.*", SearchOption.AllDirectories);
             foreach (var directoryName in directoryNames)
             {
                 // Only the first occurrence of the source year name in the full path is replaced.
