@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using Microsoft.Practices.Unity;
@@ -269,9 +270,9 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                     if (existingOperation.AdministratorFk != operationAdministratorId || existingOperation.AdministratorFk.HasValue != operationAdministratorId.HasValue)
                     {
                         // The original copy is read before the change so the callback can compare
-                        // old and new; within one context this lookup may return the same tracked
+                        // old and new; it is read untracked so it is a separate copy of the
                         // entity.
-                        Operation originalOperation = dbContext.OperationBases.OfType<Operation>().FirstOrDefault(x => x.Id == existingOperation.Id);
+                        Operation originalOperation = dbContext.OperationBases.OfType<Operation>().AsNoTracking().FirstOrDefault(x => x.Id == existingOperation.Id);
                         existingOperation.AdministratorFk = operationAdministratorId;
                         dbContext.SaveChanges();
 
