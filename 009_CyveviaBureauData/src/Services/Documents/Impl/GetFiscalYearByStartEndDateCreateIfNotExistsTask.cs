@@ -69,6 +69,7 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
                     // Det här borde ha gjorts i DoneCreateClientTask men 
                     // på grund av att den metoden Do inte skickar med dbContext så måste skapa ärendet här ute.
                     SaveChangesAndCreateYearFolder(dbContext, client, newFiscalYear, true, isFileImport);
+                    currentFiscalYear = newFiscalYear;
                 }
                 else
                 {
@@ -103,8 +104,8 @@ namespace Cyvevia.Bureau.Data.Services.Documents.Impl
             }
 
             // Every path in the block above either returns or throws, so this is reached only
-            // after the client's first fiscal year has been created, and currentFiscalYear is
-            // still null here.
+            // after the client's first fiscal year has been created, and currentFiscalYear holds
+            // that new fiscal year here.
             return currentFiscalYear;
         }
 
