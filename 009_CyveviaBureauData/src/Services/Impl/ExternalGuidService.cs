@@ -168,7 +168,8 @@ namespace Cyvevia.Bureau.Data.Services.Impl
                     }
                 }
                 catch (Exception)
-                {                    
+                {
+                    throw;
                 }
             }
 
