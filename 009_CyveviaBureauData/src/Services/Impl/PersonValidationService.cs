@@ -86,9 +86,9 @@ namespace Cyvevia.Bureau.Data.Services.Impl
                 return ValidationServiceUtil.RequiredValueMissingMessage;
             if (columnName == "Email" && !EmailValidator.IsSpecifiedAndValid(person.Email))
                 return ValidationServiceUtil.InvalidEmailMessage;
-            if (columnName == "Email2" && !EmailValidator.IsSpecifiedAndValid(person.Email2))
+            if (columnName == "Email2" && !string.IsNullOrEmpty(person.Email2) && !EmailValidator.IsSpecifiedAndValid(person.Email2))
                 return ValidationServiceUtil.InvalidEmailMessage;
-            if (columnName == "EmailInvoice" && !EmailValidator.IsSpecifiedAndValid(person.EmailInvoice))
+            if (columnName == "EmailInvoice" && !string.IsNullOrEmpty(person.EmailInvoice) && !EmailValidator.IsSpecifiedAndValid(person.EmailInvoice))
                 return ValidationServiceUtil.InvalidEmailMessage;
             return null;
         }
