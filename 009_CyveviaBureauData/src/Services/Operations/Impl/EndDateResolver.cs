@@ -39,13 +39,12 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Impl
                 if (endDate != null && 
                     endDate >= today) operation.EndDate = endDate;
 
-                // Each checkpoint's date also goes to the assignment's EndDate, so the last future
-                // date resolved in this loop wins.
+                // Each checkpoint's date goes to that checkpoint's own EndDate.
                 foreach (CheckPoint checkPoint in operation.CheckPoints)
                 {
                     endDate = TryResolveEndDate(checkPoint.CheckPointType.EndDateTemplate, firstDayOfPeriod, lastDayOfPeriod);
                     if (endDate != null && 
-                        endDate >= today) operation.EndDate = endDate;
+                        endDate >= today) checkPoint.EndDate = endDate;
                 }
             }
         }
