@@ -114,8 +114,8 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
                     }
                     else
                     {
-                        // This uses the client's administrator, not operationAdministratorId.
-                        rootOperation = DoAddOperation(dataContext, client, client.AdministratorFk, operationType, fiscalYear, null, false, null);
+                        // This uses operationAdministratorId, which defaults to the client's administrator.
+                        rootOperation = DoAddOperation(dataContext, client, operationAdministratorId, operationType, fiscalYear, null, false, null);
                     }
 
                     //Add Admin assignment in top most operation(rootOperation), 
