@@ -25,8 +25,8 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
         public FiscalYear Do(IBureauDbContext dataContext, Person client, DateTime dateInFiscalYear,
             bool saveChangesAndCreateFiscalYearFolder)
         {
-            // Unlike the current-year lookup, this compares full timestamps, so a time after
-            // midnight on EndDate finds no year.
+            // The lookup compares against the calendar date, so any time on EndDate still finds
+            // the year.
             var matchingFiscalYear = GetFiscalYearForClient(client, dateInFiscalYear);
             if (matchingFiscalYear == null)
             {
@@ -41,7 +41,7 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
         private static FiscalYear GetFiscalYearForClient(Person client, DateTime dateInFiscalYear)
         {
             var fiscalYear =
-                client.FiscalYears.Where(x => x.StartDate <= dateInFiscalYear && x.EndDate >= dateInFiscalYear)
+                client.FiscalYears.Where(x => x.StartDate <= dateInFiscalYear && x.EndDate >= dateInFiscalYear.Date)
                     .FirstOrDefault();
             return fiscalYear;
         }
@@ -152,7 +152,7 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
             SaveChangesAndCreateYearFolder(dataContext, client, newFiscalYear, saveChangesAndCreateFiscalYearFolder);
             resultingFiscalYear = newFiscalYear;
 
-            while (resultingFiscalYear.EndDate < dateInFiscalYearToCreate)
+            while (resultingFiscalYear.EndDate < dateInFiscalYearToCreate.Date)
             {
                 startDate = startDate.AddYears(1);
                 endDate = LeapYearFixForEndDate(endDate.AddYears(1));
