@@ -44,15 +44,14 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
         {
             try
             {
-                // Only months 1 to 12 are used. Any other value clears FolderTemplateFk and leaves
-                // the tax period type untouched.
+                // Only months 1 to 12 are used. Any other value clears the tax period type.
                 if (month > 0 && month < 13)
                 {
                     SetTaxPeriodType(client, month);
                 }
                 else
                 {
-                    client.FolderTemplateFk = null;
+                    client.TaxPeriodTypeFk = null;
                 }
             }
             catch (Exception e)
