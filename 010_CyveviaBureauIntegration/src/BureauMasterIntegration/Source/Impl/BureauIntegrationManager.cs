@@ -95,10 +95,9 @@ namespace Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl
         public List<IntegrationResultEntity> UpdateOfficeList(List<string> officeExternalGuids, string loggedInAdminGuid)
         {
             var results = new List<IntegrationResultEntity>();
-            // Extensions are picked by the operation service type but called only through the
-            // office service type. Only services that implement both interfaces take part; the
-            // rest are skipped by the null check.
-            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOperationIntegrationService);
+            // Extensions are picked by the office service type and called through the
+            // office service type.
+            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOfficeIntegrationService);
             foreach (var extension in extensionList)
             {
                 var intService = extension.IntegrationService as IOfficeIntegrationService;
@@ -123,9 +122,9 @@ namespace Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl
         public List<IntegrationResultEntity> CreateOrUpdateOffice(string officeExternalGuid, string loggedInAdminGuid)
         {
             var results = new List<IntegrationResultEntity>();
-            // As in UpdateOfficeList, only extensions whose service implements both the operation
-            // and office interfaces are called.
-            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOperationIntegrationService);
+            // As in UpdateOfficeList, only extensions whose service implements the office
+            // interface are called.
+            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOfficeIntegrationService);
             foreach (var extension in extensionList)
             {
                 var intService = extension.IntegrationService as IOfficeIntegrationService;
@@ -149,9 +148,9 @@ namespace Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl
         {
             var canDelete = true;
             checkingResult = new List<IntegrationCheckingEntity>();
-            // Same double-interface rule as the other office methods: an office-only service is
-            // never asked.
-            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOperationIntegrationService);
+            // Same office-interface rule as the other office methods: every office service is
+            // asked.
+            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOfficeIntegrationService);
             foreach (var extension in extensionList)
             {
                 var intService = extension.IntegrationService as IOfficeIntegrationService;
@@ -179,9 +178,8 @@ namespace Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl
         public List<IntegrationResultEntity> DeleteOffice(string officeExternalGuid)
         {
             var results = new List<IntegrationResultEntity>();
-            // Same double-interface rule: an office service that is not also an operation service
-            // is never called.
-            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOperationIntegrationService);
+            // Same office-interface rule: every office service is called.
+            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOfficeIntegrationService);
             foreach (var extension in extensionList)
             {
                 var intService = extension.IntegrationService as IOfficeIntegrationService;
@@ -206,8 +204,8 @@ namespace Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl
             // extension answers.
             internalCustomerGuid = null;
             var results = new List<IntegrationResultEntity>();
-            // Same double-interface rule as the other office methods.
-            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOperationIntegrationService);
+            // Same office-interface rule as the other office methods.
+            var extensionList = this.integrationExtensions.Where(x => x.IntegrationService is IOfficeIntegrationService);
             foreach (var extension in extensionList)
             {
                 var intService = extension.IntegrationService as IOfficeIntegrationService;
