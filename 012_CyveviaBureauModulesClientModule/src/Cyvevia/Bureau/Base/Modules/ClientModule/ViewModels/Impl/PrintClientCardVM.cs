@@ -95,11 +95,11 @@ namespace Cyvevia.Bureau.Base.Modules.ClientModule.ViewModels.Impl
 				Turnover = data.Turnover;
 				BalanceSheetTotal = data.BalanceSheetTotal;
 			}
-			// Female count comes first, then male. A missing gender count prints 0, and a missing
+			// Male count comes first, then female. A missing gender count prints 0, and a missing
 			// total prints empty.
 			NumberOfEmployees =
 				String.Format("{0} {1}/{2} {3}", ResourcesClientModule.Male_Female,
-				              data.NumberOfEmployeesFemale ?? 0, data.NumberOfEmployeesMale ?? 0, data.NumberOfEmployeesTotal);
+				              data.NumberOfEmployeesMale ?? 0, data.NumberOfEmployeesFemale ?? 0, data.NumberOfEmployeesTotal);
 			// In Denmark only the trade code is shown; elsewhere it is the code, a comma, then the
 			// description.
 			BranchOfTrade = data.BranchOfTrade != null ? data.BranchOfTrade.Code + (ThreadCurrentCulturesHelper.IsDenmark ? null : ", " + data.BranchOfTrade.Description) : null;
