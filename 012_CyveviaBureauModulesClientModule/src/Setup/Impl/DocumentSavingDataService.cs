@@ -49,9 +49,9 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
             int? activeAdministratorId = appServices.ActiveAdministratorId;
             string lastSavedDateTimeString = appServices.GetListViewSetting(activeAdministratorId, ConstantsForDocumentSavingModule.LastCheckedDate, Cyvevia.Bureau.Data.Enums.ListViewTypeEnum.DocumentManager, null);
             // A missing setting gives DateTime.MinValue, so every file counts as newer than the
-            // last check. Parse uses the current culture, while SetLastCheckedDateTime writes with
-            // CurrentUICulture.
-            DateTime lastSavedDateTime = string.IsNullOrEmpty(lastSavedDateTimeString) ? DateTime.MinValue : DateTime.Parse(lastSavedDateTimeString);
+            // last check. Parse uses CurrentUICulture, the same culture SetLastCheckedDateTime
+            // writes with.
+            DateTime lastSavedDateTime = string.IsNullOrEmpty(lastSavedDateTimeString) ? DateTime.MinValue : DateTime.Parse(lastSavedDateTimeString, CultureInfo.CurrentUICulture);
             return lastSavedDateTime;
         }
 
