@@ -73,8 +73,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.BasicInfoModu
                 }
             }
 
-            // First throws if no existing number holds any digits.
-            var maxNr = numbersAsLong.OrderByDescending(x => x).First();
+            // Starts from zero if no existing number holds any digits.
+            var maxNr = numbersAsLong.OrderByDescending(x => x).FirstOrDefault() ?? 0;
 
             ++maxNr;
             this.Client.ClientNumber = maxNr.ToString();
