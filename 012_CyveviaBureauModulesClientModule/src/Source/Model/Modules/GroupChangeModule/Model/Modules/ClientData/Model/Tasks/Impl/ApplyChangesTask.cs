@@ -80,11 +80,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                             return;
                         }
 
-                        // An allowed update that returns any results still adjusts the flags. A
+                        // An allowed update on a non-test run that returns any results still
+                        // adjusts the flags. A
                         // tracked, inactive client becomes untracked, and an untracked, active
                         // client becomes inactive. Clients that are tracked and active, or
                         // untracked and inactive, stay as they are.
-                        if (checkingResults.Any()) {
+                        if (!isTestRun && checkingResults.Any()) {
                             if (person.IsTimeTracked && !person.IsActiveClient) {
                                 person.IsTimeTracked = false;
                             }
@@ -100,7 +101,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                     }
                                         
                     // Save also runs on a test run. The editors here leave the person unchanged
-                    // then, but the flag adjustments above still apply.
+                    // then, and the flag adjustments above are skipped.
                     df.Context.DetectChanges();
                     df.Save();
 
