@@ -79,12 +79,18 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                     return null;
                 }
 
+                if (isTestRun)
+                    return null;
+
                 // Non-year-bound fields are created on demand and linked only by definition id.
                 customField = entityFactory.Create<CustomField>();
                 customField.CustomFieldDefinitionFk = this.Id;
                 person.CustomFields.Add(customField);
             }
             
+            if (isTestRun)
+                return null;
+
             // Throws if NewValueB has no value; the stored value is always its string form.
             customField.Value = NewValueB.Value.ToString();
             return null;
