@@ -364,7 +364,15 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
 
         private static int ProcessMonth(EndYear endYear, List<int?> endMonthsList, int endMonth, ref int monthCounter)
         {
-            endMonthsList.Add(int.Parse((string.Format("{0}{1}", endYear.DisplayText, endMonth.ToString("00")))));
+            int keyMonth = endMonth;
+            string keyYear = endYear.DisplayText;
+            if (keyMonth < 1)
+            {
+                // Months before January belong to the previous year.
+                keyMonth += 12;
+                keyYear = (int.Parse(endYear.DisplayText) - 1).ToString();
+            }
+            endMonthsList.Add(int.Parse((string.Format("{0}{1}", keyYear, keyMonth.ToString("00")))));
 
 
             // Steps back one month for the next key.
