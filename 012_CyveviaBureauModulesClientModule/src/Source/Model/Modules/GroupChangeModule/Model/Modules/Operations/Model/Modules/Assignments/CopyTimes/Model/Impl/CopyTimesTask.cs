@@ -164,8 +164,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                             //Copy times
                             if (!isTestRun)
                             {
-                                // A failed copy is only logged and does not fail the client; the
-                                // loop goes on and the estimate is still read back below.
+                                // A failed copy is logged and throws, so the handler below tags
+                                // the client as failed.
                                 CopyTimesForPlanning(integrationDataFacade, new Guid(timeRegisteredClientOperation.GuidIdentifier), new Guid(toOperation.GuidIdentifier), startDateWithYearDecreased, endDateWithYearDecreased, overwriteExistingTimes);
 
                                 // The planned hours are read back from the integration after the
@@ -303,6 +303,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 log.Debug(ResultMessageHelper.GetIntegrationActionResult(result));
                 log.Debug(string.Format("CopyTimesForPlanning: fromOperationGuid: {0} toOperationGuid: {1} fromStartDate: {2} fromEndDate: {3}, overwriteExisting: {4}",
                     fromOperationGuid, toOperationGuid, fromStartDate, fromEndDate, overwriteExisting));
+                throw new InvalidOperationException(ResultMessageHelper.GetIntegrationActionResult(result));
             }
         }
 
