@@ -64,6 +64,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
             for (var i = 0; i < itemsCount; i++)
             {
                 var rh = grid.GetRowHandleByVisibleIndex(i);
+                if (grid.IsGroupRowHandle(rh)) continue;
                 var item = grid.GetRow(rh);
                 var result = (System.Data.DataRowView)item;
                 var id = result["Id"];
