@@ -214,17 +214,15 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Agreemen
 
         private void Refresh()
         {
-            // Unsaved clients (id zero or below) get no administration and no reload, so the list
-            // keeps whatever entries it already held.
+            // Unsaved clients (id zero or below) get no administration, but their list is still
+            // reloaded.
             if (Subject.Id <= 0)
             {
                 IsAuthorizedUseOfAgreementAdministrationB.Value = false;
-                return;
             }
-
             // An inactive client is read-only. Its list still loads, but the document right keeps
             // its last computed value.
-            if (!Subject.IsActiveClient)
+            else if (!Subject.IsActiveClient)
             {
                 IsAuthorizedUseOfAgreementAdministrationB.Value = false;
             }
