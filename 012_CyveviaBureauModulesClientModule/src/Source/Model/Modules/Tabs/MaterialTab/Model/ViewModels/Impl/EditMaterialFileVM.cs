@@ -340,13 +340,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.Material
                 dbMaterialFile.FiscalYearFk = FiscalYearB.Value?.Id;
                 dbMaterialFile.MaterialTypeFk = TypeB.Value;
                 dbMaterialFile.OperationFk = OperationB.Value?.Id;
-                dbMaterialFile.ReceivedByAdministratorFk = ReceivedByB.Value.Id;
+                dbMaterialFile.ReceivedByAdministratorFk = ReceivedByB.Value?.Id;
                 dbMaterialFile.ReceivedDate = ReceivedDateB.Value;
                 // Null text is stored as an empty string rather than null.
                 dbMaterialFile.ReceivedFrom = ReceivedFromB.Value ?? "";
                 dbMaterialFile.ReturnedTo = ReturnedToB.Value ?? "";
                 dbMaterialFile.ReturnedDate = ReturnedDateB.Value;
-                dbMaterialFile.EndMonth = EndMonthB.Value.Id;
+                dbMaterialFile.EndMonth = EndMonthB.Value?.Id;
 
                 // The old received receipt is deleted only when this file is its sole owner (Count
                 // == 1); a receipt shared with other files is left in place and this file simply
