@@ -327,12 +327,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
 		/// Method to determine if OK button is enabled
 		/// </summary>
 		/// <returns>
-		/// False - if there are no fiscal years that can be moved or no fiscal year types,
+		/// False - if there are fewer than two fiscal years, no fiscal year types or no selected fiscal year type,
 		/// True - otherwise
 		/// </returns>
 		private bool OkCommandCanExecute()
 		{
-			return FiscalYears.Any() && FiscalYearTypes.Any();
+			return FiscalYears.Count > 1 && FiscalYearTypes.Any() && SelectedFiscalYearType != null;
 		}
 
 		/// <summary>
