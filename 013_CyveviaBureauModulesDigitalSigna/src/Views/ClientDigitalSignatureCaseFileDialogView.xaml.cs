@@ -258,7 +258,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Views
                         fe.Focus();
                     }
                     
-                    if (comboboxSigners.Last() is FrameworkElement feLast) {
+                    if (comboboxSigners.LastOrDefault() is FrameworkElement feLast) {
                         // Activate property, so the value is sent back to model
                         feLast.BringIntoView();
                         feLast.Focus();
