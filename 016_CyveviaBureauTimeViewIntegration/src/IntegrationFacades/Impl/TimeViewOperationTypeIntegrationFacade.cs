@@ -219,9 +219,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         {
             operationTypes = new List<Cyvevia.Bureau.Data.Entities.Impl.OperationType>();
             List<TimeViewTaskType> tvTaskTypes;
-            // If the call fails and tvTaskTypes comes back null, the foreach below throws
-            // NullReferenceException.
+            // If the call fails and tvTaskTypes comes back null, Error is returned.
             var result = CheckAndLogError(TimeViewIntegrationProxy.ServiceClient.GetTaskTypes(out tvTaskTypes));
+            if (tvTaskTypes == null)
+                return BureauIntegrationResultEnum.Error;
 
             // A single type that cannot be converted aborts the loop with Failure, leaving the
             // earlier conversions in the partly filled out list.
