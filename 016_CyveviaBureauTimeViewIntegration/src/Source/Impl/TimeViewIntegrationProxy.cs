@@ -150,7 +150,10 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
             // Set before closing so a repeat call, or the finalizer after a manual Dispose,
             // returns early.
             isDisposed = true;
-            CloseServiceClient();
+            if (isManual)
+            {
+                CloseServiceClient();
+            }
         }
 
         #endregion Protected Methods
