@@ -111,7 +111,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
                 userName = username;
                 GetTimeViewIntegrationProxy();
 
-                if (LoggedInUser == null)
+                if (LoggedInUser == null || LoggedInUser.Signature != username)
                 {
                     SetUserAndGuid(username);
                 }
@@ -1368,7 +1368,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             try
             {
-                return timeViewClientOperationIntegrationFacade.SetClientOperationStatus(operationGuid, tvTaskStatus, deleteOperationWithoutTimes);
+                return TimeViewClientOperationIntegrationFacade.SetClientOperationStatus(operationGuid, tvTaskStatus, deleteOperationWithoutTimes);
             }
             catch (Exception e)
             {
@@ -1381,7 +1381,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.Source.Impl
         {
             try
             {
-                return timeViewClientOperationIntegrationFacade.ActivateClientOperation(operationGuid);
+                return TimeViewClientOperationIntegrationFacade.ActivateClientOperation(operationGuid);
             }
             catch (Exception e)
             {
