@@ -318,6 +318,7 @@ namespace FileStorageUnit
 							}
 						}
 
+						CloseSaveFile();
 						FFileName = aFileName;
 						FFileDescription = FMetaData.Description;
 						OpenSaveFile();
