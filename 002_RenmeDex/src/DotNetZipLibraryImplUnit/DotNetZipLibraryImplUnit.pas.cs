@@ -247,7 +247,10 @@ public void  UnZip ([System.Runtime.InteropServices.InAttribute()] string ToFold
 		{
 			Borland.Vcl.Units.SysUtils.ForceDirectories(DirPath);
 		}
-		UnZip(FullPath,i);
+		if ( ! FZip[i].IsDirectory )
+		{
+			UnZip(FullPath,i);
+		}
 	}
 }
 public void  Zip ([System.Runtime.InteropServices.InAttribute()] string FileName)
@@ -291,7 +294,7 @@ public void  Zip ([System.Runtime.InteropServices.InAttribute()] TStringList Fil
 	{
 		for ( i = 0; i <= FileList.Count - 1; i++)
 		{
-			AddToCache(FileList[i],FileList[i]);
+			AddToCache(FileList[i],FileList[i].Substring(System.IO.Path.GetPathRoot(FileList[i]).Length));
 		}
 	}
 	else
