@@ -226,7 +226,7 @@ public class TNetZipImpl : IZipFile, IDisposable {
     
     if (FUseCache) {
       for (I = 0; I <= FileList.Count - 1; I++)
-        AddToCache(FileList[I], FileList[I]);
+        AddToCache(FileList[I], new ZipNameTransform().TransformFile(FileList[I]));
     }
     else {
       BeginUpdate();
