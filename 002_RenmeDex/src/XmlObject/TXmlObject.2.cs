@@ -948,6 +948,11 @@ namespace XmlObject {
                     }
                     S1 = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S1, 1, (i - 1));
                 }
+                else if ((Borland.Delphi.Units.System.Pos(":", S1) > 0)) {
+                    // A time written alone, such as "10:20:30", is the time part.
+                    S2 = S1;
+                    S1 = "";
+                }
                 // The global date format is switched to ISO for the parse and restored in finally,
                 // even when parsing fails.
                 OldDateFormat = SysUtils.ShortDateFormat;
