@@ -428,6 +428,7 @@ namespace FileStorageUnit
 
 		public void SetFileStorageOptions(string FileName)
 		{
+			CloseSaveFile();
 			FFileName = FileName;
 			OpenSaveFile();
 			if (FUseMRUFileList && Options.AddToMRUOnOpen)
