@@ -142,8 +142,8 @@ namespace Cyvevia.Tests
             {
                 TScaleUtils.SetDpiInVCL(144);
                 TBitmap scaled = TScaleUtils.ScaleImage(null, Glyph(16, System.Drawing.Color.Red, System.Drawing.Color.Red), 2.0, false, TColor.clWhite);
-                Assert.Equal(24, scaled.Width);
-                Assert.Equal(24, scaled.Height);
+                Assert.Equal(32, scaled.Width);
+                Assert.Equal(32, scaled.Height);
 
                 var button = new TBitBtn(null) { Height = 20, Parent = new TWinControl() { Color = (TColor)0x00FF00 } };
                 button.Glyph = Glyph(16, System.Drawing.Color.Red, System.Drawing.Color.Blue);
