@@ -101,6 +101,37 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void FileStorage_OpeningAnotherDocumentReleasesTheFirstOnesLock()
+        {
+            string first = Path.Combine(folder, "First.dok");
+            string second = Path.Combine(folder, "Second.dok");
+            foreach (string fileName in new[] { first, second })
+            {
+                var writer = new TextEntry { Text = Path.GetFileName(fileName) };
+                var saving = new TFileStorage(writer);
+                saving.FileName = fileName;
+                Assert.True(saving.Save(writer, false));
+                saving.Free();
+            }
+
+            var storage = new TFileStorage(new TextEntry()) { UseLockingFile = true };
+            string name = first;
+            Assert.True(storage.Open(ref name));
+            name = second;
+            Assert.True(storage.Open(ref name));
+
+            var reader = new TextEntry();
+            var other = new TFileStorage(reader) { UseLockingFile = true };
+            name = first;
+            Assert.True(other.Open(ref name));
+            Assert.Equal("First.dok", reader.Text);
+            other.Free();
+            name = second;
+            Assert.ThrowsAny<IOException>(() => new TFileStorage(new TextEntry()) { UseLockingFile = true }.Open(ref name));
+            storage.Free();
+        }
+
+        [Fact]
         public void MRUFileList_MovesAReopenedFileFirstAndKeepsTheMaximum()
         {
             TMEPSettings.GetInstance().WriteInteger(CyveviaMRUList.TMRUFileList.cSection, CyveviaMRUList.TMRUFileList.cMaximum, 2, false);
