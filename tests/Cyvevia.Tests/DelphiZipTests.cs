@@ -46,6 +46,36 @@ namespace Cyvevia.Tests
             }
             reader.Close();
         }
+        [Theory]
+        [MemberData(nameof(Libraries))]
+        public void ZipFile_RefusesAnUnreadableArchiveAndLeavesTheFileAsItIs(string library)
+        {
+            string fileName = Path.Combine(folder, library + ".zip");
+            File.WriteAllText(fileName, "not an archive");
+            IZipFile zip = Create(library);
+            Assert.ThrowsAny<Exception>(() => zip.Open(fileName, false));
+            Assert.Equal("not an archive", File.ReadAllText(fileName));
+        }
+
+        [Theory]
+        [MemberData(nameof(Libraries))]
+        public void ZipFile_UnZipsAnArchiveWithAFolderEntryIntoAFolder(string library)
+        {
+            string fileName = Path.Combine(folder, library + ".zip");
+            using (var archive = System.IO.Compression.ZipFile.Open(fileName, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                archive.CreateEntry("data/");
+                using (var writer = new StreamWriter(archive.CreateEntry("data/kunde.txt").Open()))
+                    writer.Write("Kunde 42");
+            }
+            IZipFile zip = Create(library);
+            zip.Open(fileName, true);
+            string target = Path.Combine(folder, "out");
+            zip.UnZip(target);
+            zip.Close();
+            Assert.Equal("Kunde 42", File.ReadAllText(Path.Combine(target, "data", "kunde.txt")));
+        }
+
         private string Write(string name, string text)
         {
             string fileName = Path.Combine(folder, name);
