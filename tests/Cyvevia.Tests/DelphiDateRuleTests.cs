@@ -52,6 +52,20 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void DateRules_ARangeCenturyRuleReplacesAFixedCenturyLoadedBefore()
+        {
+            File.WriteAllLines(Path.Combine(folder, "DateRule.dat"), new[] { "R1=\"%D.%M.%Y\"", "C=\"19\"" });
+            var rules = new TDateRules();
+            rules.SetLanguage(1033, folder);
+            Assert.Equal(1924, rules.GetYearWithCentury(24));
+
+            File.WriteAllLines(Path.Combine(folder, "DateRule.dat"), new[] { "R1=\"%D.%M.%Y\"", "C=\"20<50<=19\"" });
+            rules.SetLanguage(1033, folder);
+            Assert.Equal(2024, rules.GetYearWithCentury(24));
+            Assert.Equal(1975, rules.GetYearWithCentury(75));
+        }
+
+        [Fact]
         public void DateRules_RefuseAFileWithRulesOutOfOrder()
         {
             File.WriteAllLines(Path.Combine(folder, "DateRule.dat"), new[] { "R2=\"%D.%M.%Y\"" });
