@@ -33,6 +33,27 @@ namespace Cyvevia.Tests
             public double Amount { get; set; }
         }
 
+        public class TXmlMark : TXmlObject
+        {
+            public class Meta : cx
+            {
+                public Meta() { FInstanceTypeHandle = typeof(TXmlMark).TypeHandle; }
+                public override object __n44d8890f883820620ec58307(TXmlObject AOwner) => new TXmlMark(AOwner);
+            }
+            public TXmlMark(TXmlObject AOwner) : base(AOwner) { }
+            public char Sign { get; set; }
+        }
+
+        [Fact]
+        public void XmlObject_ReadsBackACharPropertyAsWritten()
+        {
+            XmlObject.Units.XmlObject.RegisterXmlClasses(new TXmlMark.Meta());
+            var mark = new TXmlMark(null) { Sign = 'K' };
+            var copy = new TXmlMark(null);
+            copy.Xml = mark.Xml;
+            Assert.Equal('K', copy.Sign);
+        }
+
         [Fact]
         public void XmlObject_WritesPropertiesAndChildrenAndReadsThemBack()
         {
