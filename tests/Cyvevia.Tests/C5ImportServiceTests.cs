@@ -138,5 +138,28 @@ namespace Cyvevia.Tests
             Assert.True(Pass());
             Assert.Contains("Nygade 2", Client(number, p => p.Addresses.Select(a => a.Address1).ToList()));
         }
+
+        [Fact]
+        public void AFileStillHeldByItsWriterStaysForTheNextPassWhileTheOtherFilesAreImported()
+        {
+            string prefix = "L" + Guid.NewGuid().ToString("N").Substring(0, 6) + "-";
+            Drop("locked.xml", prefix + "0");
+            Drop("c1.xml", prefix + "1");
+            Drop("c2.xml", prefix + "2");
+            Drop("c3.xml", prefix + "3");
+
+            // the exporter is still writing the first file
+            using (new FileStream(Path.Combine(import, "locked.xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Assert.False(Pass());
+            }
+
+            Assert.Equal(new[] { "locked.xml" }, Directory.GetFiles(import).Select(Path.GetFileName));
+            Assert.Equal(3, Directory.GetFiles(processed).Length);
+            foreach (var n in new[] { "1", "2", "3" })
+            {
+                Assert.Equal(prefix + n, Client(prefix + n, p => p.ClientNumber));
+            }
+        }
     }
 }
