@@ -192,5 +192,30 @@ namespace Cyvevia.Tests
             Assert.Contains(document.Elements(), e => e.Value == "Smed og Søn ApS");
             Assert.Contains(document.Elements(), e => e.Value == number);
         }
+
+        [Fact]
+        public void ANewClientsNumberThatTwoClientsAlreadyShareIsRefusedAsNotUniqueWithC5InUse()
+        {
+            settings.Set(null, SettingKeys.UseC5IntegrationSetting, "True");
+            StartIntegrations(container.Resolve<IC5IntegrationExtension>());
+
+            string number = "U" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Drop(number, "Smed ApS", DateTime.Now.AddDays(-1));
+            Drop(number + "b", "Smed og Søn ApS", DateTime.Now.AddDays(-1));
+            Assert.True(Pass(false));
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                // two clients came to share the number before C5 was taken into use
+                context.People.Single(p => p.ClientNumber == number + "b").ClientNumber = number;
+                context.SaveChanges();
+            }
+
+            var facade = container.Resolve<IC5IntegrationDbFacade>();
+            var client = facade.CreateClient((int)PersonTypeEnum.DK_Anpartsselskab, container.Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id, "");
+            client.ClientNumber = number;
+
+            Assert.False(container.Resolve<IBureauIntegrationManager>().CanCreateOrUpdateClient(client, out var checkingResult));
+            Assert.Contains(checkingResult.SelectMany(r => r.MessageList), m => m.Contains(number));
+        }
     }
 }
