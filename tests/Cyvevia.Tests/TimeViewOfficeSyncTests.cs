@@ -16,6 +16,7 @@ using Cyvevia.Bureau.TimeViewIntegration;
 using Cyvevia.Bureau.TimeViewIntegration.Properties;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Microsoft.Practices.Unity;
+using PRILANO.TimeView.Integration.ElriTra.ServiceProxy;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -79,6 +80,39 @@ namespace Cyvevia.Tests
             }
             finally
             {
+                if (!timeView.WaitForExit(5000)) timeView.Kill();
+            }
+        }
+
+        [Fact]
+        public void ActivatingAClosedTaskThroughTheManagerMakesItActiveInTimeView()
+        {
+            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18092");
+            try
+            {
+                settings.Set(null, SettingKeys.IsTimeViewBeingUsed, "True");
+                settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18092");
+                new VersionManagerService().Init(settings, true);
+                var manager = new BureauIntegrationManager(container);
+                manager.AddIntegrationExtension(container.Resolve<ITimeViewIntegrationExtension>());
+                Assert.Equal(BureauIntegrationResultEnum.Ok, manager.InitializeExtensions("ADM").Single().Result);
+
+                var taskId = Guid.NewGuid();
+                using (var proxy = container.Resolve<ITimeViewIntegrationProxy>())
+                {
+                    proxy.InitServiceClientForAdmin("ADM");
+                    proxy.ServiceClient.SaveTask(new TimeViewTask { TaskId = taskId, TaskName = "Ferie", TaskStatus = TaskStatus.IsClosed });
+
+                    Assert.Equal(BureauIntegrationResultEnum.Ok, manager.ActivateClientOperation(taskId.ToString()).Single().Result);
+
+                    TimeViewTask task;
+                    proxy.ServiceClient.GetTask(taskId, out task);
+                    Assert.Equal(TaskStatus.Active, task.TaskStatus);
+                }
+            }
+            finally
+            {
+                timeView.StandardInput.WriteLine("quit");
                 if (!timeView.WaitForExit(5000)) timeView.Kill();
             }
         }
