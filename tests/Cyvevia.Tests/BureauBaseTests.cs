@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using Cyvevia.Bureau.Base.Enums;
+using Cyvevia.Bureau.Base.Helper;
 using Cyvevia.Bureau.Base.Modules.ImportModule.Services.Impl;
 using Cyvevia.Bureau.Base.Services.GridLists.Services;
 using Cyvevia.Bureau.Base.Services.InterProcessCommunication.Models;
@@ -81,6 +84,32 @@ namespace Cyvevia.Tests
             Assert.Equal(42, read.ActiveAdministratorId);
             Assert.Equal(7, read.ActiveAdministratorOfficeId);
             Assert.Equal("session-1", read.AnalyticsSessionId);
+        }
+
+        [Fact]
+        public void TheNextMonthStartsOnItsFirstDayAlsoFromTheLastDayOfALongMonth()
+        {
+            Assert.Equal(new DateTime(2026, 2, 1), DateTimeHelper.GetNextMonthStartDate(new DateTime(2026, 1, 31)));
+        }
+
+        [Fact]
+        public void WritingAnExistingConnectionAddsTheAttributeItLacks()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "<configuration><connectionStrings><add name=\"B1\" connectionString=\"old\" /></connectionStrings></configuration>");
+            try
+            {
+                Assert.True(ConfigFileHelper.WriteItem(file, "/configuration/connectionStrings", "add", "name", new Dictionary<string, string>
+                    { { "name", "B1" }, { "connectionString", "new" }, { "providerName", "System.Data.SqlClient" } }));
+
+                var add = Assert.Single(XDocument.Load(file).Descendants("add"));
+                Assert.Equal("new", (string)add.Attribute("connectionString"));
+                Assert.Equal("System.Data.SqlClient", (string)add.Attribute("providerName"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
