@@ -65,5 +65,22 @@ namespace Cyvevia.Tests
             Assert.False(service.TasksInProgress);
             Assert.Equal(2, service.FinishedTrackers.Count());
         }
+
+        [Fact]
+        public void WaitCursorRunsTheActionAlsoWithoutATracker()
+        {
+            var previous = WaitCursor.Instance;
+            WaitCursor.Instance = null;
+            try
+            {
+                bool ran = false;
+                WaitCursor.Use(() => ran = true);
+                Assert.True(ran);
+            }
+            finally
+            {
+                WaitCursor.Instance = previous;
+            }
+        }
     }
 }
