@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Setup;
+using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels;
 using Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Services;
@@ -10,6 +14,7 @@ using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks;
 using Cyvevia.Bureau.Base.Modules.DocumentModule.Model.Tasks.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
+using Cyvevia.Bureau.Base.Tasks;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
@@ -93,6 +98,27 @@ namespace Cyvevia.Tests
             Assert.False(rows[1].IsSubmit);
             Assert.True(rows[1].IsIncomeTax);
             Assert.False(vm.IsShowTasksOkToHandinB.Value);
+        }
+
+        [Fact]
+        public void TheSavedAssignmentNoticeNamesItsSchemaInTheXsiNamespace()
+        {
+            var uc = UnityForAssignmentTask.Mgr.Decorate(UnityForData.Mgr.GetDecoratedContainer().CreateChildContainer());
+            uc.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            // The shell registers the build version the notice task asks for.
+            uc.RegisterInstance(new Mock<IGetBuildVersionTask>().Object);
+            var admin = new Person { IsAdministrator = true, FirstName = "Task", LastName = "Admin", Ssn = "121212-1212" };
+            var bureau = new BureauInformation { Name = "Byrå AB", Ssn = "556036-0793" };
+
+            var notice = uc.Resolve<ICreateXml>().Do(admin, bureau, new List<IClientAssignmentTaskListRowVM>(), admin);
+
+            // Written out as the list writes the file, then read back.
+            var file = new StringWriter();
+            notice.Save(file);
+            var read = new XmlDocument();
+            read.LoadXml(file.ToString());
+            Assert.Equal("http://xmls.skatteverket.se/se/skatteverket/bq/instans/gemensamInformationForBeskattning/1.0 Uppdragsanmalan.xsd",
+                read.DocumentElement.GetAttribute("schemaLocation", "http://www.w3.org/2001/XMLSchema-instance"));
         }
 
         [Fact]
