@@ -96,6 +96,23 @@ namespace Cyvevia.Tests
             Assert.True(listed.HasAttachment);
         }
 
+        [Fact]
+        public void TheContactPersonsDialogConfirmsAChosenPersonAndAChoiceEmptiedAgain()
+        {
+            var dialog = (ListOfContactPersonsVM)card.Module.Resolve<IListOfContactPersonsVM>();
+            var contact = new SlimContactPerson { PersonId = 1, FullName = "Karen Kontakt" };
+            dialog.ContactPersonsB.Value.Add(contact);
+
+            dialog.SelectedContactPerson = contact;
+            Assert.True(dialog.OkCommand.CanExecute(null));
+
+            // Taking the last one out again is a choice too: the note then has no contact person.
+            dialog.SelectedContactPersonToRemoveB.Value = contact;
+            dialog.RemoveContactPersonCommand.Execute(null);
+            Assert.Empty(dialog.SelectedContactPersonsB.Value);
+            Assert.True(dialog.OkCommand.CanExecute(null));
+        }
+
         private sealed class SilentOkBox : DialogProvider.MessageBox.MessageBox_Ok
         {
             public override void Show(string message, string title = null, DialogServiceIconEnum messageBoxIconEnum = DialogServiceIconEnum.None, bool isMessageMultiLine = false)
