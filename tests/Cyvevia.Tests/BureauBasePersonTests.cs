@@ -194,5 +194,22 @@ namespace Cyvevia.Tests
                 Assert.Equal(masterId, context.ClientOfficials.Single(x => x.OfficialParentFk == clientId).OfficialFk);
             }
         }
+
+        [Fact]
+        public void TheOfficialsOfTheOfficeOfAnAdministratorWithoutAnOfficeAreNone()
+        {
+            int adminId;
+            using (var context = UnityForData.Mgr.GetDecoratedContainer().Resolve<IBureauDbContext>())
+            {
+                var admin = new Person { IsAdministrator = true, IsActiveAdministrator = true, FirstName = "NoOffice", LastName = "Admin" };
+                context.People.Add(admin);
+                context.SaveChanges();
+                adminId = admin.Id;
+            }
+
+            var officials = new GetPersonsTask(Setup(adminId)).Do(true, null, 3, adminId, false, null);
+
+            Assert.Empty(officials);
+        }
     }
 }
