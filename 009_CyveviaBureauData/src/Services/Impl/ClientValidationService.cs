@@ -68,9 +68,9 @@ namespace Cyvevia.Bureau.Data.Services.Impl
                 return ValidationServiceUtil.RequiredValueMissingMessage;
             if (columnName == "Email" && !EmailValidator.IsSpecifiedAndValid(client.Email))
                 return ValidationServiceUtil.InvalidEmailMessage;
-            if (columnName == "Email2" && !EmailValidator.IsSpecifiedAndValid(client.Email2))
+            if (columnName == "Email2" && !string.IsNullOrEmpty(client.Email2) && !EmailValidator.IsSpecifiedAndValid(client.Email2))
                 return ValidationServiceUtil.InvalidEmailMessage;
-            if (columnName == "EmailInvoice" && !EmailValidator.IsSpecifiedAndValid(client.EmailInvoice))
+            if (columnName == "EmailInvoice" && !string.IsNullOrEmpty(client.EmailInvoice) && !EmailValidator.IsSpecifiedAndValid(client.EmailInvoice))
                 return ValidationServiceUtil.InvalidEmailMessage;
             return null;
         }
