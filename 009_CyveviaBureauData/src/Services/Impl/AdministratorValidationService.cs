@@ -55,19 +55,19 @@ namespace Cyvevia.Bureau.Data.Services.Impl
                 }
             }
 
-            // The e-mail columns must be both present and well formed, so an empty e-mail also
-            // counts as invalid. EmailInvoice is not in the list used by IsValid.
+            // Email must be both present and well formed, so an empty Email counts as invalid;
+            // Email2 and EmailInvoice may be empty. EmailInvoice is not in the list used by IsValid.
             if (columnName == "Email" && !EmailValidator.IsSpecifiedAndValid(administrator.Email))
             {
                 return ValidationServiceUtil.InvalidEmailMessage;
             }
 
-            if (columnName == "Email2" && !EmailValidator.IsSpecifiedAndValid(administrator.Email2))
+            if (columnName == "Email2" && !string.IsNullOrEmpty(administrator.Email2) && !EmailValidator.IsSpecifiedAndValid(administrator.Email2))
             {
                 return ValidationServiceUtil.InvalidEmailMessage;
             }
 
-            if (columnName == "EmailInvoice" && !EmailValidator.IsSpecifiedAndValid(administrator.EmailInvoice))
+            if (columnName == "EmailInvoice" && !string.IsNullOrEmpty(administrator.EmailInvoice) && !EmailValidator.IsSpecifiedAndValid(administrator.EmailInvoice))
             {
                 return ValidationServiceUtil.InvalidEmailMessage;
             }
