@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.Backups.Impl;
 using Cyvevia.Bureau.Data.Services.Documents.Impl;
@@ -8,6 +10,7 @@ using Cyvevia.Bureau.Data.Services.Operations.Impl;
 using Cyvevia.Bureau.Data.Services.Operations.Loc;
 using Cyvevia.Bureau.Data.Services.Operations.Loc.Impl;
 using Cyvevia.Bureau.Modules.EndDateTemplatesModule.Source.Enums;
+using Cyvevia.Bureau.Modules.EndDateTemplatesModule.Source.Services;
 using Ionic.Zip;
 using Xunit;
 
@@ -48,6 +51,50 @@ namespace Cyvevia.Tests
             Assert.Equal(last, resolver.ResolveEndDate(template, first, last));
             template.ChangeDateMode = ChangeDateModeEnum.Before;
             Assert.Equal(new DateTime(2023, 12, 29), resolver.ResolveEndDate(template, first, last));
+        }
+
+        [Fact]
+        public void EachCheckpointGetsItsOwnEndDateAndTheAssignmentKeepsItsOwn()
+        {
+            var serializer = new EndDateTemplateSerializer();
+            Func<int, int, string> after = (months, day) => serializer.Serialize(new EndDateTemplate
+            {
+                AfterOrWithin = AfterOrWithinOption.After, MonthNumber = months, DayOfMonth = day, ChangeDateMode = ChangeDateModeEnum.None
+            });
+            var checkPoint = new CheckPoint { CheckPointType = new CheckPointType { EndDateTemplate = after(1, 10) } };
+            var operation = new Operation
+            {
+                FiscalYear = new FiscalYear { StartDate = new DateTime(2090, 1, 1), EndDate = new DateTime(2090, 12, 31) },
+                OperationType = new OperationType { EndDateTemplate = after(5, 31) }
+            };
+            operation.CheckPoints.Add(checkPoint);
+
+            resolver.ResolveAndSetAllEndDates(operation);
+
+            Assert.Equal(new DateTime(2091, 5, 31), operation.EndDate);
+            Assert.Equal(new DateTime(2091, 1, 10), checkPoint.EndDate);
+        }
+
+        [Fact]
+        public void DanishHolidaysHoldConstitutionDayAndOnlyDenmarkHasGreatPrayerDay()
+        {
+            var culture = ThreadCurrentCulturesHelper.CultureName;
+            try
+            {
+                // Easter Sunday 2023 is 9 April, so Great Prayer Day is 5 May
+                ThreadCurrentCulturesHelper.SetCultures("da-DK");
+                var danish = HollidayCalculatorService.GetHollidays(new[] { 2023 }).ToList();
+                Assert.Contains(new DateTime(2023, 6, 5), danish);
+                Assert.DoesNotContain(new DateTime(2023, 5, 6), danish);
+                Assert.Contains(new DateTime(2023, 5, 5), danish);
+
+                ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+                Assert.DoesNotContain(new DateTime(2023, 5, 5), HollidayCalculatorService.GetHollidays(new[] { 2023 }));
+            }
+            finally
+            {
+                ThreadCurrentCulturesHelper.SetCultures(culture);
+            }
         }
 
         [Fact]
