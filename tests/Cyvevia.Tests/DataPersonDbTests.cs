@@ -13,6 +13,7 @@ using Cyvevia.Bureau.Data.Contexts.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
+using Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Cyvevia.Bureau.Data.Services.Operations.Tasks;
 using Cyvevia.Bureau.Data.Services.SystemFilter;
@@ -234,6 +235,41 @@ namespace Cyvevia.Tests
             {
                 Assert.Equal(3, LoadClient(context, id).FiscalYears.Count);
             }
+        }
+
+        [Fact]
+        public void ATimeOfDayOnAFiscalYearsLastDayFindsThatYearAndMakesNoLaterOne()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            int id = SaveClient("FY-LastDay", 1); // fiscal year January to December
+            var task = Container().Resolve<IGetFiscalYearAndCreateIfNotExistsTask>();
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var client = LoadClient(context, id);
+                var first = task.Do(context, client, new DateTime(2023, 5, 10), true);
+                Assert.Same(first, task.Do(context, client, new DateTime(2023, 12, 31, 14, 30, 0), true));
+
+                var later = task.Do(context, client, new DateTime(2025, 12, 31, 14, 30, 0), true);
+                Assert.Equal(new DateTime(2025, 12, 31), later.EndDate);
+            }
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                Assert.Equal(3, LoadClient(context, id).FiscalYears.Count);
+            }
+        }
+
+        [Fact]
+        public void ADaughterCompanyLinkIsStored()
+        {
+            int mother = SaveClient("DC-Mother", 1);
+            int daughter = SaveClient("DC-Daughter", 1);
+            var task = Container().Resolve<IGetClientOfficialParentForOfficialAndTypeTask>();
+
+            task.AddDaughterCompanyIfNotExists(mother, daughter);
+
+            Assert.Equal(mother, task.GetCurrentMotherCompanyId(daughter));
         }
 
         [Fact]
