@@ -28,9 +28,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
         #region public methods
         public override string Decorate(Person person, Boolean isTestRun)
         {
-            // Throws if Action was never assigned. isTestRun is ignored, so the action runs on
-            // test runs too.
-            Action(person, NewValueB.Value);
+            // A test run leaves the person untouched; a real one throws if Action was never
+            // assigned.
+            if (!isTestRun)
+            {
+                Action(person, NewValueB.Value);
+            }
             return null;
         }
         #endregion
