@@ -50,6 +50,12 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeMo
                 throw new ApplicationException(ResourcesClientModule.Information_About_Tax_Office_Can_Not_Read);
             }
 
+            // A test run leaves the person untouched.
+            if (isTestRun)
+            {
+                return null;
+            }
+
             if (person.TaxOffice == null)
             {
                 person.TaxOffice = entityFactory.Create<TaxOffice>();
