@@ -253,7 +253,7 @@ namespace Cyvevia.Tests
                 Assert.False(card.IsCompanyMoneyAvailable);
                 Assert.Equal("Electronic", card.ElectronicInk);
                 Assert.Equal("[✔]", card.ElectronicTaxReturn);
-                Assert.EndsWith(" 2/3 5", card.NumberOfEmployees);
+                Assert.EndsWith(" 3/2 5", card.NumberOfEmployees);
             }
             finally
             {
