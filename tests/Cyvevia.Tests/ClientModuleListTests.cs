@@ -116,6 +116,23 @@ namespace Cyvevia.Tests
             Assert.Equal("46", client.ClientNumber);
             Assert.True(closed);
         }
+
+        [Fact]
+        public void WhenNoClientNumberHoldsADigitTheSuggestedClientNumberIsOne()
+        {
+            var container = new UnityContainer();
+            var clients = new Mock<IClientDataFacade>();
+            clients.Setup(x => x.GetClientsNumbers()).Returns(new[] { "X", null });
+            container.RegisterInstance(clients.Object);
+            container.RegisterInstance(new Mock<IRespiteDataFacade> { DefaultValue = DefaultValue.Mock }.Object);
+            var client = new Person();
+            var vm = new ClientNrInformationVM(new SetupConfigurator(container)) { Client = client };
+            vm.CloseRequest += (s, e) => { };
+
+            vm.SetClientIdCommand.Execute(null);
+
+            Assert.Equal("1", client.ClientNumber);
+        }
             [Fact]
         public void SelectingAClientPreviewsItLoadedByItsId_SelectingNoneClearsThePreview()
         {
