@@ -118,6 +118,39 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// The last check of the transit folder is read back as the day it was written, also when
+        /// the user interface's language formats dates unlike the regional settings.
+        /// </summary>
+        [Fact]
+        public void TheLastCheckOfTheTransitFolderIsReadBackInTheLanguageItWasWrittenIn()
+        {
+            var container = new UnityContainer();
+            var appServices = new Mock<IAppServices>();
+            string stored = null;
+            appServices.Setup(x => x.SetListViewSetting(It.IsAny<int?>(), It.IsAny<string>(), It.IsAny<string>(), ListViewTypeEnum.DocumentManager, null))
+                .Callback<int?, string, string, ListViewTypeEnum, IBureauDbContext>((id, key, value, type, context) => stored = value).Returns(true);
+            appServices.Setup(x => x.GetListViewSetting(It.IsAny<int?>(), It.IsAny<string>(), ListViewTypeEnum.DocumentManager, null)).Returns(() => stored);
+            container.RegisterInstance(appServices.Object);
+            var thread = System.Threading.Thread.CurrentThread;
+            var culture = thread.CurrentCulture;
+            var uiCulture = thread.CurrentUICulture;
+            thread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            thread.CurrentUICulture = new System.Globalization.CultureInfo("da-DK");
+            try
+            {
+                var service = new DocumentSavingDataService(container);
+                service.SetLastCheckedDateTime(new DateTime(2026, 3, 2, 10, 30, 0));
+
+                Assert.Equal(new DateTime(2026, 3, 2, 10, 30, 0), service.GetLastCheckedDateTime());
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+                thread.CurrentUICulture = uiCulture;
+            }
+        }
+
+        /// <summary>
         /// Returning material files (resolved as UnityForClient and UnityForBureauBase register the
         /// dialog and its checkpoint helper) stores a return receipt and marks each file returned
         /// by the logged-in user, to the person typed, on the day chosen. The print question that
