@@ -22,6 +22,7 @@ using Cyvevia.Bureau.Base.Services.Impl;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.Operations;
 using Cyvevia.Bureau.Integration.Common.Entities;
+using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
 using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Enums;
@@ -32,6 +33,8 @@ using Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.ClientData.ViewModels.Editors;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.CopyTimes.Model;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ActiveCheckPoint.Model.Tasks;
+using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ActiveCheckPoint.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.AddNewOperation.Model.Tasks;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.GroupChangeModule.Model.Modules.Operations.Model.Modules.Assignments.ChangeResponsibleAdministrator.Model.Tasks;
@@ -323,6 +326,100 @@ namespace Cyvevia.Tests
                 Assert.Equal(new DateTime(2024, 5, 1), client.IsClientActiveChangedOn);
                 Assert.Equal(adminId, client.IsClientActiveChangedBy);
             }
+        }
+
+        [Fact]
+        public void ATestRunOfTheClientDataChangeLeavesTheClientActiveWhenTheIntegrationsAnswerWithMessages()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            var integration = new Mock<IIntegrationDataFacade>();
+            var checking = new List<IntegrationCheckingEntity> { new IntegrationCheckingEntity(BureauIntegrationExtensionEnum.TimeView, new List<string> { "Not time-tracked" }) };
+            integration.Setup(x => x.CanCreateOrUpdateClient(It.IsAny<Person>(), out checking)).Returns(true);
+            container.RegisterInstance(integration.Object);
+            Register<IApplyChangesTask>(container, "ApplyChangesTask");
+
+            var selected = Selected(configurator);
+            List<IntegrationCheckingResultEntity> guids;
+            configurator.Resolve<IApplyChangesTask>().Do(selected, new List<IEditorVM>(), true, out guids);
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            Assert.Empty(guids);
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                Assert.True(context.People.Single(x => x.Id == clientId).IsActiveClient);
+        }
+
+        [Fact]
+        public void DeactivatingACheckPointForAMonthlyTypeReachesTheMonthsOfThePreviousYear()
+        {
+            var configurator = Setup();
+            int checkPointTypeId, checkPointId;
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.Single(x => x.Id == clientId);
+                var type = context.OperationTypes.Single(x => x.Id == operationTypeId);
+                var operation = new Operation { OperationType = type, FiscalYear = client.FiscalYears.Single(), Client = client, EndMonth = 202311, StartDate = new DateTime(2023, 11, 1) };
+                var checkPoint = new CheckPoint { CheckPointType = new CheckPointType { Name = "Afstemt " + Guid.NewGuid(), Order = 1, OperationType = type }, IsActive = true };
+                operation.CheckPoints.Add(checkPoint);
+                context.OperationBases.Add(operation);
+                context.SaveChanges();
+                checkPointTypeId = checkPoint.CheckPointTypeFk;
+                checkPointId = checkPoint.Id;
+            }
+            var activator = new Mock<ICheckPointTypeActivatorVM>();
+            activator.Setup(x => x.IsCheckPointB).Returns(new BoundProperty<bool> { Value = true });
+            activator.Setup(x => x.ProcessB).Returns(new BoundProperty<bool> { Value = true });
+            activator.Setup(x => x.OperationTypeId).Returns(operationTypeId);
+            activator.Setup(x => x.EndMonth).Returns(3);
+            activator.Setup(x => x.CheckPointTypeFk).Returns(checkPointTypeId);
+            Register<IActiveCheckPointTask>(configurator.Container, "ActiveCheckPointTask");
+
+            var selected = Selected(configurator);
+            configurator.Resolve<IActiveCheckPointTask>().Do(Year2024, selected, operationTypeId, 1, false, new List<ICheckPointTypeActivatorVM> { activator.Object }, false);
+
+            Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+                Assert.False(context.OperationBases.OfType<CheckPoint>().Single(x => x.Id == checkPointId).IsActive);
+        }
+
+        [Fact]
+        public void ACopyOfTimesTheIntegrationRefusesFailsTheClient()
+        {
+            var configurator = Setup();
+            var container = configurator.Container;
+            string fromGuid = Guid.NewGuid().ToString(), toGuid = Guid.NewGuid().ToString();
+            using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.Single(x => x.Id == clientId);
+                client.IsTimeTracked = true;
+                var type = context.OperationTypes.Single(x => x.Id == operationTypeId);
+                type.IsTimeTracked = true;
+                var year = client.FiscalYears.Single();
+                var next = new FiscalYear { FiscalYearTypeFk = 1, StartDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), Client = client };
+                client.FiscalYears.Add(next);
+                context.OperationBases.Add(new Operation { OperationType = type, FiscalYear = year, Client = client, GuidIdentifier = fromGuid, StartDate = new DateTime(2024, 1, 1) });
+                context.OperationBases.Add(new Operation { OperationType = type, FiscalYear = next, Client = client, GuidIdentifier = toGuid, StartDate = new DateTime(2025, 1, 1) });
+                context.SaveChanges();
+            }
+            var integration = new Mock<IIntegrationDataFacade>();
+            var times = new List<OperationTimesInfo> { new OperationTimesInfo { GuidIdentifier = fromGuid, OperationName = "2024", EstimatedHours = 8 } };
+            integration.Setup(x => x.GetAllClientOperationsWithTimes(It.IsAny<string>(), new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), out times)).Returns(new IntegrationActionResultEntities());
+            var refused = new IntegrationActionResultEntities { new IntegrationActionResultEntity(BureauIntegrationExtensionEnum.TimeView, BureauIntegrationResultEnum.Error, "Task is closed") };
+            integration.Setup(x => x.CopyTimesForPlanning(It.IsAny<Guid>(), It.IsAny<Guid>(), It.IsAny<DateTime>(), It.IsAny<DateTime>(), true)).Returns(refused);
+            var planned = new List<OperationTimesInfo>();
+            integration.Setup(x => x.GetClientOperationTimes(It.IsAny<string>(), It.IsAny<DateTime?>(), It.IsAny<DateTime?>(), out planned)).Returns(new IntegrationActionResultEntities());
+            container.RegisterInstance(integration.Object);
+            container.RegisterInstance(new Mock<IEntityGuidService>().Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.ITimeViewOfficeIntegrationFacade>().Object);
+            container.RegisterInstance(new Mock<Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.ITimeViewClientOperationIntegrationFacade>().Object);
+            container.RegisterInstance(new Mock<IOperationBaseClosedInfoService>().Object);
+            Register<ICopyTimesTask>(container, "CopyTimesTask");
+
+            var selected = Selected(configurator);
+            List<IntegrationCheckingResultEntity> guids;
+            configurator.Resolve<ICopyTimesTask>().Do(integration.Object, selected, false, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31), true, adminId, false, out guids);
+
+            Tagged(ClientMultiChangeStatusEnum.Failed, selected);
         }
 
         [Fact]
