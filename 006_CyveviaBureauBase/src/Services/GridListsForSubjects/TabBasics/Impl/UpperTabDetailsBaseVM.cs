@@ -348,7 +348,7 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.TabBasics.Impl
 
 		public virtual void Dispose()
 		{
-			//bugfix: 2016.12700 - Bug 9818: Ändrar i Projektrutan, men projektet får inte ramen "sparas?"
+			//bugfix: Ändrar i Projektrutan, men projektet får inte ramen "sparas?"
 			IsDisposed = true;
 
 			// Clearing the subject detaches its PropertyChanged handler.
