@@ -138,14 +138,14 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			var fakturareferanse = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
 			var datterselskap = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
 			var enkeltpersonfirmaEier = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var parannerTil = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var samboerenAv = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var partnerIPar = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var tilknyttetSom = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var eidast = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var flertalIStyret = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var pantnerIParLedelse = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
-			var betrakteligEierandel = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var upwardRelationMotherCompany = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var upwardRelationHusbandAndWife = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var upwardRelationLivingTogether = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var upwardRelationOtherPairRelation = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var officialsHusbandAndWife = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var officialsLivingTogether = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var officialsOtherPairRelation = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
+			var officialsOtherFamilyRelation = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
 			var eierAv = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
 			var dattermorselskapAv = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
 			var aksjeeierAv = new System.Collections.ObjectModel.ObservableCollection<ClientOfficial>();
@@ -245,16 +245,16 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 							enkeltpersonfirmaEier.Add(parent);
 							break;
 						case (int)OfficialTypeEnum.NO_HusbandAndWife:
-							eidast.Add(parent);
+							officialsHusbandAndWife.Add(parent);
 							break;
 						case (int)OfficialTypeEnum.NO_LivingTogether:
-							flertalIStyret.Add(parent);
+							officialsLivingTogether.Add(parent);
 							break;
 						case (int)OfficialTypeEnum.NO_OtherPairRelation:
-							pantnerIParLedelse.Add(parent);
+							officialsOtherPairRelation.Add(parent);
 							break;
 						case (int)OfficialTypeEnum.NO_OtherFamilyRelation:
-							betrakteligEierandel.Add(parent);
+							officialsOtherFamilyRelation.Add(parent);
 							break;
 						case (int)OfficialTypeEnum.NO_ReelleRettighetshavere:
 							reellaRettighetshavere.Add(parent);
@@ -275,11 +275,11 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 				// Upward relations are the same relation types read from the other side. They are
 				// fetched by type through GetUpwardRelation, not taken from the loop above, so the
 				// loop's selection check does not apply to them here.
-				GetUpwardRelation(parannerTil, OfficialTypeEnum.NO_DaughterCompany);
+				GetUpwardRelation(upwardRelationMotherCompany, OfficialTypeEnum.NO_DaughterCompany);
 				GetUpwardRelation(eierAv, OfficialTypeEnum.NO_SoleProprietorship);
-				GetUpwardRelation(samboerenAv, OfficialTypeEnum.NO_HusbandAndWife);
-				GetUpwardRelation(partnerIPar, OfficialTypeEnum.NO_LivingTogether);
-				GetUpwardRelation(tilknyttetSom, OfficialTypeEnum.NO_OtherPairRelation);
+				GetUpwardRelation(upwardRelationHusbandAndWife, OfficialTypeEnum.NO_HusbandAndWife);
+				GetUpwardRelation(upwardRelationLivingTogether, OfficialTypeEnum.NO_LivingTogether);
+				GetUpwardRelation(upwardRelationOtherPairRelation, OfficialTypeEnum.NO_OtherPairRelation);
 				// This upward section uses the same type as the shareholder section sorted above.
 				// The regular list and the upward list are filled independently from the one type.
 				GetUpwardRelation(aksjeeierAv, OfficialTypeEnum.NO_Aksjonærer);
@@ -321,12 +321,12 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			// RelationType.Upward marks the list as coming from the reverse direction. The regular
 			// sections for the same types use RelationType.Regular, so the two directions stay
 			// apart even though they share type ids.
-			SetObjectValues(UpwardRelationMotherCompanyB.Value, parannerTil, RelationType.Upward);
+			SetObjectValues(UpwardRelationMotherCompanyB.Value, upwardRelationMotherCompany, RelationType.Upward);
 			SetObjectValues(OfficialsSoleProprietorshipB.Value, enkeltpersonfirmaEier, RelationType.Regular);
 			SetObjectValues(UpwardRelationOwnerB.Value, eierAv, RelationType.Upward);
-			SetObjectValues(UpwardRelationHusbandAndWifeB.Value, samboerenAv, RelationType.Upward);
-			SetObjectValues(UpwardRelationLivingTogetherB.Value, partnerIPar, RelationType.Upward);
-			SetObjectValues(UpwardRelationOtherPairRelationB.Value, tilknyttetSom, RelationType.Upward);
+			SetObjectValues(UpwardRelationHusbandAndWifeB.Value, upwardRelationHusbandAndWife, RelationType.Upward);
+			SetObjectValues(UpwardRelationLivingTogetherB.Value, upwardRelationLivingTogether, RelationType.Upward);
+			SetObjectValues(UpwardRelationOtherPairRelationB.Value, upwardRelationOtherPairRelation, RelationType.Upward);
 			SetObjectValues(UpwardRelationOwnedCompanyB.Value, dattermorselskapAv, RelationType.Upward);
 			SetObjectValues(UpwardRelationJointStockCompanyB.Value, aksjeeierAv, RelationType.Upward);
 			// The partners section is filled through its own method and takes no collection from
@@ -334,10 +334,10 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 			SetPartnersObjectValues(UpwardRelationPartnersB.Value);
 			// These four regular relation sections are set after the upward ones. Each is
 			// independent, so the order of these calls does not change the result.
-			SetObjectValues(OfficialsHusbandAndWifeB.Value, eidast, RelationType.Regular);
-			SetObjectValues(OfficialsLivingTogetherB.Value, flertalIStyret, RelationType.Regular);
-			SetObjectValues(OfficialsOtherPairRelationB.Value, pantnerIParLedelse, RelationType.Regular);
-			SetObjectValues(OfficialsOtherFamilyRelationB.Value, betrakteligEierandel, RelationType.Regular);
+			SetObjectValues(OfficialsHusbandAndWifeB.Value, officialsHusbandAndWife, RelationType.Regular);
+			SetObjectValues(OfficialsLivingTogetherB.Value, officialsLivingTogether, RelationType.Regular);
+			SetObjectValues(OfficialsOtherPairRelationB.Value, officialsOtherPairRelation, RelationType.Regular);
+			SetObjectValues(OfficialsOtherFamilyRelationB.Value, officialsOtherFamilyRelation, RelationType.Regular);
 		}
 
 		/// <summary>
