@@ -16,11 +16,11 @@ namespace Cyvevia.Bureau.Base.Modules.AssignmentTaskModule.Source.ViewModels.Imp
     {
         public TaxOfficeFileTransferVM(ISetupConfigurator configurator)
         {
-            this.ParentFolderPathB = ((IBasicSetupConfigurator)configurator).Create<string>();
+            this.ParentFolderPathB = configurator.Create<string>();
             this.ParentFolderPathB.ValidationFunc = path => Directory.Exists(path) ? null : ResourcesBureauBase.Folder_Is_Missing;
-            this.OpenUrlCommand = ((IBasicSetupConfigurator)configurator).CreateCommand<string>(this.OpenUrlCommandExecute, url => !string.IsNullOrEmpty(url));
-            this.OkCommand = ((IBasicSetupConfigurator)configurator).CreateCommand(this.OKCommandExecute);
-            this.CancelCommand = ((IBasicSetupConfigurator)configurator).CreateCommand(this.CancelCommandExecute);
+            this.OpenUrlCommand = configurator.CreateCommand<string>(this.OpenUrlCommandExecute, url => !string.IsNullOrEmpty(url));
+            this.OkCommand = configurator.CreateCommand(this.OKCommandExecute);
+            this.CancelCommand = configurator.CreateCommand(this.CancelCommandExecute);
         }
 
         public IBoundProperty<string> ParentFolderPathB { get; set; }
