@@ -168,7 +168,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
                 // them.
                 using (var context = configurator.Resolve<IBureauDbContext>())
                 {
-                    foreach (var type in context.CommunicationTypes.Where(x => x.Id != 3 && x.Id != 2).OrderBy(x => x.Name).ToList())
+                    foreach (var type in context.CommunicationTypes.Where(x => x.Id != (int)CommunicationTypeEnum.SMS && x.Id != (int)CommunicationTypeEnum.EMail).OrderBy(x => x.Name).ToList())
                         CommunicationTypesB.Value.Add(type);
                 }
             }
@@ -273,7 +273,7 @@ namespace Cyvevia.Bureau.Base.Modules.CommunicationModule.ViewModels.Impl
                     var communication = new Communication();
                     WriteFields(communication);
                     foreach (var contactPersonId in AddedContactPersonIds.Distinct())
-                        communication.CommunicationPerson.Add(new CommunicationPerson { PersonFk = contactPersonId, EmailAddressTypeFk = 5 });
+                        communication.CommunicationPerson.Add(new CommunicationPerson { PersonFk = contactPersonId, EmailAddressTypeFk = (int)EmailAddressTypeEnum.ContactPerson });
                     LinkDocuments(communication, Documents.Concat(StoreAttachedFiles()));
 
                     context.Communications.Add(communication);
