@@ -159,7 +159,7 @@ namespace Cyvevia.Bureau.Base.Modules.SystemCheck.ViewModels.Impl.ConnUsers
                 if (isSqlServerSecurity)
                 {
                     // Under SQL Server security the own login is taken to be NjAdmin.
-                    loggedInUser = "NjAdmin".ToLower();
+                    loggedInUser = "njadmin";
                 }
                 else
                 {
