@@ -101,7 +101,7 @@ namespace Cyvevia.Bureau.Client
         {
             var viewModel = container.Resolve<ISetupConfigurator>().Resolve<IRespiteDeliveryPlanVM>();
             viewModel.Init(ActiveAdministratorOfficeId ?? 0);
-            ShowDialogDefault.ShowDialog<RespiteDeliveryPlanView>((ShowDialogDefault.IOkCancelCommands)viewModel, new DialogOptions { AllowResize = true });
+            ShowDialogDefault.ShowDialog<RespiteDeliveryPlanView>(viewModel, new DialogOptions { AllowResize = true });
             return null;
         }
 
