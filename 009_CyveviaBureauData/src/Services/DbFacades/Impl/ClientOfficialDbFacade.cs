@@ -655,8 +655,8 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                         // closed with the new ToDate, and the new entry is dropped.
                         if (officialWithSameFromDateAndNullToDate.Any())
                         {
-                            var theFriend = officialWithSameFromDateAndNullToDate.First();
-                            theFriend.ToDate = official.ToDate;
+                            var existingOfficial = officialWithSameFromDateAndNullToDate.First();
+                            existingOfficial.ToDate = official.ToDate;
 
 
                             return false;
@@ -669,13 +669,10 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                                     x.FromDate >= official.FromDate && x.FromDate != null);
                         if(officialWithSameFromDateAndAnyToDate.Any())
                         {
-                            var theFriend = officialWithSameFromDateAndAnyToDate.Where(x=>x.ToDate <= official.ToDate).ToList();
-                            if (theFriend.Any())
+                            var existingOfficials = officialWithSameFromDateAndAnyToDate.Where(x=>x.ToDate <= official.ToDate).ToList();
+                            if (existingOfficials.Any())
                             {
-                                var ogrr = theFriend.First();
-                                var nokObjekt = ogrr.ToDate;
-                                var nytObjektValue = nokObjekt.Value;
-                                var prevOfficialTodate = nytObjektValue.Date;
+                                var prevOfficialTodate = existingOfficials.First().ToDate.Value.Date;
                                 // Either way the new entry is dropped; the existing ToDate is
                                 // extended only when the new ToDate is later, so a period is never
                                 // shortened here.
@@ -684,7 +681,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
                                     return false;
                                 }
                                 {
-                                    theFriend.First().ToDate = official.ToDate;
+                                    existingOfficials.First().ToDate = official.ToDate;
                                     return false;
                                 }
                             }
