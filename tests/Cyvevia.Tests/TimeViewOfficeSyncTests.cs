@@ -6,6 +6,7 @@ using Cyvevia.Bureau.C5Integration.Setup;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Contexts.Impl;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
@@ -13,6 +14,7 @@ using Cyvevia.Bureau.Integration.BureauMasterIntegration.Source.Impl;
 using Cyvevia.Bureau.Integration.Common.Enums;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 using Cyvevia.Bureau.TimeViewIntegration;
+using Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl;
 using Cyvevia.Bureau.TimeViewIntegration.Properties;
 using Cyvevia.Bureau.TimeViewIntegration.Source;
 using Microsoft.Practices.Unity;
@@ -108,6 +110,30 @@ namespace Cyvevia.Tests
                     TimeViewTask task;
                     proxy.ServiceClient.GetTask(taskId, out task);
                     Assert.Equal(TaskStatus.Active, task.TaskStatus);
+                }
+            }
+            finally
+            {
+                timeView.StandardInput.WriteLine("quit");
+                if (!timeView.WaitForExit(5000)) timeView.Kill();
+            }
+        }
+
+        [Fact]
+        public void UpdatingAnAdministratorWhoseUserIsNotInTimeViewGivesAnError()
+        {
+            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18097");
+            try
+            {
+                settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18097");
+                using (var proxy = container.Resolve<ITimeViewIntegrationProxy>())
+                {
+                    proxy.InitServiceClientForAdmin("ADM");
+                    var admin = new Person { IsAdministrator = true, FirstName = "Anne", LastName = "Holm" };
+
+                    var result = new TimeViewAdminIntegrationFacade(container, proxy).UpdateAdmin(admin, Guid.NewGuid().ToString());
+
+                    Assert.Equal(BureauIntegrationResultEnum.Error, result);
                 }
             }
             finally

@@ -172,7 +172,7 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
 
                 // Taken before UpdateAdminTvWithBureau can change TeamId. It is used later to
                 // remove the user from his previous team.
-                var oldOfficeGroupId = tvAdmin.TeamId;
+                var oldOfficeGroupId = tvAdmin?.TeamId;
 
                 if (UpdateAdminTvWithBureau(admin, tvAdmin, adminGuid) && UpdateTeamTvWithBureau(admin, tvTeam, adminGuid))
                 {
