@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Cyvevia.Base.Services;
@@ -134,6 +135,30 @@ namespace Cyvevia.Tests
                     var result = new TimeViewAdminIntegrationFacade(container, proxy).UpdateAdmin(admin, Guid.NewGuid().ToString());
 
                     Assert.Equal(BureauIntegrationResultEnum.Error, result);
+                }
+            }
+            finally
+            {
+                timeView.StandardInput.WriteLine("quit");
+                if (!timeView.WaitForExit(5000)) timeView.Kill();
+            }
+        }
+
+        [Fact]
+        public void SettingTheUsersAclsOnAnInternalTaskGivesOkWhenEveryCallSucceeds()
+        {
+            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18098");
+            try
+            {
+                settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18098");
+                using (var proxy = container.Resolve<ITimeViewIntegrationProxy>())
+                {
+                    proxy.InitServiceClientForAdmin("ADM");
+                    var users = new List<TimeViewUser> { new TimeViewUser { Identification = Guid.NewGuid() }, new TimeViewUser { Identification = Guid.NewGuid() } };
+
+                    var result = new TimeViewAdminIntegrationFacade(container, proxy).SetUsersAclOnInternalTask(new TimeViewTask { TaskId = Guid.NewGuid() }, users);
+
+                    Assert.Equal(BureauIntegrationResultEnum.Ok, result);
                 }
             }
             finally

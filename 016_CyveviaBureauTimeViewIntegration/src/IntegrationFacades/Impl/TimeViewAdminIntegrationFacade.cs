@@ -358,9 +358,8 @@ namespace Cyvevia.Bureau.TimeViewIntegration.IntegrationFacades.Impl
         /// </summary>
         public BureauIntegrationResultEnum SetUsersAclOnInternalTask(TimeViewTask tvTaskGuid, List<TimeViewUser> timeViewUserList)
         {
-            // Starts as UnknownError and only changes on a failure. So even when every call
-            // succeeds, and when the list is empty, the method returns UnknownError.
-            var submitResult = BureauIntegrationResultEnum.Error;
+            // Starts as OK and only changes on a failure, so an empty list also returns OK.
+            var submitResult = BureauIntegrationResultEnum.Ok;
             var aclListOnEntity = new List<ACLManagementAclOnEntityDto>();
             ACLManagementAclOnEntityDto aclOnEntityDto;
             foreach (var x in timeViewUserList)
