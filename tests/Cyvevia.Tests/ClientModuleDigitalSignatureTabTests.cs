@@ -11,6 +11,7 @@ using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.DigitalSignatureTab.ViewModels;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Properties;
+using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Data;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels;
 using Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl;
@@ -171,6 +172,36 @@ namespace Cyvevia.Tests
             granted = true;
             Assert.True(((ICommand)member("EditCaseFileCommand")).CanExecute(null));
             Assert.False(((ICommand)member("ViewCaseFileCommand")).CanExecute(null));
+        }
+
+        /// <summary>
+        /// A case that cannot be stored (one already sent) leaves the dialog open.
+        /// </summary>
+        [Fact]
+        public void ACaseThatCannotBeStoredKeepsTheDialogOpen()
+        {
+            var client = card.NewClient("Sendt ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var sent = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Sendt", ExternaApplicationIdentity = 7, CreatedOn = DateTime.Now, CreatedBy = card.AdminId };
+            var dialog = NextDialog();
+            dialog.Init(client.Id, card.AdminId, sent, card.Module.Resolve<IDigitalSignatureDataFacade>(), DigitalSignatureCaseFileDialogMode.Edit).Wait();
+            dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
+            foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
+            {
+                signer.NameB.Value = "Anne";
+                signer.SurnameB.Value = "Holm";
+                signer.EmailB.Value = "anne@client.example";
+            }
+            var document = card.Module.Resolve<IDigitalSignatureDocumentModel>();
+            document.DigitalSignatureDocument.Name = "report";
+            document.DigitalSignatureDocument.OriginalDocumentFk = 1;
+            dialog.DigitalSignatureDocumentModelListB.Value.Add(document);
+            var closed = false;
+            dialog.CloseRequest += (sender, e) => closed = true;
+
+            Assert.True(dialog.SaveAsDraftCommand.CanExecute(null));
+            dialog.SaveAsDraftCommand.Execute(null);
+
+            Assert.False(closed);
         }
     }
 }

@@ -1237,8 +1237,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 this.DigitalSignatureCaseFileB.Value.SensitiveData = this.IsDataSensitiveB.Value;
 
                 // Only a case file whose identity is still 0 (or not set) is saved. A positive identity throws;
-                // that exception is caught below and only logged. A negative identity reaches
-                // neither branch.
+                // like any failure here, that exception is logged below and passed on, so the dialog
+                // stays open. A negative identity reaches neither branch.
                 if (this.DigitalSignatureCaseFileB.Value.ExternaApplicationIdentity > 0)
                 {
                     if (ThreadCurrentCulturesHelper.IsDenmark)
@@ -1264,6 +1264,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             {
                 Log.Debug("SaveCase : ");
                 Log.Debug(ExceptionHelper.GetExceptionInformation(exception));
+                throw;
             }
         }
 
@@ -1271,7 +1272,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
         /// Checks if the mandatory filter criteria has been completed.
         /// Checks that the entered persons all have the correct data filled in.
         /// </summary>
-        /// <returns>If the validation passed true. Otherwise false with a warning message for the user to show.</returns>
+        /// <returns>True once the case file is validated and saved. Otherwise false with a warning message for the user to show; a failed save throws.</returns>
         private async Task<bool> SendSmartSignCaseFile()
         {
             // Validate runs first; a failed check shows its own message and leaves the dialog open
