@@ -175,6 +175,38 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// A draft opened for editing shows the signers and copy recipients stored with it.
+        /// </summary>
+        [Fact]
+        public void ADraftOpensForEditWithItsStoredSignersAndCopyRecipients()
+        {
+            var client = card.NewClient("Kopi ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            using (var db = card.Module.Resolve<IBureauDbContext>())
+            {
+                var draft = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Kladde", ExternaApplicationIdentity = -1, CreatedOn = DateTime.Now, CreatedBy = card.AdminId };
+                draft.DigitalSignatureSigners.Add(new DigitalSignatureSigner { Name = "Bo;Berg", Email = "bo@client.example", ExternalApplicationSignerTypeIds = "SmartSignRoleTypeId:1" });
+                draft.DigitalSignatureCopyRecipients.Add(new DigitalSignatureCopyRecipient { Name = "Anne;Holm", Email = "anne@client.example" });
+                db.DigitalSignatureCaseFiles.Add(draft);
+                db.SaveChanges();
+            }
+            var dialog = NextDialog();
+            var tab = card.Tab<IClientDigitalSignatureTabVM>(client);
+            var type = tab.GetType();
+            Func<string, object> member = name => type.GetProperty(name).GetValue(tab);
+            ((Task)type.GetMethod("Refresh").Invoke(tab, null)).Wait();
+            ((IBoundProperty<DigitalSignatureCaseFile>)member("SelectedCaseFileItemB")).Value = ((IBoundProperty<List<DigitalSignatureCaseFile>>)member("ClientCaseFileListB")).Value.Single();
+
+            ((ICommand)member("EditCaseFileCommand")).Execute(null);
+            WaitFor(() => dialog.CaseFileName == "Kladde");
+
+            Assert.Equal("bo@client.example", dialog.DigitalSignatureSignerModelListB.Value.Single().EmailB.Value);
+            var recipient = dialog.DigitalSignatureCopyRecipientModelListB.Value.Single();
+            Assert.Equal("Anne", recipient.NameB.Value);
+            Assert.Equal("Holm", recipient.SurnameB.Value);
+            Assert.True(recipient.IsSelectedB.Value);
+        }
+
+        /// <summary>
         /// A case that cannot be stored (one already sent) leaves the dialog open.
         /// </summary>
         [Fact]

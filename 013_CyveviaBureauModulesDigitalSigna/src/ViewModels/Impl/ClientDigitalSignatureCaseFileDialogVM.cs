@@ -499,6 +499,11 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             var smartSignDocumentTypes = _smartSignDocumentFactory.GetSmartSignDocumentTypes();
 
             this.SetCaseFileAndMessageTemplates(smartSignDocumentTypes, messageTemplates);
+            // The signers are listed before a type is preselected, whose role slots replace them.
+            // The stored copy recipients follow, because their initial selection depends on the
+            // signer emails.
+            this.SetSignersAndSelect(digitalSignatureCaseFile.DigitalSignatureSigners, signers);
+            this.LoadCopyRecipients(copyRecipients);
             this.SetCaseFileTypesAndSelect(digitalSignatureCaseFile.ExternalApplicationCaseFileTypeId.GetValueOrDefault());
             // The type id passed here is the message template Id that SaveCaseFile stored on the
             // case file, so it is matched against template Ids, not document types.
@@ -887,7 +892,10 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             foreach (var copyRecipient in copyRecipients)
             {
                 var digitalSignatureCopyRecipientModel = this.configurator.Resolve<IDigitalSignatureCopyRecipientModel>();
-                digitalSignatureCopyRecipientModel.NameB.Value = copyRecipient.Name;
+                // SaveCaseFile stores the name as "name;surname".
+                var names = copyRecipient.Name.Split(';');
+                digitalSignatureCopyRecipientModel.NameB.Value = names[0];
+                digitalSignatureCopyRecipientModel.SurnameB.Value = names.Length > 1 ? names[1] : null;
                 digitalSignatureCopyRecipientModel.EmailB.Value = copyRecipient.Email;
                 // A recipient starts unselected when a valid signer already has exactly the same
                 // email; this comparison is case-sensitive and untrimmed.
