@@ -19,7 +19,9 @@ using Microsoft.Practices.Unity;
 using Moq;
 using SmartSignStandIn;
 using Wktaasc.Common.SmartSign;
+using Wktaasc.Common.SmartSign.Model.v1.Dto;
 using Wktaasc.Common.SmartSign.Model.v1.Enums;
+using Wktaasc.Common.SmartSign.Repositories;
 using Xunit;
 
 namespace Cyvevia.Tests
@@ -234,6 +236,28 @@ namespace Cyvevia.Tests
             dialog.SaveAsDraftCommand.Execute(null);
 
             Assert.False(closed);
+        }
+
+        /// <summary>
+        /// A sent case opened read-only lists its own document, not a row for every signing flow of the account.
+        /// </summary>
+        [Fact]
+        public void ASentCaseOpensReadOnlyWithOnlyItsOwnDocument()
+        {
+            var client = card.NewClient("Flow ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var connection = Connection.CreateConnection(server.Endpoint);
+            connection.ConnectAsync("bureau-key", "bureau-secret", 10).Wait();
+            var types = new List<DkDocumentType> { DkDocumentType.MEMQ2 };
+            SigningRepository.GetInstance(connection).CreateSigningFlow(new SigningFlowCreateDto { Name = "Andet" }, types).Wait();
+            var own = SigningRepository.GetInstance(connection).CreateSigningFlow(new SigningFlowCreateDto { Name = "Egen" }, types).Result;
+            connection.DisconnectAsync().Wait();
+            var sent = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Egen", ExternaApplicationIdentity = own.Id, CreatedOn = DateTime.Now, CreatedBy = card.AdminId };
+            sent.DigitalSignatureDocuments.Add(new DigitalSignatureDocument { Name = "report", ExternaApplicationIdentity = own.Id, CreatedOn = DateTime.Now });
+            var dialog = NextDialog();
+
+            dialog.Init(client.Id, card.AdminId, sent, card.Module.Resolve<IDigitalSignatureDataFacade>(), DigitalSignatureCaseFileDialogMode.ReadOnly).Wait();
+
+            Assert.Equal("report", dialog.DigitalSignatureDocumentModelListB.Value.Single().DigitalSignatureDocument.Name);
         }
     }
 }

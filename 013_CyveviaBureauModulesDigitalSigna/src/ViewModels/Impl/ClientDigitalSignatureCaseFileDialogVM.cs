@@ -517,9 +517,10 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
         {
             var plannedDocuments = await this._smartSignService.GetSmartSignSigningFlows();
 
-            // One document model is created per signing flow returned by the service. Its document
-            // is null when no stored document has a matching ExternaApplicationIdentity.
-            foreach (var document in plannedDocuments)
+            // One document model is created for the case file's own signing flow, when the service
+            // still has it. Its document is null when no stored document has a matching
+            // ExternaApplicationIdentity.
+            foreach (var document in plannedDocuments.Where(x => x.Id == digitalSignatureCaseFile.ExternaApplicationIdentity))
             {
                 var documentModel = this.configurator.Resolve<IDigitalSignatureDocumentModel>();
                 documentModel.DigitalSignatureDocument =
