@@ -15,6 +15,7 @@ using Cyvevia.Bureau.Base.Tasks;
 using DevExpress.Data.Filtering;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks;
+using Cyvevia.Bureau.Base.Services.GridListsForSubjects.SystemFilter.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Data;
@@ -209,6 +210,21 @@ namespace Cyvevia.Tests
                 brokenId = broken.Id;
             }
             Assert.Throws<ListDefinitionParseException>(() => manager.ShowList(brokenId));
+        }
+
+        [Fact]
+        public void TheClientsOfAnAdministratorIncludeTheOnesHeManages()
+        {
+            int admin = AdministratorId();
+            var uc = Container(admin);
+            var managed = new Person { IsClient = true, IsActiveClient = true, PersonTypeFk = 1, FirstName = "Managed", LastName = "Client", ManagerFk = admin };
+            using (var context = uc.Resolve<IBureauDbContext>())
+            {
+                context.People.Add(managed);
+                context.SaveChanges();
+            }
+
+            Assert.Contains(managed.Id, new SystemFilterDataProvider(uc.Resolve<ISetupConfigurator>()).GetClientIds(admin));
         }
 
         /// <summary>The grid view a list manager drives: records what it is told and gives back its definition.</summary>

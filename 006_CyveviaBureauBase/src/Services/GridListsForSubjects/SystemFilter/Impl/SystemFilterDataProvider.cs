@@ -228,11 +228,11 @@ namespace Cyvevia.Bureau.Base.Services.GridListsForSubjects.SystemFilter.Impl
             IQueryable<int> query;
             if (isGetOnlyOfficials)
             {
-                query = context.Clients.Where(x => x.AdministratorFk == adminFk && x.IsOfficial).Select(x => x.Id).Distinct();
+                query = context.Clients.Where(x => x.ManagerFk == adminFk && x.IsOfficial).Select(x => x.Id).Distinct();
             }
             else
             {
-                query = context.Clients.Where(x => x.AdministratorFk == adminFk).Select(x => x.Id).Distinct();
+                query = context.Clients.Where(x => x.ManagerFk == adminFk).Select(x => x.Id).Distinct();
             }
             
             return query;
