@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Cyvevia.Base.Entities;
 using Cyvevia.Base.Enums;
 using Cyvevia.Base.Services;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base;
 using Cyvevia.Bureau.Base.Integrations;
+using Cyvevia.Bureau.Base.Integrations.Impl;
+using Cyvevia.Bureau.Base.Properties;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
 using Cyvevia.Bureau.Base.Tasks;
@@ -380,6 +384,27 @@ namespace Cyvevia.Tests
             Tagged(ClientMultiChangeStatusEnum.Succeeded, selected);
             using (var context = UnityForData.Mgr.Resolve<IBureauDbContext>())
                 Assert.False(context.OperationBases.OfType<CheckPoint>().Single(x => x.Id == checkPointId).IsActive);
+        }
+
+        [Fact]
+        public void ClosingAnInactiveCheckPointIsRefusedWithItsReasonShown()
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance(new Mock<IIntegrationDataFacade>().Object);
+            var helper = new OperationIntegrationHelper(new SetupConfigurator(container));
+            var okBox = typeof(DialogProvider.MessageBox).GetField("ok", BindingFlags.NonPublic | BindingFlags.Static);
+            var okBoxBefore = okBox.GetValue(null);
+            var shown = new Mock<DialogProvider.MessageBox.MessageBox_Ok>();
+            okBox.SetValue(null, shown.Object);
+            try
+            {
+                Assert.False(helper.CanChangeIsClosedForOperationBaseShowError(new CheckPoint { IsActive = false }));
+                shown.Verify(x => x.Show(ResourcesBureauBase.Error_Cant_Change_Closed_For_Inactive_Checkpoint, It.IsAny<string>(), It.IsAny<DialogServiceIconEnum>(), It.IsAny<bool>()));
+            }
+            finally
+            {
+                okBox.SetValue(null, okBoxBefore);
+            }
         }
 
         [Fact]

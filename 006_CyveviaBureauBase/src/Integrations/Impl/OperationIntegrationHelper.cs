@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Cyvevia.Base.Services.DialogService;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Integration.Common.Entities;
 using Cyvevia.Bureau.Integration.Common.Helpers;
+using Cyvevia.Bureau.Integration.Common.Properties;
 using Cyvevia.Bureau.Integration.Data.DataFacades;
 using Cyvevia.Bureau.Modules.VersionManagerModule.Source.Services.Impl;
 
@@ -86,11 +88,11 @@ namespace Cyvevia.Bureau.Base.Integrations.Impl
         /// <returns></returns>
         public bool CanChangeIsClosedForOperationBaseShowError(OperationBase operationBase)
         {
-            List<IntegrationCheckingEntity> proposedCheckResult;
-            bool result = CanChangeIsClosedForOperationBase(operationBase, out proposedCheckResult);
+            string errorMessage;
+            bool result = CanChangeIsClosedForOperationBase(operationBase, out errorMessage);
             if (!result)
             {
-                ResultMessageHelper.ShowErrorOrQuestionMessage(proposedCheckResult, true);
+                DialogProvider.MessageBox.Ok.Show(errorMessage, ResourcesIntegrationCommon.Error, DialogServiceIconEnum.Information, false);
             }
             return result;
         }
