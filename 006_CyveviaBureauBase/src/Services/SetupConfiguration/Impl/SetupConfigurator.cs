@@ -161,9 +161,17 @@ namespace Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl
                 };
 
 
-            // No RunWorkerCompleted handler is attached, so an exception thrown by Resolve is not
-            // observed and the property keeps its default value.
+            // An exception thrown by Resolve is rethrown on completion, on the UI thread when it
+            // started the worker, so it is reported; the property keeps its default value.
             var worker = new System.ComponentModel.BackgroundWorker();
+
+            worker.RunWorkerCompleted += (s, e) =>
+                {
+                    if (e.Error != null)
+                    {
+                        throw e.Error;
+                    }
+                };
 
             worker.DoWork += (s, e) =>
                 {
