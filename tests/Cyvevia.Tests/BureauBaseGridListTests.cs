@@ -15,6 +15,8 @@ using Cyvevia.Bureau.Base.Tasks;
 using DevExpress.Data.Filtering;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule;
 using Cyvevia.Bureau.Base.Modules.PersonListManagerModule.Model.Tasks;
+using Cyvevia.Bureau.Base.Services.GridLists;
+using Cyvevia.Bureau.Base.Services.GridLists.Metadata;
 using Cyvevia.Bureau.Base.Services.GridListsForSubjects.SystemFilter.Impl;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration;
 using Cyvevia.Bureau.Base.Services.SetupConfiguration.Impl;
@@ -225,6 +227,15 @@ namespace Cyvevia.Tests
             }
 
             Assert.Contains(managed.Id, new SystemFilterDataProvider(uc.Resolve<ISetupConfigurator>()).GetClientIds(admin));
+        }
+
+        [Fact]
+        public void EachNameOfTheGridHelpersMetadataFindsItsMethod()
+        {
+            foreach (var field in typeof(DxUtilMetadata).GetFields())
+            {
+                Assert.NotNull(typeof(DxUtil).GetMethod((string)field.GetValue(null)));
+            }
         }
 
         /// <summary>The grid view a list manager drives: records what it is told and gives back its definition.</summary>
