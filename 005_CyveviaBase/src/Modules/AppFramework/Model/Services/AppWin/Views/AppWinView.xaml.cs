@@ -278,8 +278,7 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Views
         /// <summary>
         /// Fits the maximized window to the work area of the nearest monitor, relative to that
         /// monitor's origin. Example: monitor 0,0-1920,1080 with work area 0,0-1920,1040 gives
-        /// position 0,0 and size 1920x1040. A minimum track size of 100x40 then shifts this to
-        /// -50,-20 and 2020x1080.
+        /// position 0,0 and size 1920x1040.
         /// </summary>
         private static void WmGetMinMaxInfo(System.IntPtr hwnd, System.IntPtr lParam)
         {
@@ -300,10 +299,6 @@ namespace Cyvevia.Base.Modules.AppFramework.Model.Services.AppWin.Views
                 mmi.ptMaxPosition.y = Math.Abs(rcWorkArea.top - rcMonitorArea.top);
                 mmi.ptMaxSize.x = Math.Abs(rcWorkArea.right - rcWorkArea.left);
                 mmi.ptMaxSize.y = Math.Abs(rcWorkArea.bottom - rcWorkArea.top);
-                mmi.ptMaxPosition.x -= mmi.ptMinTrackSize.x / 2;
-                mmi.ptMaxPosition.y -= mmi.ptMinTrackSize.y / 2;
-                mmi.ptMaxSize.x += mmi.ptMinTrackSize.x;
-                mmi.ptMaxSize.y += mmi.ptMinTrackSize.y;
             }
 
             // Windows reads the adjusted values from lParam, so the structure must be copied back.
