@@ -22,6 +22,7 @@ using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data;
+using Cyvevia.Bureau.Modules.ClientModule.Properties;
 using Cyvevia.Bureau.Modules.ClientModule.Setup.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Data.Impl;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.MaterialTab.Model.ViewModels.Impl;
@@ -265,6 +266,79 @@ namespace Cyvevia.Tests
                 var stored = context.People.Single(x => x.Id == client.Id);
                 Assert.Equal((int)PersonTypeEnum.SE_JointStockCompany, stored.PersonTypeFk);
                 Assert.Equal("Anna_Berg", stored.CompanyName);
+            }
+        }
+
+        private static Person NewJointStockCompanyWithMayAprilYear(IBureauDbContext context, out Person admin)
+        {
+            var client = NewAdminAndClient(context, out admin);
+            client.PersonTypeFk = (int)PersonTypeEnum.SE_JointStockCompany;
+            client.FiscalYearTypeFk = (int)FiscalYearTypeEnum.FiscalYearMayApr;
+            client.CompanyName = "Berg AB";
+            client.FiscalYears.Add(new FiscalYear { FiscalYearTypeFk = client.FiscalYearTypeFk.Value, StartDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2026, 4, 30) });
+            context.SaveChanges();
+            return client;
+        }
+
+        /// <summary>
+        /// The change of a joint-stock company with a May–April year into a private person, chosen
+        /// and checked; OK is left to the caller.
+        /// </summary>
+        private static ChangePersonTypeVM ChooseAPrivatePerson(IUnityContainer root, Person admin, Person client)
+        {
+            var container = root.CreateChildContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
+            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            InSweden(() =>
+            {
+                vm.Init(client);
+                return Record.Exception(() => vm.NewPersonTypeIdB.Value = (int)PersonTypeEnum.SE_PrivatePerson);
+            });
+            Assert.True(vm.OkCommand.CanExecute(null), vm.ErrorMessageB.Value + vm.ErrorMessageDocumentB.Value);
+            return vm;
+        }
+
+        /// <summary>
+        /// The change moves the client's operation folder aside; when that folder is gone from
+        /// disk, nothing is stored.
+        /// </summary>
+        [Fact]
+        public void AChangeThatCannotMoveAMissingYearFolderStoresNothing()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            using (var context = root.Resolve<IBureauDbContext>())
+                client = NewJointStockCompanyWithMayAprilYear(context, out admin);
+            var work = Path.Combine(Path.GetTempPath(), "changetype-" + Guid.NewGuid().ToString("N"));
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(work);
+            try
+            {
+                var vm = ChooseAPrivatePerson(root, admin, client);
+                Directory.Delete(Path.Combine(work, client.Id.ToString(), SystemManager.ParentDocumentFolderName, SystemManager.OperationRootFolderName));
+
+                InSweden(() => { vm.OkCommand.Execute(null); return 0; });
+
+                Assert.Contains(ResourcesClientModule.Year_Folder_Missing, vm.ErrorMessageB.Value);
+                using (var context = root.Resolve<IBureauDbContext>())
+                {
+                    Assert.Equal((int)PersonTypeEnum.SE_JointStockCompany, context.People.Single(x => x.Id == client.Id).PersonTypeFk);
+                    Assert.Single(context.FiscalYears.Where(x => x.ClientFk == client.Id).ToList());
+                }
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+                if (Directory.Exists(work)) Directory.Delete(work, true);
             }
         }
     }

@@ -525,6 +525,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                         {
                             MoveFiscalYearFolderToCompanyTypeFolder();                            
                         }
+
+                        // A missing year folder clears the flag without throwing. Nothing is
+                        // saved then, and the scope rolls back the database work.
+                        if (!isValidToCommitChanges)
+                        {
+                            return false;
+                        }
                         ContextSaveResultEnum result = context.SaveChanges();
                         // The transaction completes only when the save result is Ok. Otherwise the
                         // scope ends without Complete.
