@@ -341,5 +341,41 @@ namespace Cyvevia.Tests
                 if (Directory.Exists(work)) Directory.Delete(work, true);
             }
         }
+
+        /// <summary>
+        /// When the change cannot be stored (the year still has an assignment), the operation
+        /// folder that was moved aside comes back with its files.
+        /// </summary>
+        [Fact]
+        public void AChangeThatCannotBeStoredMovesTheYearFolderBack()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewJointStockCompanyWithMayAprilYear(context, out admin);
+                context.OperationAssignments.Add(new OperationAssignment { FiscalYearFk = client.FiscalYears.Single().Id, OperationAssignmentTypeFk = 1 });
+                context.SaveChanges();
+            }
+            var work = Path.Combine(Path.GetTempPath(), "changetype-" + Guid.NewGuid().ToString("N"));
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(work);
+            try
+            {
+                var vm = ChooseAPrivatePerson(root, admin, client);
+                var yearFolder = Path.Combine(work, client.Id.ToString(), SystemManager.ParentDocumentFolderName, SystemManager.OperationRootFolderName);
+                File.WriteAllText(Path.Combine(yearFolder, "bokslut.txt"), "2025");
+
+                InSweden(() => { vm.OkCommand.Execute(null); return 0; });
+
+                Assert.Equal(ResourcesClientModule.Unexpected_Error_Occurred_Please_See_Log_File, vm.ErrorMessageB.Value);
+                Assert.Equal("2025", File.ReadAllText(Path.Combine(yearFolder, "bokslut.txt")));
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+                if (Directory.Exists(work)) Directory.Delete(work, true);
+            }
+        }
     }
 }

@@ -1027,7 +1027,13 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
             if (Directory.Exists(destinationClientOperationNodeFullPath))
             {
                 // This runs only when the destination exists, that is, when the forward move got
-                // that far.
+                // that far. The empty operation root recreated after that move is removed first,
+                // since Directory.Move needs a destination that does not exist yet.
+                if (Directory.Exists(sourceClientOperationNodeFullPath))
+                {
+                    Directory.Delete(sourceClientOperationNodeFullPath);
+                }
+
                 Directory.Move(destinationClientOperationNodeFullPath, sourceClientOperationNodeFullPath);
             }
         }
