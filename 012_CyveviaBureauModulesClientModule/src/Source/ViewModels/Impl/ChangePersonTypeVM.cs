@@ -21,6 +21,7 @@ using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Properties;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Data.Services.Documents;
@@ -533,11 +534,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Source.ViewModels.Impl
                             return false;
                         }
                         ContextSaveResultEnum result = context.SaveChanges();
-                        // The transaction completes only when the save result is Ok. Otherwise the
-                        // scope ends without Complete.
+                        // The transaction completes only when the save result is Ok. Otherwise
+                        // SaveChanges has told the user of the conflict, and the database work is
+                        // rolled back and the folder moved back as in the catch below.
                         if (result == ContextSaveResultEnum.Successful)
                         {
                             transaction.Complete();
+                        }
+                        else
+                        {
+                            wasChanged = false;
+                            isValidToCommitChanges = false;
+                            ErrorMessageB.Value += ResourceBureauData.Could_Not_Save_Try_Again;
+                            DisposeTransaction(transaction);
                         }
                     }
                 }
