@@ -119,6 +119,56 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// A transit-folder file whose name is already taken in the node's folder stays where it
+        /// is, and no document row is left pointing at it.
+        /// </summary>
+        [Fact]
+        public void AFileThatCannotBeCopiedIntoTheNodesFolderLeavesNoDocumentRow()
+        {
+            var root = UnityForData.Mgr.GetDecoratedContainer();
+            Person admin, client;
+            DocumentNode node;
+            using (var context = root.Resolve<IBureauDbContext>())
+            {
+                client = NewAdminAndClient(context, out admin);
+                node = new DocumentNode { ClientFk = client.Id, NodeName = "Post", Path = Path.Combine("c" + client.Id, "Post") };
+                context.DocumentNodes.Add(node);
+                context.SaveChanges();
+            }
+            var work = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
+            var transit = Directory.CreateDirectory(Path.Combine(work, "transit")).FullName;
+            File.WriteAllText(Path.Combine(transit, "scan001.pdf"), "scan");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(work, "docs", node.Path)).FullName, "Kontoutdrag mars.pdf"), "earlier");
+            var container = root.CreateChildContainer();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            appServices.Setup(x => x.GetSetting(null, SettingKeys.TransitFolderPath, null)).Returns(transit);
+            container.RegisterInstance(appServices.Object);
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(Path.Combine(work, "docs"));
+            try
+            {
+                var file = new TransitFolderMonitorFile
+                {
+                    FileNameInDbWithExtension = "Kontoutdrag mars.pdf",
+                    TransitFolderFile = new TransitFolderFileModel { ActualFileName = "scan001.pdf", CreationTime = new DateTime(2026, 3, 2) }
+                };
+
+                var state = new DocumentSavingDataService(container).SaveToStorage(client, node, file);
+
+                Assert.Equal(SaveFileStateEnum.CouldNotRenameFile, state);
+                Assert.True(File.Exists(Path.Combine(transit, "scan001.pdf")));
+                using (var context = root.Resolve<IBureauDbContext>())
+                    Assert.Empty(context.Documents.Where(x => x.DocumentNodeFk == node.Id).ToList());
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+                Directory.Delete(work, true);
+            }
+        }
+
+        /// <summary>
         /// The last check of the transit folder is read back as the day it was written, also when
         /// the user interface's language formats dates unlike the regional settings.
         /// </summary>

@@ -115,8 +115,8 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
         }
 
         /// <summary>
-        /// The database record is written first and the file is copied after it. A copy or delete
-        /// failure leaves the record in place.
+        /// The database record is written first and the file is copied after it. A copy failure
+        /// takes the record out again; a delete failure leaves it in place, as the file is stored.
         /// </summary>
         public SaveFileStateEnum SaveToStorage(Person client, DocumentNode documentNode, TransitFolderMonitorFile file)
         {
@@ -127,13 +127,14 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
                 return SaveFileStateEnum.CouldNotRenameFile;
             }
 
+            Document document;
             try
             {
                 using (IBureauDbContext context = rootContainer.Resolve<IBureauDbContext>())
                 {
                     // CreateDocumentInDatabase logs and swallows its own errors, so a failed
                     // insert does not reach this catch and the copy still runs.
-                    CreateDocumentInDatabase(context, documentNode, file, client.Id);
+                    document = CreateDocumentInDatabase(context, documentNode, file, client.Id);
                 }
 
             }
@@ -143,7 +144,19 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
                 return SaveFileStateEnum.CouldNotRenameFile;
             }
 
-            return MoveFileToStorage(file.TransitFolderFile, documentNode, file.FileNameInDbWithExtension);
+            SaveFileStateEnum state = MoveFileToStorage(file.TransitFolderFile, documentNode, file.FileNameInDbWithExtension);
+            if (state == SaveFileStateEnum.CouldNotRenameFile && document != null)
+            {
+                // The file was never stored, so its record is taken out again.
+                documentNode.Documents.Remove(document);
+                using (IBureauDbContext context = rootContainer.Resolve<IBureauDbContext>())
+                {
+                    context.Documents.Remove(context.Documents.Single(x => x.Id == document.Id));
+                    context.SaveChanges();
+                }
+            }
+
+            return state;
         }
 
         /// <summary>
@@ -188,7 +201,7 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
 
             return SaveFileStateEnum.Success;
         }
-        private void CreateDocumentInDatabase(IBureauDbContext context, DocumentNode documentNode, TransitFolderMonitorFile file, int clientId)
+        private Document CreateDocumentInDatabase(IBureauDbContext context, DocumentNode documentNode, TransitFolderMonitorFile file, int clientId)
         {
             try
             {
@@ -209,11 +222,14 @@ namespace Cyvevia.Bureau.Modules.ClientModule.Setup.Impl
                 document.Description = string.Empty;
                 context.Documents.Add(document);
                 context.SaveChanges();
+                return document;
             }
             catch (Exception exception)
             {
                 Log.Debug("Cannot create Document record in Database", exception);
             }
+
+            return null;
         }
 
         private string GetFullPath(string relativePath)
