@@ -1,11 +1,15 @@
 using System;
 using System.Linq;
+using Cyvevia.Base.Services;
+using Cyvevia.Bureau.Base.Helper;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl;
 using Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc;
 using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Contexts.Impl;
 using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
+using Cyvevia.Bureau.Data.Services.DbFacades.Infrastructure;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels;
 using Cyvevia.Bureau.Modules.ClientModule.Source.Model.Modules.Tabs.OfficialsTab.ViewModels.Impl;
 using Microsoft.Practices.Unity;
@@ -92,6 +96,42 @@ namespace Cyvevia.Tests
             ((OfficialTypeDisplayVM)board).ShowOfficialInfo.Execute(board.ClientOfficialsB.Value.Single());
 
             Assert.Null(editor.ChildClientOfficialB.Value);
+        }
+
+        [Fact]
+        public void ANorwegianClientsOverviewLoadsWhenAPartnerIsAmongItsOfficials()
+        {
+            var client = card.NewClient("Partner AS " + Guid.NewGuid().ToString("N").Substring(0, 6), (int)PersonTypeEnum.NO_JointStockCompany);
+            var savedCulture = ThreadCurrentCulturesHelper.CultureName;
+            ThreadCurrentCulturesHelper.SetCultures("nb-NO");
+            BureauDbContext.CultureName = "nb-NO";
+            try
+            {
+                using (var context = card.Module.Resolve<IBureauDbContext>())
+                {
+                    if (!context.OfficialTypes.Any(x => x.Id == (int)OfficialTypeEnum.NO_Partner))
+                        context.EdbOfficialTypes.Add(new OfficialType { Id = (int)OfficialTypeEnum.NO_Partner, Name = "Partner", CultureName = "nb-NO" });
+                    var partner = new Person { PersonTypeFk = (int)PersonTypeEnum.NO_PrivatePerson, FirstName = "Per", LastName = "Partner" };
+                    context.ClientOfficials.Add(new ClientOfficial { OfficialParentFk = client.Id, Official = partner, OfficialTypeFk = (int)OfficialTypeEnum.NO_Partner, IsSelected = true });
+                    context.ClientOfficials.Add(new ClientOfficial { OfficialParentFk = client.Id, Official = partner, OfficialTypeFk = (int)OfficialTypeEnum.NO_Styremedlem, IsSelected = true });
+                    context.SaveChanges();
+                }
+                var instances = card.Module.Resolve<NO_OfficialInstances>();
+                instances.Facade = card.Module.Resolve<IClientDataFacade>();
+                instances.Subject = instances.Facade.GetClientWithCustomFields(client.Id);
+                instances.Facade.GetAllOfficialsForClient(client.Id);
+                instances.CurrentPeriodFilter = new PeriodFilterItem("", DateTimeHelper.GetMinDateTime(), DateTimeHelper.GetMaxDateTime());
+                instances.SetUpInstances(true);
+
+                instances.GetOfficials();
+
+                Assert.Equal("Partner", instances.StyremedlemB.Value.ClientOfficialsB.Value.Single().Official.LastName);
+            }
+            finally
+            {
+                ThreadCurrentCulturesHelper.SetCultures(savedCulture);
+                BureauDbContext.CultureName = savedCulture;
+            }
         }
     }
 }

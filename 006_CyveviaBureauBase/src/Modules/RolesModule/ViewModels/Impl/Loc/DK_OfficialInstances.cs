@@ -245,6 +245,9 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 							case (int)OfficialTypeEnum.DK_Tegningsberettiget:
 								officialsTegningsberettigetColl.Add(co);
 								break;
+							case (int)OfficialTypeEnum.DK_Partner:
+								// The partners section is filled through SetPartnersObjectValues below.
+								break;
 							default:
 								// Any selected official whose type id has no case here stops the
 								// whole load with an exception, so every new type must get a case

@@ -262,6 +262,9 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 						case (int)OfficialTypeEnum.NO_LegaleEiere:
 							juridiskeEiere.Add(parent);
 							break;
+						case (int)OfficialTypeEnum.NO_Partner:
+							// The partners section is filled through SetPartnersObjectValues below.
+							break;
 						default:
 							// Any selected record whose type id has no case here aborts the whole
 							// refresh with NotSupportedException, not just that one record. Adding
@@ -284,8 +287,8 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl.Loc
 				// The regular list and the upward list are filled independently from the one type.
 				GetUpwardRelation(aksjeeierAv, OfficialTypeEnum.NO_Aksjonærer);
 				GetUpwardRelation(dattermorselskapAv, OfficialTypeEnum.NO_Deltager);
-				// This type has no case in the switch. It is reached only through the upward
-				// lookup, and a selected regular record of this type would throw above.
+				// The switch above passes over this type; it is looked up only in the upward
+				// direction.
 				GetUpwardRelation(tomPartners, OfficialTypeEnum.NO_Partner);
 			}
 
