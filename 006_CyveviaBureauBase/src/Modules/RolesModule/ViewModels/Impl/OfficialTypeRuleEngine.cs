@@ -555,6 +555,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Firmatecknare);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_ExternFirmatecknare);
 
 
