@@ -110,6 +110,18 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void AMainAuditorClashesWithALaterAuditorRoleItOverlaps()
+        {
+            var engine = RuleEngine(false);
+            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_Revisor, new DateTime(2018, 1, 1), new DateTime(2018, 12, 31)));
+            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 1, 1), null));
+            engine.AllRolesForOfficial.Add(Role(3, OfficialTypeEnum.SE_Huvudrevisor, new DateTime(2020, 6, 1), new DateTime(2020, 12, 31)));
+            Assert.False(engine.ValidateRules());
+            var clash = Assert.Single(engine.AllDateClashes);
+            Assert.Equal(2, clash.FirstItem.Id);
+        }
+
+        [Fact]
         public void ClashListShowsTheEngineClashesEarliestFirst()
         {
             var engine = RuleEngine(false);

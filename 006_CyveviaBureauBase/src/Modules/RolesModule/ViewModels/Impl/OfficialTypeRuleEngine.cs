@@ -709,7 +709,7 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Ledamot);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Suppleant);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Arbetstagarrepresentant);
-            forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisor);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Huvudrevisor);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_RevisorSuppleant);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Revisionsbolag);
