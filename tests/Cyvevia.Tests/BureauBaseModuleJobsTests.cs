@@ -122,6 +122,16 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void AShareholderClashesWithAnAuditorRoleItOverlaps()
+        {
+            var engine = RuleEngine(false);
+            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_ShareHolder, new DateTime(2020, 1, 1), null));
+            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 6, 1), null));
+            Assert.False(engine.ValidateRules());
+            Assert.Single(engine.AllDateClashes);
+        }
+
+        [Fact]
         public void ClashListShowsTheEngineClashesEarliestFirst()
         {
             var engine = RuleEngine(false);

@@ -421,15 +421,15 @@ namespace Cyvevia.Bureau.Base.Modules.RolesModule.ViewModels.Impl
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Lekmannarevisor);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_LekmannarevisorSuppleant);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
-            forbiddenTypes.Add((int)OfficialTypeEnum.SE_BolagsmanDelagare);
+            forbiddenTypes.Add((int)OfficialTypeEnum.SE_ShareHolder);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Kommanditdelägare);
             forbiddenTypes.Add((int)OfficialTypeEnum.SE_Komplementär);
 
             var roleItemDatalist = new List<RoleItemData>();
             AddToRoleItemList(forbiddenTypes, roleItemDatalist);
 
-            // The share-holder rule tests the Delägare type.
-            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_BolagsmanDelagare);
+            // The share-holder rule tests the AB Delägare (shareholder) type.
+            var result = IsChangeAllowed(roleItemDatalist, OfficialTypeEnum.SE_ShareHolder);
 
             return result;
         }
