@@ -272,6 +272,36 @@ namespace Cyvevia.Tests
             Assert.Equal(mother, task.GetCurrentMotherCompanyId(daughter));
         }
 
+        /// <summary>A company with the calendar years 2022 and 2023 and a board member's relations to it; gives back 2023.</summary>
+        private static FiscalYear SaveCompanyWithBoardMember(string name, params ClientOfficial[] relations)
+        {
+            int company = SaveClient(name, 1);
+            int member = SaveClient(name + "-Member", 1);
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                context.FiscalYears.Add(new FiscalYear { ClientFk = company, FiscalYearTypeFk = 1, StartDate = new DateTime(2022, 1, 1), EndDate = new DateTime(2022, 12, 31) });
+                var year = context.FiscalYears.Add(new FiscalYear { ClientFk = company, FiscalYearTypeFk = 1, StartDate = new DateTime(2023, 1, 1), EndDate = new DateTime(2023, 12, 31) });
+                foreach (var relation in relations)
+                {
+                    relation.OfficialParentFk = company;
+                    relation.OfficialFk = member;
+                    relation.OfficialTypeFk = (int)OfficialTypeEnum.DK_Bestyrelsesmedlem;
+                    context.ClientOfficials.Add(relation);
+                }
+                context.SaveChanges();
+                return year;
+            }
+        }
+
+        [Fact]
+        public void ABoardMemberSinceBeforeThePreviousYearsEndIsReElected()
+        {
+            var relation = new ClientOfficial { FromDate = new DateTime(2022, 3, 1) };
+            var year = SaveCompanyWithBoardMember("ES-Since", relation);
+
+            Assert.Equal(OfficialElectionStatusEnum.ReElected, Container().Resolve<IGetOfficialElectionStatusTask>().Do(relation.Id, year));
+        }
+
         [Fact]
         public void SystemFilterGivesTheClientsAnAdministratorReachesOnceEachSortedAndOnlyOfficialsWhenAsked()
         {

@@ -33,10 +33,9 @@ namespace Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.Impl
                 var parentOfficial = clientOfficial.OfficialParent;
                 // Sorted by start date so the previous index is the preceding fiscal year.
                 var fiscalYears = parentOfficial.FiscalYears.OrderBy(x => x.StartDate).ToList();
-                // IndexOf compares by reference unless FiscalYear overrides Equals, so the passed
-                // year must be one of the parent's own years. Not found gives -1 and the first
-                // year gives 0; both fall through to NewlyElected.
-                var parentFyearIx = fiscalYears.IndexOf(fiscalYear);
+                // The passed year comes from the caller's context, so it is found by its id. Not
+                // found gives -1 and the first year gives 0; both fall through to NewlyElected.
+                var parentFyearIx = fiscalYears.FindIndex(x => x.Id == fiscalYear.Id);
 
                 if (parentFyearIx > 0)
                 {
