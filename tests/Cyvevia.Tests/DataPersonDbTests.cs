@@ -303,6 +303,16 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void ABoardMemberWhoseEarlierRelationCoveredThePreviousYearIsReElected()
+        {
+            var earlier = new ClientOfficial { FromDate = new DateTime(2021, 1, 1), ToDate = new DateTime(2022, 6, 30) };
+            var later = new ClientOfficial { FromDate = new DateTime(2023, 5, 1) };
+            var year = SaveCompanyWithBoardMember("ES-Again", earlier, later);
+
+            Assert.Equal(OfficialElectionStatusEnum.ReElected, Container().Resolve<IGetOfficialElectionStatusTask>().Do(later.Id, year));
+        }
+
+        [Fact]
         public void SystemFilterGivesTheClientsAnAdministratorReachesOnceEachSortedAndOnlyOfficialsWhenAsked()
         {
             int admin = Container().Resolve<IAdminDbFacade>().GetFirstSystemAdministrator().Id;

@@ -79,11 +79,12 @@ namespace Cyvevia.Bureau.Data.Services.ClientOfficials.Tasks.Impl
             DateTime startDate,
             DateTime endDate)
         {
-            // Uses the caller's context so the lookup shares its connection.
-            var clientOfficialList = this.Container.Resolve<IGetClientOfficialsForOfficialParentTask>().Do(context, parentOfficial, startDate, endDate);
+            // Uses the caller's context so the lookup shares its connection. The relations are
+            // read from the database, as the fresh context tracks none of the earlier ones.
+            var clientOfficialList = this.Container.Resolve<IGetClientOfficialParentForOfficialAndTypeTask>().Do(context, clientOfficialId, clientOfficialTypeId, startDate, endDate);
             var includeClientOfficial =
                 clientOfficialList.Where(
-                    x => x.OfficialFk == clientOfficialId && x.OfficialTypeFk == clientOfficialTypeId).FirstOrDefault();
+                    x => x.OfficialParentFk == parentOfficial).FirstOrDefault();
             if (includeClientOfficial != null)
             {
                 return true;
