@@ -6,6 +6,7 @@ using Cyvevia.Base.Services;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Contexts;
 using Cyvevia.Bureau.Data.Contexts.Impl;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Enums;
 using Cyvevia.Bureau.Data.Services;
 using Cyvevia.Bureau.Data.Services.DbFacades;
@@ -79,6 +80,29 @@ namespace Cyvevia.Tests
                 Assert.Empty(monthly.CheckPoints);
                 Assert.Equal(Enumerable.Range(1, 12).Select(m => 202400 + m), monthly.ChildOperations.OrderBy(c => c.EndMonth).Select(c => c.EndMonth.Value));
                 Assert.All(monthly.ChildOperations, c => Assert.Equal(monthly.OperationType.CheckPointTypes.Count, c.CheckPoints.Count));
+            }
+        }
+
+        [Fact]
+        public void AnOperationThatCannotBeAddedLeavesNothingForTheNextSave()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            BureauDbContext.CultureName = "sv-SE";
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            var facade = container.Resolve<IPersonDbFacade>();
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                // no administrator for the closing's reconciliation assignment
+                var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
+                client.CompanyName = client.ClientNumber = "NOP-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                client.FiscalYearTypeFk = 1;
+                Assert.True(facade.SavePerson(context, client));
+                var year = container.Resolve<IGetFiscalYearAndCreateIfNotExistsTask>().Do(context, client, new DateTime(2024, 3, 1), true);
+
+                Assert.Null(container.Resolve<IAddOperationTask>().AddOperation(context, client, context.OperationTypes.Single(t => t.GuidIdentifier == SE_OperationTypesRefData.BokslutGuid), year, null));
+                context.SaveChanges();
+                Assert.False(context.OperationBases.OfType<Operation>().Any(o => o.ClientFk == client.Id));
             }
         }
     }

@@ -38,6 +38,8 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
         public Operation AddOperation(IBureauDbContext dataContext, Person client, OperationType operationType, FiscalYear fiscalYear,int? operationAdministratorId)
         {
             Operation rootOperation = null;
+            // The client's operations before this call, so that the ones added here can be told apart.
+            var operationsBefore = client.Operations.ToList();
             try
             {
                 if (!operationAdministratorId.HasValue)
@@ -124,8 +126,15 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
             }
             catch (Exception ex)
             {
-                // Any failure, including a missing period type, gives null. Entities added before
-                // the failure remain in the context.
+                // Any failure, including a missing period type, gives null. The operations added
+                // before the failure are taken out of the context again with their checkpoints, so
+                // that a later save does not store them.
+                foreach (var operation in client.Operations.Except(operationsBefore).ToList())
+                {
+                    foreach (var checkPoint in operation.CheckPoints.ToList())
+                        dataContext.OperationBases.Remove(checkPoint);
+                    dataContext.OperationBases.Remove(operation);
+                }
                 return null;
             }
             return rootOperation;
