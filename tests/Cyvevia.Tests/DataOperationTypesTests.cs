@@ -105,5 +105,38 @@ namespace Cyvevia.Tests
                 Assert.False(context.OperationBases.OfType<Operation>().Any(o => o.ClientFk == client.Id));
             }
         }
+
+        [Fact]
+        public void DeletingAMonthlyOperationTakesTheCoWorkersOfItsTemplateAlong()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
+            BureauDbContext.CultureName = "sv-SE";
+            var container = UnityForData.Mgr.GetDecoratedContainer();
+            var facade = container.Resolve<IPersonDbFacade>();
+            int clientId;
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var adminId = context.Administrators.First(a => a.Signature == "ADM").Id;
+                var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
+                client.CompanyName = client.ClientNumber = "DEL-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                client.FiscalYearTypeFk = 1;
+                Assert.True(facade.SavePerson(context, client));
+                var year = container.Resolve<IGetFiscalYearAndCreateIfNotExistsTask>().Do(context, client, new DateTime(2024, 3, 1), true);
+                var monthly = container.Resolve<IAddOperationTask>().AddOperation(context, client, context.OperationTypes.Single(t => t.GuidIdentifier == SE_OperationTypesRefData.PeriodBokslutManadGuid), year, null);
+                monthly.CoWorkers.Add(new CoWorker { AdministratorFk = adminId, OperationBase = monthly });
+                context.SaveChanges();
+                clientId = client.Id;
+            }
+
+            using (var context = container.Resolve<IBureauDbContext>())
+            {
+                var client = context.People.First(p => p.Id == clientId);
+                var monthly = client.Operations.Single(o => o.IsTemplate);
+                Assert.True(container.Resolve<IDeleteOperationTask>().Do(context, client, monthly, monthly.FiscalYear));
+                context.SaveChanges();
+                Assert.False(context.OperationBases.OfType<Operation>().Any(o => o.ClientFk == clientId));
+            }
+        }
     }
 }

@@ -82,6 +82,12 @@ namespace Cyvevia.Bureau.Data.Services.Operations.Tasks.Impl
             {
                 DeleteOperation(dataContext, child);
             }
+
+            // Its own co-workers go with it too (nothing cascades to them in the database).
+            while (DeleteCoWorker(dataContext, operationTemplate))
+            {
+            }
+
             dataContext.OperationBases.Remove(operationTemplate);
         }
 
