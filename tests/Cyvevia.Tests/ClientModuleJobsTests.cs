@@ -64,11 +64,13 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
-        /// A transit-folder file is filed as the host joins the service (AppServices hands it the
-        /// container): a document row under the node, and the file moved into the node's folder.
+        /// Files the transit folder's scan001.pdf as "Kontoutdrag mars.pdf" under a new node of a new
+        /// client, as the host joins the service (AppServices hands it the container); when
+        /// <paramref name="earlier"/> is given, a file of that text already holds the name in the
+        /// node's folder. The check gets the result, the transit folder, the node's folder, the
+        /// node's document rows as stored, the administrator and the client.
         /// </summary>
-        [Fact]
-        public void AFileOfTheTransitFolderIsRecordedUnderTheNodeAndMovedIntoItsFolder()
+        private static void SaveTransitScan(string earlier, Action<SaveFileStateEnum, string, string, System.Collections.Generic.List<Document>, Person, Person> check)
         {
             var root = UnityForData.Mgr.GetDecoratedContainer();
             Person admin, client;
@@ -83,6 +85,9 @@ namespace Cyvevia.Tests
             var work = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
             var transit = Directory.CreateDirectory(Path.Combine(work, "transit")).FullName;
             File.WriteAllText(Path.Combine(transit, "scan001.pdf"), "scan");
+            var nodeFolder = Path.Combine(work, "docs", node.Path);
+            if (earlier != null)
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(nodeFolder).FullName, "Kontoutdrag mars.pdf"), earlier);
             var container = root.CreateChildContainer();
             var appServices = new Mock<IAppServices>();
             appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
@@ -100,16 +105,8 @@ namespace Cyvevia.Tests
 
                 var state = new DocumentSavingDataService(container).SaveToStorage(client, node, file);
 
-                Assert.Equal(SaveFileStateEnum.Success, state);
-                Assert.False(File.Exists(Path.Combine(transit, "scan001.pdf")));
-                Assert.Equal("scan", File.ReadAllText(Path.Combine(work, "docs", node.Path, "Kontoutdrag mars.pdf")));
                 using (var context = root.Resolve<IBureauDbContext>())
-                {
-                    var document = Assert.Single(context.Documents.Where(x => x.DocumentNodeFk == node.Id).ToList());
-                    Assert.Equal("Kontoutdrag mars.pdf", document.FileName);
-                    Assert.Equal(client.Id, document.ClientFk);
-                    Assert.Equal(admin.Id, document.LastUpdatedBy);
-                }
+                    check(state, transit, nodeFolder, context.Documents.Where(x => x.DocumentNodeFk == node.Id).ToList(), admin, client);
             }
             finally
             {
@@ -119,53 +116,37 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// A transit-folder file is filed: a document row under the node, and the file moved into
+        /// the node's folder.
+        /// </summary>
+        [Fact]
+        public void AFileOfTheTransitFolderIsRecordedUnderTheNodeAndMovedIntoItsFolder()
+        {
+            SaveTransitScan(null, (state, transit, nodeFolder, documents, admin, client) =>
+            {
+                Assert.Equal(SaveFileStateEnum.Success, state);
+                Assert.False(File.Exists(Path.Combine(transit, "scan001.pdf")));
+                Assert.Equal("scan", File.ReadAllText(Path.Combine(nodeFolder, "Kontoutdrag mars.pdf")));
+                var document = Assert.Single(documents);
+                Assert.Equal("Kontoutdrag mars.pdf", document.FileName);
+                Assert.Equal(client.Id, document.ClientFk);
+                Assert.Equal(admin.Id, document.LastUpdatedBy);
+            });
+        }
+
+        /// <summary>
         /// A transit-folder file whose name is already taken in the node's folder stays where it
         /// is, and no document row is left pointing at it.
         /// </summary>
         [Fact]
         public void AFileThatCannotBeCopiedIntoTheNodesFolderLeavesNoDocumentRow()
         {
-            var root = UnityForData.Mgr.GetDecoratedContainer();
-            Person admin, client;
-            DocumentNode node;
-            using (var context = root.Resolve<IBureauDbContext>())
+            SaveTransitScan("earlier", (state, transit, nodeFolder, documents, admin, client) =>
             {
-                client = NewAdminAndClient(context, out admin);
-                node = new DocumentNode { ClientFk = client.Id, NodeName = "Post", Path = Path.Combine("c" + client.Id, "Post") };
-                context.DocumentNodes.Add(node);
-                context.SaveChanges();
-            }
-            var work = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
-            var transit = Directory.CreateDirectory(Path.Combine(work, "transit")).FullName;
-            File.WriteAllText(Path.Combine(transit, "scan001.pdf"), "scan");
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(work, "docs", node.Path)).FullName, "Kontoutdrag mars.pdf"), "earlier");
-            var container = root.CreateChildContainer();
-            var appServices = new Mock<IAppServices>();
-            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
-            appServices.Setup(x => x.GetSetting(null, SettingKeys.TransitFolderPath, null)).Returns(transit);
-            container.RegisterInstance(appServices.Object);
-            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
-            SystemManager.SetRootFolderPathForDocumentManager(Path.Combine(work, "docs"));
-            try
-            {
-                var file = new TransitFolderMonitorFile
-                {
-                    FileNameInDbWithExtension = "Kontoutdrag mars.pdf",
-                    TransitFolderFile = new TransitFolderFileModel { ActualFileName = "scan001.pdf", CreationTime = new DateTime(2026, 3, 2) }
-                };
-
-                var state = new DocumentSavingDataService(container).SaveToStorage(client, node, file);
-
                 Assert.Equal(SaveFileStateEnum.CouldNotRenameFile, state);
                 Assert.True(File.Exists(Path.Combine(transit, "scan001.pdf")));
-                using (var context = root.Resolve<IBureauDbContext>())
-                    Assert.Empty(context.Documents.Where(x => x.DocumentNodeFk == node.Id).ToList());
-            }
-            finally
-            {
-                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
-                Directory.Delete(work, true);
-            }
+                Assert.Empty(documents);
+            });
         }
 
         /// <summary>
@@ -267,6 +248,27 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// The change-person-type dialog's view model, resolved as UnityForClient and UnityForBureauBase
+        /// register it and its tasks, for the given active administrator.
+        /// </summary>
+        private static ChangePersonTypeVM NewChangePersonTypeVM(IUnityContainer root, Person admin)
+        {
+            var container = root.CreateChildContainer();
+            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
+            var appServices = new Mock<IAppServices>();
+            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
+            container.RegisterInstance(appServices.Object);
+            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
+            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
+            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
+            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
+            container.RegisterType<IClientDataFacade, ClientDataFacade>();
+            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
+            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            return vm;
+        }
+
+        /// <summary>
         /// Changing a Swedish private client into a joint-stock company (the dialog resolved as
         /// UnityForClient and UnityForBureauBase register it and its tasks): choosing the type checks
         /// it, OK stores the new type with a company name made of the person's names and closes.
@@ -283,18 +285,7 @@ namespace Cyvevia.Tests
                 client.LastName = "Berg";
                 context.SaveChanges();
             }
-            var container = root.CreateChildContainer();
-            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
-            var appServices = new Mock<IAppServices>();
-            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
-            container.RegisterInstance(appServices.Object);
-            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
-            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
-            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
-            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
-            container.RegisterType<IClientDataFacade, ClientDataFacade>();
-            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
-            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            var vm = NewChangePersonTypeVM(root, admin);
             bool closed = false;
             vm.CloseRequest += (s, e) => closed = true;
 
@@ -336,18 +327,7 @@ namespace Cyvevia.Tests
         /// </summary>
         private static ChangePersonTypeVM ChooseAPrivatePerson(IUnityContainer root, Person admin, Person client)
         {
-            var container = root.CreateChildContainer();
-            container.RegisterType<ISetupConfigurator, SetupConfigurator>();
-            var appServices = new Mock<IAppServices>();
-            appServices.Setup(x => x.ActiveAdministratorId).Returns(admin.Id);
-            container.RegisterInstance(appServices.Object);
-            container.RegisterType<INjComboVMFactory, NjComboVmFactory>();
-            container.RegisterType<ICanChangeClientTypeTask, CanChangeClientTypeTask>();
-            container.RegisterType<IGetPrivatePersonEnumTask, GetPrivatePersonEnumTask>();
-            container.RegisterType<ISE_OfficialTypeDisplay, SE_OfficialTypeDisplay>();
-            container.RegisterType<IClientDataFacade, ClientDataFacade>();
-            container.RegisterType<IChangePersonTypeVM, ChangePersonTypeVM>();
-            var vm = InSweden(() => (ChangePersonTypeVM)container.Resolve<IChangePersonTypeVM>());
+            var vm = NewChangePersonTypeVM(root, admin);
             InSweden(() =>
             {
                 vm.Init(client);
