@@ -99,11 +99,16 @@ namespace Cyvevia.Tests
             Assert.False(engine.ValidateRules());
         }
 
-        [Fact]
-        public void ASignatoryClashesWithAnAuditorRoleItOverlaps()
+        /// <summary>
+        /// The own signatory's and the shareholder's rules each find the auditor role that overlaps theirs.
+        /// </summary>
+        [Theory]
+        [InlineData(OfficialTypeEnum.SE_Firmatecknare)]
+        [InlineData(OfficialTypeEnum.SE_ShareHolder)]
+        public void ASignatoryOrShareholderClashesWithAnAuditorRoleItOverlaps(OfficialTypeEnum type)
         {
             var engine = RuleEngine(false);
-            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_Firmatecknare, new DateTime(2020, 1, 1), null));
+            engine.AllRolesForOfficial.Add(Role(1, type, new DateTime(2020, 1, 1), null));
             engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 6, 1), null));
             Assert.False(engine.ValidateRules());
             Assert.Single(engine.AllDateClashes);
@@ -119,16 +124,6 @@ namespace Cyvevia.Tests
             Assert.False(engine.ValidateRules());
             var clash = Assert.Single(engine.AllDateClashes);
             Assert.Equal(2, clash.FirstItem.Id);
-        }
-
-        [Fact]
-        public void AShareholderClashesWithAnAuditorRoleItOverlaps()
-        {
-            var engine = RuleEngine(false);
-            engine.AllRolesForOfficial.Add(Role(1, OfficialTypeEnum.SE_ShareHolder, new DateTime(2020, 1, 1), null));
-            engine.AllRolesForOfficial.Add(Role(2, OfficialTypeEnum.SE_Revisor, new DateTime(2020, 6, 1), null));
-            Assert.False(engine.ValidateRules());
-            Assert.Single(engine.AllDateClashes);
         }
 
         [Fact]

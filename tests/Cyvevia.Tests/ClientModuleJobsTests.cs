@@ -338,6 +338,26 @@ namespace Cyvevia.Tests
         }
 
         /// <summary>
+        /// Runs a change case with the documents under a new work folder, handing it the client's
+        /// operation year folder; the document root is restored and the work folder removed after.
+        /// </summary>
+        private static void InAWorkFolder(Person client, Action<string> test)
+        {
+            var work = Path.Combine(Path.GetTempPath(), "changetype-" + Guid.NewGuid().ToString("N"));
+            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
+            SystemManager.SetRootFolderPathForDocumentManager(work);
+            try
+            {
+                test(Path.Combine(work, client.Id.ToString(), SystemManager.ParentDocumentFolderName, SystemManager.OperationRootFolderName));
+            }
+            finally
+            {
+                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
+                if (Directory.Exists(work)) Directory.Delete(work, true);
+            }
+        }
+
+        /// <summary>
         /// The change moves the client's operation folder aside; when that folder is gone from
         /// disk, nothing is stored.
         /// </summary>
@@ -348,13 +368,10 @@ namespace Cyvevia.Tests
             Person admin, client;
             using (var context = root.Resolve<IBureauDbContext>())
                 client = NewJointStockCompanyWithMayAprilYear(context, out admin);
-            var work = Path.Combine(Path.GetTempPath(), "changetype-" + Guid.NewGuid().ToString("N"));
-            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
-            SystemManager.SetRootFolderPathForDocumentManager(work);
-            try
+            InAWorkFolder(client, yearFolder =>
             {
                 var vm = ChooseAPrivatePerson(root, admin, client);
-                Directory.Delete(Path.Combine(work, client.Id.ToString(), SystemManager.ParentDocumentFolderName, SystemManager.OperationRootFolderName));
+                Directory.Delete(yearFolder);
 
                 InSweden(() => { vm.OkCommand.Execute(null); return 0; });
 
@@ -364,12 +381,7 @@ namespace Cyvevia.Tests
                     Assert.Equal((int)PersonTypeEnum.SE_JointStockCompany, context.People.Single(x => x.Id == client.Id).PersonTypeFk);
                     Assert.Single(context.FiscalYears.Where(x => x.ClientFk == client.Id).ToList());
                 }
-            }
-            finally
-            {
-                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
-                if (Directory.Exists(work)) Directory.Delete(work, true);
-            }
+            });
         }
 
         /// <summary>
@@ -387,25 +399,16 @@ namespace Cyvevia.Tests
                 context.OperationAssignments.Add(new OperationAssignment { FiscalYearFk = client.FiscalYears.Single().Id, OperationAssignmentTypeFk = 1 });
                 context.SaveChanges();
             }
-            var work = Path.Combine(Path.GetTempPath(), "changetype-" + Guid.NewGuid().ToString("N"));
-            var previousRoot = SystemManager.RootFolderPathForDocumentManager;
-            SystemManager.SetRootFolderPathForDocumentManager(work);
-            try
+            InAWorkFolder(client, yearFolder =>
             {
                 var vm = ChooseAPrivatePerson(root, admin, client);
-                var yearFolder = Path.Combine(work, client.Id.ToString(), SystemManager.ParentDocumentFolderName, SystemManager.OperationRootFolderName);
                 File.WriteAllText(Path.Combine(yearFolder, "bokslut.txt"), "2025");
 
                 InSweden(() => { vm.OkCommand.Execute(null); return 0; });
 
                 Assert.Equal(ResourcesClientModule.Unexpected_Error_Occurred_Please_See_Log_File, vm.ErrorMessageB.Value);
                 Assert.Equal("2025", File.ReadAllText(Path.Combine(yearFolder, "bokslut.txt")));
-            }
-            finally
-            {
-                SystemManager.SetRootFolderPathForDocumentManager(previousRoot);
-                if (Directory.Exists(work)) Directory.Delete(work, true);
-            }
+            });
         }
     }
 }

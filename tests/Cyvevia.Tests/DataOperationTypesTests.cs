@@ -31,23 +31,40 @@ namespace Cyvevia.Tests
             if (Directory.Exists(documents)) Directory.Delete(documents, true);
         }
 
-        [Fact]
-        public void TheSeededOperationTypesGiveANewClientsOperationsWithTheirCheckpointsForAFiscalYear()
+        /// <summary>
+        /// The data container, with the UI and the database on Swedish and the documents under the test's folder.
+        /// </summary>
+        private IUnityContainer SwedishContainer()
         {
             SystemManager.SetRootFolderPathForDocumentManager(documents);
             ThreadCurrentCulturesHelper.SetCultures("sv-SE");
             BureauDbContext.CultureName = "sv-SE";
-            var container = UnityForData.Mgr.GetDecoratedContainer();
+            return UnityForData.Mgr.GetDecoratedContainer();
+        }
+
+        /// <summary>
+        /// A new joint-stock company with a January–December year type, saved through the person facade.
+        /// </summary>
+        private static Person SavedCompany(IUnityContainer container, IBureauDbContext context, string numberPrefix, int? adminId)
+        {
             var facade = container.Resolve<IPersonDbFacade>();
+            var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
+            client.CompanyName = client.ClientNumber = numberPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+            client.FiscalYearTypeFk = 1;
+            client.AdministratorFk = adminId;
+            Assert.True(facade.SavePerson(context, client));
+            return client;
+        }
+
+        [Fact]
+        public void TheSeededOperationTypesGiveANewClientsOperationsWithTheirCheckpointsForAFiscalYear()
+        {
+            var container = SwedishContainer();
             int clientId, adminId;
             using (var context = container.Resolve<IBureauDbContext>())
             {
                 adminId = context.Administrators.First(a => a.Signature == "ADM").Id;
-                var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
-                client.CompanyName = client.ClientNumber = "OPS-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                client.FiscalYearTypeFk = 1;
-                client.AdministratorFk = adminId;
-                Assert.True(facade.SavePerson(context, client));
+                var client = SavedCompany(container, context, "OPS-", adminId);
                 client = context.People.Include(p => p.FiscalYearType).Include(p => p.FiscalYears).First(p => p.Id == client.Id);
 
                 var year = container.Resolve<IGetFiscalYearAndCreateIfNotExistsTask>().Do(context, client, new DateTime(2024, 3, 1), true);
@@ -86,18 +103,11 @@ namespace Cyvevia.Tests
         [Fact]
         public void AnOperationThatCannotBeAddedLeavesNothingForTheNextSave()
         {
-            SystemManager.SetRootFolderPathForDocumentManager(documents);
-            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
-            BureauDbContext.CultureName = "sv-SE";
-            var container = UnityForData.Mgr.GetDecoratedContainer();
-            var facade = container.Resolve<IPersonDbFacade>();
+            var container = SwedishContainer();
             using (var context = container.Resolve<IBureauDbContext>())
             {
                 // no administrator for the closing's reconciliation assignment
-                var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
-                client.CompanyName = client.ClientNumber = "NOP-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                client.FiscalYearTypeFk = 1;
-                Assert.True(facade.SavePerson(context, client));
+                var client = SavedCompany(container, context, "NOP-", null);
                 var year = container.Resolve<IGetFiscalYearAndCreateIfNotExistsTask>().Do(context, client, new DateTime(2024, 3, 1), true);
 
                 Assert.Null(container.Resolve<IAddOperationTask>().AddOperation(context, client, context.OperationTypes.Single(t => t.GuidIdentifier == SE_OperationTypesRefData.BokslutGuid), year, null));
@@ -109,19 +119,12 @@ namespace Cyvevia.Tests
         [Fact]
         public void DeletingAMonthlyOperationTakesTheCoWorkersOfItsTemplateAlong()
         {
-            SystemManager.SetRootFolderPathForDocumentManager(documents);
-            ThreadCurrentCulturesHelper.SetCultures("sv-SE");
-            BureauDbContext.CultureName = "sv-SE";
-            var container = UnityForData.Mgr.GetDecoratedContainer();
-            var facade = container.Resolve<IPersonDbFacade>();
+            var container = SwedishContainer();
             int clientId;
             using (var context = container.Resolve<IBureauDbContext>())
             {
                 var adminId = context.Administrators.First(a => a.Signature == "ADM").Id;
-                var client = facade.CreatePerson(context, PersonTypeEnum.SE_JointStockCompany, true, false, false, false, false);
-                client.CompanyName = client.ClientNumber = "DEL-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                client.FiscalYearTypeFk = 1;
-                Assert.True(facade.SavePerson(context, client));
+                var client = SavedCompany(container, context, "DEL-", null);
                 var year = container.Resolve<IGetFiscalYearAndCreateIfNotExistsTask>().Do(context, client, new DateTime(2024, 3, 1), true);
                 var monthly = container.Resolve<IAddOperationTask>().AddOperation(context, client, context.OperationTypes.Single(t => t.GuidIdentifier == SE_OperationTypesRefData.PeriodBokslutManadGuid), year, null);
                 monthly.CoWorkers.Add(new CoWorker { AdministratorFk = adminId, OperationBase = monthly });

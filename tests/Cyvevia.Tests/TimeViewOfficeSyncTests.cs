@@ -120,21 +120,19 @@ namespace Cyvevia.Tests
             }
         }
 
-        [Fact]
-        public void UpdatingAnAdministratorWhoseUserIsNotInTimeViewGivesAnError()
+        /// <summary>
+        /// The admin facade over a proxy signed in as ADM, against a TimeView stand-in at the given address.
+        /// </summary>
+        private BureauIntegrationResultEnum WithAdminFacade(string address, Func<TimeViewAdminIntegrationFacade, BureauIntegrationResultEnum> call)
         {
-            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18097");
+            var timeView = C5ServiceTests.StartTimeViewStandIn(address);
             try
             {
-                settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18097");
+                settings.Set(null, SettingKeys.TimeViewServerName, address);
                 using (var proxy = container.Resolve<ITimeViewIntegrationProxy>())
                 {
                     proxy.InitServiceClientForAdmin("ADM");
-                    var admin = new Person { IsAdministrator = true, FirstName = "Anne", LastName = "Holm" };
-
-                    var result = new TimeViewAdminIntegrationFacade(container, proxy).UpdateAdmin(admin, Guid.NewGuid().ToString());
-
-                    Assert.Equal(BureauIntegrationResultEnum.Error, result);
+                    return call(new TimeViewAdminIntegrationFacade(container, proxy));
                 }
             }
             finally
@@ -145,27 +143,19 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void UpdatingAnAdministratorWhoseUserIsNotInTimeViewGivesAnError()
+        {
+            var admin = new Person { IsAdministrator = true, FirstName = "Anne", LastName = "Holm" };
+
+            Assert.Equal(BureauIntegrationResultEnum.Error, WithAdminFacade("127.0.0.1:18097", facade => facade.UpdateAdmin(admin, Guid.NewGuid().ToString())));
+        }
+
+        [Fact]
         public void SettingTheUsersAclsOnAnInternalTaskGivesOkWhenEveryCallSucceeds()
         {
-            var timeView = C5ServiceTests.StartTimeViewStandIn("127.0.0.1:18098");
-            try
-            {
-                settings.Set(null, SettingKeys.TimeViewServerName, "127.0.0.1:18098");
-                using (var proxy = container.Resolve<ITimeViewIntegrationProxy>())
-                {
-                    proxy.InitServiceClientForAdmin("ADM");
-                    var users = new List<TimeViewUser> { new TimeViewUser { Identification = Guid.NewGuid() }, new TimeViewUser { Identification = Guid.NewGuid() } };
+            var users = new List<TimeViewUser> { new TimeViewUser { Identification = Guid.NewGuid() }, new TimeViewUser { Identification = Guid.NewGuid() } };
 
-                    var result = new TimeViewAdminIntegrationFacade(container, proxy).SetUsersAclOnInternalTask(new TimeViewTask { TaskId = Guid.NewGuid() }, users);
-
-                    Assert.Equal(BureauIntegrationResultEnum.Ok, result);
-                }
-            }
-            finally
-            {
-                timeView.StandardInput.WriteLine("quit");
-                if (!timeView.WaitForExit(5000)) timeView.Kill();
-            }
+            Assert.Equal(BureauIntegrationResultEnum.Ok, WithAdminFacade("127.0.0.1:18098", facade => facade.SetUsersAclOnInternalTask(new TimeViewTask { TaskId = Guid.NewGuid() }, users)));
         }
     }
 }
