@@ -136,7 +136,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
                 // We use SigningFlow as Default
                 var templates = await userRepository.GetMessageTemplates();
                 // Single throws if no template has this Id or if several do. The catch below then
-                // shows the error dialog, and the method returns null because no flow exists yet.
+                // shows the error dialog and passes the exception on to the caller.
                 var Template = templates.Single(x => x.Id == templateMessageId);
                 // The flow is created for exactly one document type, the one carried by the chosen
                 // document type argument.
@@ -284,6 +284,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
                 System.Windows.MessageBox.Show(Cyvevia.Base.Properties.Resources.An_Error_Occured_In_The_Application + "\r\n"
                                                 + Cyvevia.Base.Properties.Resources.You_Are_Recommended_To_Restart_The_Application + "\r\n"
                                                 + Cyvevia.Base.Properties.Resources.The_Error_Has_Been_Written_To_The_Log_File);
+                throw;
             }
             finally
             {
@@ -293,8 +294,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.Model.Services
 
             }
 
-            // Returns null if the failure happened before the flow was created. After a later
-            // failure it returns the flow as created but possibly not sent.
+            // Reached only when the flow was sent; any failure is passed on after the error dialog,
+            // so no flow that was created but not sent is returned.
             return signingFlow;
 
         }
