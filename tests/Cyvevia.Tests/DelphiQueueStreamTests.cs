@@ -57,6 +57,17 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void SyncQueueCallsOnSuccessAfterASucceededStep()
+        {
+            var ran = new List<string>();
+            TCyveviaProcedureQueue.Add(Queue, () => ran.Add("step"), () => ran.Add("success"), TCyveviaProcedureQueueErrorHandling.pqehIgnore);
+
+            TCyveviaProcedureQueue.Run(Queue, false);
+
+            Assert.Equal(new[] { "step", "success" }, ran);
+        }
+
+        [Fact]
         public void BufferedStreamWritesSeeksAndReadsBackThroughTheFile()
         {
             string file = Path.Combine(Path.GetTempPath(), "fsbuf-" + Guid.NewGuid().ToString("N") + ".bin");

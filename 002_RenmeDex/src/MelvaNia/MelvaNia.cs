@@ -53,8 +53,8 @@ namespace MelvaNia
         }
         
         /// <summary>
-        /// Runs every queued step in order on the calling thread. In this path OnSuccess is never
-        /// called, even when a step succeeds.
+        /// Runs every queued step in order on the calling thread; a step that succeeds has its
+        /// OnSuccess called there.
         /// </summary>
         [TMethod(4u)]
         protected internal static void Execute(TCyveviaProcedureQueue.MetaTCyveviaProcedureQueue Self)
@@ -67,6 +67,8 @@ namespace MelvaNia
                 try
                 {
                     FQueue[i].Method();
+                    if (FQueue[i].OnSuccess != null)
+                        FQueue[i].OnSuccess();
                 } catch (Exception e)
                 {
                     switch (FQueue[i].ErrorHandling)
