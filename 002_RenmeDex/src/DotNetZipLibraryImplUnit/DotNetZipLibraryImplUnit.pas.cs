@@ -367,9 +367,9 @@ public void  ZipCachedEntries ()
 	this.GetFiles(FCacheDir,Files);
 	foreach (string                /* out */ s in Files )
 	{
-		// Files are added with an empty archive directory, so the cache folder structure is not
-		// kept in the entry names.
-		FZip.AddFile(s,"");
+		// Each file is added under its folder relative to the cache, so the entry names keep their
+		// directory part, as the uncached Zip calls do.
+		FZip.AddFile(s,System.IO.Path.GetDirectoryName(Borland.Vcl.Units.SysUtils.StringReplace(s,Borland.Vcl.Units.SysUtils.IncludeTrailingPathDelimiter(FCacheDir),"",ReplaceAll)));
 	}
 	CommitUpdate();
 	// The cache is removed only after a successful save; if CommitUpdate throws, the staged files
