@@ -259,5 +259,89 @@ namespace Cyvevia.Tests
 
             Assert.Equal("report", dialog.DigitalSignatureDocumentModelListB.Value.Single().DigitalSignatureDocument.Name);
         }
+
+        /// <summary>
+        /// A case opened for editing, with the annual-report type chosen and its signers filled in.
+        /// </summary>
+        private ClientDigitalSignatureCaseFileDialogVM OpenFilledIn(DigitalSignatureCaseFile caseFile)
+        {
+            var dialog = NextDialog();
+            dialog.Init(caseFile.ClientFk, card.AdminId, caseFile, card.Module.Resolve<IDigitalSignatureDataFacade>(), DigitalSignatureCaseFileDialogMode.Edit).Wait();
+            dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
+            foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
+            {
+                signer.NameB.Value = "Anne";
+                signer.SurnameB.Value = "Holm";
+                signer.EmailB.Value = "anne@client.example";
+                signer.PhoneNumberB.Value = "12345678";
+            }
+            return dialog;
+        }
+
+        /// <summary>
+        /// A case whose stored document has no original document reference is sent and stored with it.
+        /// </summary>
+        [Fact]
+        public void ACaseWithAStoredDocumentWithoutAnOriginalReferenceIsSentAndStored()
+        {
+            var client = card.NewClient("Bilag ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var file = Path.Combine(root, "report.pdf");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            var caseFile = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Bilag" };
+            caseFile.DigitalSignatureDocuments.Add(new DigitalSignatureDocument { Name = "report", DocumentFullPath = file, CreatedOn = DateTime.Now });
+            var dialog = OpenFilledIn(caseFile);
+            var closed = false;
+            dialog.CloseRequest += (sender, e) => closed = true;
+
+            dialog.OkCommand.Execute(null);
+            WaitFor(() => closed);
+
+            using (var db = card.Module.Resolve<IBureauDbContext>())
+            {
+                var stored = db.DigitalSignatureCaseFiles.Single(x => x.ClientFk == client.Id);
+                Assert.Equal("report", db.DigitalSignatureDocuments.Single(x => x.CaseFileFk == stored.Id).Name);
+            }
+        }
+
+        /// <summary>
+        /// Delete with no document selected leaves the documents as they are.
+        /// </summary>
+        [Fact]
+        public void DeletingWithNoDocumentSelectedLeavesTheDocuments()
+        {
+            var client = card.NewClient("Slet ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var caseFile = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Slet" };
+            caseFile.DigitalSignatureDocuments.Add(new DigitalSignatureDocument { Name = "report", CreatedOn = DateTime.Now });
+            var dialog = OpenFilledIn(caseFile);
+
+            dialog.DeleteDocumentCommand.Execute(null);
+
+            Assert.Equal("report", dialog.DigitalSignatureDocumentModelListB.Value.Single().DigitalSignatureDocument.Name);
+        }
+
+        /// <summary>
+        /// With no message template to choose, the case cannot be sent but is saved as a draft.
+        /// </summary>
+        [Fact]
+        public void WithoutAMessageTemplateACaseIsNotSentButIsSavedAsADraft()
+        {
+            var client = card.NewClient("Skabelon ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var caseFile = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Kladde" };
+            caseFile.DigitalSignatureDocuments.Add(new DigitalSignatureDocument { Name = "report", OriginalDocumentFk = 1, CreatedOn = DateTime.Now });
+            var dialog = OpenFilledIn(caseFile);
+            dialog.SmartSignMessageTemplateListB.Value.Clear();
+            dialog.SelectedSmartSignMessageTemplateB.Value = null;
+            var closed = false;
+            dialog.CloseRequest += (sender, e) => closed = true;
+
+            Assert.False(dialog.OkCommand.CanExecute(null));
+            dialog.SaveAsDraftCommand.Execute(null);
+            WaitFor(() => closed);
+
+            using (var db = card.Module.Resolve<IBureauDbContext>())
+            {
+                Assert.Null(db.DigitalSignatureCaseFiles.Single(x => x.ClientFk == client.Id).EmailTemplateId);
+            }
+        }
     }
 }

@@ -76,7 +76,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
             // LoadArchiveCaseFileData may replace it.
             this.ReminderIntervalB.Value = this.GetDefaultReminderInterval();
 
-            this.OkCommand = this.configurator.CreateCommand(this.OKCommandExecute, this.OKCommandCanExecute);
+            // Sending needs a message template (the signing service looks it up); a draft does not.
+            this.OkCommand = this.configurator.CreateCommand(this.OKCommandExecute, () => this.OKCommandCanExecute() && this.SelectedSmartSignMessageTemplateB.HasValue);
             this.SaveAsDraftCommand = this.configurator.CreateCommand(this.SaveAsDraftCommandExecute, this.OKCommandCanExecute);
             this.CancelCommand = this.configurator.CreateCommand(this.CancelCommandExecute, this.CancelCommandCanExecute);
             this.ShowMessageTemplateCommand = this.configurator.CreateCommand(this.ShowMessageTemplate);
@@ -1075,6 +1076,11 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
 
         private void DeleteDocument()
         {
+            if (this.SelectedDocumentB.Value == null)
+            {
+                return;
+            }
+
             this.DigitalSignatureCaseFileB.Value.DigitalSignatureDocuments.Remove(this.SelectedDocumentB.Value.DigitalSignatureDocument);
             this.DigitalSignatureDocumentModelListB.Value.Remove(this.SelectedDocumentB.Value);
         }
@@ -1144,7 +1150,7 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 // when the dialog is opened again.
                 this.DigitalSignatureCaseFileB.Value.ExternalApplicationCaseFileTypeId = this.SelectedSmartSignMessageTemplateB.HasValue ? this.SelectedSmartSignMessageTemplateB.Value.Id : -1;
                 this.DigitalSignatureCaseFileB.Value.Title = this.CaseFileName.Trim();
-                this.DigitalSignatureCaseFileB.Value.EmailTemplateId = this.SelectedSmartSignMessageTemplateB.Value.Id;
+                this.DigitalSignatureCaseFileB.Value.EmailTemplateId = this.SelectedSmartSignMessageTemplateB.Value?.Id;
                 this.DigitalSignatureCaseFileB.Value.SendToRecipientAt = this.SendToRecipientAt;
                 this.DigitalSignatureCaseFileB.Value.SentToSmartSignOn = digitalSignatureCaseFile != null ? this.SendToRecipientAt : null;
                 this.DigitalSignatureCaseFileB.Value.ExpiredOn = this.ExpiredOn;
@@ -1176,9 +1182,8 @@ namespace Cyvevia.Bureau.Modules.DigitalSignatureModule.Source.ViewModels.Impl
                 this.DigitalSignatureCaseFileB.Value.DigitalSignatureDocuments.Clear();
                 foreach (var dslm in this.DigitalSignatureDocumentModelListB.Value)
                 {
-                    // Value needs OriginalDocumentFk to be set. AddNewDocument always sets it for
-                    // documents it adds.
-                    dslm.DigitalSignatureDocument.ExternalAppDocumentTypeId = dslm.DigitalSignatureDocument.OriginalDocumentFk.Value;
+                    // A stored document without an original reference keeps no type id.
+                    dslm.DigitalSignatureDocument.ExternalAppDocumentTypeId = dslm.DigitalSignatureDocument.OriginalDocumentFk;
                     if (digitalSignatureCaseFile != null)
                     {
                         dslm.DigitalSignatureDocument.ExternaApplicationIdentity = digitalSignatureCaseFile.Id;
