@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
 using Cyvevia.Bureau.Data;
 using Cyvevia.Bureau.Data.Constants;
 using Cyvevia.Bureau.Data.Contexts;
+using Cyvevia.Bureau.Data.Entities.Impl;
 using Cyvevia.Bureau.Data.Services.DbFacades;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -86,6 +88,23 @@ namespace Cyvevia.Tests
 
             Assert.Null(settings.Get(admin, "Test.Columns"));
             Assert.Equal("global", settings.Get(null, "Test.Columns"));
+        }
+
+        [Fact]
+        public void ListFieldWhoseValuesHoldNoDefaultIsAddedWithoutADefault()
+        {
+            var values = new List<CustomFieldValue> { new CustomFieldValue { Value = "Monthly" }, new CustomFieldValue { Value = "Quarterly" } };
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                Container().Resolve<ICustomFieldDbFacade>().AddCustomFieldDefinition(context, "Test.Period", 1, false, false, false, "", "", values);
+            }
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var definition = context.CustomFieldDefinitions.Single(d => d.Name == "Test.Period");
+                Assert.Equal(0, definition.DefaultValueFk);
+                Assert.Equal(new[] { "Monthly", "Quarterly" }, definition.Values.Select(v => v.Value).OrderBy(v => v));
+            }
         }
     }
 }

@@ -153,8 +153,8 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
             // Ids are assigned by the database, so the default value's Id is only real after a
             // save. When isSaveContext is false it may still be the unsaved placeholder until the
             // caller saves. The value is matched by text, so the first value whose text equals
-            // defaultValue wins.
-            definition.DefaultValueFk = definition.Values.FirstOrDefault(v => v.Value == defaultValue).Id;
+            // defaultValue wins; when none matches, the field has no default (0).
+            definition.DefaultValueFk = definition.Values.FirstOrDefault(v => v.Value == defaultValue)?.Id ?? 0;
 
             guidService.AddGuid(ExternalGuidTypeEnum.CustomFieldDefinition, definition.Id, null, context);
 
@@ -692,11 +692,11 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
         /// <returns>custom field instance</returns>
         private CustomField GetCustomField(CustomFieldDefinition definition)
         {
-            // When there are several values, the one matching DefaultValueFk is used. A single
-            // value is used as is. No values gives an empty string. For example, a definition with
-            // values A and B and DefaultValueFk pointing to B yields B.
+            // When there are several values, the one matching DefaultValueFk is used, or null when
+            // none matches. A single value is used as is. No values gives an empty string. For
+            // example, a definition with values A and B and DefaultValueFk pointing to B yields B.
             var customFieldValue = definition.Values.Count() > 1 ?
-                definition.Values.FirstOrDefault(v => v.Id == definition.DefaultValueFk).Value :
+                definition.Values.FirstOrDefault(v => v.Id == definition.DefaultValueFk)?.Value :
                 (definition.Values.Count() == 1 ? definition.Values.ElementAtOrDefault(0).Value : string.Empty);
             var customField = this.entityFactory.Create<CustomField>();
             customField.CustomFieldDefinitionFk = definition.Id;
@@ -729,7 +729,7 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
         private static string GetCustomFieldValueFromDefinition(CustomFieldDefinition definition)
         {
             return definition.Values.Count() > 1 ?
-                definition.Values.FirstOrDefault(v => v.Id == definition.DefaultValueFk).Value :
+                definition.Values.FirstOrDefault(v => v.Id == definition.DefaultValueFk)?.Value :
                 (definition.Values.Count() == 1 ? definition.Values.ElementAtOrDefault(0).Value : string.Empty);
         }
     }
