@@ -238,6 +238,30 @@ namespace Cyvevia.Tests
         }
 
         [Fact]
+        public void AYearBoundFieldNoLongerValidForClientsIsRemovedFromEachFiscalYearOfAClient()
+        {
+            SystemManager.SetRootFolderPathForDocumentManager(documents);
+            int id = SaveClient("CF-Years", 1);
+            var task = Container().Resolve<IGetFiscalYearAndCreateIfNotExistsTask>();
+
+            using (var context = Container().Resolve<IBureauDbContext>())
+            {
+                var client = LoadClient(context, id);
+                var years = new[] { task.Do(context, client, new DateTime(2023, 5, 10), true), task.Do(context, client, new DateTime(2024, 5, 10), true) };
+                var definition = new CustomFieldDefinition { Name = "Test.Turnover", CustomFieldTypeFk = 2, IsFiscalYearBond = true };
+                context.CustomFieldDefinitions.Add(definition);
+                foreach (var year in years) client.CustomFields.Add(new CustomField { CustomFieldDefinition = definition, FiscalYearFk = year.Id, Value = "0" });
+                context.SaveChanges();
+
+                Container().Resolve<ICustomFieldDbFacade>().DeleteOldCustomFieldFromPeople(context, definition);
+                context.SaveChanges();
+                Assert.Equal(0, context.CustomFields.Count(f => f.CustomFieldDefinitionFk == definition.Id));
+                context.CustomFieldDefinitions.Remove(definition);
+                context.SaveChanges();
+            }
+        }
+
+        [Fact]
         public void ATimeOfDayOnAFiscalYearsLastDayFindsThatYearAndMakesNoLaterOne()
         {
             SystemManager.SetRootFolderPathForDocumentManager(documents);

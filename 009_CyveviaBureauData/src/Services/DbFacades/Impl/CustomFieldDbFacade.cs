@@ -507,12 +507,10 @@ namespace Cyvevia.Bureau.Data.Services.DbFacades.Impl
 
             foreach (var personId in personIds)
             {
-                // SingleOrDefault throws if a person holds more than one row for this definition,
-                // as a year-bound client with several fiscal years does.
-                var customField = context.CustomFields.SingleOrDefault(cf =>
-                    cf.CustomFieldDefinitionFk == definition.Id && cf.PersonFk == personId);
-
-                if (customField != null)
+                // A person may hold more than one row for this definition, as a year-bound client
+                // with several fiscal years does; all of them are removed.
+                foreach (var customField in context.CustomFields.Where(cf =>
+                    cf.CustomFieldDefinitionFk == definition.Id && cf.PersonFk == personId).ToList())
                 {
                     context.CustomFields.Remove(customField);
                 }
