@@ -98,14 +98,7 @@ namespace Cyvevia.Tests
             command("CreateNewCaseFileCommand").Execute(null);
             // The dialog's expiry date is the last it takes from the case when it is filled.
             WaitFor(() => dialog.ExpiredOn != null);
-            dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
-            foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
-            {
-                signer.NameB.Value = "Anne";
-                signer.SurnameB.Value = "Holm";
-                signer.EmailB.Value = "anne@client.example";
-                signer.PhoneNumberB.Value = "12345678";
-            }
+            FillIn(dialog);
             var document = card.Module.Resolve<IDigitalSignatureDocumentModel>();
             document.DigitalSignatureDocument.DocumentFullPath = file;
             document.DigitalSignatureDocument.Name = "report";
@@ -216,15 +209,7 @@ namespace Cyvevia.Tests
         {
             var client = card.NewClient("Sendt ApS " + Guid.NewGuid().ToString("N").Substring(0, 6));
             var sent = new DigitalSignatureCaseFile { ClientFk = client.Id, Title = "Sendt", ExternaApplicationIdentity = 7, CreatedOn = DateTime.Now, CreatedBy = card.AdminId };
-            var dialog = NextDialog();
-            dialog.Init(client.Id, card.AdminId, sent, card.Module.Resolve<IDigitalSignatureDataFacade>(), DigitalSignatureCaseFileDialogMode.Edit).Wait();
-            dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
-            foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
-            {
-                signer.NameB.Value = "Anne";
-                signer.SurnameB.Value = "Holm";
-                signer.EmailB.Value = "anne@client.example";
-            }
+            var dialog = OpenFilledIn(sent);
             var document = card.Module.Resolve<IDigitalSignatureDocumentModel>();
             document.DigitalSignatureDocument.Name = "report";
             document.DigitalSignatureDocument.OriginalDocumentFk = 1;
@@ -267,6 +252,15 @@ namespace Cyvevia.Tests
         {
             var dialog = NextDialog();
             dialog.Init(caseFile.ClientFk, card.AdminId, caseFile, card.Module.Resolve<IDigitalSignatureDataFacade>(), DigitalSignatureCaseFileDialogMode.Edit).Wait();
+            FillIn(dialog);
+            return dialog;
+        }
+
+        /// <summary>
+        /// Chooses the annual-report type and fills in its signers.
+        /// </summary>
+        private static void FillIn(ClientDigitalSignatureCaseFileDialogVM dialog)
+        {
             dialog.SelectedSmartSignDocumentTypeB.Value = dialog.SmartSignDocumentTypeListB.Value.First(x => x.DocumentType == DocumentType.BFAnnualReport);
             foreach (var signer in dialog.DigitalSignatureSignerModelListB.Value)
             {
@@ -275,7 +269,6 @@ namespace Cyvevia.Tests
                 signer.EmailB.Value = "anne@client.example";
                 signer.PhoneNumberB.Value = "12345678";
             }
-            return dialog;
         }
 
         /// <summary>
